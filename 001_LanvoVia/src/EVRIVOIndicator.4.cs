@@ -1,0 +1,535 @@
+using NetOffice.ExcelApi;
+using GalmeDor;
+using ElveMex;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+
+namespace LanvoVia
+{
+	public partial class EVRIVOIndicator : XtraForm
+	{
+		/// <summary>
+		/// Checks run in order: an optional reminder dialog, then an empty-request check, then the
+		/// 100-indicator cap, and only then the write. Every exit after LastTimeUpdate(true) calls
+		/// LastTimeUpdate(false) again, except when ahe is null (nothing was started) and when an
+		/// UnAuthException carries another code.
+		/// </summary>
+		private void InsertDataButton_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			bool isChecked = ako.Checked;
+			// Read here, before GetRequestData, because the request copies ait into
+			// FillByCalendarDay.
+			ait = apu.Checked;
+			// Cancelling the reminder returns before anything is fetched or written.
+			if (isChecked && Basis.LocalConf.ReminderOnlyData)
+			{
+				EVRIVOReminder evriVoReminder = new EVRIVOReminder(ahg);
+				if (evriVoReminder.ShowDialog() != DialogResult.OK)
+				{
+					return;
+				}
+			}
+			try
+			{
+				if (ahe != null)
+				{
+					// Paired with LastTimeUpdate(false) on every branch below.
+					LastTimeUpdate(true);
+					proReqExportQuotaData proReqExportQuotaData = GetRequestData();
+					if (proReqExportQuotaData == null || string.IsNullOrEmpty(proReqExportQuotaData.quotaIds))
+					{
+						XtraMessageBox.Show(this, Msg(Strings.NoIndicatorMessage()), Msg(Strings.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						LastTimeUpdate(false);
+					}
+					else if (proReqExportQuotaData.quotaMores.Count > 100)
+					{
+						XtraMessageBox.Show(this, Msg(Strings.TooManyIndicatorsMessage()), Msg(Strings.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						LastTimeUpdate(false);
+					}
+					else
+					{
+						string text = Strings.Blank();
+						// When agv is set, the write always goes through the standard path with
+						// agx as the range to clear, whatever srcType holds.
+						if (agv)
+						{
+							text = WriteStandardData(proReqExportQuotaData, agx, isChecked);
+						}
+						else
+						{
+							INDICATOR_TYPE srcType = proReqExportQuotaData.srcType;
+							if (srcType == INDICATOR_TYPE.TYPE_STANDARD_INDICATOR)
+							{
+								text = WriteStandardData(proReqExportQuotaData, null, isChecked);
+							}
+							else if (srcType == INDICATOR_TYPE.TYPE_MACRO_INDICATOR)
+							{
+								text = WriteMacroData(proReqExportQuotaData, isChecked);
+							}
+						}
+						// A non-empty text is a warning from the writer. The window stays open so
+						// the user can change the selection; on success it closes.
+						if (!string.IsNullOrEmpty(text))
+						{
+							XtraMessageBox.Show(this, text, Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+							LastTimeUpdate(false);
+						}
+						else
+						{
+							LastTimeUpdate(false);
+							Close();
+						}
+					}
+				}
+			}
+			catch (UnAuthException ex)
+			{
+				string message = ex.Message;
+				// The message has the form "<code><separator><text>". Convert.ToInt16 throws if
+				// the part before the separator is not a number in the short range, and Substring
+				// throws if the separator is missing. Either exception escapes this handler,
+				// because exceptions thrown inside a catch are not caught by the sibling catch
+				// blocks below.
+				short num3 = Convert.ToInt16(message.Substring(0, message.IndexOf(Strings.CodeSeparator())));
+				string text2 = message.Substring(message.IndexOf(Strings.CodeSeparator()) + 1);
+				// Only codes 10003 and 10066 are handled. Any other code is swallowed silently and
+				// the window stays open.
+				if (num3 == 10003 || num3 == 10066)
+				{
+					afx(text2);
+					EvroRel.LogUtil.Warn(Strings.AuthLogSource(), Strings.AuthLogMessage());
+					XtraMessageBox.Show(this, text2, Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					LastTimeUpdate(false);
+					Close();
+				}
+			}
+			catch (ApplicationException ex2)
+			{
+				XtraMessageBox.Show(this, ex2.Message, Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				LastTimeUpdate(false);
+				Close();
+			}
+			catch (Exception ex3)
+			{
+				XtraMessageBox.Show(this, ex3.Message, Msg(Strings.ErrorTitle()), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				LastTimeUpdate(false);
+				Close();
+			}
+		}
+
+		/// <summary>
+		/// Adds a frequency-converted indicator to ahj and its paths to ahk. This is not allowed in
+		/// research workspace mode.
+		/// </summary>
+		private void FreqConversionButton_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			if (agy == WORKSPACE_MODE.PRO_WORKSPACE_RESEARCH)
+			{
+				XtraMessageBox.Show(this, Msg(Strings.ResearchModeMessage()), Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+			if (ahj.Count <= 0)
+			{
+				return;
+			}
+			List<ProQuotaInfoShow> list = new List<ProQuotaInfoShow>();
+			// Only indicators that pass CanConvertFrequency are offered to the dialog.
+			list.AddRange(ahj.Where(IndicatorFilters.Instance.CanConvertFrequency));
+			if (list.Count < 1)
+			{
+				XtraMessageBox.Show(this, Msg(Strings.NoConvertibleIndicatorMessage()), Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+			EVRIVOFreqConversion evriVoFreqConversion = new EVRIVOFreqConversion(ahg, list);
+			if (evriVoFreqConversion.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			ProQuotaInfoShow selectQuotaInfo = evriVoFreqConversion.SelectQuotaInfo;
+			// The derived indicator is appended, so it is not checked against entries already in
+			// ahj.
+			ahj.Add(selectQuotaInfo);
+			if (selectQuotaInfo.TypeAllPaths != null)
+			{
+				ahk.AddRange(selectQuotaInfo.TypeAllPaths);
+			}
+			// The grid is refreshed after ahj changes so the new row shows.
+			amn.RefreshDataSource();
+			ResetTipControl();
+		}
+
+		/// <summary>
+		/// Same flow as frequency conversion, filtered by CanCompute.
+		/// </summary>
+		private void IndicatorComputationButton_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			if (agy == WORKSPACE_MODE.PRO_WORKSPACE_RESEARCH)
+			{
+				XtraMessageBox.Show(this, Msg(Strings.ResearchModeMessage()), Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+			if (ahj.Count <= 0)
+			{
+				return;
+			}
+			List<ProQuotaInfoShow> list = new List<ProQuotaInfoShow>();
+			list.AddRange(ahj.Where(IndicatorFilters.Instance.CanCompute));
+			if (list.Count < 1)
+			{
+				XtraMessageBox.Show(this, Msg(Strings.ResearchModeMessage()), Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+			EVRIVOIndicatorComputation evriVoIndicatorComputation = new EVRIVOIndicatorComputation(ahg, list);
+			if (evriVoIndicatorComputation.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			ProQuotaInfoShow selectQuotaInfo = evriVoIndicatorComputation.SelectQuotaInfo;
+			ahj.Add(selectQuotaInfo);
+			if (selectQuotaInfo.TypeAllPaths != null)
+			{
+				ahk.AddRange(new List<TypeAllPath>(selectQuotaInfo.TypeAllPaths));
+			}
+			amn.RefreshDataSource();
+			ResetTipControl();
+		}
+
+		/// <summary>
+		/// Same flow as frequency conversion, filtered by CanCompareOverPeriod.
+		/// </summary>
+		private void XOverXButton_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			if (agy == WORKSPACE_MODE.PRO_WORKSPACE_RESEARCH)
+			{
+				XtraMessageBox.Show(this, Msg(Strings.ResearchModeMessage()), Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			}
+			else
+			{
+				if (ahj.Count <= 0)
+				{
+					return;
+				}
+				List<ProQuotaInfoShow> list = new List<ProQuotaInfoShow>();
+				list.AddRange(ahj.Where(IndicatorFilters.Instance.CanCompareOverPeriod));
+				if (list.Count < 1)
+				{
+					XtraMessageBox.Show(this, Msg(Strings.ResearchModeMessage()), Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				}
+				else
+				{
+					SMMXOverX sMMXOverX = new SMMXOverX(ahg, list);
+					if (sMMXOverX.ShowDialog() != DialogResult.OK)
+					{
+						return;
+					}
+					ProQuotaInfoShow selectQuotaInfo = sMMXOverX.SelectQuotaInfo;
+					ahj.Add(selectQuotaInfo);
+					if (selectQuotaInfo.TypeAllPaths != null)
+					{
+						ahk.AddRange(new List<TypeAllPath>(selectQuotaInfo.TypeAllPaths));
+					}
+					amn.RefreshDataSource();
+					ResetTipControl();
+				}
+			}
+		}
+
+		/// <summary>
+		/// Never returns null. If ahj is null or empty it returns a request whose quotaIds is
+		/// unset, and callers treat that as "no indicator".
+		/// </summary>
+		private proReqExportQuotaData GetRequestData()
+		{
+			proReqExportQuotaData proReqExportQuotaData = new proReqExportQuotaData();
+			if (ahj == null || ahj.Count() <= 0)
+			{
+				return proReqExportQuotaData;
+			}
+			string text = Strings.Blank();
+			// Both dates start at DateTime.MinValue. Because nothing parses to a value below
+			// MinValue, "t > result" is never true, so t stays at MinValue. t2 takes the latest
+			// parseable DataEnd. Neither is used further below.
+			DateTime t = DateTime.MinValue;
+			DateTime t2 = DateTime.MinValue;
+			List<proReqQuotaIdMore> list = new List<proReqQuotaIdMore>();
+			foreach (ProQuotaInfoShow item in ahj.Where(IndicatorFilters.Instance.CanExport))
+			{
+				// Builds ",id1,id2". Substring(1) later removes the leading comma, giving
+				// "id1,id2".
+				text = text + "," + item.QuotaId;
+				list.Add(new proReqQuotaIdMore
+				{
+					IndicatorId = item.QuotaId,
+					RealId = item.RealId,
+					quotaName = item.QuotaName,
+					ReferType = item.ReferType,
+					ReferInfo = item.ReferInfo,
+					precision = item.Precision
+				});
+				if (DateTime.TryParse(item.DataStart, out var result) && t > result)
+				{
+					t = result;
+				}
+				if (DateTime.TryParse(item.DataEnd, out var result2) && t2 < result2)
+				{
+					t2 = result2;
+				}
+			}
+			if (text.Length > 1)
+			{
+				proReqExportQuotaData.quotaIds = text.Substring(1);
+				// The source type comes from the first entry in ahj, even if that entry was
+				// dropped by CanExport.
+				proReqExportQuotaData.srcType = ahj[0].DataType;
+			}
+			// When agv is set, the fields already on the form are used. Otherwise the saved data
+			// options are reloaded first.
+			if (agv)
+			{
+				proReqExportQuotaData.dataSort = aha;
+				proReqExportQuotaData.quotaMores = list;
+				proReqExportQuotaData.dataExportTo = agz;
+				proReqExportQuotaData.lang = ahg.Lang;
+				proReqExportQuotaData.timeType = ahc;
+				proReqExportQuotaData.startDt = agp;
+				proReqExportQuotaData.endDt = ago;
+				proReqExportQuotaData.timeFmt = ahd;
+				proReqExportQuotaData.FillByCalendarDay = ait;
+				proReqExportQuotaData.Direction = ahb;
+				if (agu)
+				{
+					// Fill and null-display options are sent only when agu is set.
+					proReqExportQuotaData.FillType = Convert.ToInt32(aiw);
+					proReqExportQuotaData.NullShowType = Convert.ToInt32(aix);
+					proReqExportQuotaData.custContent = aiv;
+				}
+			}
+			else
+			{
+				try
+				{
+					ahn = ProLocalConfigService.LocalConfig.CurrentDataConf;
+					agp = ahn.OptionStartDate;
+					ago = ahn.OptionEndDate;
+					// Enum casts come from the stored config values. If reading them fails, the
+					// error is logged and the previous field values are kept.
+					ahc = (DATE_RANGE_TYPE)Convert.ToInt32(ahn.OptionDateRange);
+					ahd = (DATE_FORMAT_TYPE)Convert.ToInt32(ahn.OptionDateFormatType);
+					aha = (SORT_TYPE)Convert.ToInt32(ahn.OptionSort);
+				}
+				catch (Exception ex)
+				{
+					EvroRel.LogUtil.Error(Strings.ConfigLogSource(), Strings.ConfigLogMessage() + ex.Message);
+				}
+				proReqExportQuotaData.dataSort = aha;
+				proReqExportQuotaData.quotaMores = list;
+				proReqExportQuotaData.dataExportTo = agz;
+				proReqExportQuotaData.lang = ahg.Lang;
+				proReqExportQuotaData.timeType = ahc;
+				proReqExportQuotaData.startDt = agp;
+				proReqExportQuotaData.endDt = ago;
+				proReqExportQuotaData.timeFmt = ahd;
+				proReqExportQuotaData.FillByCalendarDay = ait;
+				proReqExportQuotaData.Direction = ahb;
+				if (agu)
+				{
+					proReqExportQuotaData.FillType = Convert.ToInt32(aiw);
+					proReqExportQuotaData.NullShowType = Convert.ToInt32(aix);
+					proReqExportQuotaData.custContent = aiv;
+				}
+			}
+			return proReqExportQuotaData;
+		}
+
+		/// <summary>
+		/// Invoke calls show that this method runs off the UI thread, so every UI update is
+		/// marshalled back. LastTimeUpdate(false) always runs in the finally block.
+		/// </summary>
+		private void RefreshDataFromServer()
+		{
+			RefreshContext context = new RefreshContext();
+			context.Owner = this;
+			context.Message = Strings.Blank();
+			try
+			{
+				proReqExportQuotaData requestData = GetRequestData();
+				if (requestData == null || string.IsNullOrEmpty(requestData.quotaIds))
+				{
+					return;
+				}
+				if (requestData.quotaMores.Count > 100)
+				{
+					Invoke(new Action(context.ShowTooManyIndicators));
+					return;
+				}
+				INDICATOR_TYPE srcType = requestData.srcType;
+				if (srcType == INDICATOR_TYPE.TYPE_STANDARD_INDICATOR)
+				{
+					var (proRespIndicatorData, requestString2, num3) = ahe.GetStandardData(requestData);
+					context.Message = requestString2;
+					// 100024001 is a service error code. The returned string is then shown as the
+					// message.
+					if (num3 == 100024001)
+					{
+						Invoke(new Action(context.ShowStandardDataError));
+					}
+					else
+					{
+						StandardDataContext standardContext = new StandardDataContext();
+						standardContext.Context = context;
+						// Auth set on the response means no permission, so nothing is bound.
+						if (proRespIndicatorData.Auth)
+						{
+							Invoke(new Action(context.ShowNoAuth));
+							return;
+						}
+						standardContext.Result = ahe.TransStdDataTable(proRespIndicatorData, aha, ahb, ait);
+						Invoke(new Action(standardContext.Bind));
+					}
+				}
+				else if (srcType == INDICATOR_TYPE.TYPE_MACRO_INDICATOR)
+				{
+					// Macro data is refreshed from only the ids and the date range. The other
+					// options are not sent.
+					var (proRespEntQuotaData, requestString3, num8) = ahe.RefreshMtdData(requestData.quotaIds, requestData.startDt, requestData.endDt);
+					context.Message = requestString3;
+					if (num8 == 100024001)
+					{
+						Invoke(new Action(context.ShowMacroDataError));
+					}
+					else
+					{
+						MacroDataContext macroContext = new MacroDataContext();
+						macroContext.Context = context;
+						macroContext.Result = ahe.TransMtdDataTable(proRespEntQuotaData, ahm);
+						Invoke(new Action(macroContext.Bind));
+					}
+				}
+			}
+			catch (UnAuthException ex)
+			{
+				UnAuthContext unAuthContext = new UnAuthContext();
+				unAuthContext.Context = context;
+				string message = ex.Message;
+				// This parsing can throw in the same way as the parse in
+				// InsertDataButton_ItemClick.
+				short num9 = Convert.ToInt16(message.Substring(0, message.IndexOf(Strings.CodeSeparator())));
+				unAuthContext.Message = message.Substring(message.IndexOf(Strings.CodeSeparator()) + 1);
+				if (num9 == 10003 || num9 == 10066)
+				{
+					afx(unAuthContext.Message);
+					EvroRel.LogUtil.Warn(Strings.AuthLogSource(), Strings.AuthLogMessage());
+					Invoke(new Action(unAuthContext.Show));
+				}
+			}
+			catch (ApplicationException ex2)
+			{
+				ApplicationErrorContext errorContext = new ApplicationErrorContext();
+				errorContext.Context = context;
+				errorContext.Error = ex2;
+				Invoke(new Action(errorContext.Show));
+				EvroRel.LogUtil.Error(Strings.RefreshLogSource(), Strings.RefreshLogMessage(), errorContext.Error);
+			}
+			catch (Exception ex3)
+			{
+				ErrorContext errorContext = new ErrorContext();
+				errorContext.Context = context;
+				errorContext.Error = ex3;
+				Invoke(new Action(errorContext.Show));
+				EvroRel.LogUtil.Error(Strings.RefreshLogSource(), Strings.RefreshLogMessage(), errorContext.Error);
+			}
+			finally
+			{
+				LastTimeUpdate(false);
+			}
+		}
+
+		/// <summary>
+		/// Columns are removed before the empty table is bound, so old columns do not stay in the
+		/// grid.
+		/// </summary>
+		private void Clear()
+		{
+			amp.Columns.Clear();
+			amm.DataSource = new DataTable();
+			amp.RefreshData();
+			amm.RefreshDataSource();
+		}
+
+		/// <summary>
+		/// Returns an empty string on success, otherwise a message to show. targetRange may be
+		/// null.
+		/// </summary>
+		private string WriteStandardData(proReqExportQuotaData request, Range targetRange, bool onlyData = false)
+		{
+			NetOffice.ExcelApi.Application val = Basis.ExcelApp;
+			string text = Strings.Blank();
+			var (proRespIndicatorData, text2, num) = ahe.GetStandardData(request);
+			// On the service error code, the returned string is passed back as the message.
+			if (num == 100024001)
+			{
+				return text2;
+			}
+			if (proRespIndicatorData == null || proRespIndicatorData.Heads == null || proRespIndicatorData.Heads.Count <= 0)
+			{
+				return Msg(Strings.NoHeadsMessage());
+			}
+			if (proRespIndicatorData.Content == null)
+			{
+				return Msg(Strings.NoContentMessage());
+			}
+			if (proRespIndicatorData.Auth)
+			{
+				return Msg(Strings.NoAuthMessage());
+			}
+			// Sheets.Add activates the new sheet, so the ActiveSheet and ActiveCell reads below
+			// refer to it.
+			if (request.dataExportTo == EXPORT_POSITION.PRO_EXPORT_NEWEXCEL)
+			{
+				val.ActiveWorkbook.Sheets.Add();
+			}
+			Worksheet sheet = val.ActiveSheet as Worksheet;
+			Range activeCell = val.ActiveCell;
+			if (ahl == null)
+			{
+				// Titles are fetched once and cached in ahl for later writes.
+				ahl = ahe.GetTitles();
+			}
+			ProDefine data = new ProDefine
+			{
+				custContent = request.custContent,
+				dataSort = request.dataSort,
+				dataVersion = Strings.DataVersion(),
+				endDate = request.endDt,
+				lang = request.lang,
+				NullValueShowType = request.NullShowType,
+				requestParam = request.quotaMores,
+				FillType = request.FillType,
+				startDate = request.startDt,
+				DateFormatType = request.timeFmt,
+				DateRangeType = request.timeType,
+				titles = ahl,
+				IndicatorType = INDICATOR_TYPE.TYPE_STANDARD_INDICATOR,
+				uniqueName = Guid.NewGuid().ToString(Strings.GuidFormat()),
+				FillByCalendarDay = request.FillByCalendarDay,
+				LastUpdate = request.LastUpdate,
+				Direction = request.Direction
+			};
+			ProXlOperation proXlOperation = new ProXlOperation(sheet, false);
+			// The anchor cell, and targetRange if one is given, are cleared before writing, so old
+			// data does not mix with the new output.
+			activeCell.ClearFormats();
+			activeCell.ClearContents();
+			targetRange?.Clear();
+			proXlOperation.WriteStandardDataToXl(data, proRespIndicatorData, activeCell.Row, activeCell.Column, onlyData, false);
+			sheet.Columns.AutoFit();
+			activeCell?.Select();
+			return text;
+		}
+	}
+}

@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Text;
+
+namespace BrabeLia
+{
+    public class StrCompress
+    {
+        /// <summary>
+        /// 压缩
+        /// </summary>
+        /// <param name="data"></param>
+        /// <returns></returns>
+        public static byte[] Compress(byte[] data)
+        {
+            try
+            {
+                var ms = new MemoryStream();
+                var zip = new GZipStream(ms, CompressionMode.Compress, true);
+                zip.Write(data, 0, data.Length);
+                zip.Close();
+                var buffer = new byte[ms.Length];
+                ms.Position = 0;
+                ms.Read(buffer, 0, buffer.Length);
+                ms.Close();
+                return buffer;
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 解压
+        /// </summary>
+        /// <param name="data"></param>
+        /// <returns></returns>
+        public static byte[] Decompress(byte[] data)
+        {
+            try
+            {
+                var ms = new MemoryStream(data);
+                var zip = new GZipStream(ms, CompressionMode.Decompress, true);
+                var msreader = new MemoryStream();
+                var buffer = new byte[0x1000];
+                while (true)
+                {
+                    var reader = zip.Read(buffer, 0, buffer.Length);
+                    if (reader <= 0)
+                    {
+                        break;
+                    }
+                    msreader.Write(buffer, 0, reader);
+                }
+                zip.Close();
+                ms.Close();
+                msreader.Position = 0;
+                buffer = msreader.ToArray();
+                msreader.Close();
+                return buffer;
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 字符串压缩
+        /// </summary>
+        /// <param name="str"></param>
+        /// <returns></returns>
+        public static string CompressString(string str)
+        {
+            return Convert.ToBase64String(Compress(Encoding.GetEncoding(OsSMM.UTF8).GetBytes(str)));
+        }
+
+        /// <summary>
+        /// 字符串解压
+        /// </summary>
+        /// <param name="str"></param>
+        /// <returns></returns>
+        public static string DecompressString(string str)
+        {
+            var buffer = Decompress(Convert.FromBase64String(str));
+            return Encoding.GetEncoding(OsSMM.UTF8).GetString(buffer);
+        }
+    }
+}

@@ -1,0 +1,240 @@
+using System.Collections.Generic;
+using GalmeDor;
+using GalmeDor.Basis;
+
+namespace BrabeLia
+{
+    /// <summary>
+    /// 固定url
+    /// </summary>
+    public class UrlInfo
+    {
+        private const string _evrivoHost = "https://platform.cn-portal.example";
+        private const string _metalHost = "https://platform.intl-portal.example";
+        private const string _evrivoLoginHost = "https://datapro-api.cn-portal.example";
+        private const string _metalLoginHost = "https://datapro-api.intl-portal.example";
+        private const string _evrivoAdinHost = "https://platform.cn-portal.example/dataproaddincenter";
+        private const string _metalAdinHost = "https://platform.intl-portal.example/dataproaddincenter";
+        private readonly LANG_TYPE _lang;
+
+        /// <summary>
+        /// A null language becomes the enum default, which GetHost and GetLoginUrl treat as the
+        /// non-English site.
+        /// </summary>
+        public UrlInfo(LANG_TYPE? lang)
+        {
+            _lang = lang.GetValueOrDefault();
+        }
+
+        /// <summary>
+        /// Reads the global EVRIVOBaseLang.Lang rather than the language given to the
+        /// constructor, so it can pick a different site than GetHost.
+        /// </summary>
+        public string GetAddinCenterHost()
+        {
+            if (EVRIVOBaseLang.Lang == LANG_TYPE.ENGLISH)
+            {
+                return _metalAdinHost;
+            }
+            return _evrivoAdinHost;
+        }
+
+        public string GetHost()
+        {
+            if (_lang == LANG_TYPE.ENGLISH)
+            {
+                return _metalHost;
+            }
+            return _evrivoHost;
+        }
+
+        /// <summary>
+        /// Also follows the global language; only GetHost and GetLoginUrl use the constructor's
+        /// value.
+        /// </summary>
+        public string GetLoginHost()
+        {
+            if (EVRIVOBaseLang.Lang == LANG_TYPE.ENGLISH)
+            {
+                return _metalLoginHost;
+            }
+            return _evrivoLoginHost;
+        }
+
+        private static string GetUrl(string host, string uri)
+        {
+            return host + Constants.api + uri;
+        }
+
+        public string GetFeedbackUrl()
+        {
+            return GetUrl(GetAddinCenterHost(), Constants.pathInfo.feedbackUrl);
+        }
+
+        public string GetAddInCheckLogUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.AddInCheckLogUrl);
+        }
+
+        public string GetAddInUpdateLogUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.AddInUpdateLogUrl);
+        }
+
+        public string GetCommitLogUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.CommitLogUrl);
+        }
+
+        public string GetCaptchaUrl()
+        {
+            return GetUrl(GetLoginHost(), Constants.pathInfo.CaptchaUrl);
+        }
+
+        public string GetLoginSMSUrl()
+        {
+            return GetUrl(GetLoginHost(), Constants.pathInfo.LoginSMSUrl);
+        }
+        public string GetLoginUrl()
+        {
+            // The path is chosen by the constructor's language, but the host by the global one, so
+            // the two can disagree.
+            if (_lang == LANG_TYPE.ENGLISH)
+            {
+                return GetUrl(GetLoginHost(), Constants.pathInfo.LoginUrl_metal);
+            }
+            return GetUrl(GetLoginHost(), Constants.pathInfo.LoginUrl);
+        }
+
+        public string GetMyQuotaListUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.getMyQuotaListUrl);
+        }
+
+        public string GetQuotaInfoUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.getQuotaInfoUrl);
+        }
+
+        public string GetSdataSearchUrl()
+        {
+            return GetUrl(GetAddinCenterHost(), Constants.pathInfo.sdataSearchURL);
+        }
+
+        public string GetStdQuotaListUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.getStdQuotaListUrl);
+        }
+
+        public string GetStdTreeItemsUrl()
+        {
+            return GetUrl(GetAddinCenterHost(), Constants.pathInfo.getFristChildTypeUrl);
+        }
+
+        public string GetStdTreeNodesUrl()
+        {
+            return GetUrl(GetAddinCenterHost(), Constants.pathInfo.getStdFirstTypeUrl);
+        }
+
+        public string AddMyCustomGroupUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.addMyCustomGroupUrl);
+        }
+
+        public string DeleteMyCustomGroupUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.deleteMyCustomGroupUrl);
+        }
+
+        public string GetMyCustomGroupUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.getMyCustomGroupUrl);
+        }
+
+        /// <summary>
+        /// groupId is appended without encoding, so characters such as '/' or '?' change the
+        /// address.
+        /// </summary>
+        public string GetMyCustomGroupUrl(string groupId)
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.getMyCustomGroupWithIdUrl + groupId);
+        }
+
+        public string UpdateMyCustomGroupUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.updateMyCustomGroupUrl);
+        }
+
+        /// <summary>
+        /// 该地址无法删除现有分组，只能更改为新的序列中有的分组
+        /// </summary>
+        /// <returns></returns>
+        public string UpdateMyCustomGroupUrl2()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.updateMyCustomGroupUrl2);
+        }
+
+        public string GetFirstChildTypeUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.getFirstChildTypeUrl);
+        }
+
+        public string GetFirstTypeUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.getFirstTypeUrl);
+        }
+
+        public string GetMtdDataUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.getMtdDataUrl);
+        }
+
+        public string GetStdDataWithCalcUrl()
+        {
+            return GetUrl(GetAddinCenterHost(), Constants.pathInfo.getStdDataWithCalcUrl);
+        }
+
+        public string GetStdIncrementDataOLE()
+        {
+            return GetUrl(GetAddinCenterHost(), Constants.pathInfo.getStdIncrementDataOLE);
+        }
+
+        /// <summary>
+        /// Returns the same address as GetStdDataWithCalcUrl.
+        /// </summary>
+        public string GetStdOLEDataWithCalcUrl()
+        {
+            return GetUrl(GetAddinCenterHost(), Constants.pathInfo.getStdDataWithCalcUrl);
+        }
+
+        public string GetUpgradeCheckUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.upgradeCheckUrl);
+        }
+
+        public string GetApiTransferUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.apiTransferUrl);
+        }
+
+        public string GetDataChangeNoticeUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.dataChangeNotice);
+        }
+
+        public string GetInnerNoticeUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.innerNotice);
+        }
+
+        public string GetQuotaChangeNoticeUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.quotaChangeNotice);
+        }
+
+        public string GetUserReadUrl()
+        {
+            return GetUrl(GetHost(), Constants.pathInfo.setUserRead);
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+
+namespace JaldeRix.Internal
+{
+    /// <summary>
+    /// One drop-down choice deserialized from JSON. The property names must match the JSON keys and
+    /// the display and value member names.
+    /// </summary>
+    internal class Values
+    {
+        private string _value;
+        private string _name;
+        public virtual string KeyValue { get { return _value; } set { _value = value; } }
+        public virtual string DisplayMember { get { return _name; } set { _name = value; } }
+    }
+    /// <summary>
+    /// A group key and its items.
+    /// </summary>
+    internal class OptionInfo
+    {
+        private string _value;
+        private List<OptionItem> _name;
+        public virtual string KeyValue { get { return _value; } set { _value = value; } }
+        public virtual List<OptionItem> OptionItems { get { return _name; } set { _name = value; } }
+    }
+    /// <summary>
+    /// An item key and its value as read from the INI file.
+    /// </summary>
+    internal class OptionItem
+    {
+        private string _value;
+        private string _name;
+        public virtual string KeyValue { get { return _value; } set { _value = value; } }
+        public virtual string ItemOptionValue { get { return _name; } set { _name = value; } }
+    }
+}

@@ -1,0 +1,171 @@
+namespace GalmeDor
+{
+    public delegate void AuthChangedEventHandler(string strErr);
+    public delegate void UserChangedEventHandler(bool isSameUser, bool isSameToken);
+    public static class CONST
+    {
+        /// <summary>
+        /// These are const, so callers in other assemblies copy the values at compile time and must
+        /// be rebuilt to see a change.
+        /// </summary>
+        public const string ADDIN_VERSION_SHOW = "1.9.0";
+        /// <summary>
+        /// Encodes the displayed version as major*1000 + minor*100 + patch: 1*1000 + 9*100 + 0 =
+        /// 1900. Keep it in step with ADDIN_VERSION_SHOW.
+        /// </summary>
+        public const int ADDIN_VERSION_NUM = 1900;
+        public const string ADDIN_BUILD = "1044.2026.1";
+    }
+    public enum DATA_VALUE_TYPE
+    {
+        DATE,
+        DOUBLE,
+        STRING
+    }
+
+    public enum NULL_VALUE_SHOW_TYPE
+    {
+        DEF4T,
+        NA,
+        CUSTOM
+    }
+
+    public enum DATE_FORMAT_TYPE
+    {
+        YYYY_MM_DD_DASH,
+        YYYY_M_D_SLASH,
+    }
+    public enum ORIENTATION_TYPE
+    {
+        HORIZONTAL,
+        VERTICAL
+    }
+
+    public enum SORT_TYPE
+    {
+        NATIVE,
+        REVERT
+    }
+
+
+    /// <summary>
+    /// The values are explicit and spaced out, so reordering members keeps every value, and new
+    /// kinds can slot between existing ones without renumbering.
+    /// </summary>
+    public enum DATA_CALC_TYPE
+    {
+        NORMAL = 0,
+        EXPRESS = 10,
+        FREQUENCY = 20,
+        ACCUMULATE = 21,
+        FUNCTION = 30,
+        LRR = 40,
+        YOY = 50,
+        SELF = 60,
+        UNIT_CONVERSION = 70,
+        MONTAGE = 80
+    }
+
+    public enum DATE_RANGE_TYPE
+    {
+        ALL,
+        BETWEEN,
+        START,
+    }
+
+    public enum LANG_TYPE
+    {
+        zh_CN,
+        en_US
+    }
+
+    public enum INDICATOR_TYPE
+    {
+        STD = 0,
+        MDIM = 1
+    }
+
+    public enum INDICATOR_CHANGE_NOTICE_TYPE
+    {
+        NEW = 1,
+        STOP = 2,
+        INFO = 3
+    }
+    public enum NULL_VALUE_FILL_TYPE
+    {
+        NIL = 0,
+        PREVIOUS = 1,
+    }
+
+    public enum WORKSPACE_MODE
+    {
+        STD_INDI = 0,
+        GROUP = 1,
+        MDIM_INDI = 2
+    }
+
+    public enum FIX_TYPE
+    {
+        TITLE = 0,
+        INCREMENT = 1,
+    }
+
+    public enum EXPORT_POSITION
+    {
+        CurrentSheet = 0,
+        NewSheet = 1
+    }
+    public enum EXPORT_MODE
+    {
+        FULL = 0,
+        FULL_WITH_FIX = 1,
+        INCREMENT = 2,
+        INCREMENT_WITH_FIX = 3
+    }
+
+    public enum ERROR_CODE
+    {
+        /// <summary>
+        /// Shares its number with the HTTP 504 Gateway Timeout status.
+        /// </summary>
+        TIMEOUT = 504,
+
+        /// <summary>
+        /// 活跃账户数量超出限制
+        /// </summary>
+        ACTIVE_ACCOUNT_LIMIT = 10003,
+
+
+        /// <summary>
+        /// 设备数量超出限制
+        /// </summary>
+        EQUIPMENT_LIMIT = 10066,
+
+        /// <summary>
+        /// 超出限额
+        /// </summary>
+        QUOTA_LIMIT = 100024001
+    }
+}
+
+namespace GalmeDor.Internal
+{
+    internal enum InternalKind
+    {
+        /// <summary>
+        /// Default is 0 even though it is listed last. Second takes 2, following First.
+        /// </summary>
+        First = 1,
+        Second,
+        Default = 0
+    }
+    internal enum InternalCode
+    {
+        /// <summary>
+        /// Later members count up from here: Second is 11, Third is 12.
+        /// </summary>
+        First = 10,
+        Second,
+        Third
+    }
+}

@@ -1,0 +1,196 @@
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
+using GalmeDor;
+using ElveMex;
+using BrabeLia;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace SmmVersionTransfer
+{
+    /// <summary>
+    /// Builds the new-format workbook from old header definitions and looks up each header's
+    /// matching indicators from the remote transfer service.
+    /// </summary>
+    public class TransferMethod
+    {
+        private string path;
+        private int source = 1;
+        private string sourceStr = TransferLanguage.Main_SDataPro;
+        private int newNum;
+        private ProDataOperation proOp;
+        private LangMan _lang;
+
+        public TransferMethod(string path, LangMan lang)
+        {
+            _lang = lang;
+            this.path = path;
+            proOp = new ProDataOperation();
+        }
+
+        public void ToDataPro(Dictionary<string, List<HeaderInfo>> oldStdDataInfo)
+        {
+            // FileMode.Create overwrites any existing file at this path.
+            using (var workBook = new FileStream(this.path, FileMode.Create, FileAccess.Write))
+            {
+                ProXlOperation proXlOp = new ProXlOperation();
+                IWorkbook wb = new XSSFWorkbook();
+
+                foreach (var key in oldStdDataInfo)
+                {
+                    // Entries with no header rows get no sheet.
+                    if (key.Value.Count >= 1)
+                    {
+                        ISheet sheet = wb.CreateSheet(key.Key);
+                        foreach (var item in key.Value)
+                        {
+                            // Only the first column whose IsDate equals TM_NormalVal gets the
+                            // marker cell and comment.
+                            HeaderDetail col = item.cols.FirstOrDefault(r => r.IsDate == TransferLanguage.TM_NormalVal);
+                            // iRow and iCol are 1-based, while NPOI row and cell indexes are
+                            // 0-based, so both are shifted down by one.
+                            ICell cell = sheet.CreateRow(item.iRow - 1).CreateCell(col.iCol - 1);
+                            IDrawing pat = sheet.CreateDrawingPatriarch();
+                            string commentStr = TransferLanguage.TM_EmptyStr;
+                            // Each header row makes its own remote call.
+                            var quotaMores = ProXlUtils.quotaIdToCalc(GetRemoteQuotaData(item).quotaMores);
+
+                            commentStr = proXlOp.GenerateStdComment(quotaMores, item.iRow, col.iCol,false);
+                            // The anchor is fixed at columns 4 to 6 and rows 2 to 5, so every
+                            // comment box opens at the same spot, not next to its own cell.
+                            IComment comment = pat.CreateCellComment(new XSSFClientAnchor(0, 0, 0, 0, 4, 2, 6, 5));
+                            comment.String = new XSSFRichTextString(commentStr);
+                            cell.SetCellValue(TransferLanguage.TM_SDataProMark);
+                            cell.CellComment = comment;
+                        }
+                    }
+                }
+
+                // Passing false leaves the stream open. The using block disposes it afterwards.
+                wb.Write(workBook, false);
+                workBook.Close();
+            }
+        }
+
+        /// <summary>
+        /// Asks the transfer service which indicators map to this header's old columns and turns
+        /// them into an export request. Failures are only logged.
+        /// </summary>
+        public proReqExportQuotaData GetRemoteQuotaData(HeaderInfo oldStdDataInfo)
+        {
+            Dictionary<string, string> parm = new Dictionary<string, string>();
+            List<TransferQuotaInfo> transQuotaInfo = new List<TransferQuotaInfo>();
+            string accStr = oldStdDataInfo.baseDef.typeAccStr;
+            string logCate = TransferLanguage.TM_LogCate;
+            int transfCode = -1;
+            string transfMsg = TransferLanguage.TM_EmptyStr;
+            try
+            {
+                LogUtil.WriteLog(logCate, TransferLanguage.TM_TransferLog);
+                parm.Add(TransferLanguage.TM_Transfer_Param_Token, Basis.SmmBaseToken);
+                parm.Add(TransferLanguage.TM_Transfer_Param_Acc, accStr);
+                parm.Add(TransferLanguage.TM_Transfer_Param_UILang, _lang.GetLangName());
+                string api = new UrlInfo(_lang.GetLang()).GetApiTransferUrl();
+                HttpWebResponseUtility.GetHttpsReq<ActionResultSMMPro<List<TransferQuotaInfo>>>(api, parm, reData =>
+                {
+                    int code = reData.Code;
+                    // Both 0 and 200 count as success. A successful reply with null Data leaves
+                    // the list empty.
+                    if (code != 0 && code != 200)
+                    {
+                        LogUtil.WriteLog(logCate, TransferLanguage.TM_GetTransferQuotaError + reData.Msg);
+                        transfMsg = reData.Msg;
+                    }
+                    else if (reData.Data != null)
+                    {
+                        transfCode = 200;
+                        transQuotaInfo = reData.Data;
+                    }
+                }, useLan: true);
+            }
+            catch (Exception ex2)
+            {
+                LogUtil.WriteLog(logCate, TransferLanguage.TM_TransferException + ex2.Message.ToString());
+            }
+            // After an error or an empty reply, transQuotaInfo is still empty, so this returns a
+            // request whose fields are left at their defaults.
+            return ConstructReqData(transQuotaInfo, oldStdDataInfo);
+        }
+
+        private proReqExportQuotaData ConstructReqData(List<TransferQuotaInfo> quotaData, HeaderInfo stdData)
+        {
+            // If dataSort does not parse, stdSort stays 0, and the sort becomes the SortType with
+            // value 0.
+            int.TryParse(stdData.dataSort, out int stdSort);
+            SortType sign = (SortType)stdSort;
+            string startDt = stdData.baseDef.sdatetime;
+            string endDt = stdData.baseDef.edatetime;
+            proReqExportQuotaData reqData = new proReqExportQuotaData();
+            Dictionary<string, string> oldSmmAndAlterSmm = new Dictionary<string, string>();
+            List<TransferQuotaInfo> sameQuotaData = new List<TransferQuotaInfo>();
+            // Old columns with no matching ColumnName in the service data are skipped. Matches
+            // keep the order of cols.
+            foreach (var item in stdData.cols)
+            {
+                //老标准数据项“期初期末”单独处理，不作转换映射查询
+                if (item.def.def_colName != TransferLanguage.TM_PeriodEndBeginStr)
+                {
+                    var oldsq = quotaData.Find(r => r.ColumnName == item.def.def_db_colName);
+                    if (oldsq != null) sameQuotaData.Add(oldsq);
+                }
+            }
+
+            if (sameQuotaData.Count() > 0)
+            {
+                string arryQuotaId = TransferLanguage.TM_EmptyStr;
+                DateTime dtMin = DateTime.MinValue;
+                DateTime dtMax = DateTime.MinValue;
+                List<proReqQuotaIdMore> quotaIdMores = new List<proReqQuotaIdMore>();
+                foreach (var item in sameQuotaData)
+                {
+                    // Every id is added after a separator, so the joined string starts with one.
+                    arryQuotaId += TransferLanguage.TM_JoinConcatStr + item.QuotaId;
+                    quotaIdMores.Add(new proReqQuotaIdMore()
+                    {
+                        quotaId = item.QuotaId,
+                        quotaName = TransferLanguage.TM_EmptyStr,
+                        ReferType = DataCalcType.DATACALCTYPE_BYID,
+                        referInfo = null,
+                        precision = 0
+                    });
+                    if (DateTime.TryParse(startDt, out DateTime dtS))
+                    {
+                        if (dtMin > dtS) dtMin = dtS;
+                    }
+                    if (DateTime.TryParse(endDt, out DateTime dtE))
+                    {
+                        if (dtMax < dtE) dtMax = dtE;
+                    }
+                }
+                // This holds only when at least one id was added. Substring(1) then drops the
+                // leading character before the first id.
+                if (arryQuotaId.Length > 1)
+                {
+                    reqData.quotaIds = arryQuotaId.Substring(1);
+                    reqData.srcType = default(DataSrcType);
+                }
+                reqData.dataSort = sign;
+                reqData.quotaMores = quotaIdMores;
+                reqData.dataExportTo = default(ExportPosition);
+                reqData.lang = _lang.GetLang();
+                reqData.timeType = TimeCondType.RANGE;
+                // Start and end are left empty, even though timeType is RANGE.
+                reqData.startDt = TransferLanguage.TM_EmptyStr;
+                reqData.endDt = TransferLanguage.TM_EmptyStr;
+                reqData.timeFmt = TimeFmtType.YEARMONTHDAY;
+                reqData.splmntWay = -1;
+                reqData.nilSet = -1;
+                reqData.custContent = TransferLanguage.TM_EmptyStr;
+            }
+            return reqData;
+        }
+
+    }
+}

@@ -1,0 +1,13 @@
+namespace Configuration
+{
+    /// <summary>
+    /// Stages are numbered in order from Initial 0 to Closing 3; default is Initial.
+    /// </summary>
+    internal enum Phase
+    {
+        Initial = 0,
+        Reading = 1,
+        Writing = 2,
+        Closing = 3,
+    }
+}

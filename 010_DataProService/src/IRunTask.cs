@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace DataProService
+{
+    public interface IRunTask
+    {
+        Task Run();
+    }
+}
