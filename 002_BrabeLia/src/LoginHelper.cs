@@ -59,12 +59,12 @@ namespace BrabeLia
                 dic.Add(HttpApi.Login.OSV, osver);
                 dic.Add(HttpApi.Login.CPU, myCPU);
                 dic.Add(HttpApi.Login.UA, myUA);
-                if (GalmeDor.LangExtensions.IsChinese(Basis.SMMBaseLang.Lang)) dic.Add(HttpApi.Login.DL, HttpApi.Login.CN);
+                if (GalmeDor.LangExtensions.IsChinese(Basis.EVRIVOBaseLang.Lang)) dic.Add(HttpApi.Login.DL, HttpApi.Login.CN);
                 LogUtil.Info(OsSMM.LOGSIONAME, $"用户开始登录 {account}, 开发版：{Basis.IsET}");
                 LogUtil.Info(OsSMM.LOGSIONAME, "用户开始登录 ：" + account);
                 logInfo.account = account;
                 logInfo.password = lgPass;
-                SMMHttpClient.SendPostRequest<ActionResultSMM<LoginInfo>>(new UrlInfo(langType).GetLoginUrl(), dic, d =>
+                EVRIVOHttpClient.SendPostRequest<ActionResultSMM<LoginInfo>>(new UrlInfo(langType).GetLoginUrl(), dic, d =>
                 {
                     switch (d.Code)
                     {
@@ -92,7 +92,7 @@ namespace BrabeLia
             {
                 var innerEx = ex.InnerException ?? ex;
 
-                if (innerEx is SMMHttpTimeoutException ||
+                if (innerEx is EVRIVOHttpTimeoutException ||
                     innerEx is TaskCanceledException)
                 {
                     var errorMsg = innerEx.Message;
@@ -101,7 +101,7 @@ namespace BrabeLia
                                      $"开发版：{Basis.IsET}" +
                                      $"错误：{errorMsg}", SharpRaven.Data.ErrorLevel.Error);
                 }
-                else if (innerEx is SMMHttpException)
+                else if (innerEx is EVRIVOHttpException)
                 {
                     var errorMsg = innerEx.Message;
                     LogUtil.Error(OsSMM.LOGSIONAME, $"用户登陆出现错误, {account} {errorMsg}");

@@ -4,19 +4,19 @@ using System.Windows.Forms;
 
 namespace BrabeLia
 {
-    public class SmmMessage : DevExpress.XtraEditors.XtraForm
+    public class EvrivoMessage : DevExpress.XtraEditors.XtraForm
     {
         private bool _isClosed;
         private Timer timer;
         private IContainer components;
         private DevExpress.XtraEditors.LabelControl lbMessage;
-        public SmmMessage(string mess)
+        public EvrivoMessage(string mess)
         {
             this.InitializeComponent();
             this.InitialData(3, mess);
         }
 
-        public SmmMessage(int second, string mess)
+        public EvrivoMessage(int second, string mess)
         {
             this.InitializeComponent();
             this.InitialData(second, mess);

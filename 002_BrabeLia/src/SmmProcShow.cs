@@ -86,7 +86,7 @@ namespace BrabeLia
 
         private string cttext(string str)
         {
-            if (Basis.SMMBaseLang.Lang.IsChinese())
+            if (Basis.EVRIVOBaseLang.Lang.IsChinese())
             {
                 var enlow = str.ToLower();
                 switch (enlow)
@@ -140,7 +140,7 @@ namespace BrabeLia
                         var jsonData = JsonConvert.SerializeObject(backList);
                         this.Invoke(new Action(() =>
                         {
-                            var SUM = new SMMMessageBox(Basis.SMMBaseLang);
+                            var SUM = new SMMMessageBox(Basis.EVRIVOBaseLang);
                             SUM.ShowUnAuthList(backList);
                             SUM.ShowDialog(this);
                         }));

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using GalmeDor;
-using GalmeDor.Basis;
+using static GalmeDor.Basis;
 
 namespace BrabeLia
 {
@@ -9,12 +9,19 @@ namespace BrabeLia
     /// </summary>
     public class UrlInfo
     {
-        private const string _evrivoHost = "https://platform.cn-portal.example";
-        private const string _metalHost = "https://platform.intl-portal.example";
-        private const string _evrivoLoginHost = "https://datapro-api.cn-portal.example";
-        private const string _metalLoginHost = "https://datapro-api.intl-portal.example";
-        private const string _evrivoAdinHost = "https://platform.cn-portal.example/dataproaddincenter";
-        private const string _metalAdinHost = "https://platform.intl-portal.example/dataproaddincenter";
+        // Each host takes an override from the host program's appSettings; the constant is the default.
+        private static string _evrivoHost => HostSetting("hostData", "https://platform.cn-portal.example");
+        private static string _metalHost => HostSetting("hostDataEn", "https://platform.intl-portal.example");
+        private static string _evrivoLoginHost => HostSetting("hostLogin", "https://datapro-api.cn-portal.example");
+        private static string _metalLoginHost => HostSetting("hostLoginEn", "https://datapro-api.intl-portal.example");
+        private static string _evrivoAdinHost => HostSetting("hostAddinCenter", "https://platform.cn-portal.example/dataproaddincenter");
+        private static string _metalAdinHost => HostSetting("hostAddinCenterEn", "https://platform.intl-portal.example/dataproaddincenter");
+
+        private static string HostSetting(string key, string defaultHost)
+        {
+            string host = System.Configuration.ConfigurationManager.AppSettings[key];
+            return !string.IsNullOrEmpty(host) ? host : defaultHost;
+        }
         private readonly LANG_TYPE _lang;
 
         /// <summary>

@@ -128,6 +128,30 @@ namespace EvroRel
 		}
 
 		/// <summary>
+		/// 记录分类日志，写入本地日志文件
+		/// </summary>
+		public static void WriteLog(string category, string message)
+		{
+			Info(category, message);
+		}
+
+		/// <summary>
+		/// 记录分类异常日志，写入本地日志文件
+		/// </summary>
+		public static void WriteLog(string category, Exception ex)
+		{
+			Error(category, ex);
+		}
+
+		/// <summary>
+		/// 记录带说明的分类异常日志，写入本地日志文件
+		/// </summary>
+		public static void WriteLog(string category, string message, Exception ex)
+		{
+			Error(category, message, ex);
+		}
+
+		/// <summary>
 		/// 新的日志发送方法，使用ErrorLevel参数
 		/// </summary>
 		/// <param name="sentryMsg"></param>

@@ -20,31 +20,53 @@ namespace GalmeDor
     {
         DATE,
         DOUBLE,
-        STRING
+        STRING,
+        NO_CALC = DATE,
+        NUMBER = DOUBLE,
+        decimal_value = DOUBLE
     }
 
     public enum NULL_VALUE_SHOW_TYPE
     {
         DEF4T,
         NA,
-        CUSTOM
+        CUSTOM,
+        Space = DEF4T,
+        Mark = NA,
+        AsText = NA,
+        CustomText = CUSTOM,
+        AsCustom = CUSTOM,
+        EMPTY_STRING = 3
     }
 
     public enum DATE_FORMAT_TYPE
     {
         YYYY_MM_DD_DASH,
         YYYY_M_D_SLASH,
+        super_percent,
+        date,
+        blank = YYYY_MM_DD_DASH,
+        none = YYYY_MM_DD_DASH,
+        FULL_YMD = YYYY_MM_DD_DASH,
     }
     public enum ORIENTATION_TYPE
     {
         HORIZONTAL,
-        VERTICAL
+        VERTICAL,
+        vertical = VERTICAL,
+        CROSS = VERTICAL,
+        BY_ROW = VERTICAL
     }
 
     public enum SORT_TYPE
     {
         NATIVE,
-        REVERT
+        REVERT,
+        POSITIVE = NATIVE,
+        asc = NATIVE,
+        forward = NATIVE,
+        REVERSE = REVERT,
+        desc = REVERT
     }
 
 
@@ -63,7 +85,10 @@ namespace GalmeDor
         YOY = 50,
         SELF = 60,
         UNIT_CONVERSION = 70,
-        MONTAGE = 80
+        MONTAGE = 80,
+        TYPE0 = NORMAL,
+        NO_CALC = NORMAL,
+        direct = NORMAL
     }
 
     public enum DATE_RANGE_TYPE
@@ -71,18 +96,33 @@ namespace GalmeDor
         ALL,
         BETWEEN,
         START,
+        single = ALL,
+        double_day = BETWEEN,
+        CUSTOMER_RANGE = BETWEEN,
+        triple = START,
+        OLD_AND_NEW_RANGE = START,
     }
 
     public enum LANG_TYPE
     {
         zh_CN,
-        en_US
+        en_US,
+        ENGLISH = en_US,
+        EN_US = en_US,
+        ZH_CN = zh_CN,
+        cn = zh_CN,
+        简体 = zh_CN,
+        ja = zh_CN,
+        en = en_US
     }
 
     public enum INDICATOR_TYPE
     {
         STD = 0,
-        MDIM = 1
+        MDIM = 1,
+        quota = STD,
+        table = MDIM,
+        STATISTICS = MDIM
     }
 
     public enum INDICATOR_CHANGE_NOTICE_TYPE
@@ -95,6 +135,7 @@ namespace GalmeDor
     {
         NIL = 0,
         PREVIOUS = 1,
+        NullValueAs = PREVIOUS,
     }
 
     public enum WORKSPACE_MODE
@@ -108,12 +149,17 @@ namespace GalmeDor
     {
         TITLE = 0,
         INCREMENT = 1,
+        func = 2,
+        addedProfile = 3,
+        profile = TITLE,
+        incre = INCREMENT,
     }
 
     public enum EXPORT_POSITION
     {
         CurrentSheet = 0,
-        NewSheet = 1
+        NewSheet = 1,
+        pre = CurrentSheet
     }
     public enum EXPORT_MODE
     {

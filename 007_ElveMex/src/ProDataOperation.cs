@@ -5,7 +5,7 @@ using System.Data;
 using EvroRel;
 using GalmeDor;
 using Newtonsoft.Json;
-using EVRIVOAddinAssembly;
+using EVRIVOCodecCore = SMMAddinAssembly.SMMCodecCore;
 using BrabeLia;
 using System.Linq;
 using System.Globalization;

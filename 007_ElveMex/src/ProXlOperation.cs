@@ -2,14 +2,12 @@ using NetOffice.ExcelApi;
 using NetOffice.ExcelApi.Enums;
 using Newtonsoft.Json;
 using GalmeDor;
-using GalmeDor.Basis;
+using static GalmeDor.Basis;
 using EvroRel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static ElveMex.ProExcelUtils;
 using static ElveMex.ProXlUtils;
-using static BrabeLias.BrabeLia;
 
 namespace ElveMex
 {

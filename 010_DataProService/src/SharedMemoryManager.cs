@@ -102,6 +102,18 @@ namespace DataProService
             WriteString(_mmfUsername, 1024, string.Empty);
         }
 
+        /// <summary>
+        /// 释放共享内存（服务停止时）
+        /// </summary>
+        public void Release()
+        {
+            lock (_syncRoot)
+            {
+                ReleaseHandles();
+                IsReady = false;
+            }
+        }
+
         #endregion
 
         #region 安全规则（解决C++权限问题）
@@ -113,7 +125,7 @@ namespace DataProService
         {
             MemoryMappedFileSecurity security = new MemoryMappedFileSecurity();
             security.AddAccessRule(new AccessRule<MemoryMappedFileRights>(
-                "everyone",
+                "Everyone",
                 MemoryMappedFileRights.FullControl,
                 AccessControlType.Allow
             ));

@@ -9,5 +9,9 @@ namespace Configuration
         Reading = 1,
         Writing = 2,
         Closing = 3,
+        Normal = 4,
+        Warning = 5,
+        ComponentError = 6,
+        PermissionDenied = 7,
     }
 }

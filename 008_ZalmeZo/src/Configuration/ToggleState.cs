@@ -7,5 +7,8 @@ namespace Configuration
     {
         Off = 0,
         On = 1,
+        CN = 2,
+        EN = 3,
+        English = EN,
     }
 }

@@ -1,0 +1,120 @@
+// Stand-in for DevExpress WinForms: DevExpress.XtraLayout. The layout control is a plain panel: its controls keep the
+// positions the designer gave them; layout items only carry settings, and item Visibility/Enabled reach their controls.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraLayout.Utils;
+
+namespace DevExpress.XtraLayout.Utils
+{
+    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+    public enum LayoutMode { Regular, Flow, Table }
+    public struct Padding
+    {
+        public Padding(int all) : this(all, all, all, all) { }
+        public Padding(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
+        public int Left { get; set; }
+        public int Right { get; set; }
+        public int Top { get; set; }
+        public int Bottom { get; set; }
+    }
+}
+
+namespace DevExpress.XtraLayout
+{
+    public enum SizeConstraintsType { Default, Custom, SupportHorz, SupportVert }
+    public enum TextLocation { Default, Top, Left, Bottom, Right }
+
+    public class LayoutOptionsCustomization
+    {
+        public bool AllowDrag { get; set; } = true;
+        public bool AllowDrop { get; set; } = true;
+    }
+    public class OptionsTableLayoutItem
+    {
+        public int RowIndex { get; set; }
+        public int ColumnIndex { get; set; }
+        public int RowSpan { get; set; } = 1;
+        public int ColumnSpan { get; set; } = 1;
+    }
+    public class OptionsCustomizationForm { public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; } }
+
+    public class BaseLayoutItem : Component
+    {
+        private LayoutVisibility _visibility;
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public string CustomizationFormText { get; set; }
+        public bool TextVisible { get; set; } = true;
+        public Size TextSize { get; set; }
+        public TextLocation TextLocation { get; set; }
+        public Point Location { get; set; }
+        public Size Size { get; set; }
+        public Size MaxSize { get; set; }
+        public Size MinSize { get; set; }
+        public SizeConstraintsType SizeConstraintsType { get; set; }
+        public Utils.Padding Padding { get; set; }
+        public Utils.Padding Spacing { get; set; }
+        public bool AllowHotTrack { get; set; }
+        public bool ShowInCustomizationForm { get; set; } = true;
+        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
+        public LayoutOptionsCustomization OptionsCustomization { get; } = new LayoutOptionsCustomization();
+        public OptionsTableLayoutItem OptionsTableLayoutItem { get; } = new OptionsTableLayoutItem();
+        public LayoutVisibility Visibility
+        {
+            get => _visibility;
+            set { _visibility = value; ShowControls(value == LayoutVisibility.Always || value == LayoutVisibility.OnlyInRuntime); }
+        }
+        internal virtual void ShowControls(bool visible) { }
+        public bool IsHidden => _visibility == LayoutVisibility.Never || _visibility == LayoutVisibility.OnlyInCustomization;
+    }
+
+    public class LayoutControlItem : BaseLayoutItem
+    {
+        private bool _enabled = true;
+        public Control Control { get; set; }
+        public ContentAlignment ControlAlignment { get; set; }
+        public bool FillControlToClientArea { get; set; } = true;
+        public bool TrimClientAreaToControl { get; set; } = true;
+        public bool Enabled { get => _enabled; set { _enabled = value; if (Control != null) Control.Enabled = value; } }
+        internal override void ShowControls(bool visible) { if (Control != null) Control.Visible = visible; }
+    }
+
+    public class EmptySpaceItem : BaseLayoutItem { }
+    public class SimpleLabelItem : BaseLayoutItem { }
+    public class SimpleSeparator : BaseLayoutItem { }
+    public class SplitterItem : BaseLayoutItem { }
+
+    public class LayoutGroupItemCollection : NotifyList<BaseLayoutItem> { }
+
+    public class LayoutControlGroup : BaseLayoutItem
+    {
+        public LayoutGroupItemCollection Items { get; } = new LayoutGroupItemCollection();
+        public bool GroupBordersVisible { get; set; } = true;
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+        public bool AllowCustomizeChildren { get; set; } = true;
+        public LayoutMode LayoutMode { get; set; }
+        public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
+        internal override void ShowControls(bool visible) { foreach (var i in Items.Where(i => !i.IsHidden)) i.ShowControls(visible); }
+        public LayoutControlItem AddItem(string text, Control control)
+        {
+            var item = new LayoutControlItem { Text = text, Control = control };
+            Items.Add(item);
+            return item;
+        }
+    }
+
+    public class LayoutControl : Panel
+    {
+        public LayoutControlGroup Root { get; set; } = new LayoutControlGroup();
+        public bool AllowCustomization { get; set; }
+        public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public void BeginUpdate() => SuspendLayout();
+        public void EndUpdate() => ResumeLayout();
+    }
+}

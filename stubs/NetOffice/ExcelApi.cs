@@ -1,0 +1,766 @@
+// Stand-in for NetOffice.ExcelApi (the NetOffice wrapper of Excel's object model): an in-memory Excel.
+// Workbooks hold worksheets; a worksheet holds a sparse cell dictionary keyed by (row, column);
+// a Range is one or more rectangular areas of a sheet. Formulas are stored, not calculated.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
+using NetOffice.ExcelApi.Enums;
+using NetOffice.VBIDEApi;
+
+namespace NetOffice.ExcelApi
+{
+    public class _Application : IDisposable
+    {
+        // Shared by every wrapper of the same Excel (the add-in wraps the host's Application).
+        internal class State
+        {
+            public Workbooks Workbooks;
+            public Workbook ActiveWorkbook;
+            public object Selection;
+            public bool ScreenUpdating = true, Interactive = true, Ready = true;
+            public int Hwnd;
+            public string Version = "16.0", ProductCode = "{" + Guid.Empty.ToString().ToUpper() + "}";
+            public double Left, Top, Width = 800, Height = 600;
+            public VBE VBE = new VBE();
+        }
+        internal State S;
+
+        public Workbooks Workbooks => S.Workbooks;
+        public Workbook ActiveWorkbook => S.ActiveWorkbook;
+        public object ActiveSheet => S.ActiveWorkbook?.ActiveSheet;
+        public Sheets Worksheets => S.ActiveWorkbook?.Worksheets;
+        public Sheets Sheets => S.ActiveWorkbook?.Sheets;
+        public object Selection => S.Selection;
+        public Range ActiveCell => (S.Selection as Range)?.Cells[1, 1];
+        public bool ScreenUpdating { get => S.ScreenUpdating; set => S.ScreenUpdating = value; }
+        public bool Interactive { get => S.Interactive; set => S.Interactive = value; }
+        public bool Ready { get => S.Ready; set => S.Ready = value; }
+        public int Hwnd { get => S.Hwnd; set => S.Hwnd = value; }
+        public string Version { get => S.Version; set => S.Version = value; }
+        public string ProductCode { get => S.ProductCode; set => S.ProductCode = value; }
+        public double Left { get => S.Left; set => S.Left = value; }
+        public double Top { get => S.Top; set => S.Top = value; }
+        public double Width { get => S.Width; set => S.Width = value; }
+        public double Height { get => S.Height; set => S.Height = value; }
+        public VBE VBE { get => S.VBE; set => S.VBE = value; }
+        public void Dispose() { }
+    }
+
+    public class Application : _Application
+    {
+        /// <summary>A new Excel with no workbook open.</summary>
+        public Application()
+        {
+            S = new State();
+            S.Workbooks = new Workbooks(this);
+        }
+
+        /// <summary>Wraps another Application (what the host passes to OnConnection).</summary>
+        public Application(object parentObject, object comProxy)
+        {
+            S = ((_Application)comProxy).S;
+        }
+    }
+
+    public class Workbooks : IEnumerable<Workbook>
+    {
+        private readonly List<Workbook> _list = new List<Workbook>();
+        internal readonly Application App;
+        internal Workbooks(Application app) { App = app; }
+
+        public int Count => _list.Count;
+        public Workbook this[object index] => index is string s ? _list.First(w => w.Name == s) : _list[Convert.ToInt32(index) - 1];
+
+        /// <summary>A new workbook with one sheet; it becomes the active workbook.</summary>
+        public Workbook Add(object template = null)
+        {
+            var wb = new Workbook(App, "Book" + (_list.Count + 1));
+            _list.Add(wb);
+            wb.Worksheets.Add();
+            wb.Activate();
+            return wb;
+        }
+
+        public IEnumerator<Workbook> GetEnumerator() => _list.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class _Workbook
+    {
+        public Application Application { get; internal set; }
+        public string Name { get; set; }
+        /// <summary>Folder the workbook was saved in; "" while unsaved.</summary>
+        public string Path { get; set; } = "";
+        public string FullName => Path == "" ? Name : System.IO.Path.Combine(Path, Name);
+        public Sheets Worksheets { get; internal set; }
+        public Sheets Sheets => Worksheets;
+        public object ActiveSheet { get; internal set; }
+        public Names Names { get; } = new Names();
+
+        public void Activate() => Application.S.ActiveWorkbook = (Workbook)this;
+    }
+
+    public class Workbook : _Workbook
+    {
+        internal Workbook(Application app, string name)
+        {
+            Application = app;
+            Name = name;
+            Worksheets = new Sheets(this);
+        }
+    }
+
+    /// <summary>The worksheets of a workbook (only worksheets exist here).</summary>
+    public class Sheets : IEnumerable<object>
+    {
+        private readonly List<Worksheet> _list = new List<Worksheet>();
+        internal readonly Workbook Book;
+        internal Sheets(Workbook book) { Book = book; }
+
+        public int Count => _list.Count;
+        public object this[object index] => index is string s ? _list.First(w => w.Name == s) : _list[Convert.ToInt32(index) - 1];
+        internal int IndexOf(Worksheet sh) => _list.IndexOf(sh) + 1;
+
+        /// <summary>Adds a worksheet before the active one (or before/after the given sheet) and activates it, as Excel does.</summary>
+        public object Add(object before = null, object after = null, object count = null, object type = null)
+        {
+            Worksheet added = null;
+            for (int n = 0; n < (count == null ? 1 : Convert.ToInt32(count)); n++)
+            {
+                int i = 1;
+                while (_list.Any(w => w.Name == "Sheet" + i)) i++;
+                added = new Worksheet(Book, "Sheet" + i);
+                int pos = before is Worksheet b ? _list.IndexOf(b) : after is Worksheet a ? _list.IndexOf(a) + 1
+                        : Book.ActiveSheet is Worksheet act ? _list.IndexOf(act) : _list.Count;
+                _list.Insert(pos < 0 ? _list.Count : pos, added);
+                added.Activate();
+            }
+            return added;
+        }
+
+        internal void Remove(Worksheet sh) => _list.Remove(sh);
+
+        public IEnumerator<object> GetEnumerator() => _list.Cast<object>().GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    /// <summary>What a cell holds.</summary>
+    internal class Cell
+    {
+        public object Value;
+        public string Formula;
+        public Comment Comment;
+        public bool IsEmpty => Value == null && Formula == null;
+    }
+
+    public class _Worksheet
+    {
+        public const int MaxRows = 1048576, MaxColumns = 16384;
+        internal readonly Dictionary<(int Row, int Col), Cell> Data = new Dictionary<(int, int), Cell>();
+        // Formats applied to areas, latest last: (area, property name, value).
+        internal readonly List<(Area Area, string Prop, object Value)> Formats = new List<(Area, string, object)>();
+        internal readonly Dictionary<int, double> ColumnWidths = new Dictionary<int, double>();
+
+        public string Name { get; set; }
+        public Workbook Parent { get; internal set; }
+        public Application Application => Parent.Application;
+        public bool EnableCalculation { get; set; } = true;
+        public int Index => Parent.Worksheets.IndexOf((Worksheet)this);
+        public Names Names { get; } = new Names();
+        public Comments Comments => new Comments(this);
+
+        public Range Cells => new Range((Worksheet)this, RangeKind.Cells, new Area(1, 1, MaxRows, MaxColumns));
+        public Range Rows => new Range((Worksheet)this, RangeKind.Rows, new Area(1, 1, MaxRows, MaxColumns));
+        public Range Columns => new Range((Worksheet)this, RangeKind.Columns, new Area(1, 1, MaxRows, MaxColumns));
+
+        /// <summary>From the first used cell to the last used cell (A1 on an empty sheet).</summary>
+        public Range UsedRange
+        {
+            get
+            {
+                var keys = Data.Where(p => !p.Value.IsEmpty || p.Value.Comment != null).Select(p => p.Key).ToList();
+                if (keys.Count == 0) return new Range((Worksheet)this, RangeKind.Cells, new Area(1, 1, 1, 1));
+                return new Range((Worksheet)this, RangeKind.Cells, new Area(keys.Min(k => k.Row), keys.Min(k => k.Col), keys.Max(k => k.Row), keys.Max(k => k.Col)));
+            }
+        }
+
+        /// <summary>NetOffice's method form of Worksheet.Range: an A1 address, or the area spanned by two cells/addresses.</summary>
+        public Range Range(object cell1, object cell2 = null)
+        {
+            var r1 = ToRange(cell1);
+            if (cell2 == null || cell2 == Type.Missing) return r1;
+            var a = r1.Areas0[0].Union(ToRange(cell2).Areas0[0]);
+            return new Range((Worksheet)this, RangeKind.Cells, a);
+        }
+
+        public Range get_Range(object cell1, object cell2 = null) => Range(cell1, cell2);
+
+        private Range ToRange(object cell) => cell is Range r ? r : new Range((Worksheet)this, RangeKind.Cells, A1.ParseAreas(Convert.ToString(cell)).ToArray());
+
+        public void Activate()
+        {
+            Parent.ActiveSheet = this;
+            Parent.Activate();
+            Application.S.Selection = Cells[1, 1];
+        }
+
+        public void Select() => Activate();
+
+        public void Delete()
+        {
+            Parent.Worksheets.Remove((Worksheet)this);
+            if (Parent.ActiveSheet == this) Parent.ActiveSheet = Parent.Worksheets.Count > 0 ? Parent.Worksheets[1] : null;
+        }
+
+        public void Calculate() { }
+
+        internal Cell Get(int row, int col) => Data.TryGetValue((row, col), out var c) ? c : null;
+
+        internal Cell GetOrAdd(int row, int col)
+        {
+            if (!Data.TryGetValue((row, col), out var c)) Data[(row, col)] = c = new Cell();
+            return c;
+        }
+
+        internal object GetFormat(int row, int col, string prop)
+        {
+            for (int i = Formats.Count - 1; i >= 0; i--)
+                if (Formats[i].Prop == prop && Formats[i].Area.Contains(row, col)) return Formats[i].Value;
+            return null;
+        }
+    }
+
+    public class Worksheet : _Worksheet
+    {
+        internal Worksheet(Workbook book, string name)
+        {
+            Parent = book;
+            Name = name;
+        }
+    }
+
+    /// <summary>A rectangle of cells, 1-based and inclusive.</summary>
+    internal struct Area
+    {
+        public int R1, C1, R2, C2;
+        public Area(int r1, int c1, int r2, int c2) { R1 = Math.Min(r1, r2); C1 = Math.Min(c1, c2); R2 = Math.Max(r1, r2); C2 = Math.Max(c1, c2); }
+        public int Rows => R2 - R1 + 1;
+        public int Cols => C2 - C1 + 1;
+        public bool Contains(int r, int c) => r >= R1 && r <= R2 && c >= C1 && c <= C2;
+        public Area Union(Area o) => new Area(Math.Min(R1, o.R1), Math.Min(C1, o.C1), Math.Max(R2, o.R2), Math.Max(C2, o.C2));
+    }
+
+    internal enum RangeKind { Cells, Rows, Columns }
+
+    /// <summary>A1 addresses: parsing ("A1", "$B$2:C3", "A:C", "2:5", "Sheet1!A1", "A1,C3") and producing.</summary>
+    internal static class A1
+    {
+        public static string ColumnName(int col)
+        {
+            var sb = new StringBuilder();
+            for (; col > 0; col = (col - 1) / 26) sb.Insert(0, (char)('A' + (col - 1) % 26));
+            return sb.ToString();
+        }
+
+        public static int ColumnNumber(string letters)
+        {
+            int n = 0;
+            foreach (char ch in letters.ToUpperInvariant()) n = n * 26 + (ch - 'A' + 1);
+            return n;
+        }
+
+        public static IEnumerable<Area> ParseAreas(string address)
+        {
+            foreach (var part0 in address.Split(','))
+            {
+                var part = part0.Trim();
+                int bang = part.LastIndexOf('!');
+                if (bang >= 0) part = part.Substring(bang + 1);
+                part = part.Replace("$", "");
+                var ends = part.Split(':');
+                var p1 = ParseRef(ends[0]);
+                var p2 = ends.Length > 1 ? ParseRef(ends[1]) : p1;
+                // A missing row means whole columns, a missing column whole rows.
+                yield return new Area(p1.Row == 0 ? 1 : p1.Row, p1.Col == 0 ? 1 : p1.Col,
+                                      p2.Row == 0 ? _Worksheet.MaxRows : p2.Row, p2.Col == 0 ? _Worksheet.MaxColumns : p2.Col);
+            }
+        }
+
+        private static (int Row, int Col) ParseRef(string s)
+        {
+            int i = 0;
+            while (i < s.Length && char.IsLetter(s[i])) i++;
+            if (i == 0 && s.Length == 0 || (i < s.Length && !s.Substring(i).All(char.IsDigit)))
+                throw new COMException("Invalid reference: " + s);
+            return (i < s.Length ? int.Parse(s.Substring(i)) : 0, i > 0 ? ColumnNumber(s.Substring(0, i)) : 0);
+        }
+
+        public static string Address(Area a, bool rowAbs = true, bool colAbs = true)
+        {
+            string R(int r) => (rowAbs ? "$" : "") + r;
+            string C(int c) => (colAbs ? "$" : "") + ColumnName(c);
+            if (a.R1 == 1 && a.R2 == _Worksheet.MaxRows) return C(a.C1) + ":" + C(a.C2);
+            if (a.C1 == 1 && a.C2 == _Worksheet.MaxColumns) return R(a.R1) + ":" + R(a.R2);
+            var s = C(a.C1) + R(a.R1);
+            return a.Rows == 1 && a.Cols == 1 ? s : s + ":" + C(a.C2) + R(a.R2);
+        }
+    }
+
+    public class Range : IEnumerable<Range>
+    {
+        internal readonly Area[] Areas0;
+        internal readonly RangeKind Kind;
+        private Area First => Areas0[0];
+
+        internal Range(Worksheet sheet, RangeKind kind, params Area[] areas)
+        {
+            Worksheet = sheet;
+            Kind = kind;
+            Areas0 = areas;
+        }
+
+        public Worksheet Worksheet { get; }
+        public Worksheet Parent => Worksheet;
+        public Application Application => Worksheet.Application;
+
+        public int Row => First.R1;
+        public int Column => First.C1;
+        public string Address => string.Join(",", Areas0.Select(a => A1.Address(a)));
+        public string get_Address(object rowAbsolute = null, object columnAbsolute = null)
+            => string.Join(",", Areas0.Select(a => A1.Address(a, rowAbsolute == null || (bool)rowAbsolute, columnAbsolute == null || (bool)columnAbsolute)));
+
+        public int Count => Areas0.Sum(a => Kind == RangeKind.Rows ? a.Rows : Kind == RangeKind.Columns ? a.Cols : a.Rows * a.Cols);
+        public object CountLarge => (long)Areas0.Sum(a => Kind == RangeKind.Rows ? a.Rows : Kind == RangeKind.Columns ? a.Cols : (long)a.Rows * a.Cols);
+
+        public Range Cells => new Range(Worksheet, RangeKind.Cells, Areas0);
+        public Range Rows => new Range(Worksheet, RangeKind.Rows, Areas0);
+        public Range Columns => new Range(Worksheet, RangeKind.Columns, Areas0);
+        public Range EntireRow => new Range(Worksheet, RangeKind.Rows, new Area(First.R1, 1, First.R2, _Worksheet.MaxColumns));
+        public Range EntireColumn => new Range(Worksheet, RangeKind.Columns, new Area(1, First.C1, _Worksheet.MaxRows, First.C2));
+
+        /// <summary>Cell (rowIndex, columnIndex) counted from the range's top-left cell; may lie outside the range.</summary>
+        public Range this[object rowIndex, object columnIndex]
+        {
+            get
+            {
+                int r = First.R1 + Convert.ToInt32(rowIndex) - 1;
+                int c = First.C1 + (columnIndex is string s ? A1.ColumnNumber(s) : Convert.ToInt32(columnIndex)) - 1;
+                return new Range(Worksheet, RangeKind.Cells, new Area(r, c, r, c));
+            }
+        }
+
+        /// <summary>The index-th row of a Rows range, column of a Columns range, or cell (row by row) of a cell range.</summary>
+        public Range this[object index]
+        {
+            get
+            {
+                int i = Convert.ToInt32(index) - 1;
+                var a = First;
+                if (Kind == RangeKind.Rows) return new Range(Worksheet, RangeKind.Rows, new Area(a.R1 + i, a.C1, a.R1 + i, a.C2));
+                if (Kind == RangeKind.Columns) return new Range(Worksheet, RangeKind.Columns, new Area(a.R1, a.C1 + i, a.R2, a.C1 + i));
+                return this[i / a.Cols + 1, i % a.Cols + 1];
+            }
+        }
+
+        public Range Offset(object rowOffset = null, object columnOffset = null)
+        {
+            int dr = rowOffset == null ? 0 : Convert.ToInt32(rowOffset), dc = columnOffset == null ? 0 : Convert.ToInt32(columnOffset);
+            return new Range(Worksheet, Kind, Areas0.Select(a => new Area(a.R1 + dr, a.C1 + dc, a.R2 + dr, a.C2 + dc)).ToArray());
+        }
+
+        public Range Resize(object rowSize = null, object columnSize = null)
+        {
+            var a = First;
+            int rows = rowSize == null ? a.Rows : Convert.ToInt32(rowSize), cols = columnSize == null ? a.Cols : Convert.ToInt32(columnSize);
+            return new Range(Worksheet, Kind, new Area(a.R1, a.C1, a.R1 + rows - 1, a.C1 + cols - 1));
+        }
+
+        /// <summary>Ctrl+arrow from the top-left cell: to the edge of the current block, or to the next filled cell, or to the sheet edge.</summary>
+        public Range End(XlDirection direction)
+        {
+            int dr = direction == XlDirection.xlDown ? 1 : direction == XlDirection.xlUp ? -1 : 0;
+            int dc = direction == XlDirection.xlToRight ? 1 : direction == XlDirection.xlToLeft ? -1 : 0;
+            int r = First.R1, c = First.C1;
+            bool Filled(int rr, int cc) => Worksheet.Get(rr, cc)?.IsEmpty == false;
+            bool Inside(int rr, int cc) => rr >= 1 && rr <= _Worksheet.MaxRows && cc >= 1 && cc <= _Worksheet.MaxColumns;
+            if (Inside(r + dr, c + dc))
+            {
+                if (Filled(r, c) && Filled(r + dr, c + dc))
+                {
+                    while (Inside(r + dr, c + dc) && Filled(r + dr, c + dc)) { r += dr; c += dc; }
+                }
+                else
+                {
+                    // Jump to the nearest filled cell in that direction, or the sheet edge.
+                    var line = Worksheet.Data.Where(p => !p.Value.IsEmpty && (dr != 0 ? p.Key.Col == c && (p.Key.Row - r) * dr > 0 : p.Key.Row == r && (p.Key.Col - c) * dc > 0))
+                                             .Select(p => dr != 0 ? p.Key.Row : p.Key.Col).ToList();
+                    if (line.Count > 0)
+                    {
+                        int hit = (dr + dc) > 0 ? line.Min() : line.Max();
+                        if (dr != 0) r = hit; else c = hit;
+                    }
+                    else if (dr != 0) r = dr > 0 ? _Worksheet.MaxRows : 1;
+                    else c = dc > 0 ? _Worksheet.MaxColumns : 1;
+                }
+            }
+            return new Range(Worksheet, RangeKind.Cells, new Area(r, c, r, c));
+        }
+
+        private IEnumerable<(int Row, int Col)> CellKeys()
+        {
+            foreach (var a in Areas0)
+                for (int r = a.R1; r <= a.R2; r++)
+                    for (int c = a.C1; c <= a.C2; c++)
+                        yield return (r, c);
+        }
+
+        // Stored cells inside the range, without walking empty space.
+        private List<KeyValuePair<(int Row, int Col), Cell>> StoredCells()
+            => Worksheet.Data.Where(p => Areas0.Any(a => a.Contains(p.Key.Row, p.Key.Col))).ToList();
+
+        private object Read(bool value2)
+        {
+            var a = First;
+            object One(int r, int c)
+            {
+                var v = Worksheet.Get(r, c)?.Value;
+                return value2 && v is DateTime d ? d.ToOADate() : v;
+            }
+            if (a.Rows == 1 && a.Cols == 1) return One(a.R1, a.C1);
+            var arr = (object[,])Array.CreateInstance(typeof(object), new[] { a.Rows, a.Cols }, new[] { 1, 1 });
+            foreach (var p in Worksheet.Data)
+                if (a.Contains(p.Key.Row, p.Key.Col)) arr[p.Key.Row - a.R1 + 1, p.Key.Col - a.C1 + 1] = One(p.Key.Row, p.Key.Col);
+            return arr;
+        }
+
+        // An array goes into the first area from its top-left cell (a 1-D array fills a row); any other value goes into every cell.
+        private void Write(object value, bool asFormula)
+        {
+            if (value is Array arr && arr.Rank == 2)
+            {
+                var a = First;
+                int rows = Math.Min(arr.GetLength(0), a.Rows), cols = Math.Min(arr.GetLength(1), a.Cols);
+                int lr = arr.GetLowerBound(0), lc = arr.GetLowerBound(1);
+                for (int i = 0; i < rows; i++)
+                    for (int j = 0; j < cols; j++)
+                        Store(a.R1 + i, a.C1 + j, arr.GetValue(lr + i, lc + j), asFormula);
+            }
+            else if (value is Array row && row.Rank == 1)
+            {
+                var a = First;
+                for (int j = 0; j < Math.Min(row.Length, a.Cols); j++)
+                    Store(a.R1, a.C1 + j, row.GetValue(row.GetLowerBound(0) + j), asFormula);
+            }
+            else
+            {
+                foreach (var k in CellKeys().ToList()) Store(k.Row, k.Col, value, asFormula);
+            }
+        }
+
+        // As Excel stores an entered value: numbers become double, "" empties the cell, "=..." is a formula,
+        // numeric text becomes a number unless the cell is formatted as text ("@").
+        private void Store(int r, int c, object v, bool asFormula)
+        {
+            var cell = Worksheet.GetOrAdd(r, c);
+            cell.Formula = null;
+            cell.Value = null;
+            if (v is string s)
+            {
+                if (s.Length > 1 && s[0] == '=') cell.Formula = s;
+                else if (s.Length > 0 && !asFormula && (Worksheet.GetFormat(r, c, "NumberFormat") as string) != "@"
+                         && double.TryParse(s, NumberStyles.Float, CultureInfo.CurrentCulture, out var d)) cell.Value = d;
+                else if (s.Length > 0) cell.Value = s;
+            }
+            else if (v is byte || v is sbyte || v is short || v is ushort || v is int || v is uint || v is long || v is ulong || v is float || v is decimal)
+                cell.Value = Convert.ToDouble(v);
+            else cell.Value = v;
+            if (cell.IsEmpty && cell.Comment == null) Worksheet.Data.Remove((r, c));
+        }
+
+        public object Value { get => Read(false); set => Write(value, false); }
+        public object Value2 { get => Read(true); set => Write(value, false); }
+        public object get_Value(object rangeValueDataType = null) => Value;
+
+        /// <summary>The top-left cell's formula, or its constant as text.</summary>
+        public object Formula
+        {
+            get { var cell = Worksheet.Get(Row, Column); return cell?.Formula ?? Convert.ToString(cell?.Value is DateTime d ? d.ToOADate() : cell?.Value, CultureInfo.InvariantCulture) ?? ""; }
+            set => Write(value, true);
+        }
+
+        /// <summary>Formulas are kept as written (no A1/R1C1 reference translation).</summary>
+        public object FormulaR1C1 { get => Formula; set => Formula = value; }
+
+        public object HasFormula => Worksheet.Get(Row, Column)?.Formula != null;
+
+        /// <summary>The top-left cell's value as text.</summary>
+        public object Text
+        {
+            get
+            {
+                var v = Worksheet.Get(Row, Column)?.Value;
+                return v is double d ? d.ToString(CultureInfo.CurrentCulture) : Convert.ToString(v) ?? "";
+            }
+        }
+
+        public object NumberFormat
+        {
+            get => Worksheet.GetFormat(Row, Column, "NumberFormat") ?? "General";
+            set => SetFormat("NumberFormat", value);
+        }
+
+        public object NumberFormatLocal { get => NumberFormat; set => NumberFormat = value; }
+        public object HorizontalAlignment { get => Worksheet.GetFormat(Row, Column, "HorizontalAlignment") ?? XlHAlign.xlHAlignGeneral; set => SetFormat("HorizontalAlignment", value); }
+        public object VerticalAlignment { get => Worksheet.GetFormat(Row, Column, "VerticalAlignment") ?? XlVAlign.xlVAlignBottom; set => SetFormat("VerticalAlignment", value); }
+        public Interior Interior => new Interior(this);
+        public Font Font => new Font(this);
+
+        internal void SetFormat(string prop, object value)
+        {
+            foreach (var a in Areas0) Worksheet.Formats.Add((a, prop, value));
+        }
+
+        internal object GetFormat(string prop) => Worksheet.GetFormat(Row, Column, prop);
+
+        /// <summary>Width of the first column, in characters (Excel's default 8.43).</summary>
+        public object ColumnWidth
+        {
+            get => Worksheet.ColumnWidths.TryGetValue(Column, out var w) ? w : 8.43;
+            set { foreach (var a in Areas0) for (int c = a.C1; c <= a.C2; c++) Worksheet.ColumnWidths[c] = Convert.ToDouble(value); }
+        }
+
+        /// <summary>Sets each column's width to its longest text (whole columns are measured).</summary>
+        public object AutoFit()
+        {
+            foreach (var a in Areas0)
+                for (int c = a.C1; c <= a.C2; c++)
+                {
+                    int col = c;
+                    var lens = Worksheet.Data.Where(p => p.Key.Col == col && (Kind == RangeKind.Columns || a.Contains(p.Key.Row, p.Key.Col)))
+                                             .Select(p => Worksheet.Cells[p.Key.Row, col].Text.ToString().Length).ToList();
+                    Worksheet.ColumnWidths[c] = lens.Count == 0 ? 8.43 : Math.Max(lens.Max() + 1, 1);
+                }
+            return true;
+        }
+
+        /// <summary>The top-left cell's comment, or null.</summary>
+        public Comment Comment => Worksheet.Get(Row, Column)?.Comment;
+
+        public Comment AddComment(object text = null)
+        {
+            var cell = Worksheet.GetOrAdd(Row, Column);
+            if (cell.Comment != null) throw new COMException("The cell already has a comment.");
+            cell.Comment = new Comment(Worksheet, Row, Column, Convert.ToString(text) ?? "");
+            return cell.Comment;
+        }
+
+        public void ClearComments()
+        {
+            foreach (var p in StoredCells()) { p.Value.Comment = null; if (p.Value.IsEmpty) Worksheet.Data.Remove(p.Key); }
+        }
+
+        public object ClearContents()
+        {
+            foreach (var p in StoredCells()) { p.Value.Value = null; p.Value.Formula = null; if (p.Value.Comment == null) Worksheet.Data.Remove(p.Key); }
+            return true;
+        }
+
+        public object ClearFormats()
+        {
+            foreach (var prop in Worksheet.Formats.Select(f => f.Prop).Distinct().ToList()) SetFormat(prop, null);
+            return true;
+        }
+
+        public object Clear()
+        {
+            ClearContents();
+            ClearFormats();
+            ClearComments();
+            return true;
+        }
+
+        /// <summary>Inserts blank cells of this range's size, moving the cells below down (xlShiftDown) or to the right (xlShiftToRight).
+        /// Whole rows/columns move whole. With xlFormatFromLeftOrAbove the new cells take the number format above/left.</summary>
+        public object Insert(object shift = null, object copyOrigin = null)
+        {
+            var a = First;
+            bool down = Kind == RangeKind.Rows || (Kind != RangeKind.Columns && (shift == null ? a.Cols >= a.Rows : (XlInsertShiftDirection)shift == XlInsertShiftDirection.xlShiftDown));
+            var moved = Worksheet.Data.Where(p => down ? p.Key.Row >= a.R1 && p.Key.Col >= a.C1 && p.Key.Col <= a.C2
+                                                       : p.Key.Col >= a.C1 && p.Key.Row >= a.R1 && p.Key.Row <= a.R2).ToList();
+            foreach (var p in moved) Worksheet.Data.Remove(p.Key);
+            foreach (var p in moved)
+            {
+                var key = down ? (p.Key.Row + a.Rows, p.Key.Col) : (p.Key.Row, p.Key.Col + a.Cols);
+                if (key.Item1 > _Worksheet.MaxRows || key.Item2 > _Worksheet.MaxColumns) continue;
+                Worksheet.Data[key] = p.Value;
+                if (p.Value.Comment != null) { p.Value.Comment.Row = key.Item1; p.Value.Comment.Col = key.Item2; }
+            }
+            if (copyOrigin == null || (XlInsertFormatOrigin)copyOrigin == XlInsertFormatOrigin.xlFormatFromLeftOrAbove)
+                for (int r = a.R1; r <= a.R2; r++)
+                    for (int c = a.C1; c <= a.C2; c++)
+                    {
+                        var fmt = Worksheet.GetFormat(down ? a.R1 - 1 : r, down ? c : a.C1 - 1, "NumberFormat");
+                        if (fmt != null) Worksheet.Formats.Add((new Area(r, c, r, c), "NumberFormat", fmt));
+                    }
+            return true;
+        }
+
+        /// <summary>Cells of one kind inside this range; like Excel it throws when none is found.</summary>
+        public Range SpecialCells(XlCellType type, object value = null)
+        {
+            var hits = StoredCells().Where(p => type == XlCellType.xlCellTypeComments ? p.Value.Comment != null
+                                            : type == XlCellType.xlCellTypeFormulas ? p.Value.Formula != null
+                                            : type == XlCellType.xlCellTypeConstants ? p.Value.Value != null && p.Value.Formula == null
+                                            : throw new NotSupportedException(type.ToString()))
+                                    .Select(p => p.Key).OrderBy(k => k.Row).ThenBy(k => k.Col)
+                                    .Select(k => new Area(k.Row, k.Col, k.Row, k.Col)).ToArray();
+            if (hits.Length == 0) throw new COMException("No cells were found.");
+            return new Range(Worksheet, RangeKind.Cells, hits);
+        }
+
+        /// <summary>Makes this range the selection (its sheet and workbook become active).</summary>
+        public object Select()
+        {
+            Worksheet.Parent.ActiveSheet = Worksheet;
+            Worksheet.Parent.Activate();
+            Application.S.Selection = this;
+            return true;
+        }
+
+        public object Activate() => Select();
+
+        public IEnumerator<Range> GetEnumerator()
+        {
+            foreach (var a in Areas0)
+            {
+                if (Kind == RangeKind.Rows)
+                    for (int r = a.R1; r <= a.R2; r++) yield return new Range(Worksheet, RangeKind.Rows, new Area(r, a.C1, r, a.C2));
+                else if (Kind == RangeKind.Columns)
+                    for (int c = a.C1; c <= a.C2; c++) yield return new Range(Worksheet, RangeKind.Columns, new Area(a.R1, c, a.R2, c));
+                else
+                    for (int r = a.R1; r <= a.R2; r++)
+                        for (int c = a.C1; c <= a.C2; c++) yield return new Range(Worksheet, RangeKind.Cells, new Area(r, c, r, c));
+            }
+        }
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    /// <summary>Fill of a range (read from its top-left cell).</summary>
+    public class Interior
+    {
+        private readonly Range _r;
+        internal Interior(Range r) { _r = r; }
+        public object Color { get => _r.GetFormat("Interior.Color") ?? 16777215d; set => _r.SetFormat("Interior.Color", value); }
+        public object ColorIndex { get => _r.GetFormat("Interior.ColorIndex") ?? -4142; set => _r.SetFormat("Interior.ColorIndex", value); }
+    }
+
+    /// <summary>Font of a range (read from its top-left cell).</summary>
+    public class Font
+    {
+        private readonly Range _r;
+        internal Font(Range r) { _r = r; }
+        public object Color { get => _r.GetFormat("Font.Color") ?? 0d; set => _r.SetFormat("Font.Color", value); }
+        public object Bold { get => _r.GetFormat("Font.Bold") ?? false; set => _r.SetFormat("Font.Bold", value); }
+    }
+
+    public class Comment
+    {
+        private readonly Worksheet _sheet;
+        private string _text;
+        internal int Row, Col;
+        internal Comment(Worksheet sheet, int row, int col, string text) { _sheet = sheet; Row = row; Col = col; _text = text; }
+
+        public Range Parent => _sheet.Cells[Row, Col];
+
+        /// <summary>Returns the text; with text given, replaces it (or inserts it at start when overwrite is false).</summary>
+        public string Text(object text = null, object start = null, object overwrite = null)
+        {
+            if (text != null && text != Type.Missing)
+            {
+                if (start == null || start == Type.Missing) _text = Convert.ToString(text);
+                else
+                {
+                    int at = Math.Min(Convert.ToInt32(start) - 1, _text.Length);
+                    bool over = overwrite != null && overwrite != Type.Missing && (bool)overwrite;
+                    var s = Convert.ToString(text);
+                    _text = _text.Substring(0, at) + s + (over ? (at + s.Length < _text.Length ? _text.Substring(at + s.Length) : "") : _text.Substring(at));
+                }
+            }
+            return _text;
+        }
+
+        public void Delete()
+        {
+            var cell = _sheet.Get(Row, Col);
+            if (cell == null) return;
+            cell.Comment = null;
+            if (cell.IsEmpty) _sheet.Data.Remove((Row, Col));
+        }
+    }
+
+    /// <summary>The comments of a worksheet, row by row.</summary>
+    public class Comments : IEnumerable<Comment>
+    {
+        private readonly List<Comment> _list;
+        internal Comments(_Worksheet sheet)
+        {
+            _list = sheet.Data.Where(p => p.Value.Comment != null).OrderBy(p => p.Key.Row).ThenBy(p => p.Key.Col).Select(p => p.Value.Comment).ToList();
+        }
+
+        public int Count => _list.Count;
+        public Comment this[int index] => _list[index - 1];
+        public IEnumerator<Comment> GetEnumerator() => _list.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    /// <summary>Defined names of a worksheet or workbook.</summary>
+    public class Names : IEnumerable<Name>
+    {
+        private readonly List<Name> _list = new List<Name>();
+
+        public int Count => _list.Count;
+
+        /// <summary>By 1-based position or by name (Excel throws for an unknown name).</summary>
+        public Name this[object index]
+        {
+            get
+            {
+                if (index is string s) return _list.FirstOrDefault(n => string.Equals(n.NameLocal, s, StringComparison.OrdinalIgnoreCase)) ?? throw new COMException("Name not found: " + s);
+                return _list[Convert.ToInt32(index) - 1];
+            }
+        }
+
+        /// <summary>Adds or redefines a name; refersTo like "=Sheet1!$A$1" (a leading "=" is added when missing).</summary>
+        public Name Add(object name = null, object refersTo = null, object visible = null)
+        {
+            var key = Convert.ToString(name);
+            var refers = Convert.ToString(refersTo) ?? "";
+            if (!refers.StartsWith("=")) refers = "=" + refers;
+            var n = _list.FirstOrDefault(x => string.Equals(x.NameLocal, key, StringComparison.OrdinalIgnoreCase));
+            if (n == null) _list.Add(n = new Name(this, key));
+            n.RefersTo = refers;
+            return n;
+        }
+
+        internal void Remove(Name n) => _list.Remove(n);
+        public IEnumerator<Name> GetEnumerator() => _list.ToList().GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class Name
+    {
+        private readonly Names _owner;
+        internal Name(Names owner, string name) { _owner = owner; NameLocal = name; }
+
+        public string NameLocal { get; set; }
+        public object RefersTo { get; set; }
+        public string Value { get => Convert.ToString(RefersTo); set => RefersTo = value; }
+        public string Comment { get; set; } = "";
+        public void Delete() => _owner.Remove(this);
+    }
+}
