@@ -30,7 +30,7 @@ namespace ElveMex
         /// <summary>
         /// アップグレードキーファイル
         /// </summary>
-        public static string UpgradeFileFullName => Path.Combine(Basis.BaseDir, Pro専用用語.UpgradeDir, UpgradeExe);
+        public static string UpgradeFileFullName => Path.Combine(Basis.AddInDir, UpgradeExe);
 
         /// <summary>
         /// データバージョン情報

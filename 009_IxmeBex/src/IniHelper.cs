@@ -1,10 +1,12 @@
 using System;
+using System.IO;
 
 namespace IxmeBex
 {
     public class IniHelper
     {
-        private static string configFolder = AppDomain.CurrentDomain.BaseDirectory + "Configuration";
+        // The add-in reads AddInVer.ini from its own per-user folder (002 IniHelper.ReadAddInVer, IniConfig).
+        private static string configFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Addin.EVRIVO.DataPro", "Config");
 
         public static string ReadAddInVer(string Key)
         {

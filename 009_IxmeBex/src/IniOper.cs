@@ -34,7 +34,7 @@ namespace IxmeBex
                 this.iniPath = AppDomain.CurrentDomain.BaseDirectory;
             if (string.IsNullOrWhiteSpace(this.iniFile))
                 this.iniFile = "Configuration.ini";
-            string path = this.iniPath + "\\" + this.iniFile;
+            string path = Path.Combine(this.iniPath, this.iniFile);
             if (!Directory.Exists(this.iniPath))
                 Directory.CreateDirectory(this.iniPath);
             if (!File.Exists(path))

@@ -13,9 +13,19 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum FormBorderEffect { Default, None, Shadow, Glow }
+
+    public class FormIconOptions
+    {
+        public bool ShowIcon { get; set; } = true;
+        public Image Image { get; set; }
+        public Icon Icon { get; set; }
+    }
 
     public class XtraForm : Form
     {
+        public FormIconOptions IconOptions { get; } = new FormIconOptions();
+        public FormBorderEffect FormBorderEffect { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
     }
@@ -93,6 +103,26 @@ namespace DevExpress.XtraEditors
             Box.KeyPress += (s, e) => OnKeyPress(e);
             Box.Leave += (s, e) => OnLeave(e);
             Box.Click += (s, e) => OnClick(e);
+            Box.ContextMenuStrip = new ContextMenuStrip();
+            Box.ContextMenuStrip.Opening += (s, e) => e.Cancel = !ShowMenu();
+        }
+        /// <summary>Offers the edit menu to Properties.BeforeShowMenu, then shows what is left of it.</summary>
+        private bool ShowMenu()
+        {
+            var t = Box as TextBoxBase;
+            var menu = new Utils.Menu.DXPopupMenu();
+            if (t != null)
+            {
+                menu.Items.Add(new Utils.Menu.DXMenuItem("Cut", (s, e) => t.Cut()));
+                menu.Items.Add(new Utils.Menu.DXMenuItem("Copy", (s, e) => t.Copy()));
+                menu.Items.Add(new Utils.Menu.DXMenuItem("Paste", (s, e) => t.Paste()));
+                menu.Items.Add(new Utils.Menu.DXMenuItem("Select All", (s, e) => t.SelectAll()) { BeginGroup = true });
+            }
+            Properties.RaiseBeforeShowMenu(this, new BeforeShowMenuEventArgs(menu));
+            var strip = menu.ToContextMenu();
+            Box.ContextMenuStrip.Items.Clear();
+            Box.ContextMenuStrip.Items.AddRange(strip.Items.Cast<ToolStripItem>().ToArray());
+            return Box.ContextMenuStrip.Items.Count > 0;
         }
         protected virtual Control CreateBox() => new TextBox();
         protected override RepositoryItem CreateProperties() => new RepositoryItemTextEdit();

@@ -60,6 +60,7 @@ namespace DevExpress.XtraLayout
         public Utils.Padding Padding { get; set; }
         public Utils.Padding Spacing { get; set; }
         public bool AllowHotTrack { get; set; }
+        public bool AllowHtmlStringInCaption { get; set; }
         public bool ShowInCustomizationForm { get; set; } = true;
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public LayoutOptionsCustomization OptionsCustomization { get; } = new LayoutOptionsCustomization();

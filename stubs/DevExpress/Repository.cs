@@ -13,6 +13,7 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum ButtonPredefines { Ellipsis, Close, Right, Left, Up, Down, OK, Plus, Minus, Undo, Redo, Delete, Search, Clear, Separator, DropDown, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Glyph }
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum StyleIndeterminate { Grayed, Inactive, Unchecked }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
     public enum StringId { MsgBtnDelete, MsgBtnApply, MsgBtnIgnore, MsgBtnNo, MsgBtnOk, MsgBtnYes, MsgBtnRetry, MsgBtnCancel,
@@ -149,6 +150,9 @@ namespace DevExpress.XtraEditors.Repository
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public CharacterCasing CharacterCasing { get; set; }
+        public Color NullValuePromptForeColor { get; set; }
+        public event BeforeShowMenuEventHandler BeforeShowMenu;
+        internal void RaiseBeforeShowMenu(object editor, BeforeShowMenuEventArgs e) => BeforeShowMenu?.Invoke(editor, e);
         public Mask.MaskProperties Mask { get; } = new Mask.MaskProperties();
         public ContextImageOptions ContextImageOptions { get; } = new ContextImageOptions();
     }
@@ -196,6 +200,6 @@ namespace DevExpress.XtraEditors.Repository
         public string Caption { get => _caption; set { _caption = value; OnChanged(); } }
         public int RadioGroupIndex { get; set; } = -1;
         public bool AutoWidth { get; set; }
-        public DefaultBoolean NullStyle { get; set; }
+        public StyleIndeterminate NullStyle { get; set; }
     }
 }

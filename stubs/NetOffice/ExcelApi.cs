@@ -20,22 +20,23 @@ namespace NetOffice.ExcelApi
         {
             public Workbooks Workbooks;
             public Workbook ActiveWorkbook;
-            public object Selection;
             public bool ScreenUpdating = true, Interactive = true, Ready = true;
             public int Hwnd;
             public string Version = "16.0", ProductCode = "{" + Guid.Empty.ToString().ToUpper() + "}";
-            public double Left, Top, Width = 800, Height = 600;
+            public double Left, Top, Width = 800;
             public VBE VBE = new VBE();
         }
         internal State S;
 
+        public Application Application => new Application(null, this);
         public Workbooks Workbooks => S.Workbooks;
         public Workbook ActiveWorkbook => S.ActiveWorkbook;
         public object ActiveSheet => S.ActiveWorkbook?.ActiveSheet;
         public Sheets Worksheets => S.ActiveWorkbook?.Worksheets;
         public Sheets Sheets => S.ActiveWorkbook?.Sheets;
-        public object Selection => S.Selection;
-        public Range ActiveCell => (S.Selection as Range)?.Cells[1, 1];
+        /// <summary>The active sheet's selected range (each sheet keeps its own, A1 at first).</summary>
+        public object Selection => (ActiveSheet as Worksheet)?.Selection;
+        public Range ActiveCell => (ActiveSheet as Worksheet)?.Selection[1, 1];
         public bool ScreenUpdating { get => S.ScreenUpdating; set => S.ScreenUpdating = value; }
         public bool Interactive { get => S.Interactive; set => S.Interactive = value; }
         public bool Ready { get => S.Ready; set => S.Ready = value; }
@@ -45,7 +46,6 @@ namespace NetOffice.ExcelApi
         public double Left { get => S.Left; set => S.Left = value; }
         public double Top { get => S.Top; set => S.Top = value; }
         public double Width { get => S.Width; set => S.Width = value; }
-        public double Height { get => S.Height; set => S.Height = value; }
         public VBE VBE { get => S.VBE; set => S.VBE = value; }
         public void Dispose() { }
     }
@@ -73,7 +73,6 @@ namespace NetOffice.ExcelApi
         internal Workbooks(Application app) { App = app; }
 
         public int Count => _list.Count;
-        public Workbook this[object index] => index is string s ? _list.First(w => w.Name == s) : _list[Convert.ToInt32(index) - 1];
 
         /// <summary>A new workbook with one sheet; it becomes the active workbook.</summary>
         public Workbook Add(object template = null)
@@ -99,7 +98,6 @@ namespace NetOffice.ExcelApi
         public Sheets Worksheets { get; internal set; }
         public Sheets Sheets => Worksheets;
         public object ActiveSheet { get; internal set; }
-        public Names Names { get; } = new Names();
 
         public void Activate() => Application.S.ActiveWorkbook = (Workbook)this;
     }
@@ -122,8 +120,6 @@ namespace NetOffice.ExcelApi
         internal Sheets(Workbook book) { Book = book; }
 
         public int Count => _list.Count;
-        public object this[object index] => index is string s ? _list.First(w => w.Name == s) : _list[Convert.ToInt32(index) - 1];
-        internal int IndexOf(Worksheet sh) => _list.IndexOf(sh) + 1;
 
         /// <summary>Adds a worksheet before the active one (or before/after the given sheet) and activates it, as Excel does.</summary>
         public object Add(object before = null, object after = null, object count = null, object type = null)
@@ -141,8 +137,6 @@ namespace NetOffice.ExcelApi
             }
             return added;
         }
-
-        internal void Remove(Worksheet sh) => _list.Remove(sh);
 
         public IEnumerator<object> GetEnumerator() => _list.Cast<object>().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
@@ -164,29 +158,19 @@ namespace NetOffice.ExcelApi
         // Formats applied to areas, latest last: (area, property name, value).
         internal readonly List<(Area Area, string Prop, object Value)> Formats = new List<(Area, string, object)>();
         internal readonly Dictionary<int, double> ColumnWidths = new Dictionary<int, double>();
+        internal Range Sel;
+        internal Range Selection => Sel ?? (Sel = Cells[1, 1]);
 
         public string Name { get; set; }
         public Workbook Parent { get; internal set; }
         public Application Application => Parent.Application;
         public bool EnableCalculation { get; set; } = true;
-        public int Index => Parent.Worksheets.IndexOf((Worksheet)this);
         public Names Names { get; } = new Names();
         public Comments Comments => new Comments(this);
 
         public Range Cells => new Range((Worksheet)this, RangeKind.Cells, new Area(1, 1, MaxRows, MaxColumns));
         public Range Rows => new Range((Worksheet)this, RangeKind.Rows, new Area(1, 1, MaxRows, MaxColumns));
         public Range Columns => new Range((Worksheet)this, RangeKind.Columns, new Area(1, 1, MaxRows, MaxColumns));
-
-        /// <summary>From the first used cell to the last used cell (A1 on an empty sheet).</summary>
-        public Range UsedRange
-        {
-            get
-            {
-                var keys = Data.Where(p => !p.Value.IsEmpty || p.Value.Comment != null).Select(p => p.Key).ToList();
-                if (keys.Count == 0) return new Range((Worksheet)this, RangeKind.Cells, new Area(1, 1, 1, 1));
-                return new Range((Worksheet)this, RangeKind.Cells, new Area(keys.Min(k => k.Row), keys.Min(k => k.Col), keys.Max(k => k.Row), keys.Max(k => k.Col)));
-            }
-        }
 
         /// <summary>NetOffice's method form of Worksheet.Range: an A1 address, or the area spanned by two cells/addresses.</summary>
         public Range Range(object cell1, object cell2 = null)
@@ -205,18 +189,7 @@ namespace NetOffice.ExcelApi
         {
             Parent.ActiveSheet = this;
             Parent.Activate();
-            Application.S.Selection = Cells[1, 1];
         }
-
-        public void Select() => Activate();
-
-        public void Delete()
-        {
-            Parent.Worksheets.Remove((Worksheet)this);
-            if (Parent.ActiveSheet == this) Parent.ActiveSheet = Parent.Worksheets.Count > 0 ? Parent.Worksheets[1] : null;
-        }
-
-        public void Calculate() { }
 
         internal Cell Get(int row, int col) => Data.TryGetValue((row, col), out var c) ? c : null;
 
@@ -324,23 +297,16 @@ namespace NetOffice.ExcelApi
         }
 
         public Worksheet Worksheet { get; }
-        public Worksheet Parent => Worksheet;
         public Application Application => Worksheet.Application;
 
         public int Row => First.R1;
         public int Column => First.C1;
         public string Address => string.Join(",", Areas0.Select(a => A1.Address(a)));
-        public string get_Address(object rowAbsolute = null, object columnAbsolute = null)
-            => string.Join(",", Areas0.Select(a => A1.Address(a, rowAbsolute == null || (bool)rowAbsolute, columnAbsolute == null || (bool)columnAbsolute)));
 
         public int Count => Areas0.Sum(a => Kind == RangeKind.Rows ? a.Rows : Kind == RangeKind.Columns ? a.Cols : a.Rows * a.Cols);
         public object CountLarge => (long)Areas0.Sum(a => Kind == RangeKind.Rows ? a.Rows : Kind == RangeKind.Columns ? a.Cols : (long)a.Rows * a.Cols);
 
         public Range Cells => new Range(Worksheet, RangeKind.Cells, Areas0);
-        public Range Rows => new Range(Worksheet, RangeKind.Rows, Areas0);
-        public Range Columns => new Range(Worksheet, RangeKind.Columns, Areas0);
-        public Range EntireRow => new Range(Worksheet, RangeKind.Rows, new Area(First.R1, 1, First.R2, _Worksheet.MaxColumns));
-        public Range EntireColumn => new Range(Worksheet, RangeKind.Columns, new Area(1, First.C1, _Worksheet.MaxRows, First.C2));
 
         /// <summary>Cell (rowIndex, columnIndex) counted from the range's top-left cell; may lie outside the range.</summary>
         public Range this[object rowIndex, object columnIndex]
@@ -353,58 +319,19 @@ namespace NetOffice.ExcelApi
             }
         }
 
-        /// <summary>The index-th row of a Rows range, column of a Columns range, or cell (row by row) of a cell range.</summary>
-        public Range this[object index]
-        {
-            get
-            {
-                int i = Convert.ToInt32(index) - 1;
-                var a = First;
-                if (Kind == RangeKind.Rows) return new Range(Worksheet, RangeKind.Rows, new Area(a.R1 + i, a.C1, a.R1 + i, a.C2));
-                if (Kind == RangeKind.Columns) return new Range(Worksheet, RangeKind.Columns, new Area(a.R1, a.C1 + i, a.R2, a.C1 + i));
-                return this[i / a.Cols + 1, i % a.Cols + 1];
-            }
-        }
-
-        public Range Offset(object rowOffset = null, object columnOffset = null)
-        {
-            int dr = rowOffset == null ? 0 : Convert.ToInt32(rowOffset), dc = columnOffset == null ? 0 : Convert.ToInt32(columnOffset);
-            return new Range(Worksheet, Kind, Areas0.Select(a => new Area(a.R1 + dr, a.C1 + dc, a.R2 + dr, a.C2 + dc)).ToArray());
-        }
-
-        public Range Resize(object rowSize = null, object columnSize = null)
-        {
-            var a = First;
-            int rows = rowSize == null ? a.Rows : Convert.ToInt32(rowSize), cols = columnSize == null ? a.Cols : Convert.ToInt32(columnSize);
-            return new Range(Worksheet, Kind, new Area(a.R1, a.C1, a.R1 + rows - 1, a.C1 + cols - 1));
-        }
-
-        /// <summary>Ctrl+arrow from the top-left cell: to the edge of the current block, or to the next filled cell, or to the sheet edge.</summary>
+        /// <summary>Ctrl+Up/Down from the top-left cell: to the edge of the current block, or to the next filled cell, or to the sheet edge.</summary>
         public Range End(XlDirection direction)
         {
-            int dr = direction == XlDirection.xlDown ? 1 : direction == XlDirection.xlUp ? -1 : 0;
-            int dc = direction == XlDirection.xlToRight ? 1 : direction == XlDirection.xlToLeft ? -1 : 0;
-            int r = First.R1, c = First.C1;
-            bool Filled(int rr, int cc) => Worksheet.Get(rr, cc)?.IsEmpty == false;
-            bool Inside(int rr, int cc) => rr >= 1 && rr <= _Worksheet.MaxRows && cc >= 1 && cc <= _Worksheet.MaxColumns;
-            if (Inside(r + dr, c + dc))
+            int d = direction == XlDirection.xlDown ? 1 : -1, r = Row, c = Column;
+            bool Filled(int row) => Worksheet.Get(row, c)?.IsEmpty == false;
+            if (r + d >= 1 && r + d <= _Worksheet.MaxRows)
             {
-                if (Filled(r, c) && Filled(r + dr, c + dc))
-                {
-                    while (Inside(r + dr, c + dc) && Filled(r + dr, c + dc)) { r += dr; c += dc; }
-                }
+                if (Filled(r) && Filled(r + d))
+                    while (r + d >= 1 && r + d <= _Worksheet.MaxRows && Filled(r + d)) r += d;
                 else
                 {
-                    // Jump to the nearest filled cell in that direction, or the sheet edge.
-                    var line = Worksheet.Data.Where(p => !p.Value.IsEmpty && (dr != 0 ? p.Key.Col == c && (p.Key.Row - r) * dr > 0 : p.Key.Row == r && (p.Key.Col - c) * dc > 0))
-                                             .Select(p => dr != 0 ? p.Key.Row : p.Key.Col).ToList();
-                    if (line.Count > 0)
-                    {
-                        int hit = (dr + dc) > 0 ? line.Min() : line.Max();
-                        if (dr != 0) r = hit; else c = hit;
-                    }
-                    else if (dr != 0) r = dr > 0 ? _Worksheet.MaxRows : 1;
-                    else c = dc > 0 ? _Worksheet.MaxColumns : 1;
+                    var beyond = Worksheet.Data.Where(p => p.Key.Col == c && (p.Key.Row - r) * d > 0 && !p.Value.IsEmpty).Select(p => p.Key.Row).ToList();
+                    r = beyond.Count > 0 ? (d > 0 ? beyond.Min() : beyond.Max()) : (d > 0 ? _Worksheet.MaxRows : 1);
                 }
             }
             return new Range(Worksheet, RangeKind.Cells, new Area(r, c, r, c));
@@ -455,6 +382,7 @@ namespace NetOffice.ExcelApi
                 for (int j = 0; j < Math.Min(row.Length, a.Cols); j++)
                     Store(a.R1, a.C1 + j, row.GetValue(row.GetLowerBound(0) + j), asFormula);
             }
+            else if (value == null || value as string == "") ClearContents();
             else
             {
                 foreach (var k in CellKeys().ToList()) Store(k.Row, k.Col, value, asFormula);
@@ -483,7 +411,6 @@ namespace NetOffice.ExcelApi
 
         public object Value { get => Read(false); set => Write(value, false); }
         public object Value2 { get => Read(true); set => Write(value, false); }
-        public object get_Value(object rangeValueDataType = null) => Value;
 
         /// <summary>The top-left cell's formula, or its constant as text.</summary>
         public object Formula
@@ -495,7 +422,15 @@ namespace NetOffice.ExcelApi
         /// <summary>Formulas are kept as written (no A1/R1C1 reference translation).</summary>
         public object FormulaR1C1 { get => Formula; set => Formula = value; }
 
-        public object HasFormula => Worksheet.Get(Row, Column)?.Formula != null;
+        /// <summary>True when every cell holds a formula, false when none does, null when mixed.</summary>
+        public object HasFormula
+        {
+            get
+            {
+                long n = StoredCells().Count(p => p.Value.Formula != null);
+                return n == 0 ? false : n == (long)CountLarge ? true : (object)null;
+            }
+        }
 
         /// <summary>The top-left cell's value as text.</summary>
         public object Text
@@ -517,7 +452,6 @@ namespace NetOffice.ExcelApi
         public object HorizontalAlignment { get => Worksheet.GetFormat(Row, Column, "HorizontalAlignment") ?? XlHAlign.xlHAlignGeneral; set => SetFormat("HorizontalAlignment", value); }
         public object VerticalAlignment { get => Worksheet.GetFormat(Row, Column, "VerticalAlignment") ?? XlVAlign.xlVAlignBottom; set => SetFormat("VerticalAlignment", value); }
         public Interior Interior => new Interior(this);
-        public Font Font => new Font(this);
 
         internal void SetFormat(string prop, object value)
         {
@@ -558,7 +492,7 @@ namespace NetOffice.ExcelApi
             return cell.Comment;
         }
 
-        public void ClearComments()
+        private void ClearComments()
         {
             foreach (var p in StoredCells()) { p.Value.Comment = null; if (p.Value.IsEmpty) Worksheet.Data.Remove(p.Key); }
         }
@@ -584,11 +518,11 @@ namespace NetOffice.ExcelApi
         }
 
         /// <summary>Inserts blank cells of this range's size, moving the cells below down (xlShiftDown) or to the right (xlShiftToRight).
-        /// Whole rows/columns move whole. With xlFormatFromLeftOrAbove the new cells take the number format above/left.</summary>
+        /// With xlFormatFromLeftOrAbove the new cells take the number format above/left.</summary>
         public object Insert(object shift = null, object copyOrigin = null)
         {
             var a = First;
-            bool down = Kind == RangeKind.Rows || (Kind != RangeKind.Columns && (shift == null ? a.Cols >= a.Rows : (XlInsertShiftDirection)shift == XlInsertShiftDirection.xlShiftDown));
+            bool down = shift == null ? a.Cols >= a.Rows : (XlInsertShiftDirection)shift == XlInsertShiftDirection.xlShiftDown;
             var moved = Worksheet.Data.Where(p => down ? p.Key.Row >= a.R1 && p.Key.Col >= a.C1 && p.Key.Col <= a.C2
                                                        : p.Key.Col >= a.C1 && p.Key.Row >= a.R1 && p.Key.Row <= a.R2).ToList();
             foreach (var p in moved) Worksheet.Data.Remove(p.Key);
@@ -609,13 +543,11 @@ namespace NetOffice.ExcelApi
             return true;
         }
 
-        /// <summary>Cells of one kind inside this range; like Excel it throws when none is found.</summary>
+        /// <summary>The cells with a comment inside this range; like Excel it throws when none is found.</summary>
         public Range SpecialCells(XlCellType type, object value = null)
         {
-            var hits = StoredCells().Where(p => type == XlCellType.xlCellTypeComments ? p.Value.Comment != null
-                                            : type == XlCellType.xlCellTypeFormulas ? p.Value.Formula != null
-                                            : type == XlCellType.xlCellTypeConstants ? p.Value.Value != null && p.Value.Formula == null
-                                            : throw new NotSupportedException(type.ToString()))
+            if (type != XlCellType.xlCellTypeComments) throw new NotSupportedException(type.ToString());
+            var hits = StoredCells().Where(p => p.Value.Comment != null)
                                     .Select(p => p.Key).OrderBy(k => k.Row).ThenBy(k => k.Col)
                                     .Select(k => new Area(k.Row, k.Col, k.Row, k.Col)).ToArray();
             if (hits.Length == 0) throw new COMException("No cells were found.");
@@ -625,13 +557,14 @@ namespace NetOffice.ExcelApi
         /// <summary>Makes this range the selection (its sheet and workbook become active).</summary>
         public object Select()
         {
-            Worksheet.Parent.ActiveSheet = Worksheet;
-            Worksheet.Parent.Activate();
-            Application.S.Selection = this;
+            Worksheet.Sel = this;
+            Worksheet.Activate();
             return true;
         }
 
         public object Activate() => Select();
+
+        public object Calculate() => true;
 
         public IEnumerator<Range> GetEnumerator()
         {
@@ -659,23 +592,12 @@ namespace NetOffice.ExcelApi
         public object ColorIndex { get => _r.GetFormat("Interior.ColorIndex") ?? -4142; set => _r.SetFormat("Interior.ColorIndex", value); }
     }
 
-    /// <summary>Font of a range (read from its top-left cell).</summary>
-    public class Font
-    {
-        private readonly Range _r;
-        internal Font(Range r) { _r = r; }
-        public object Color { get => _r.GetFormat("Font.Color") ?? 0d; set => _r.SetFormat("Font.Color", value); }
-        public object Bold { get => _r.GetFormat("Font.Bold") ?? false; set => _r.SetFormat("Font.Bold", value); }
-    }
-
     public class Comment
     {
         private readonly Worksheet _sheet;
         private string _text;
         internal int Row, Col;
         internal Comment(Worksheet sheet, int row, int col, string text) { _sheet = sheet; Row = row; Col = col; _text = text; }
-
-        public Range Parent => _sheet.Cells[Row, Col];
 
         /// <summary>Returns the text; with text given, replaces it (or inserts it at start when overwrite is false).</summary>
         public string Text(object text = null, object start = null, object overwrite = null)
@@ -694,17 +616,10 @@ namespace NetOffice.ExcelApi
             return _text;
         }
 
-        public void Delete()
-        {
-            var cell = _sheet.Get(Row, Col);
-            if (cell == null) return;
-            cell.Comment = null;
-            if (cell.IsEmpty) _sheet.Data.Remove((Row, Col));
-        }
     }
 
     /// <summary>The comments of a worksheet, row by row.</summary>
-    public class Comments : IEnumerable<Comment>
+    public class Comments
     {
         private readonly List<Comment> _list;
         internal Comments(_Worksheet sheet)
@@ -713,9 +628,6 @@ namespace NetOffice.ExcelApi
         }
 
         public int Count => _list.Count;
-        public Comment this[int index] => _list[index - 1];
-        public IEnumerator<Comment> GetEnumerator() => _list.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     /// <summary>Defined names of a worksheet or workbook.</summary>
@@ -725,15 +637,9 @@ namespace NetOffice.ExcelApi
 
         public int Count => _list.Count;
 
-        /// <summary>By 1-based position or by name (Excel throws for an unknown name).</summary>
+        /// <summary>By name (Excel throws for an unknown name).</summary>
         public Name this[object index]
-        {
-            get
-            {
-                if (index is string s) return _list.FirstOrDefault(n => string.Equals(n.NameLocal, s, StringComparison.OrdinalIgnoreCase)) ?? throw new COMException("Name not found: " + s);
-                return _list[Convert.ToInt32(index) - 1];
-            }
-        }
+            => _list.FirstOrDefault(n => string.Equals(n.NameLocal, Convert.ToString(index), StringComparison.OrdinalIgnoreCase)) ?? throw new COMException("Name not found: " + index);
 
         /// <summary>Adds or redefines a name; refersTo like "=Sheet1!$A$1" (a leading "=" is added when missing).</summary>
         public Name Add(object name = null, object refersTo = null, object visible = null)
@@ -742,25 +648,22 @@ namespace NetOffice.ExcelApi
             var refers = Convert.ToString(refersTo) ?? "";
             if (!refers.StartsWith("=")) refers = "=" + refers;
             var n = _list.FirstOrDefault(x => string.Equals(x.NameLocal, key, StringComparison.OrdinalIgnoreCase));
-            if (n == null) _list.Add(n = new Name(this, key));
+            if (n == null) _list.Add(n = new Name(key));
             n.RefersTo = refers;
             return n;
         }
 
-        internal void Remove(Name n) => _list.Remove(n);
         public IEnumerator<Name> GetEnumerator() => _list.ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class Name
     {
-        private readonly Names _owner;
-        internal Name(Names owner, string name) { _owner = owner; NameLocal = name; }
+        internal Name(string name) { NameLocal = name; }
 
         public string NameLocal { get; set; }
         public object RefersTo { get; set; }
         public string Value { get => Convert.ToString(RefersTo); set => RefersTo = value; }
         public string Comment { get; set; } = "";
-        public void Delete() => _owner.Remove(this);
     }
 }

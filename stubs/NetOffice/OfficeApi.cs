@@ -41,4 +41,6 @@ namespace NetOffice.OfficeApi
 
 namespace NetOffice.OfficeApi.Enums
 {
+    // Callers import this namespace without using a member of it; a namespace needs one type to exist.
+    public enum MsoTriState { msoFalse = 0, msoTrue = -1 }
 }

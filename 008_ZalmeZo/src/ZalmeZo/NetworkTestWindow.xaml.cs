@@ -9,6 +9,7 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Data;
+using static ZalmeZo.IpEcho;
 namespace ZalmeZo
 {
     /// <summary>
@@ -20,6 +21,28 @@ namespace ZalmeZo
         public int code { get; set; }
         public string msg { get; set; }
         public T data { get; set; }
+    }
+
+    /// <summary>
+    /// Reading the IP echo reply; kept out of the window so it is free of WPF types.
+    /// </summary>
+    static class IpEcho
+    {
+        /// <summary>
+        /// A null or empty value gets the fallback text. A value with no regex match still gets the
+        /// prefix, because concatenating a null ipv4 adds nothing.
+        /// </summary>
+        internal static string FormatIp(string ip)
+        {
+            if (!string.IsNullOrEmpty(ip))
+            {
+                Match match = Regex.Match(ip, StringTable.GetString0());
+                // Group 1 of the pattern is expected to hold the address.
+                string ipv4 = match.Success ? match.Groups[1].Value : null;
+                return StringTable.GetString1() + ipv4 + Environment.NewLine;
+            }
+            return StringTable.GetString2() + Environment.NewLine;
+        }
     }
 
     /// <summary>
@@ -161,21 +184,6 @@ namespace ZalmeZo
             }
         }
 
-        /// <summary>
-        /// A null or empty value gets the fallback text. A value with no regex match still gets the
-        /// prefix, because concatenating a null ipv4 adds nothing.
-        /// </summary>
-        private string FormatIp(string ip)
-        {
-            if (!string.IsNullOrEmpty(ip))
-            {
-                Match match = Regex.Match(ip, StringTable.GetString0());
-                // Group 1 of the pattern is expected to hold the address.
-                string ipv4 = match.Success ? match.Groups[1].Value : null;
-                return StringTable.GetString1() + ipv4 + Environment.NewLine;
-            }
-            return StringTable.GetString2() + Environment.NewLine;
-        }
         /// <summary>
         /// Never throws. Name-resolution and other ping errors are written to the output instead.
         /// </summary>

@@ -1,3 +1,5 @@
+using System.Configuration;
+
 namespace IxmeBex.Support
 {
     internal class ApiUrlsEVRIVO
@@ -13,8 +15,8 @@ namespace IxmeBex.Support
         private static string GetApiBase()
         {
             if (Basis._Lang == "zh_CN")
-                return ApiHostCn;
-            return ApiHostGlobal;
+                return Host("hostUpgrade", ApiHostCn);
+            return Host("hostUpgradeEn", ApiHostGlobal);
         }
 
         public static string GetUpgradeUrl()
@@ -25,8 +27,17 @@ namespace IxmeBex.Support
         public static string GetDownloadBaseUrl()
         {
             if (Basis._Lang == "zh_CN")
-                return ImageHostCn;
-            return StaticHostGlobal;
+                return Host("hostDownload", ImageHostCn);
+            return Host("hostDownloadEn", StaticHostGlobal);
+        }
+
+        /// <summary>
+        /// The host set under key in appSettings, else the built-in one.
+        /// </summary>
+        private static string Host(string key, string host)
+        {
+            string tmpString = ConfigurationManager.AppSettings[key];
+            return !string.IsNullOrEmpty(tmpString) ? tmpString : host;
         }
     }
 }

@@ -1,0 +1,348 @@
+// Stand-in for DevExpress WinForms: DevExpress.XtraTreeList over a TreeView. Nodes hold one value per column;
+// a node shows its values of the visible columns. Focus, check and expand follow the TreeView and raise the TreeList events.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
+
+namespace DevExpress.XtraTreeList.Columns
+{
+    public class OptionsColumn
+    {
+        public bool AllowEdit { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool AllowSort { get; set; } = true;
+        public bool AllowMove { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
+        public bool AllowFocus { get; set; } = true;
+    }
+
+    public class TreeListColumn
+    {
+        private bool _visible;
+        internal TreeList Tree;
+        public string FieldName { get; set; }
+        public string Caption { get; set; }
+        public string Name { get; set; }
+        public int Width { get; set; }
+        public int MinWidth { get; set; }
+        public int VisibleIndex { get; set; } = -1;
+        public bool Visible { get => _visible; set { _visible = value; if (value && VisibleIndex < 0) VisibleIndex = Tree?.Columns.Count(c => c.Visible) ?? 0; Tree?.RefreshTexts(); } }
+        public int AbsoluteIndex => Tree?.Columns.IndexOf(this) ?? -1;
+        public RepositoryItem ColumnEdit { get; set; }
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public Type UnboundType { get; set; }
+    }
+
+    public class TreeListColumnCollection : NotifyList<TreeListColumn>
+    {
+        internal TreeList Tree;
+        public TreeListColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName || c.Name == fieldName);
+        public TreeListColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
+        public TreeListColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
+        public TreeListColumn Add() { var c = new TreeListColumn(); Add(c); return c; }
+        public TreeListColumn AddVisible(string fieldName) { var c = new TreeListColumn { FieldName = fieldName, Caption = fieldName }; Add(c); c.Visible = true; return c; }
+        protected override void InsertItem(int index, TreeListColumn item) { item.Tree = Tree; base.InsertItem(index, item); }
+    }
+}
+
+namespace DevExpress.XtraTreeList.Nodes
+{
+    public class TreeListNodes : IEnumerable<TreeListNode>
+    {
+        internal readonly List<TreeListNode> List = new List<TreeListNode>();
+        internal readonly TreeList Tree;
+        internal readonly TreeListNode Owner;
+        internal TreeListNodes(TreeList tree, TreeListNode owner) { Tree = tree; Owner = owner; }
+        public int Count => List.Count;
+        public TreeListNode this[int index] => List[index];
+        public TreeListNode FirstNode => List.FirstOrDefault();
+        public TreeListNode LastNode => List.LastOrDefault();
+        public int IndexOf(TreeListNode node) => List.IndexOf(node);
+        public TreeListNode Add(object nodeData) => Tree.AppendNode(nodeData, Owner);
+        public void Remove(TreeListNode node) => Tree.DeleteNode(node);
+        public void Clear() { foreach (var n in List.ToList()) Tree.DeleteNode(n); }
+        public IEnumerator<TreeListNode> GetEnumerator() => List.ToList().GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class TreeListNode
+    {
+        internal readonly TreeNode View;
+        internal readonly Dictionary<TreeListColumn, object> Values = new Dictionary<TreeListColumn, object>();
+        internal TreeListNode(TreeList tree, TreeListNode parent, int id)
+        {
+            TreeList = tree; ParentNode = parent; Id = id;
+            Nodes = new TreeListNodes(tree, this);
+            View = new TreeNode { Tag = this };
+        }
+        public TreeList TreeList { get; }
+        public TreeListNode ParentNode { get; internal set; }
+        public TreeListNodes Nodes { get; }
+        public int Id { get; }
+        public object Tag { get; set; }
+        public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
+        public bool HasChildren => Nodes.Count > 0;
+        public TreeListNode FirstNode => Nodes.FirstNode;
+        public TreeListNode PrevNode => Siblings.ElementAtOrDefault(Siblings.IndexOf(this) - 1);
+        public TreeListNode NextNode => Siblings.ElementAtOrDefault(Siblings.IndexOf(this) + 1);
+        private TreeListNodes Siblings => ParentNode?.Nodes ?? TreeList.Nodes;
+        public bool Expanded { get => View.IsExpanded; set { if (value) View.Expand(); else View.Collapse(); } }
+        public bool Visible { get; set; } = true;
+        public bool Selected { get => TreeList.Selection.Contains(this); set { TreeList.Selection.Remove(this); if (value) TreeList.Selection.Add(this); } }
+        public CheckState CheckState
+        {
+            get => _check;
+            set { _check = value; View.Checked = value == CheckState.Checked; }
+        }
+        private CheckState _check;
+        public bool Checked { get => CheckState == CheckState.Checked; set => CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
+        public object GetValue(object column)
+        {
+            var c = TreeList.Column(column);
+            if (c == null) return null;
+            if (TreeList.Bound(this, c, out var v)) return v;
+            return Values.TryGetValue(c, out v) ? v : null;
+        }
+        public void SetValue(object column, object value)
+        {
+            var c = TreeList.Column(column);
+            if (c == null) return;
+            Values[c] = value;
+            TreeList.SetBound(this, c, value);
+            TreeList.RefreshText(this);
+            TreeList.RaiseCellValueChanged(this, c, value);
+        }
+        public string GetDisplayText(object column) => Convert.ToString(GetValue(column));
+        public object this[object column] { get => GetValue(column); set => SetValue(column, value); }
+        public void ExpandAll() => View.ExpandAll();
+        public void Collapse() => View.Collapse();
+        public void Expand() => View.Expand();
+        public TreeListNode RootNode => ParentNode == null ? this : ParentNode.RootNode;
+    }
+}
+
+namespace DevExpress.XtraTreeList
+{
+    public class TreeListOptions
+    {
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool ShowCheckBoxes { get; set; }
+        public bool ShowColumns { get; set; } = true;
+        public bool ShowIndicator { get; set; } = true;
+        public bool ShowCaption { get; set; }
+        public bool ShowHorzLines { get; set; } = true;
+        public bool ShowVertLines { get; set; } = true;
+        public bool ShowRoot { get; set; } = true;
+        public bool ShowButtons { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowFilterEditor { get; set; } = true;
+        public bool MultiSelect { get; set; }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool AllowRecursiveNodeChecking { get; set; }
+        public bool AutoWidth { get; set; } = true;
+    }
+
+    public class TreeListAppearanceCollection
+    {
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
+        public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject Caption { get; } = new AppearanceObject();
+    }
+
+    public class NodeEventArgs : EventArgs
+    {
+        public NodeEventArgs(TreeListNode node) { Node = node; }
+        public TreeListNode Node { get; }
+    }
+    public delegate void NodeEventHandler(object sender, NodeEventArgs e);
+
+    public class FocusedNodeChangedEventArgs : NodeEventArgs
+    {
+        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) : base(node) { OldNode = oldNode; }
+        public TreeListNode OldNode { get; }
+    }
+    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
+
+    public class CheckNodeEventArgs : NodeEventArgs
+    {
+        public CheckNodeEventArgs(TreeListNode node, CheckState prev, CheckState state) : base(node) { PrevState = prev; State = state; }
+        public CheckState PrevState { get; }
+        public CheckState State { get; set; }
+        public bool CanCheck { get; set; } = true;
+    }
+    public delegate void CheckNodeEventHandler(object sender, CheckNodeEventArgs e);
+
+    public class CellValueChangedEventArgs : NodeEventArgs
+    {
+        public CellValueChangedEventArgs(TreeListNode node, TreeListColumn column, object value) : base(node) { Column = column; Value = value; }
+        public TreeListColumn Column { get; }
+        public object Value { get; }
+    }
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class GetCustomNodeCellEditEventArgs : EventArgs
+    {
+        public GetCustomNodeCellEditEventArgs(TreeListColumn column, TreeListNode node, RepositoryItem item) { Column = column; Node = node; RepositoryItem = item; }
+        public TreeListColumn Column { get; }
+        public TreeListNode Node { get; }
+        public RepositoryItem RepositoryItem { get; set; }
+    }
+    public delegate void GetCustomNodeCellEditEventHandler(object sender, GetCustomNodeCellEditEventArgs e);
+
+    /// <summary>A tree of nodes with column values, shown in a TreeView.</summary>
+    public class TreeList : UserControl
+    {
+        protected readonly TreeView View = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
+        private TreeListNode _focused;
+        private int _nextId;
+        private bool _checking;
+        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+        public event NodeEventHandler AfterFocusNode;
+        public event NodeEventHandler AfterCheckNode;
+        public event CheckNodeEventHandler BeforeCheckNode;
+        public event NodeEventHandler AfterExpand;
+        public event NodeEventHandler AfterCollapse;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
+
+        public TreeList()
+        {
+            Nodes = new TreeListNodes(this, null);
+            Columns.Tree = this;
+            Controls.Add(View);
+            View.AfterSelect += (s, e) => FocusedNode = e.Node?.Tag as TreeListNode;
+            View.AfterCheck += (s, e) => { if (!_checking && e.Action != TreeViewAction.Unknown) UserCheck((TreeListNode)e.Node.Tag, e.Node.Checked); };
+            View.AfterExpand += (s, e) => AfterExpand?.Invoke(this, new NodeEventArgs((TreeListNode)e.Node.Tag));
+            View.AfterCollapse += (s, e) => AfterCollapse?.Invoke(this, new NodeEventArgs((TreeListNode)e.Node.Tag));
+        }
+
+        public TreeListColumnCollection Columns { get; } = new TreeListColumnCollection();
+        public TreeListNodes Nodes { get; }
+        public List<TreeListNode> Selection { get; } = new List<TreeListNode>();
+        public NotifyList<RepositoryItem> RepositoryItems { get; } = new NotifyList<RepositoryItem>();
+        public TreeListOptions OptionsView { get; } = new TreeListOptions();
+        public TreeListOptions OptionsBehavior { get; } = new TreeListOptions();
+        public TreeListOptions OptionsSelection { get; } = new TreeListOptions();
+        public TreeListOptions OptionsCustomization { get; } = new TreeListOptions();
+        public TreeListOptions OptionsFilter { get; } = new TreeListOptions();
+        public TreeListAppearanceCollection Appearance { get; } = new TreeListAppearanceCollection();
+        public string Caption { get; set; }
+        public int CaptionHeight { get; set; }
+
+        internal TreeListColumn Column(object column) =>
+            column as TreeListColumn ?? (column is int i ? Columns.ElementAtOrDefault(i) : Columns[Convert.ToString(column)]);
+
+        // Bound-data hooks (see TreeList data binding); unbound trees keep values in the nodes.
+        internal virtual bool Bound(TreeListNode node, TreeListColumn column, out object value) { value = null; return false; }
+        internal virtual void SetBound(TreeListNode node, TreeListColumn column, object value) { }
+        internal void RaiseCellValueChanged(TreeListNode node, TreeListColumn c, object v) => CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(node, c, v));
+
+        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag = null)
+        {
+            var node = new TreeListNode(this, parentNode, _nextId++) { Tag = tag };
+            if (nodeData is object[] values)
+                for (int i = 0; i < values.Length && i < Columns.Count; i++) node.Values[Columns[i]] = values[i];
+            (parentNode?.Nodes ?? Nodes).List.Add(node);
+            (parentNode?.View.Nodes ?? View.Nodes).Add(node.View);
+            RefreshText(node);
+            return node;
+        }
+        public TreeListNode AppendNode(object nodeData, int parentNodeId) => AppendNode(nodeData, FindNodeByID(parentNodeId));
+        public void DeleteNode(TreeListNode node)
+        {
+            (node.ParentNode?.Nodes ?? Nodes).List.Remove(node);
+            node.View.Remove();
+            Selection.Remove(node);
+            if (_focused == node) FocusedNode = null;
+        }
+        public void ClearNodes() => Nodes.Clear();
+
+        public IEnumerable<TreeListNode> GetNodeList() => All(Nodes).ToList();
+        private static IEnumerable<TreeListNode> All(TreeListNodes nodes) => nodes.SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
+        public TreeListNode FindNodeByID(int id) => All(Nodes).FirstOrDefault(n => n.Id == id);
+        public TreeListNode FindNodeByFieldValue(string fieldName, object value) => All(Nodes).FirstOrDefault(n => Equals(n.GetValue(fieldName), value));
+        public TreeListNode FindNode(Predicate<TreeListNode> match) => All(Nodes).FirstOrDefault(n => match(n));
+
+        public TreeListNode FocusedNode
+        {
+            get => _focused;
+            set
+            {
+                if (_focused == value) return;
+                var old = _focused;
+                _focused = value;
+                if (View.SelectedNode != value?.View) View.SelectedNode = value?.View;
+                if (!OptionsSelection.MultiSelect) { Selection.Clear(); if (value != null) Selection.Add(value); }
+                FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
+                AfterFocusNode?.Invoke(this, new NodeEventArgs(value));
+            }
+        }
+        public TreeListColumn FocusedColumn { get; set; }
+        public void SetFocusedNode(TreeListNode node) => FocusedNode = node;
+
+        private void UserCheck(TreeListNode node, bool check)
+        {
+            var e = new CheckNodeEventArgs(node, node.CheckState, check ? CheckState.Checked : CheckState.Unchecked);
+            BeforeCheckNode?.Invoke(this, e);
+            SetNodeCheckState(node, e.CanCheck ? e.State : e.PrevState, OptionsBehavior.AllowRecursiveNodeChecking);
+            if (e.CanCheck) AfterCheckNode?.Invoke(this, new NodeEventArgs(node));
+        }
+        public void SetNodeCheckState(TreeListNode node, CheckState state, bool recursive = false)
+        {
+            _checking = true;
+            try { node.CheckState = state; if (recursive) foreach (var n in All(node.Nodes)) n.CheckState = state; }
+            finally { _checking = false; }
+        }
+        public void CheckAll() { foreach (var n in All(Nodes)) SetNodeCheckState(n, CheckState.Checked); }
+        public void UncheckAll() { foreach (var n in All(Nodes)) SetNodeCheckState(n, CheckState.Unchecked); }
+        public List<TreeListNode> GetAllCheckedNodes() => All(Nodes).Where(n => n.Checked).ToList();
+
+        public void ExpandAll() => View.ExpandAll();
+        public void CollapseAll() => View.CollapseAll();
+        public void BeginUpdate() => View.BeginUpdate();
+        public void EndUpdate() { RefreshTexts(); View.EndUpdate(); }
+        public void BeginUnboundLoad() => BeginUpdate();
+        public void EndUnboundLoad() => EndUpdate();
+        public void RefreshDataSource() => RefreshTexts();
+        public void PostEditor() { }
+        public void CloseEditor() { }
+
+        /// <summary>The editor a cell uses: the column's, unless CustomNodeCellEdit gives another.</summary>
+        public RepositoryItem GetCellEditor(TreeListNode node, TreeListColumn column)
+        {
+            var e = new GetCustomNodeCellEditEventArgs(column, node, column.ColumnEdit);
+            CustomNodeCellEdit?.Invoke(this, e);
+            return e.RepositoryItem;
+        }
+
+        internal void RefreshTexts()
+        {
+            View.CheckBoxes = OptionsView.ShowCheckBoxes;
+            foreach (var n in All(Nodes)) RefreshText(n);
+        }
+        internal void RefreshText(TreeListNode n)
+        {
+            var cols = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            if (cols.Count == 0 && Columns.Count > 0) cols.Add(Columns[0]);
+            n.View.Text = string.Join("   ", cols.Select(c => n.GetDisplayText(c)).Where(t => t != ""));
+            n.View.Checked = n.Checked;
+        }
+        protected override void OnCreateControl() { base.OnCreateControl(); RefreshTexts(); }
+    }
+}

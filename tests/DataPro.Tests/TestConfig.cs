@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using Xunit;
+
+// The add-in keeps its state in statics (Basis, the Excel stand-in, settings): tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DataPro.Tests
+{
+    /// <summary>
+    /// Writes appSettings into the test assembly's own .config, as the host program's .config does.
+    /// </summary>
+    public static class TestConfig
+    {
+        public static readonly string[] HostKeys = { "hostData", "hostDataEn", "hostLogin", "hostLoginEn", "hostAddinCenter", "hostAddinCenterEn" };
+
+        /// <summary>Sets (or, for a null value, removes) the given settings and returns their previous values.</summary>
+        public static Dictionary<string, string> SetAppSettings(IDictionary<string, string> values)
+        {
+            var map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            var config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+            var previous = new Dictionary<string, string>();
+            foreach (var pair in values)
+            {
+                previous[pair.Key] = config.AppSettings.Settings[pair.Key]?.Value;
+                config.AppSettings.Settings.Remove(pair.Key);
+                if (pair.Value != null)
+                {
+                    config.AppSettings.Settings.Add(pair.Key, pair.Value);
+                }
+            }
+            config.Save(ConfigurationSaveMode.Full);
+            ConfigurationManager.RefreshSection("appSettings");
+            return previous;
+        }
+
+        /// <summary>Points every host of the add-in at one base address.</summary>
+        public static Dictionary<string, string> PointHostsAt(string baseAddress)
+        {
+            var values = new Dictionary<string, string>();
+            foreach (var key in HostKeys)
+            {
+                values[key] = baseAddress;
+            }
+            return SetAppSettings(values);
+        }
+
+        /// <summary>The folder of the login file that Basis clears when authorisation is lost.</summary>
+        public static void EnsureUserConfigFolder()
+        {
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "EvrivoBufferFile"));
+        }
+    }
+}
