@@ -75,7 +75,7 @@ namespace NetOffice.ExcelApi
         public int Count => _list.Count;
 
         /// <summary>A new workbook with one sheet; it becomes the active workbook.</summary>
-        public Workbook Add(object template = null)
+        public Workbook Add()
         {
             var wb = new Workbook(App, "Book" + (_list.Count + 1));
             _list.Add(wb);
@@ -90,7 +90,7 @@ namespace NetOffice.ExcelApi
 
     public class _Workbook
     {
-        public Application Application { get; internal set; }
+        internal Application Application;
         public string Name { get; set; }
         /// <summary>Folder the workbook was saved in; "" while unsaved.</summary>
         public string Path { get; set; } = "";
@@ -121,20 +121,14 @@ namespace NetOffice.ExcelApi
 
         public int Count => _list.Count;
 
-        /// <summary>Adds a worksheet before the active one (or before/after the given sheet) and activates it, as Excel does.</summary>
-        public object Add(object before = null, object after = null, object count = null, object type = null)
+        /// <summary>Adds a worksheet before the active one and activates it, as Excel does.</summary>
+        public object Add()
         {
-            Worksheet added = null;
-            for (int n = 0; n < (count == null ? 1 : Convert.ToInt32(count)); n++)
-            {
-                int i = 1;
-                while (_list.Any(w => w.Name == "Sheet" + i)) i++;
-                added = new Worksheet(Book, "Sheet" + i);
-                int pos = before is Worksheet b ? _list.IndexOf(b) : after is Worksheet a ? _list.IndexOf(a) + 1
-                        : Book.ActiveSheet is Worksheet act ? _list.IndexOf(act) : _list.Count;
-                _list.Insert(pos < 0 ? _list.Count : pos, added);
-                added.Activate();
-            }
+            int i = 1;
+            while (_list.Any(w => w.Name == "Sheet" + i)) i++;
+            var added = new Worksheet(Book, "Sheet" + i);
+            _list.Insert(Book.ActiveSheet is Worksheet act ? _list.IndexOf(act) : _list.Count, added);
+            added.Activate();
             return added;
         }
 
@@ -163,7 +157,6 @@ namespace NetOffice.ExcelApi
 
         public string Name { get; set; }
         public Workbook Parent { get; internal set; }
-        public Application Application => Parent.Application;
         public bool EnableCalculation { get; set; } = true;
         public Names Names { get; } = new Names();
         public Comments Comments => new Comments(this);
@@ -267,7 +260,7 @@ namespace NetOffice.ExcelApi
         {
             int i = 0;
             while (i < s.Length && char.IsLetter(s[i])) i++;
-            if (i == 0 && s.Length == 0 || (i < s.Length && !s.Substring(i).All(char.IsDigit)))
+            if (s.Length == 0 || (i < s.Length && !s.Substring(i).All(char.IsDigit)))
                 throw new COMException("Invalid reference: " + s);
             return (i < s.Length ? int.Parse(s.Substring(i)) : 0, i > 0 ? ColumnNumber(s.Substring(0, i)) : 0);
         }
@@ -297,7 +290,6 @@ namespace NetOffice.ExcelApi
         }
 
         public Worksheet Worksheet { get; }
-        public Application Application => Worksheet.Application;
 
         public int Row => First.R1;
         public int Column => First.C1;
@@ -365,7 +357,7 @@ namespace NetOffice.ExcelApi
         }
 
         // An array goes into the first area from its top-left cell (a 1-D array fills a row); any other value goes into every cell.
-        private void Write(object value, bool asFormula)
+        private void Write(object value)
         {
             if (value is Array arr && arr.Rank == 2)
             {
@@ -374,24 +366,24 @@ namespace NetOffice.ExcelApi
                 int lr = arr.GetLowerBound(0), lc = arr.GetLowerBound(1);
                 for (int i = 0; i < rows; i++)
                     for (int j = 0; j < cols; j++)
-                        Store(a.R1 + i, a.C1 + j, arr.GetValue(lr + i, lc + j), asFormula);
+                        Store(a.R1 + i, a.C1 + j, arr.GetValue(lr + i, lc + j));
             }
             else if (value is Array row && row.Rank == 1)
             {
                 var a = First;
                 for (int j = 0; j < Math.Min(row.Length, a.Cols); j++)
-                    Store(a.R1, a.C1 + j, row.GetValue(row.GetLowerBound(0) + j), asFormula);
+                    Store(a.R1, a.C1 + j, row.GetValue(row.GetLowerBound(0) + j));
             }
             else if (value == null || value as string == "") ClearContents();
             else
             {
-                foreach (var k in CellKeys().ToList()) Store(k.Row, k.Col, value, asFormula);
+                foreach (var k in CellKeys().ToList()) Store(k.Row, k.Col, value);
             }
         }
 
         // As Excel stores an entered value: numbers become double, "" empties the cell, "=..." is a formula,
         // numeric text becomes a number unless the cell is formatted as text ("@").
-        private void Store(int r, int c, object v, bool asFormula)
+        private void Store(int r, int c, object v)
         {
             var cell = Worksheet.GetOrAdd(r, c);
             cell.Formula = null;
@@ -399,7 +391,7 @@ namespace NetOffice.ExcelApi
             if (v is string s)
             {
                 if (s.Length > 1 && s[0] == '=') cell.Formula = s;
-                else if (s.Length > 0 && !asFormula && (Worksheet.GetFormat(r, c, "NumberFormat") as string) != "@"
+                else if (s.Length > 0 && (Worksheet.GetFormat(r, c, "NumberFormatLocal") as string) != "@"
                          && double.TryParse(s, NumberStyles.Float, CultureInfo.CurrentCulture, out var d)) cell.Value = d;
                 else if (s.Length > 0) cell.Value = s;
             }
@@ -409,14 +401,14 @@ namespace NetOffice.ExcelApi
             if (cell.IsEmpty && cell.Comment == null) Worksheet.Data.Remove((r, c));
         }
 
-        public object Value { get => Read(false); set => Write(value, false); }
-        public object Value2 { get => Read(true); set => Write(value, false); }
+        public object Value { get => Read(false); set => Write(value); }
+        public object Value2 { get => Read(true); set => Write(value); }
 
         /// <summary>The top-left cell's formula, or its constant as text.</summary>
         public object Formula
         {
             get { var cell = Worksheet.Get(Row, Column); return cell?.Formula ?? Convert.ToString(cell?.Value is DateTime d ? d.ToOADate() : cell?.Value, CultureInfo.InvariantCulture) ?? ""; }
-            set => Write(value, true);
+            set => Write(value);
         }
 
         /// <summary>Formulas are kept as written (no A1/R1C1 reference translation).</summary>
@@ -442,13 +434,7 @@ namespace NetOffice.ExcelApi
             }
         }
 
-        public object NumberFormat
-        {
-            get => Worksheet.GetFormat(Row, Column, "NumberFormat") ?? "General";
-            set => SetFormat("NumberFormat", value);
-        }
-
-        public object NumberFormatLocal { get => NumberFormat; set => NumberFormat = value; }
+        public object NumberFormatLocal { get => Worksheet.GetFormat(Row, Column, "NumberFormatLocal") ?? "General"; set => SetFormat("NumberFormatLocal", value); }
         public object HorizontalAlignment { get => Worksheet.GetFormat(Row, Column, "HorizontalAlignment") ?? XlHAlign.xlHAlignGeneral; set => SetFormat("HorizontalAlignment", value); }
         public object VerticalAlignment { get => Worksheet.GetFormat(Row, Column, "VerticalAlignment") ?? XlVAlign.xlVAlignBottom; set => SetFormat("VerticalAlignment", value); }
         public Interior Interior => new Interior(this);
@@ -488,7 +474,7 @@ namespace NetOffice.ExcelApi
         {
             var cell = Worksheet.GetOrAdd(Row, Column);
             if (cell.Comment != null) throw new COMException("The cell already has a comment.");
-            cell.Comment = new Comment(Worksheet, Row, Column, Convert.ToString(text) ?? "");
+            cell.Comment = new Comment { Body = Convert.ToString(text) ?? "" };
             return cell.Comment;
         }
 
@@ -531,14 +517,13 @@ namespace NetOffice.ExcelApi
                 var key = down ? (p.Key.Row + a.Rows, p.Key.Col) : (p.Key.Row, p.Key.Col + a.Cols);
                 if (key.Item1 > _Worksheet.MaxRows || key.Item2 > _Worksheet.MaxColumns) continue;
                 Worksheet.Data[key] = p.Value;
-                if (p.Value.Comment != null) { p.Value.Comment.Row = key.Item1; p.Value.Comment.Col = key.Item2; }
             }
             if (copyOrigin == null || (XlInsertFormatOrigin)copyOrigin == XlInsertFormatOrigin.xlFormatFromLeftOrAbove)
                 for (int r = a.R1; r <= a.R2; r++)
                     for (int c = a.C1; c <= a.C2; c++)
                     {
-                        var fmt = Worksheet.GetFormat(down ? a.R1 - 1 : r, down ? c : a.C1 - 1, "NumberFormat");
-                        if (fmt != null) Worksheet.Formats.Add((new Area(r, c, r, c), "NumberFormat", fmt));
+                        var fmt = Worksheet.GetFormat(down ? a.R1 - 1 : r, down ? c : a.C1 - 1, "NumberFormatLocal");
+                        if (fmt != null) Worksheet.Formats.Add((new Area(r, c, r, c), "NumberFormatLocal", fmt));
                     }
             return true;
         }
@@ -594,43 +579,23 @@ namespace NetOffice.ExcelApi
 
     public class Comment
     {
-        private readonly Worksheet _sheet;
-        private string _text;
-        internal int Row, Col;
-        internal Comment(Worksheet sheet, int row, int col, string text) { _sheet = sheet; Row = row; Col = col; _text = text; }
+        internal string Body;
 
-        /// <summary>Returns the text; with text given, replaces it (or inserts it at start when overwrite is false).</summary>
-        public string Text(object text = null, object start = null, object overwrite = null)
+        /// <summary>Returns the text; with text given, replaces it first.</summary>
+        public string Text(object text = null)
         {
-            if (text != null && text != Type.Missing)
-            {
-                if (start == null || start == Type.Missing) _text = Convert.ToString(text);
-                else
-                {
-                    int at = Math.Min(Convert.ToInt32(start) - 1, _text.Length);
-                    bool over = overwrite != null && overwrite != Type.Missing && (bool)overwrite;
-                    var s = Convert.ToString(text);
-                    _text = _text.Substring(0, at) + s + (over ? (at + s.Length < _text.Length ? _text.Substring(at + s.Length) : "") : _text.Substring(at));
-                }
-            }
-            return _text;
+            if (text != null) Body = Convert.ToString(text);
+            return Body;
         }
-
     }
 
-    /// <summary>The comments of a worksheet, row by row.</summary>
     public class Comments
     {
-        private readonly List<Comment> _list;
-        internal Comments(_Worksheet sheet)
-        {
-            _list = sheet.Data.Where(p => p.Value.Comment != null).OrderBy(p => p.Key.Row).ThenBy(p => p.Key.Col).Select(p => p.Value.Comment).ToList();
-        }
-
-        public int Count => _list.Count;
+        internal Comments(_Worksheet sheet) { Count = sheet.Data.Count(p => p.Value.Comment != null); }
+        public int Count { get; }
     }
 
-    /// <summary>Defined names of a worksheet or workbook.</summary>
+    /// <summary>Defined names of a worksheet.</summary>
     public class Names : IEnumerable<Name>
     {
         private readonly List<Name> _list = new List<Name>();
@@ -639,17 +604,17 @@ namespace NetOffice.ExcelApi
 
         /// <summary>By name (Excel throws for an unknown name).</summary>
         public Name this[object index]
-            => _list.FirstOrDefault(n => string.Equals(n.NameLocal, Convert.ToString(index), StringComparison.OrdinalIgnoreCase)) ?? throw new COMException("Name not found: " + index);
+            => _list.FirstOrDefault(n => string.Equals(n.Key, Convert.ToString(index), StringComparison.OrdinalIgnoreCase)) ?? throw new COMException("Name not found: " + index);
 
         /// <summary>Adds or redefines a name; refersTo like "=Sheet1!$A$1" (a leading "=" is added when missing).</summary>
-        public Name Add(object name = null, object refersTo = null, object visible = null)
+        public Name Add(object name, object refersTo)
         {
             var key = Convert.ToString(name);
             var refers = Convert.ToString(refersTo) ?? "";
             if (!refers.StartsWith("=")) refers = "=" + refers;
-            var n = _list.FirstOrDefault(x => string.Equals(x.NameLocal, key, StringComparison.OrdinalIgnoreCase));
-            if (n == null) _list.Add(n = new Name(key));
-            n.RefersTo = refers;
+            var n = _list.FirstOrDefault(x => string.Equals(x.Key, key, StringComparison.OrdinalIgnoreCase));
+            if (n == null) _list.Add(n = new Name { Key = key });
+            n.Value = refers;
             return n;
         }
 
@@ -659,11 +624,10 @@ namespace NetOffice.ExcelApi
 
     public class Name
     {
-        internal Name(string name) { NameLocal = name; }
+        internal string Key;
 
-        public string NameLocal { get; set; }
-        public object RefersTo { get; set; }
-        public string Value { get => Convert.ToString(RefersTo); set => RefersTo = value; }
+        /// <summary>What the name refers to, e.g. "=$A$1".</summary>
+        public string Value { get; internal set; }
         public string Comment { get; set; } = "";
     }
 }
