@@ -297,6 +297,15 @@ namespace GalmeDor
             set { _useProxy = value; }
         }
 
+        // 通知与刷新的提示文字（LangMan 的中文键）
+        public const string EVRIVOBaseDefault = "";
+        public const string EVRIVOBaseHttpTimeOut = "请求超时，请稍后重试";
+        public const string EVRIVOBaseNetException = "网络异常";
+        public const string EVRIVOBaseERRNET = "网络错误";
+        public const string EVRIVOBaseInfo = "";
+        public const string EVRIVOBaseEllipsis = "...";
+        public const string EVRIVOBaseSeparator = ",";
+
         public static string TransMsg(string msg)
         {
             if (EVRIVOBaseLang != null)

@@ -60,6 +60,36 @@ namespace ElveMex
         }
 
         /// <summary>
+        /// 后台线程写入缓存：写入期间标记文件存在，QueryInfo 返回默认值
+        /// </summary>
+        public void CachInfoWithThread<T>(T info)
+        {
+            string chFileName = this.chFile;
+            new Thread(() =>
+            {
+                lock (fileLocks.GetOrAdd(chFileName, _ => new object()))
+                {
+                    string markFile = GenAbsFileName(chFileName);
+                    try
+                    {
+                        using (File.Open(markFile, FileMode.OpenOrCreate))
+                        {
+                            File.WriteAllText(GenAbsPathName(chFileName), StrCompress.CompressString(JsonConvert.SerializeObject(info)));
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        LogUtil.Error("CachInfoWithThread", chFileName, ex);
+                    }
+                    finally
+                    {
+                        File.Delete(markFile);
+                    }
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
         /// 清除缓存
         /// </summary>
         public void ClearCache()

@@ -23,6 +23,12 @@ namespace ElveMex
         private string CHTypeFileName;
         private string CHListFileName;
         private string CHDetailTypeFileName;
+        // 类型树 / 指标列表 / 未分类指标 的文件名后缀；JsonExtension 为写入中的标记文件，JsVersionExtension 为数据文件
+        private const string JsType = "_typeCache";
+        private const string JsList = "_detailDataCache";
+        private const string JsDetailType = "_detailDataUndefinedCache";
+        private const string JsonExtension = ".json";
+        private const string JsVersionExtension = ".zjson";
 
         public ProCacheJs(string chFile)
         {
@@ -102,6 +108,37 @@ namespace ElveMex
             }
 
             return detailInfos;
+        }
+
+        public List<T> QueryDetailTreeInfo<T>()
+        {
+            List<T> detailInfos = new List<T>();
+            if (CheckHasCacheFile(CHListFileName) == false)
+            {
+                return null;
+            }
+            var fileName = GetCacheJsVersionFile(CHListFileName);
+            if (!File.Exists(fileName))
+            {
+                return null;
+            }
+            foreach (var onecache in File.ReadAllLines(fileName))
+            {
+                detailInfos.AddRange(JsonConvert.DeserializeObject<List<T>>(StrCompress.DecompressString(onecache)));
+            }
+
+            return detailInfos;
+        }
+
+        /// <summary>
+        /// 全量写入缓存：全部、类型树、指标列表、未分类指标各一个文件
+        /// </summary>
+        public void CacheQuotaInfo<T>(List<T> allList, List<T> typeList, List<T> infoList, List<T> undefinedList)
+        {
+            SaveJson(allList, CHFileName);
+            SaveJson(typeList, CHTypeFileName);
+            SaveJson(infoList, CHListFileName);
+            SaveJson(undefinedList, CHDetailTypeFileName);
         }
 
         public List<T> QueryDetailTreeInfoUndefined<T>()

@@ -15,6 +15,9 @@ namespace ElveMex
 {
     public partial class ProDataOperation
     {
+        // 缓存文件键（ProCacheJs）与日志分类
+        private const string EVRIVOAssembly = "EVRIVOAssembly";
+        private const string MTDAssembly = "MTDAssembly";
         private UrlInfo urlInfo;
         private LangMan _langMan;
         public bool OnlyMyQuota { get; set; } = false;

@@ -33,7 +33,7 @@ namespace ElveMex
             proDataOperation = new ProDataOperation();
             // The token is passed as the current version, and ProDefUpgrade compares it against
             // each definition's dataVersion.
-            proDefUpgrade = new ProDefUpgrade(Basis.EVRIVOBaseToken);
+            proDefUpgrade = new ProDefUpgrade(ProUtils.dataVersion);
         }
 
         /// <summary>

@@ -14,6 +14,52 @@ namespace ElveMex
     /// </summary>
     public class ProUtils
     {
+        // リクエスト項目名とその固定値（暗号化前の JSON キー、GET/POST のパラメータ名）
+        public const string PRO_PARAM_DATA = "data";
+        public const string PRO_PARAM_APICODE = "apicode";
+        public const string PRO_PARAM_ENC_APIMARK = "enc_mark";
+        public const string PRO_PARAM_ENC_INFO = "enc_info";
+        public const string PRO_PARAM_ENC_INFO_VAL = "1";
+        public const string PRO_PARAM_TYPE_CODE = "type_code";
+        public const string PRO_PARAM_TYPE_IDS = "quota_ids";
+        public const string PRO_PARAM_FLAG = "flag";
+        public const string PRO_PARAM_AUTH = "auth";
+        public const string PRO_PARAM_KEYWORD = "keyword";
+        public const string PRO_PARAM_PAGE = "page";
+        public const string PRO_PARAM_SIZE = "size";
+        public const string PRO_PARAM_COIN_CALC = "calc";
+        public const string PRO_PARAM_START = "start_date";
+        public const string PRO_PARAM_END = "end_date";
+        public const string PRO_PARAM_APIMARKCODE = "api_mark_code";
+        public const string PRO_PARAM_UUID = "uuid";
+        public const string PRO_PARAM_SORTTYPE = "sort_type";
+        public const string PRO_PARAM_OPTION_NULL = "option_null";
+        public const string PRO_PARAM_OPTION_CUSTOM = "option_custom";
+        public const string PRO_PARAM_OPTION_FILLBYCALENDAR = "option_fill_by_calendar";
+        public const string PRO_PARAM_INC_MODE = "inc_mode";
+        public const string PRO_PARAM_INC_MODE_VAL = "1";
+        public const string PRO_PARAM_LAST = "last_update";
+        public const string PRO_IDENTITY = "identity";
+        public const string PRO_BMCTR = "identity";
+        public const string IDENTITY_VAL = "std";
+        public const string IDENTITY_MTD_VAL = "mtd";
+        public const string PRO_CURLANG = "cur_lang";
+        public const string PRO_CURLANG_VAL = "all";
+        public const string PRO_CURLOC = "cur_loc";
+        public const string PRO_CURLOC_VAL = "all";
+        public const string PRO_CURAREA = "cur_area";
+        public const string PRO_CURCHANNEL = "cur_channel";
+        public const string PRO_TREE_FILTER = "tree_filter";
+        public const string PRO_TREE_CURTREE = "cur_tree";
+        public const string ProQuotaTree_NoAuth = "0";
+        /// <summary>データ暗号化のキー（コーデックのバージョン）</summary>
+        public const string ProDataAuthCode = "v1";
+        public const string NullValueString = "N/A";
+        public const string ProQuotaDataState_UpDated = "updated";
+        public const string ProQtPrefix = "Q_";
+        public const string UndefinedLabel = "未分类";
+        public const string UndefinedCode = "undefined";
+
         /// <summary>
         /// Pro版キャッシュデータフォルダ名
         /// </summary>
@@ -283,7 +329,7 @@ namespace ElveMex
                 case DATE_RANGE_TYPE.triple:
                     // In the triple range the end date is not used; the translated triple text
                     // stands in for it.
-                    timeRng = startDt + "～" + Basis.SMMBaseLang.TransText(Community用語.Data_期間_triple);
+                    timeRng = startDt + "～" + Basis.EVRIVOBaseLang.TransText(Community用語.Data_期間_triple);
                     break;
                 case DATE_RANGE_TYPE.double_day:
                     timeRng = startDt + "～" + endDt;
@@ -292,7 +338,7 @@ namespace ElveMex
                 // with neither date.
                 case DATE_RANGE_TYPE.single:
                 default:
-                    timeRng = Basis.SMMBaseLang.TransText(Community用語.Data_期間_single);
+                    timeRng = Basis.EVRIVOBaseLang.TransText(Community用語.Data_期間_single);
                     break;
             }
 

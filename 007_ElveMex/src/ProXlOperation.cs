@@ -48,7 +48,7 @@ namespace ElveMex
 
             Range StartCell = mySheet.Cells[startCell, col];
             Range lRCell = mySheet.Cells[lastRow, lastCol];
-            Range fields = mySheet.Range[StartCell, lRCell];
+            Range fields = mySheet.Range(StartCell, lRCell);
 
             List<object[]> fromSheetdata = new List<object[]>();
 
@@ -136,7 +136,7 @@ namespace ElveMex
 
             Range StartCell = mySheet.Cells[startCell, col];
             Range lRCell = mySheet.Cells[lastRow, lastCol];
-            Range fields = mySheet.Range[StartCell, lRCell];
+            Range fields = mySheet.Range(StartCell, lRCell);
 
             List<object[]> fromSheetdata = new List<object[]>();
 
@@ -513,7 +513,7 @@ namespace ElveMex
                 ProDefine baDefine = new ProDefine();
 
                 List<ProDefineDetail> DetailList = new List<ProDefineDetail>();
-                List<TitleInfo> titles = ProUtils.GetAndFixTitles(EVRIVOBaseLang.Lang);
+                List<TitleInfo> titles = ProUtils.GetAndFixTitles(EVRIVOBaseLang.Lang, null);
                 baDefine.titles = titles;
 
                 ProDefineDetail noCalcDetail = new ProDefineDetail();
@@ -560,7 +560,7 @@ namespace ElveMex
                 ProDefine baDefine = new ProDefine();
 
                 List<ProDefineDetail> DetailList = new List<ProDefineDetail>();
-                List<TitleInfo> titles = ProUtils.GetAndFixTitles(LANG_TYPE.简体);
+                List<TitleInfo> titles = ProUtils.GetAndFixTitles(LANG_TYPE.简体, null);
                 baDefine.titles = titles;
 
                 ProDefineDetail noCalcDetail = new ProDefineDetail();
@@ -735,18 +735,18 @@ namespace ElveMex
                         titleWrite = cacheSpace;
 
                         var cellEnd = mySheet.Cells[iStartRow + titleWrite.GetLength(0) - 1, iStartCol + titleWrite.GetLength(1) - 1];
-                        mySheet.Range[cellStart, cellEnd].Value2 = titleWrite;
+                        mySheet.Range(cellStart, cellEnd).Value2 = titleWrite;
                     }
                     else
                     {
                         var cellEnd = mySheet.Cells[iStartRow + titleCols - 1, iLastCol];
-                        mySheet.Range[cellStart, cellEnd].Value2 = titleWrite;
+                        mySheet.Range(cellStart, cellEnd).Value2 = titleWrite;
                     }
                 }
                 else if (LocalConf.OptionTitleRefresh)
                 {
                     var cellEnd = mySheet.Cells[iStartRow + titleCols - 1, iLastCol];
-                    mySheet.Range[cellStart, cellEnd].Value2 = titleWrite;
+                    mySheet.Range(cellStart, cellEnd).Value2 = titleWrite;
                 }
 
                 int iStartRow_tmp = iStartRow + titleCols;
@@ -775,7 +775,7 @@ namespace ElveMex
                 // "3", the separator, then "12".
                 baDefine.FinalRowAndCol = quotaCounts.ToString() + ProSetting.符号分隔 + lastRow.ToString();
 
-                mySheet.Range[start, end].Value2 = curAds.Content;
+                mySheet.Range(start, end).Value2 = curAds.Content;
 
                 // isOnlyData writes cells only and leaves the stored comment untouched.
                 if (isOnlyData)
@@ -897,18 +897,18 @@ namespace ElveMex
                         titleWrite = cacheSpace;
 
                         var cellEnd = mySheet.Cells[iStartRow + titleWrite.GetLength(0) - 1, iStartCol + titleWrite.GetLength(1) - 1];
-                        mySheet.Range[cellStart, cellEnd].Value2 = titleWrite;
+                        mySheet.Range(cellStart, cellEnd).Value2 = titleWrite;
                     }
                     else
                     {
                         var cellEnd = mySheet.Cells[iStartRow + titleCols - 1, iLastCol];
-                        mySheet.Range[cellStart, cellEnd].Value2 = titleWrite;
+                        mySheet.Range(cellStart, cellEnd).Value2 = titleWrite;
                     }
                 }
                 else if (LocalConf.OptionTitleRefresh)
                 {
                     var cellEnd = mySheet.Cells[iStartRow + titleCols - 1, iLastCol];
-                    mySheet.Range[cellStart, cellEnd].Value2 = titleWrite;
+                    mySheet.Range(cellStart, cellEnd).Value2 = titleWrite;
                 }
 
                 int iStartRow_tmp = iStartRow + titleCols;
@@ -944,7 +944,7 @@ namespace ElveMex
                 var end = mySheet.Cells[newLastRow, iLastCol_tmp];
                 baDefine.FinalRowAndCol = quotaCounts.ToString() + ProSetting.符号分隔 + lastRow.ToString();
 
-                mySheet.Range[start, end].Value2 = curAds.Content;
+                mySheet.Range(start, end).Value2 = curAds.Content;
 
                 // Clears the leftover rows below the new block across the indicator columns.
                 // Example: the old last row was 50 and the new last row is 45, so rows 46 to 50
@@ -953,7 +953,7 @@ namespace ElveMex
                 {
                     var startClear = mySheet.Cells[newLastRow + 1, iStartCol_tmp];
                     var endClear = mySheet.Cells[iLastRow, iLastCol_tmp];
-                    mySheet.Range[startClear, endClear].Clear();
+                    mySheet.Range(startClear, endClear).Clear();
                 }
 
                 // 基础、填空项 格式
@@ -1073,18 +1073,18 @@ namespace ElveMex
                         titleWrite = cacheSpace;
 
                         var cellEnd = mySheet.Cells[iStartRow + titleWrite.GetLength(0) - 1, iStartCol + titleWrite.GetLength(1) - 1];
-                        mySheet.Range[cellStart, cellEnd].Value2 = titleWrite;
+                        mySheet.Range(cellStart, cellEnd).Value2 = titleWrite;
                     }
                     else
                     {
                         var cellEnd = mySheet.Cells[iStartRow + titleCols - 1, iLastCol];
-                        mySheet.Range[cellStart, cellEnd].Value2 = titleWrite;
+                        mySheet.Range(cellStart, cellEnd).Value2 = titleWrite;
                     }
                 }
                 else if (LocalConf.OptionTitleRefresh)
                 {
                     var cellEnd = mySheet.Cells[iStartRow + titleCols - 1, iLastCol];
-                    mySheet.Range[cellStart, cellEnd].Value2 = titleWrite;
+                    mySheet.Range(cellStart, cellEnd).Value2 = titleWrite;
                 }
 
                 int iStartRow_tmp = iStartRow + titleCols;
@@ -1107,13 +1107,13 @@ namespace ElveMex
                 var end = mySheet.Cells[newLastRow, iLastCol_tmp];
                 baDefine.FinalRowAndCol = quotaCounts.ToString() + ProSetting.符号分隔 + lastRow.ToString();
 
-                mySheet.Range[start, end].Value2 = curAds.Content;
+                mySheet.Range(start, end).Value2 = curAds.Content;
 
                 if (newLastRow < iLastRow)
                 {
                     var startClear = mySheet.Cells[newLastRow + 1, iStartCol_tmp];
                     var endClear = mySheet.Cells[iLastRow, iLastCol_tmp];
-                    mySheet.Range[startClear, endClear].Clear();
+                    mySheet.Range(startClear, endClear).Clear();
                 }
 
                 ProXlUtils.FormatExcelColumn(mySheet, iStartCol, 0, DATA_VALUE_TYPE.NO_CALC, baDefine.DateFormatType);
@@ -1268,7 +1268,7 @@ namespace ElveMex
                 if (!isUpdate)
                 {
                     var cellEnd = mySheet.Cells[iStartRow, iLastCol];
-                    mySheet.Range[cellStart, cellEnd].Value2 = titleWrite;
+                    mySheet.Range(cellStart, cellEnd).Value2 = titleWrite;
                 }
 
                 int iStartRow_tmp = iStartRow + 1;
@@ -1321,7 +1321,7 @@ namespace ElveMex
 
                     string c = end.Address;
 
-                    mySheet.Range[start, end].Value2 = value2;
+                    mySheet.Range(start, end).Value2 = value2;
                 }
                 else
                 {

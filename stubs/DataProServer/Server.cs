@@ -101,6 +101,7 @@ namespace DataProServer
         private readonly Dictionary<string, JObject> tokens = new Dictionary<string, JObject>();
         private readonly object sync = new object();
         private HttpListener listener;
+        private JObject current;   // account of the call being handled (handlers run one at a time)
 
         public DataServer(string dir)
         {
@@ -261,7 +262,7 @@ namespace DataProServer
         {
             foreach (string t in new[] { req.Http.Headers["EVRIVO-Base-Token"], req.P("EVRIVOToken"), req.P("prosmmtoken"), req.P("access_token"), req.P("auth_token"), req.P(W.Token) })
             {
-                if (!string.IsNullOrEmpty(t) && tokens.TryGetValue(t, out JObject user)) return req.User = user;
+                if (!string.IsNullOrEmpty(t) && tokens.TryGetValue(t, out JObject user)) return current = req.User = user;
             }
             throw new ApiError(10003, req.En ? "Login expired, please log in again" : "登录已失效，请重新登录");
         }

@@ -19,7 +19,6 @@ namespace NetOffice.OfficeApi
     {
         string Id { get; }
         string Tag { get; }
-        object Context { get; }
     }
 
     public class RibbonUI : IRibbonUI
@@ -32,10 +31,9 @@ namespace NetOffice.OfficeApi
 
     public class RibbonControl : IRibbonControl
     {
-        public RibbonControl(string id, string tag = "", object context = null) { Id = id; Tag = tag; Context = context; }
+        public RibbonControl(string id, string tag = "") { Id = id; Tag = tag; }
         public string Id { get; }
         public string Tag { get; }
-        public object Context { get; }
     }
 }
 
