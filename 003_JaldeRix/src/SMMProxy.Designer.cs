@@ -12,7 +12,7 @@ namespace JaldeRix
     using System.Drawing;
     using System.Windows.Forms;
 
-    public class SMMProxy : UserControl
+    public class EVRIVOProxy : UserControl
     {
         private ComboBoxEdit cmbMode;
         private EmptySpaceItem emptySpaceItemRoot;
@@ -78,7 +78,7 @@ namespace JaldeRix
         private TextEdit txtAddress;
         private BehaviorManager behaviorManager1;
 
-        public SMMProxy(PanelControl p, LangMan lang)
+        public EVRIVOProxy(PanelControl p, LangMan lang)
         {
             this.parentPanel = p;
             this.langMan = lang;

@@ -9,12 +9,12 @@ namespace JaldeRix
     /// <summary>
     /// Wraps a raw window handle so forms and message boxes can use that window as their owner.
     /// </summary>
-    public class SMMWinWrap : IWin32Window
+    public class EVRIVOWinWrap : IWin32Window
     {
         private IntPtr _handle;
         private UserLookAndFeel LookPanel = new UserLookAndFeel(null);
 
-        public SMMWinWrap()
+        public EVRIVOWinWrap()
         {
             // The skin set on the next line takes effect only because default look and feel is
             // turned off for this instance.
@@ -22,7 +22,7 @@ namespace JaldeRix
             this.LookPanel.SetSkinStyle(GalmeDor.SMMSkinDll.SkinMaker.Skin());
         }
 
-        public SMMWinWrap(IntPtr handle)
+        public EVRIVOWinWrap(IntPtr handle)
         {
             _handle = handle;
         }
@@ -30,7 +30,7 @@ namespace JaldeRix
         /// <summary>
         /// Chains to the parameterless constructor so the skin is applied, then stores the handle.
         /// </summary>
-        public SMMWinWrap(Int32 handle) : this()
+        public EVRIVOWinWrap(Int32 handle) : this()
         {
             _handle = new IntPtr(handle);
         }

@@ -64,6 +64,10 @@ namespace GalmeDor
         /// </summary>
         public string ApiCode => _lang.ToApiCode();
 
+        /// <summary>关于窗体的版本与说明文本</summary>
+        public string VersionString => TransText("版本") + " " + CONST.ADDIN_VERSION_SHOW + " (" + CONST.ADDIN_BUILD + ")";
+        public string DescriptionString => TransText("DataPro 数据插件");
+
         /// <summary>
         /// 翻译 key -> 当前语言文本。
         /// </summary>

@@ -357,7 +357,11 @@ namespace DataProServer
         }
 
         [Api(pathInfo.deleteMyCustomGroupUrl)]
-        private object GroupDelete(Req r) => Groups(Auth(r)).Remove(Group(r, r.P("TypeCode"))) ? null : null;
+        private object GroupDelete(Req r)
+        {
+            Groups(Auth(r)).Remove(Group(r, r.P("TypeCode")));
+            return null;
+        }
 
         [Api(pathInfo.updateMyCustomGroupUrl)]
         private object GroupRename(Req r)

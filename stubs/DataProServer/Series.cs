@@ -189,8 +189,9 @@ namespace DataProServer
                     if (pos >= tokens.Count || tokens[pos++] != ")") throw Unknown(refer);
                     return inner;
                 }
-                if (double.TryParse(t, NumberStyles.Float, Inv, out double c)) return d => c;
-                JObject q = IdIn(t) ?? throw Unknown(t);
+                JObject q = Quota(t);
+                if (q == null && double.TryParse(t, NumberStyles.Float, Inv, out double c)) return d => c;
+                q = q ?? IdIn(t) ?? throw Unknown(t);
                 var s = used[(string)q["id"]] = Series(q);
                 return d => s.TryGetValue(d, out double? v) ? v : null;
             }

@@ -9,7 +9,7 @@ namespace JaldeRix.Commons
         {
             // A null SMMBaseLang falls through to the Chinese text, so Chinese is the default
             // until a language is set.
-            if (Basis.SMMBaseLang != null && !Basis.SMMBaseLang.Lang.IsChinese())
+            if (Basis.EVRIVOBaseLang != null && !Basis.EVRIVOBaseLang.Lang.IsChinese())
                 return base.GetLocalizedString(id);
 
             if (id == GridStringId.FilterClauseCustomFilter)

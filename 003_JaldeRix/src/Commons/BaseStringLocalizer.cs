@@ -9,7 +9,7 @@ namespace JaldeRix.Commons
         {
             // Unlike the grid localizer, this does not check SMMBaseLang for null, so it throws if
             // no language is set yet.
-            if (!Basis.SMMBaseLang.Lang.IsChinese())
+            if (!Basis.EVRIVOBaseLang.Lang.IsChinese())
                 return base.GetLocalizedString(id);
 
             switch (id)

@@ -20,7 +20,7 @@ using Environment = System.Environment;
 
 namespace JaldeRix.Views;
 
-public class SMMCommitLog : XtraForm
+public class EVRIVOCommitLog : XtraForm
 {
     /// <summary>
     /// This limit drives the memo MaxLength, the counter label and the validation check together.
@@ -55,7 +55,7 @@ public class SMMCommitLog : XtraForm
     private EmptySpaceItem emptySpaceItem2;
     private readonly Dictionary<BaseEdit, BorderState> _borderStates = new();
 
-    public SMMCommitLog()
+    public EVRIVOCommitLog()
     {
         InitializeComponent();
         // The original border and prompt colours must be captured here, before any error styling,
@@ -243,7 +243,7 @@ public class SMMCommitLog : XtraForm
 
     private string TransText(string text)
     {
-        return Basis.SMMBaseLang.TransText(text);
+        return Basis.EVRIVOBaseLang.TransText(text);
     }
 
     #endregion
@@ -287,7 +287,7 @@ public class SMMCommitLog : XtraForm
     {
         // A missing token stops the submission before validation, so no field is marked red for a
         // user who is not signed in.
-        if (string.IsNullOrEmpty(Basis.SMMBaseToken))
+        if (string.IsNullOrEmpty(Basis.EVRIVOBaseToken))
         {
             XtraMessageBox.Show(this, TransText(LangKeyDefinition.SMM_COMMIT_LOG_DIALOG_NO_LOGIN_CONTENT.Translate()),
                 TransText(LangKeyDefinition.SMM_COMMIT_LOG_DIALOG_NO_LOGIN_TITLE.Translate()), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -339,7 +339,7 @@ public class SMMCommitLog : XtraForm
                     LogUtil.Info(SMMCommitLogAssembly.LOG_TAG, LangKeyDefinition.SMM_COMMIT_LOG_MSG_ZIPPING.Translate());
 
                     //generate ZIP file
-                    var errorMsg = LogUtil.CreateLogZipArchive(ref zipFile);
+                    var errorMsg = LogUtil.CreateLogZipArchive(out zipFile);
 
                     if (!string.IsNullOrEmpty(errorMsg))
                     {
@@ -369,7 +369,7 @@ public class SMMCommitLog : XtraForm
                 // depend on those translations staying fixed.
                 var text = JsonConvert.SerializeObject(new Dictionary<string, string>
                 {
-                    { LangKeyDefinition.SMM_COMMIT_LOG_MSG_CONTENT_JSON_USERNAME.Translate(), Basis.SMMBaseUsername },
+                    { LangKeyDefinition.SMM_COMMIT_LOG_MSG_CONTENT_JSON_USERNAME.Translate(), Basis.EVRIVOBaseUsername },
                     { LangKeyDefinition.SMM_COMMIT_LOG_MSG_CONTENT_JSON_TITLE.Translate(), this.txtTitle.Text },
                     { LangKeyDefinition.SMM_COMMIT_LOG_MSG_CONTENT_JSON_CONTENT.Translate(), this.txtContent.Text }
                 });
@@ -381,7 +381,7 @@ public class SMMCommitLog : XtraForm
                 var param = new Dictionary<string, string>
                 {
                     { LangKeyDefinition.SMM_COMMIT_LOG_MSG_CONTENT_JSON_ENCRYPT_KEY.Translate(), SMMEncryptionKey.OPENAI_APP_POST_KEY },
-                    { LangKeyDefinition.SMM_COMMIT_LOG_MSG_CONTENT_JSON_LANGUAGE_CODE.Translate(), Basis.SMMBaseLang.ApiCode },
+                    { LangKeyDefinition.SMM_COMMIT_LOG_MSG_CONTENT_JSON_LANGUAGE_CODE.Translate(), Basis.EVRIVOBaseLang.ApiCode },
                     { LangKeyDefinition.SMM_COMMIT_LOG_MSG_CONTENT_JSON_TO_SERVER_PARAMS.Translate(), LangKeyDefinition.SMM_COMMIT_LOG_MSG_CONTENT_JSON_TO_SERVER_PARAMS_VALUE.Translate() },
                     { LangKeyDefinition.SMM_COMMIT_LOG_MSG_CONTENT_JSON_POST_CONTENT.Translate(), postContentEncrypted }
                 };
@@ -391,7 +391,7 @@ public class SMMCommitLog : XtraForm
                     // A non-zero response code is treated as a failure, and the server message
                     // becomes what the user is shown. Code 0 leaves zipErrorMsg empty, which
                     // counts as success.
-                    SMMHttpClient.SendPostMultipartFormRequest<Response>(new UrlInfo(Basis.SMMBaseLang.Lang).GetFeedbackUrl(), param, zipFile, response =>
+                    EVRIVOHttpClient.SendPostMultipartFormRequest<Response>(new UrlInfo(Basis.EVRIVOBaseLang.Lang).GetFeedbackUrl(), param, zipFile, response =>
                     {
                         if (response.Code != 0)
                         {
@@ -406,7 +406,7 @@ public class SMMCommitLog : XtraForm
                     // present. Timeout, cancellation and HTTP exceptions, and every other
                     // exception, all end in a logged failure plus a local log entry.
                     var innerException = ex.InnerException ?? ex;
-                    if (innerException is SMMHttpTimeoutException || innerException is TaskCanceledException || innerException is SMMHttpException)
+                    if (innerException is EVRIVOHttpTimeoutException || innerException is TaskCanceledException || innerException is EVRIVOHttpException)
                     {
                         var error = innerException.Message;
                         LogUtil.Error(SMMCommitLogAssembly.LOG_TAG, string.Format(LangKeyDefinition.SMM_COMMIT_LOG_MSG_ERROR.Translate(), error));
