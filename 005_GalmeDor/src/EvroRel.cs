@@ -36,7 +36,8 @@ namespace GalmeDor
         AsText = NA,
         CustomText = CUSTOM,
         AsCustom = CUSTOM,
-        EMPTY_STRING = 3
+        EMPTY_STRING = 3,
+        ORIGINAL = DEF4T
     }
 
     public enum DATE_FORMAT_TYPE
@@ -122,7 +123,8 @@ namespace GalmeDor
         MDIM = 1,
         quota = STD,
         table = MDIM,
-        STATISTICS = MDIM
+        STATISTICS = MDIM,
+        BASE = STD
     }
 
     public enum INDICATOR_CHANGE_NOTICE_TYPE
@@ -136,6 +138,7 @@ namespace GalmeDor
         NIL = 0,
         PREVIOUS = 1,
         NullValueAs = PREVIOUS,
+        EMPTY = NIL,
     }
 
     public enum WORKSPACE_MODE
@@ -153,6 +156,8 @@ namespace GalmeDor
         addedProfile = 3,
         profile = TITLE,
         incre = INCREMENT,
+        EXCHANGE = TITLE,
+        NONE = INCREMENT,
     }
 
     public enum EXPORT_POSITION

@@ -72,6 +72,7 @@ namespace ElveMex
                     string markFile = GenAbsFileName(chFileName);
                     try
                     {
+                        Directory.CreateDirectory(Path.GetDirectoryName(GenAbsPathName(chFileName)));
                         using (File.Open(markFile, FileMode.OpenOrCreate))
                         {
                             File.WriteAllText(GenAbsPathName(chFileName), StrCompress.CompressString(JsonConvert.SerializeObject(info)));

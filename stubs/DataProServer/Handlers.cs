@@ -220,7 +220,7 @@ namespace DataProServer
                     rows[i].Add(v ?? (option == 2 ? prev ?? text : option == 0 ? null : text));
                 }
             }
-            if (r.P(W.Sort) == "1" || string.Equals(r.P(W.Sort), "desc", StringComparison.OrdinalIgnoreCase)) rows.Reverse();
+            if (r.P(W.Sort) == "0") rows.Reverse();
 
             var heads = new JArray(new JObject { ["quota_id"] = "", ["quota_name"] = r.En ? "day" : "日度" });
             for (int i = 0; i < items.Count; i++)

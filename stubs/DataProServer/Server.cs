@@ -60,7 +60,7 @@ namespace DataProServer
 
         public int I(string name, int def) => int.TryParse(P(name), out int v) ? v : def;
 
-        public bool En => (P("apicode") ?? P(W.ApiCode) ?? P(W.ApiMarkCode) ?? "").StartsWith("en", StringComparison.OrdinalIgnoreCase);
+        public bool En => (P(W.ApiCode) ?? P(W.ApiMarkCode) ?? "").StartsWith("en", StringComparison.OrdinalIgnoreCase);
     }
 
     /// <summary>Native smm_codec_core (stubs/codec), the same library the add-in loads.</summary>
@@ -164,7 +164,7 @@ namespace DataProServer
                 if (route.a.Enc)
                 {
                     string plain = Codec.Decrypt(req.P(W.Data) ?? "", Key) ?? throw new ApiError(10020003, "参数解密失败");
-                    req.Json = JObject.Parse(plain);
+                    req.Json.Merge(JObject.Parse(plain));
                 }
                 object data;
                 lock (sync) data = route.m.Invoke(this, new object[] { req });

@@ -6,7 +6,7 @@ namespace DataProServer
     {
         // encrypted request body (ProDataOperation.GetRequiredParam)
         public const string Data = "data";                  // ProUtils.PRO_PARAM_DATA
-        public const string ApiCode = "api_code";           // ProUtils.PRO_PARAM_APICODE ("zh-CN"/"en-US")
+        public const string ApiCode = "apicode";            // ProUtils.PRO_PARAM_APICODE ("zh-CN"/"en-US")
         // inside the encrypted parameters
         public const string TypeCode = "type_code";         // ProUtils.PRO_PARAM_TYPE_CODE
         public const string Flag = "flag";                  // ProUtils.PRO_PARAM_FLAG
@@ -14,14 +14,14 @@ namespace DataProServer
         public const string Page = "page";                  // ProUtils.PRO_PARAM_PAGE, ConstStrInfo.Page
         public const string Size = "size";                  // ProUtils.PRO_PARAM_SIZE
         public const string PageSize = "page_size";         // ConstStrInfo.PageSize
-        public const string Calc = "quota_calc";            // ProUtils.PRO_PARAM_COIN_CALC
-        public const string Start = "start";                // ProUtils.PRO_PARAM_START
-        public const string End = "end";                    // ProUtils.PRO_PARAM_END
-        public const string Sort = "sort_type";             // ProUtils.PRO_PARAM_SORTTYPE: 1 = newest first
-        public const string NullOption = "null_option";     // ProUtils.PRO_PARAM_OPTION_NULL: 0 none, 1 text, 2 previous, 3 custom
-        public const string NullText = "null_text";         // ProUtils.PRO_PARAM_OPTION_CUSTOM
-        public const string FillCalendar = "fill_calendar"; // ProUtils.PRO_PARAM_OPTION_FILLBYCALENDAR
-        public const string Last = "last";                  // ProUtils.PRO_PARAM_LAST
+        public const string Calc = "calc";                  // ProUtils.PRO_PARAM_COIN_CALC
+        public const string Start = "start_date";           // ProUtils.PRO_PARAM_START
+        public const string End = "end_date";               // ProUtils.PRO_PARAM_END
+        public const string Sort = "sort_type";             // ProUtils.PRO_PARAM_SORTTYPE: 0 newest first (REVERT), 1 oldest first
+        public const string NullOption = "option_null";     // ProUtils.PRO_PARAM_OPTION_NULL: 0 none, 1 text, 2 previous, 3 custom
+        public const string NullText = "option_custom";     // ProUtils.PRO_PARAM_OPTION_CUSTOM
+        public const string FillCalendar = "option_fill_by_calendar"; // ProUtils.PRO_PARAM_OPTION_FILLBYCALENDAR
+        public const string Last = "last_update";           // ProUtils.PRO_PARAM_LAST
         public const string ApiMarkCode = "api_mark_code";  // ProUtils.PRO_PARAM_APIMARKCODE
         public const string Ids = "quota_ids";              // ProUtils.PRO_PARAM_TYPE_IDS
         // login / captcha / SMS / token check / transfer

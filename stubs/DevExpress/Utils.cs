@@ -108,3 +108,9 @@ namespace DevExpress.LookAndFeel
         public void SetSkinStyle(string skinName) { SkinName = skinName; }
     }
 }
+
+namespace DevExpress.Data.Utils
+{
+    // The project names this namespace in a using directive only.
+    public static class SafeProcess { public static void Start(string fileName) => System.Diagnostics.Process.Start(fileName); }
+}

@@ -164,6 +164,9 @@ namespace NetOffice.ExcelApi
         public Range Cells => new Range((Worksheet)this, RangeKind.Cells, new Area(1, 1, MaxRows, MaxColumns));
         public Range Rows => new Range((Worksheet)this, RangeKind.Rows, new Area(1, 1, MaxRows, MaxColumns));
         public Range Columns => new Range((Worksheet)this, RangeKind.Columns, new Area(1, 1, MaxRows, MaxColumns));
+        /// <summary>From the first to the last stored cell (A1 on an empty sheet); the host sizes its grid by it.</summary>
+        public Range UsedRange => Data.Count == 0 ? Cells[1, 1] : new Range((Worksheet)this, RangeKind.Cells,
+            new Area(Data.Keys.Min(k => k.Row), Data.Keys.Min(k => k.Col), Data.Keys.Max(k => k.Row), Data.Keys.Max(k => k.Col)));
 
         /// <summary>NetOffice's method form of Worksheet.Range: an A1 address, or the area spanned by two cells/addresses.</summary>
         public Range Range(object cell1, object cell2 = null)

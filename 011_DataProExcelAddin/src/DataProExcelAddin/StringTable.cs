@@ -80,12 +80,12 @@ namespace App.Text
         public static string UpgradeLogTag() => "Upgrade";
         public static string UpgradeFileMissing() => "Upgrade program not found";
         public static string UpgradeStartMessage() => "Starting the upgrade program";
-        public static string UpgradeArgsFormat() => "{0} zh-CN";
-        public static string UpgradeArgsFormatEnglish() => "{0} en-US";
+        public static string UpgradeArgsFormat() => "{0} zh_CN";
+        public static string UpgradeArgsFormatEnglish() => "{0} en_US";
         public static string IndicatorFunctionFormName() => "EVRIVOIndicatorFunction";
-        public static string CacheSubJson() => "sub.json";
-        public static string CacheAppFileJson() => "app.json";
-        public static string CacheAppFile() => "app.dat";
+        public static string CacheSubJson() => "EVRIVOAssembly";
+        public static string CacheAppFileJson() => "MTDAssembly";
+        public static string CacheAppFile() => System.Guid.Empty.ToString();
         public static string DefaultNullText() => "NULL";
         public static string CommentValuePrefix() => ProConstants.PRO_DEFINE_COMMENT_PREFIX_CN;
         public static string CommentValuePrefix2() => ProConstants.PRO_DEFINE_COMMENT_PREFIX_EN;
