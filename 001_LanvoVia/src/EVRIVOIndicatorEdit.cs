@@ -1682,7 +1682,7 @@ namespace LanvoVia
                     tempShow.Frequency = selectedQ.frequency;
                     proQuotaInfoShow.Add(tempShow);
                 }
-                EVRIVOFreqConversion conversion = new EVRIVOFreqConversion(lang, proQuotaInfoShow);
+                EVRIVOFrequencyConversion conversion = new EVRIVOFrequencyConversion(lang, proQuotaInfoShow);
                 if (conversion.ShowDialog() == DialogResult.OK)
                 {
                     ProQuotaInfoShow selectedQ = conversion.SelectQuotaInfo;
@@ -1724,7 +1724,7 @@ namespace LanvoVia
                 tempShow.Frequency = selectedQ.frequency;
                 proQuotaInfoShow.Add(tempShow);
             }
-            EVRIVOIndicatorComputation conversion = new EVRIVOIndicatorComputation(lang, proQuotaInfoShow);
+            SMMQuotaComputation conversion = new SMMQuotaComputation(lang, proQuotaInfoShow);
             if (conversion.ShowDialog() == DialogResult.OK)
             {
                 ProQuotaInfoShow selectedQ = conversion.SelectQuotaInfo;

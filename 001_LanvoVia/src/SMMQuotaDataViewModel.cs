@@ -12,7 +12,7 @@ namespace LanvoVia
     /// change notification to work.
     /// </summary>
     [POCOViewModel]
-    public class SMMQuotaDataViewModel
+    public class EVRIVOQuotaDataViewModel
     {
         private string _optionTargetCationText;
 
@@ -65,7 +65,7 @@ namespace LanvoVia
             get
             {
                 string znOptionTarget = OptionTarget;
-                return ProUtils.GetTargetName((EXPORT_POSITION)(Convert.ToInt32(OptionTarget)), Basis.SMMBaseLang.Lang);
+                return ProUtils.GetTargetName((EXPORT_POSITION)(Convert.ToInt32(OptionTarget)), Basis.EVRIVOBaseLang.Lang);
             }
             // The getter never reads the backing field, so a value assigned here is not returned.
             set => _optionTargetText = value;
@@ -79,7 +79,7 @@ namespace LanvoVia
                 string znOptionTarget = OptionTarget;
                 EXPORT_POSITION position = (EXPORT_POSITION)Convert.ToInt32(OptionTarget);
 
-                _optionTargetCationText = ProUtils.GetTargetCation(position, Basis.SMMBaseLang.Lang);
+                _optionTargetCationText = ProUtils.GetTargetCation(position, Basis.EVRIVOBaseLang.Lang);
                 return _optionTargetCationText;
             }
             set => _optionTargetCationText = value;
@@ -117,7 +117,7 @@ namespace LanvoVia
             get
             {
                 string znOptionSortCheck = OptionSortCheck;
-                return ProUtils.GetSortName((SORT_TYPE)(Convert.ToInt32(OptionSortCheck)), Basis.SMMBaseLang.Lang);
+                return ProUtils.GetSortName((SORT_TYPE)(Convert.ToInt32(OptionSortCheck)), Basis.EVRIVOBaseLang.Lang);
             }
             set => _optionSortText = value;
         }
@@ -141,7 +141,7 @@ namespace LanvoVia
             {
                 string znOptionSortCheck = OptionSortCheck;
                 SORT_TYPE sortType = (SORT_TYPE)Convert.ToInt32(OptionSortCheck);
-                _optionSortCaptionText = ProUtils.GetSortCation(sortType, Basis.SMMBaseLang.Lang, false);
+                _optionSortCaptionText = ProUtils.GetSortCation(sortType, Basis.EVRIVOBaseLang.Lang, false);
                 return _optionSortCaptionText;
             }
             set => _optionSortCaptionText = value;

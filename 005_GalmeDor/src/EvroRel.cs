@@ -37,7 +37,10 @@ namespace GalmeDor
         CustomText = CUSTOM,
         AsCustom = CUSTOM,
         EMPTY_STRING = 3,
-        ORIGINAL = DEF4T
+        ORIGINAL = DEF4T,
+        NV_KEEP = DEF4T, NV_INV = NA, NV_FILL = CUSTOM,
+        NVST_ZERO = DEF4T, NVST_HYPEN = NA, NVST_CUSTOM = CUSTOM,
+        VAA = DEF4T, HLine = NA, DefContent = CUSTOM
     }
 
     public enum DATE_FORMAT_TYPE
@@ -49,6 +52,8 @@ namespace GalmeDor
         blank = YYYY_MM_DD_DASH,
         none = YYYY_MM_DD_DASH,
         FULL_YMD = YYYY_MM_DD_DASH,
+        DATE_FORMAT_SHORT = YYYY_MM_DD_DASH, DATE_FORMAT_LONG = date,
+        YD = YYYY_MM_DD_DASH, YM = YYYY_M_D_SLASH,
     }
     public enum ORIENTATION_TYPE
     {
@@ -56,7 +61,8 @@ namespace GalmeDor
         VERTICAL,
         vertical = VERTICAL,
         CROSS = VERTICAL,
-        BY_ROW = VERTICAL
+        BY_ROW = VERTICAL,
+        Horizy = HORIZONTAL, Vert = VERTICAL
     }
 
     public enum SORT_TYPE
@@ -67,7 +73,9 @@ namespace GalmeDor
         asc = NATIVE,
         forward = NATIVE,
         REVERSE = REVERT,
-        desc = REVERT
+        desc = REVERT,
+        ASC = NATIVE, ByCode = NATIVE, Asc = NATIVE,
+        DES = REVERT, Desc = REVERT
     }
 
 
@@ -89,7 +97,9 @@ namespace GalmeDor
         MONTAGE = 80,
         TYPE0 = NORMAL,
         NO_CALC = NORMAL,
-        direct = NORMAL
+        direct = NORMAL,
+        SOURCE = NORMAL, DataComputed = EXPRESS, DATA_CALCTYPE_FREQCHANGE = FREQUENCY,
+        CHILD_UNFOLD_TOTAL = YOY, CHILD_UNFOLD_AVERAGE = LRR
     }
 
     public enum DATE_RANGE_TYPE
@@ -102,6 +112,9 @@ namespace GalmeDor
         CUSTOMER_RANGE = BETWEEN,
         triple = START,
         OLD_AND_NEW_RANGE = START,
+        DATE_RANGE_ALL = ALL, DATE_RANGE_PERIOD = BETWEEN, DATE_RANGE_SINGLE = START,
+        SELECT_DEFAULT = ALL, SELECT_FROM_BOTH = BETWEEN, SELECT_FROM_NOT_FIX = START,
+        Range = BETWEEN, Desc = START,
     }
 
     public enum LANG_TYPE
@@ -124,7 +137,8 @@ namespace GalmeDor
         quota = STD,
         table = MDIM,
         STATISTICS = MDIM,
-        BASE = STD
+        BASE = STD,
+        QUOTA = STD
     }
 
     public enum INDICATOR_CHANGE_NOTICE_TYPE
@@ -139,6 +153,7 @@ namespace GalmeDor
         PREVIOUS = 1,
         NullValueAs = PREVIOUS,
         EMPTY = NIL,
+        NVFT_NULL = NIL, NVFT_VALUE = PREVIOUS, NO = NIL, Last = PREVIOUS,
     }
 
     public enum WORKSPACE_MODE
@@ -164,7 +179,8 @@ namespace GalmeDor
     {
         CurrentSheet = 0,
         NewSheet = 1,
-        pre = CurrentSheet
+        pre = CurrentSheet,
+        NEW_SHEET = NewSheet
     }
     public enum EXPORT_MODE
     {

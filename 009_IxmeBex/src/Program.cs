@@ -64,7 +64,7 @@ namespace IxmeBex
                 return false;
             // UnzipFile's File.Move does not overwrite, so the old dll goes first.
             File.Delete(Path.Combine(addInDir, file.FileName.Replace(".exe", ".dll")));
-            return DownLoad.UnzipFile(addInDir, tempFolder, file) && IniHelper.WriteAddInVer("PROV", file.Version);
+            return DownLoad.UnzipFile(addInDir, tempFolder, file) && IniHelper.WriteAddInVer("ProVersion", file.Version);
         }
     }
 }

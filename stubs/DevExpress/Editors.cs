@@ -79,12 +79,10 @@ namespace DevExpress.XtraEditors
         }
         public bool IsModified { get; set; }
         public object StyleController { get; set; }
-        public string ErrorText { get; set; }
         public bool ReadOnly { get => Properties.ReadOnly; set => Properties.ReadOnly = value; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public bool AutoSizeInLayoutControl { get; set; }
         public object MenuManager { get; set; }
-        public virtual bool DoValidate() => true;
     }
 
     /// <summary>A text editor over a TextBox (or another inner control for the derived editors).</summary>
@@ -305,7 +303,6 @@ namespace DevExpress.XtraEditors
         public LabelAutoSizeMode AutoSizeMode { get; set; }
         public bool ShowLineShadow { get; set; }
         public bool LineVisible { get; set; }
-        public bool AllowHtmlString { get; set; }
         public bool ImageAlignToText { get; set; }
         public object StyleController { get; set; }
     }
@@ -378,7 +375,6 @@ namespace DevExpress.XtraEditors
         public DialogResult[] Buttons { get; set; }
         public UserLookAndFeel LookAndFeel { get; set; }
         public IWin32Window Owner { get; set; }
-        public int DefaultButtonIndex { get; set; }
         public XtraMessageBoxImageOptions ImageOptions { get; } = new XtraMessageBoxImageOptions();
     }
 

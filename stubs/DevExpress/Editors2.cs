@@ -307,7 +307,6 @@ namespace DevExpress.XtraEditors
         public int Position { get; set; }
         public object StyleController { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public void ShowText(string text) { _text.Text = text; }
         public void PerformClick(NavigatorButton button)
         {
             var e = new NavigatorButtonClickEventArgs(button);
@@ -338,23 +337,17 @@ namespace DevExpress.XtraWaitForm
         public string Caption { get => Text; set => Text = value; }
         public string Description { get; set; }
         public bool ShowCaption { get; set; } = true;
-        public bool ShowDescription { get; set; } = true;
         public bool AutoHeight { get; set; }
         public bool AutoWidth { get; set; }
         public int CaptionToDescriptionDistance { get; set; }
         public int BarAnimationElementThickness { get; set; }
-        public int AnimationToTextDistance { get; set; }
         public WaitAnimationType WaitAnimationType { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDescription { get; } = new AppearanceObject();
     }
 
     public class WaitForm : XtraEditors.XtraForm
     {
-        public virtual void SetCaption(string caption) { Text = caption; }
-        public virtual void SetDescription(string description) { }
-        public virtual void ProcessCommand(Enum cmd, object arg) { }
     }
 }
 
@@ -383,9 +376,6 @@ namespace DevExpress.XtraSplashScreen
         public int ClosingDelay { get; set; }
         public bool IsSplashFormVisible { get; private set; }
         public void ShowWaitForm() { IsSplashFormVisible = true; Default = this; }
-        public void CloseWaitForm() { IsSplashFormVisible = false; }
-        public void SetWaitFormCaption(string caption) { }
-        public void SetWaitFormDescription(string description) { }
         public static void ShowForm(Form parentForm, Type formType, bool useFadeIn, bool useFadeOut, bool throwOnSecondShow = true) { }
         public static void ShowForm(Type formType) { }
         public static void CloseForm(bool throwOnNoForm = true) { }

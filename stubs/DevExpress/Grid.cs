@@ -46,7 +46,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : UserControl, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
         internal readonly DataGridView Grid = new DataGridView
         {
             Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
@@ -61,7 +60,6 @@ namespace DevExpress.XtraGrid
         public NotifyList<BaseView> ViewCollection { get; } = new NotifyList<BaseView>();
         public NotifyList<RepositoryItem> RepositoryItems { get; } = new NotifyList<RepositoryItem>();
         public EmbeddedNavigator EmbeddedNavigator { get; } = new EmbeddedNavigator();
-        public bool UseEmbeddedNavigator { get; set; }
         public object MenuManager { get; set; }
         public BaseView MainView
         {
@@ -76,7 +74,6 @@ namespace DevExpress.XtraGrid
         }
         public string DataMember { get; set; }
         public void RefreshDataSource() => _main?.RefreshData();
-        public void ForceInitialize() { }
         public void BeginUpdate() { }
         public void EndUpdate() => RefreshDataSource();
     }
@@ -95,7 +92,6 @@ namespace DevExpress.XtraGrid.Columns
         public bool FixedWidth { get; set; }
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool ShowInExpressionEditor { get; set; } = true;
-        public DefaultBoolean AllowGroup { get; set; }
     }
     public class OptionsColumnFilter
     {
@@ -116,7 +112,6 @@ namespace DevExpress.XtraGrid.Columns
         public string ToolTip { get; set; }
         public int Width { get; set; } = 75;
         public int MinWidth { get; set; }
-        public int MaxWidth { get; set; }
         public int VisibleIndex { get; set; } = -1;
         public bool Visible
         {
@@ -130,7 +125,6 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnSortOrder SortOrder { get => _sort; set { _sort = value; ViewOwner?.SortChanged(this); } }
         public int SortIndex => ViewOwner?.SortInfo.IndexOf(this) ?? -1;
         public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
@@ -165,7 +159,6 @@ namespace DevExpress.XtraGrid.Columns
         public void Clear() => _view.ClearSorting();
         public void Add(GridColumnSortInfo info) => info.Column.SortOrder = info.SortOrder;
         public void Add(GridColumn column, ColumnSortOrder order) => column.SortOrder = order;
-        public void ClearAndAddRange(GridColumnSortInfo[] infos) { Clear(); foreach (var i in infos) Add(i); }
         public IEnumerator<GridColumnSortInfo> GetEnumerator() => Enumerable.Range(0, Count).Select(i => this[i]).GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -222,18 +215,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool MultiSelect { get; set; }
-        public GridMultiSelectMode MultiSelectMode { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowPreviewRowLines { get; set; }
         public bool ShowFooter { get; set; }
-        public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
         public GridBestFitMode BestFitMode { get; set; }
         public bool RowAutoHeight { get; set; }
     }
@@ -246,8 +235,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
@@ -319,7 +306,6 @@ namespace DevExpress.XtraGrid.Views.Base
         internal abstract void SetData(object dataSource);
         public abstract void RefreshData();
         public void Invalidate() => GridControl?.Grid.Invalidate();
-        public void LayoutChanged() => RefreshData();
         public event EventHandler LostFocus;
         public event EventHandler Click;
         public event EventHandler DoubleClick;
@@ -369,7 +355,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public ViewOptions OptionsPrint { get; } = new ViewOptions();
         public DataController DataController { get; } = new DataController();
         public bool ActiveFilterEnabled { get; set; } = true;
-        public string ActiveFilterString { get; set; }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public GridColumn FocusedColumn { get; set; }
         public object DataSource => _dataSource;
@@ -426,23 +411,14 @@ namespace DevExpress.XtraGrid.Views.Base
             EndSorting?.Invoke(this, EventArgs.Empty);
         }
         public void ClearSorting() { foreach (var c in Sorted.ToList()) c.SortOrder = ColumnSortOrder.None; }
-        public void BeginSort() { }
-        public void EndSort() { }
         public void BeginUpdate() { }
         public void EndUpdate() => RefreshData();
-        public void BeginDataUpdate() { }
-        public void EndDataUpdate() => RefreshData();
         public void BestFitColumns() { }
         protected void RaiseFilterChanged() => ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
 
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
-        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? DataController.Rows[rowHandle] : null;
         public System.Data.DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as System.Data.DataRowView)?.Row;
-        public object GetFocusedRow() => GetRow(_focused);
-        public System.Data.DataRow GetFocusedDataRow() => GetDataRow(_focused);
-        public int GetRowHandle(int listSourceIndex) => DataController.ListSource == null ? GridControl.InvalidRowHandle : DataController.Rows.IndexOf(DataController.ListSource[listSourceIndex]);
-        public int GetDataSourceRowIndex(int rowHandle) => DataController.ListSource?.IndexOf(GetRow(rowHandle)) ?? -1;
 
         private GridColumn Col(object column) => column as GridColumn ?? Columns[Convert.ToString(column)] ?? Columns.ColumnByName(Convert.ToString(column));
         internal object GetValue(object row, GridColumn c)
@@ -463,8 +439,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public object GetRowCellValue(int rowHandle, object column) => GetValue(GetRow(rowHandle), Col(column));
         public string GetRowCellDisplayText(int rowHandle, object column) => GetDisplayText(GetRow(rowHandle), Col(column));
-        public object GetFocusedRowCellValue(object column) => GetRowCellValue(_focused, column);
-        public string GetFocusedDisplayText() => FocusedColumn == null ? "" : GetRowCellDisplayText(_focused, FocusedColumn);
         public object GetFocusedValue() => FocusedColumn == null ? null : GetRowCellValue(_focused, FocusedColumn);
         public object FocusedValue => GetFocusedValue();
         public void SetRowCellValue(int rowHandle, object column, object value)
@@ -477,7 +451,6 @@ namespace DevExpress.XtraGrid.Views.Base
             Invalidate();
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, c, value));
         }
-        public void SetFocusedRowCellValue(object column, object value) => SetRowCellValue(_focused, column, value);
         internal bool CanEdit(GridColumn c)
         {
             if (!OptionsBehavior.Editable || OptionsBehavior.ReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly) return false;
@@ -498,27 +471,18 @@ namespace DevExpress.XtraGrid.Views.Base
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
         }
         internal virtual void ShowFocus() { }
-        public void MoveFirst() => FocusedRowHandle = 0;
-        public void MoveLast() => FocusedRowHandle = RowCount - 1;
-        public void MoveNext() => FocusedRowHandle = _focused + 1;
-        public void MovePrev() => FocusedRowHandle = _focused - 1;
 
         private readonly SortedSet<int> _selected = new SortedSet<int>();
         public int[] GetSelectedRows() => OptionsSelection.MultiSelect ? _selected.Where(IsValidRowHandle).ToArray() : IsValidRowHandle(_focused) ? new[] { _focused } : new int[0];
-        public int SelectedRowsCount => GetSelectedRows().Length;
         public void SelectRow(int rowHandle) { if (_selected.Add(rowHandle)) RaiseSelection(); }
-        public void UnselectRow(int rowHandle) { if (_selected.Remove(rowHandle)) RaiseSelection(); }
         public void SelectAll() { for (int i = 0; i < RowCount; i++) _selected.Add(i); RaiseSelection(); }
         public void ClearSelection() { _selected.Clear(); RaiseSelection(); }
-        public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
         internal void SetSelection(IEnumerable<int> rows) { _selected.Clear(); foreach (var r in rows) _selected.Add(r); RaiseSelection(); }
         private void RaiseSelection() { ShowFocus(); SelectionChanged?.Invoke(this, EventArgs.Empty); }
 
         public bool PostEditor() => true;
         public void CloseEditor() { }
         public bool UpdateCurrentRow() => true;
-        public void ShowEditor() { }
-        public void HideEditor() { }
     }
 }
 
@@ -548,8 +512,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InRow => HitTest == GridHitTest.RowCell || HitTest == GridHitTest.Row || HitTest == GridHitTest.RowIndicator;
         public bool InRowCell => HitTest == GridHitTest.RowCell;
         public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => InColumn;
-        public bool InDataRow => InRow && RowHandle >= 0;
     }
     public class GridRowIndicatorInfo
     {
@@ -607,7 +569,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
@@ -653,8 +614,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 : h.Type == DataGridViewHitTestType.RowHeader ? GridHitTest.RowIndicator : GridHitTest.None;
             return hi;
         }
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
 
         internal override void Rebuild()
         {

@@ -38,8 +38,6 @@ namespace DevExpress.XtraLayout
     {
         public int RowIndex { get; set; }
         public int ColumnIndex { get; set; }
-        public int RowSpan { get; set; } = 1;
-        public int ColumnSpan { get; set; } = 1;
     }
     public class OptionsCustomizationForm { public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; } }
 
@@ -99,7 +97,6 @@ namespace DevExpress.XtraLayout
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public bool AllowCustomizeChildren { get; set; } = true;
         public LayoutMode LayoutMode { get; set; }
-        public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
         internal override void ShowControls(bool visible) { foreach (var i in Items.Where(i => !i.IsHidden)) i.ShowControls(visible); }
         public LayoutControlItem AddItem(string text, Control control)
         {

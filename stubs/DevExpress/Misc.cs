@@ -80,7 +80,6 @@ namespace DevExpress.XtraEditors.Controls
     {
         public BeforeShowMenuEventArgs(DXPopupMenu menu) { Menu = menu; }
         public DXPopupMenu Menu { get; }
-        public bool RestoreMenu { get; set; }
         public Point Location { get; set; }
     }
     public delegate void BeforeShowMenuEventHandler(object sender, BeforeShowMenuEventArgs e);

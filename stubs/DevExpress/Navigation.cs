@@ -12,7 +12,6 @@ namespace DevExpress.XtraBars.Navigation
     {
         private bool _visible = true;
         public string Caption { get => Text; set => Text = value; }
-        public string PageText { get => Text; set => Text = value; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool PageVisible
         {

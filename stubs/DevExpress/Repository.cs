@@ -128,13 +128,10 @@ namespace DevExpress.XtraEditors.Repository
         public bool ReadOnly { get => _readOnly; set { _readOnly = value; OnChanged(); } }
         public bool AutoHeight { get; set; } = true;
         public string NullText { get; set; }
-        public bool AllowFocused { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
         public HorzAlignment HorizontalAlignment { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
@@ -170,14 +167,12 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public bool ShowPopupShadow { get; set; }
-        public bool ShowDropDown { get; set; }
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
     {
         public RepositoryItemComboBox() { Items.Changed += OnChanged; }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public int DropDownRows { get; set; } = 7;
         public bool Sorted { get; set; }
     }
 

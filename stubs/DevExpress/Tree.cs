@@ -66,7 +66,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Count => List.Count;
         public TreeListNode this[int index] => List[index];
         public TreeListNode FirstNode => List.FirstOrDefault();
-        public TreeListNode LastNode => List.LastOrDefault();
         public int IndexOf(TreeListNode node) => List.IndexOf(node);
         public TreeListNode Add(object nodeData) => Tree.AppendNode(nodeData, Owner);
         public void Remove(TreeListNode node) => Tree.DeleteNode(node);
@@ -89,12 +88,12 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode { get; internal set; }
         public TreeListNodes Nodes { get; }
         public int Id { get; }
-        public object Tag { get; set; }
+        internal object Row;
+        private object _tag;
+        public object Tag { get => _tag; set { _tag = value; TreeList.RaiseNodeChanged(this, NodeChangeTypeEnum.Tag); } }
         public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
         public bool HasChildren => Nodes.Count > 0;
         public TreeListNode FirstNode => Nodes.FirstNode;
-        public TreeListNode PrevNode => Siblings.ElementAtOrDefault(Siblings.IndexOf(this) - 1);
-        public TreeListNode NextNode => Siblings.ElementAtOrDefault(Siblings.IndexOf(this) + 1);
         private TreeListNodes Siblings => ParentNode?.Nodes ?? TreeList.Nodes;
         public bool Expanded { get => View.IsExpanded; set { if (value) View.Expand(); else View.Collapse(); } }
         public bool Visible { get; set; } = true;
@@ -102,7 +101,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public CheckState CheckState
         {
             get => _check;
-            set { _check = value; View.Checked = value == CheckState.Checked; }
+            set { _check = value; View.Checked = value == CheckState.Checked; TreeList.RaiseNodeChanged(this, NodeChangeTypeEnum.CheckedState); }
         }
         private CheckState _check;
         public bool Checked { get => CheckState == CheckState.Checked; set => CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
@@ -141,10 +140,6 @@ namespace DevExpress.XtraTreeList
         public bool ShowColumns { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ShowCaption { get; set; }
-        public bool ShowHorzLines { get; set; } = true;
-        public bool ShowVertLines { get; set; } = true;
-        public bool ShowRoot { get; set; } = true;
-        public bool ShowButtons { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
         public bool AllowFilterEditor { get; set; } = true;
         public bool MultiSelect { get; set; }
@@ -196,6 +191,66 @@ namespace DevExpress.XtraTreeList
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
+    public class VirtualTreeGetChildNodesInfo
+    {
+        public VirtualTreeGetChildNodesInfo(object node) { Node = node; }
+        public object Node { get; }
+        public IList Children { get; set; }
+    }
+    public delegate void VirtualTreeGetChildNodesEventHandler(object sender, VirtualTreeGetChildNodesInfo e);
+
+    public class VirtualTreeGetCellValueInfo
+    {
+        public VirtualTreeGetCellValueInfo(object node, TreeListColumn column) { Node = node; Column = column; }
+        public object Node { get; }
+        public TreeListColumn Column { get; }
+        public object CellData { get; set; }
+    }
+    public delegate void VirtualTreeGetCellValueEventHandler(object sender, VirtualTreeGetCellValueInfo e);
+
+    public enum NodeChangeTypeEnum { Add, Remove, Expanded, CheckedState, Selected, Tag, User1 }
+    public class NodeChangedEventArgs : NodeEventArgs
+    {
+        public NodeChangedEventArgs(TreeListNode node, NodeChangeTypeEnum changeType) : base(node) { ChangeType = changeType; }
+        public NodeChangeTypeEnum ChangeType { get; }
+    }
+    public delegate void NodeChangedEventHandler(object sender, NodeChangedEventArgs e);
+
+    public class GetStateImageEventArgs : NodeEventArgs
+    {
+        public GetStateImageEventArgs(TreeListNode node) : base(node) { }
+        public int NodeImageIndex { get; set; } = -1;
+    }
+    public delegate void GetStateImageEventHandler(object sender, GetStateImageEventArgs e);
+
+    public class BeforeExpandEventArgs : NodeEventArgs
+    {
+        public BeforeExpandEventArgs(TreeListNode node) : base(node) { }
+        public bool CanExpand { get; set; } = true;
+    }
+    public delegate void BeforeExpandEventHandler(object sender, BeforeExpandEventArgs e);
+
+    public enum HitInfoType { None, Cell, Button, StateImage, SelectImage, Column, Empty, RowIndicator, Row }
+    public class TreeListHitInfo
+    {
+        public HitInfoType HitInfoType { get; internal set; }
+        public TreeListNode Node { get; internal set; }
+        public TreeListColumn Column { get; internal set; }
+        public bool InRow => Node != null;
+        public bool InRowCell => HitInfoType == HitInfoType.Cell;
+    }
+
+    public enum TreeListMenuType { User, Column, Summary, Node }
+    public class PopupMenuShowingEventArgs : EventArgs
+    {
+        public PopupMenuShowingEventArgs(Utils.Menu.DXPopupMenu menu, Point point, TreeListMenuType type) { Menu = menu; Point = point; MenuType = type; }
+        public Utils.Menu.DXPopupMenu Menu { get; set; }
+        public Point Point { get; }
+        public TreeListMenuType MenuType { get; }
+        public bool Allow { get; set; } = true;
+    }
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
+
     public class GetCustomNodeCellEditEventArgs : EventArgs
     {
         public GetCustomNodeCellEditEventArgs(TreeListColumn column, TreeListNode node, RepositoryItem item) { Column = column; Node = node; RepositoryItem = item; }
@@ -220,6 +275,12 @@ namespace DevExpress.XtraTreeList
         public event NodeEventHandler AfterCollapse;
         public event CellValueChangedEventHandler CellValueChanged;
         public event GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
+        public event VirtualTreeGetChildNodesEventHandler VirtualTreeGetChildNodes;
+        public event VirtualTreeGetCellValueEventHandler VirtualTreeGetCellValue;
+        public event NodeChangedEventHandler NodeChanged;
+        public event GetStateImageEventHandler GetStateImage;
+        public event BeforeExpandEventHandler BeforeExpand;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
 
         public TreeList()
         {
@@ -230,6 +291,76 @@ namespace DevExpress.XtraTreeList
             View.AfterCheck += (s, e) => { if (!_checking && e.Action != TreeViewAction.Unknown) UserCheck((TreeListNode)e.Node.Tag, e.Node.Checked); };
             View.AfterExpand += (s, e) => AfterExpand?.Invoke(this, new NodeEventArgs((TreeListNode)e.Node.Tag));
             View.AfterCollapse += (s, e) => AfterCollapse?.Invoke(this, new NodeEventArgs((TreeListNode)e.Node.Tag));
+            View.BeforeExpand += (s, e) => { var a = new BeforeExpandEventArgs((TreeListNode)e.Node.Tag); BeforeExpand?.Invoke(this, a); e.Cancel = !a.CanExpand; };
+            View.NodeMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) View.SelectedNode = e.Node; };
+            View.Click += (s, e) => OnClick(e);
+            View.DoubleClick += (s, e) => OnDoubleClick(e);
+            View.MouseDown += (s, e) => OnMouseDown(e);
+            View.MouseUp += (s, e) =>
+            {
+                OnMouseUp(e);
+                if (e.Button != MouseButtons.Right || PopupMenuShowing == null) return;
+                var a = new PopupMenuShowingEventArgs(new Utils.Menu.DXPopupMenu(), e.Location, CalcHitInfo(e.Location).Node != null ? TreeListMenuType.Node : TreeListMenuType.User);
+                PopupMenuShowing(this, a);
+                if (a.Allow && a.Menu?.Items.Count > 0) a.Menu.ShowPopup(View, e.Location);
+            };
+            View.KeyDown += (s, e) => OnKeyDown(e);
+        }
+
+        private object _dataSource;
+        public string KeyFieldName { get; set; } = "ID";
+        public string ParentFieldName { get; set; } = "ParentID";
+        /// <summary>Rows of a list (nodes by KeyFieldName/ParentFieldName), or any object feeding the VirtualTree events.</summary>
+        public object DataSource
+        {
+            get => _dataSource;
+            set
+            {
+                _dataSource = value;
+                BeginUpdate();
+                View.Nodes.Clear(); Nodes.List.Clear(); Selection.Clear(); _focused = null;
+                if (value != null && VirtualTreeGetChildNodes != null) AddVirtual(value, null, 0);
+                else if ((value as IList ?? (value as System.ComponentModel.IListSource)?.GetList()) is IList rows) AddBound(rows.Cast<object>().ToList());
+                EndUpdate();
+                if (Nodes.Count > 0) FocusedNode = Nodes[0];
+            }
+        }
+        private void AddVirtual(object parentRow, TreeListNode parent, int depth)
+        {
+            var e = new VirtualTreeGetChildNodesInfo(parentRow);
+            VirtualTreeGetChildNodes(this, e);
+            if (e.Children == null || depth > 64) return;
+            foreach (var row in e.Children) AddVirtual(row, NewNode(parent, row), depth + 1);
+        }
+        private void AddBound(List<object> rows)
+        {
+            if (Columns.Count == 0 && rows.Count > 0)
+                foreach (System.ComponentModel.PropertyDescriptor p in System.ComponentModel.TypeDescriptor.GetProperties(rows[0]))
+                    if (p.Name != KeyFieldName && p.Name != ParentFieldName) { var c = Columns.AddVisible(p.Name); }
+            var root = new object();
+            var keys = new HashSet<object>(rows.Select(r => Field(r, KeyFieldName)));
+            var byParent = rows.ToLookup(r => { var p = Field(r, ParentFieldName); return p != null && keys.Contains(p) ? p : root; });
+            void Add(object key, TreeListNode parent, int depth) { if (depth < 64) foreach (var r in byParent[key]) Add(Field(r, KeyFieldName), NewNode(parent, r), depth + 1); }
+            Add(root, null, 0);
+        }
+        private static object Field(object row, string name) => System.ComponentModel.TypeDescriptor.GetProperties(row)[name ?? ""]?.GetValue(row);
+        private TreeListNode NewNode(TreeListNode parent, object row)
+        {
+            var n = AppendNode(null, parent);
+            n.Row = row;
+            RefreshText(n);
+            return n;
+        }
+        public object GetDataRecordByNode(TreeListNode node) => node?.Row;
+        public TreeListHitInfo CalcHitInfo(Point pt)
+        {
+            var h = View.HitTest(pt);
+            return new TreeListHitInfo
+            {
+                Node = h.Node?.Tag as TreeListNode, Column = Columns.FirstOrDefault(c => c.Visible),
+                HitInfoType = h.Location == TreeViewHitTestLocations.StateImage ? HitInfoType.StateImage : h.Location == TreeViewHitTestLocations.PlusMinus ? HitInfoType.Button
+                    : h.Node != null ? HitInfoType.Cell : HitInfoType.Empty
+            };
         }
 
         public TreeListColumnCollection Columns { get; } = new TreeListColumnCollection();
@@ -249,8 +380,20 @@ namespace DevExpress.XtraTreeList
             column as TreeListColumn ?? (column is int i ? Columns.ElementAtOrDefault(i) : Columns[Convert.ToString(column)]);
 
         // Bound-data hooks (see TreeList data binding); unbound trees keep values in the nodes.
-        internal virtual bool Bound(TreeListNode node, TreeListColumn column, out object value) { value = null; return false; }
-        internal virtual void SetBound(TreeListNode node, TreeListColumn column, object value) { }
+        internal bool Bound(TreeListNode node, TreeListColumn column, out object value)
+        {
+            value = null;
+            if (node.Row == null) return false;
+            if (VirtualTreeGetCellValue != null) { var e = new VirtualTreeGetCellValueInfo(node.Row, column); VirtualTreeGetCellValue(this, e); value = e.CellData; }
+            else value = Field(node.Row, column.FieldName);
+            return true;
+        }
+        internal void SetBound(TreeListNode node, TreeListColumn column, object value)
+        {
+            var p = node.Row == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(node.Row)[column.FieldName ?? ""];
+            if (p != null && !p.IsReadOnly) p.SetValue(node.Row, value);
+        }
+        internal void RaiseNodeChanged(TreeListNode node, NodeChangeTypeEnum type) => NodeChanged?.Invoke(this, new NodeChangedEventArgs(node, type));
         internal void RaiseCellValueChanged(TreeListNode node, TreeListColumn c, object v) => CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(node, c, v));
 
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag = null)
@@ -261,6 +404,7 @@ namespace DevExpress.XtraTreeList
             (parentNode?.Nodes ?? Nodes).List.Add(node);
             (parentNode?.View.Nodes ?? View.Nodes).Add(node.View);
             RefreshText(node);
+            RaiseNodeChanged(node, NodeChangeTypeEnum.Add);
             return node;
         }
         public TreeListNode AppendNode(object nodeData, int parentNodeId) => AppendNode(nodeData, FindNodeByID(parentNodeId));
@@ -273,11 +417,9 @@ namespace DevExpress.XtraTreeList
         }
         public void ClearNodes() => Nodes.Clear();
 
-        public IEnumerable<TreeListNode> GetNodeList() => All(Nodes).ToList();
         private static IEnumerable<TreeListNode> All(TreeListNodes nodes) => nodes.SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
         public TreeListNode FindNodeByID(int id) => All(Nodes).FirstOrDefault(n => n.Id == id);
         public TreeListNode FindNodeByFieldValue(string fieldName, object value) => All(Nodes).FirstOrDefault(n => Equals(n.GetValue(fieldName), value));
-        public TreeListNode FindNode(Predicate<TreeListNode> match) => All(Nodes).FirstOrDefault(n => match(n));
 
         public TreeListNode FocusedNode
         {
@@ -309,9 +451,6 @@ namespace DevExpress.XtraTreeList
             try { node.CheckState = state; if (recursive) foreach (var n in All(node.Nodes)) n.CheckState = state; }
             finally { _checking = false; }
         }
-        public void CheckAll() { foreach (var n in All(Nodes)) SetNodeCheckState(n, CheckState.Checked); }
-        public void UncheckAll() { foreach (var n in All(Nodes)) SetNodeCheckState(n, CheckState.Unchecked); }
-        public List<TreeListNode> GetAllCheckedNodes() => All(Nodes).Where(n => n.Checked).ToList();
 
         public void ExpandAll() => View.ExpandAll();
         public void CollapseAll() => View.CollapseAll();

@@ -48,7 +48,6 @@ namespace DevExpress.Utils
         public Color VisitedColor { get; set; }
         public Image Image { get; set; }
         public ContentAlignment ImageAlign { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
     }
@@ -81,7 +80,6 @@ namespace DevExpress.Utils.Svg
         public SvgImage(Stream stream) { var m = new MemoryStream(); stream.CopyTo(m); Data = m.ToArray(); }
         public byte[] Data { get; }
         public static SvgImage FromStream(Stream stream) => new SvgImage(stream);
-        public static SvgImage FromFile(string path) { using (var s = File.OpenRead(path)) return new SvgImage(s); }
     }
 }
 
@@ -103,7 +101,6 @@ namespace DevExpress.LookAndFeel
         public object Owner { get; }
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel(null);
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
         public string SkinName { get; set; }
         public void SetSkinStyle(string skinName) { SkinName = skinName; }
     }

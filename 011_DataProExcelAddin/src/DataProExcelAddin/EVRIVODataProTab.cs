@@ -1,4 +1,5 @@
 using App.Text;
+using StringTable = App.Text.StringTable;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using Microsoft.Win32;
@@ -1773,7 +1774,7 @@ namespace DataProExcelAddin
                 return;
             }
 
-            var form = new EVRIVOOption(this._zxLang);
+            var form = new SMMDateOption(this._zxLang);
             form.ShowDialog();
         }
         #endregion
