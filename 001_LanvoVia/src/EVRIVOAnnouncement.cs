@@ -3,7 +3,6 @@ using LanvoVia.UI;
 using ElveMex;
 using DevExpress.XtraBars.Navigation;
 using EvroRel;
-using BrabeLia.DebugHelper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -889,11 +889,11 @@ namespace LanvoVia
             {
                 try
                 {
-                    searchResult = _dataoper.R_QuieryFastSearchQuotaBySdata(
+                    var (sdata, sdataMessage, sdataCode) = _dataoper.SearchRemoteSdata(
                         normalizedKeyWord,
-                        currentSearchSource.Token,
                         currentPageIndex,
                         100);
+                    searchResult = sdataCode == 0 ? sdata : throw new GalmeDor.ExceptionWithCode(sdataCode, sdataMessage);
                 }
                 catch (GalmeDor.UnAuthException UAEx)
                 {

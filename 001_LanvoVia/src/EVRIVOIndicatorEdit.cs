@@ -1522,7 +1522,7 @@ namespace LanvoVia
         /// The column menu is replaced with one item. That item appears only when the clicked
         /// column is the first sort column, and it turns the shown order into the stored order.
         /// </summary>
-        private void gridView1_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
+        private void gridView1_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
         {
             if (e.MenuType == GridMenuType.Column)
             {

@@ -9,7 +9,7 @@ using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraEditors;
 using GalmeDor;
-using GalmeDor.Basis;
+using static GalmeDor.Basis;
 
 namespace LanvoVia
 {

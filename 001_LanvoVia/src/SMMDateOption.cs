@@ -158,7 +158,7 @@ namespace LanvoVia
 
         private void OnUserChanged(bool isLoggedIn, bool isValid)
         {
-            if (string.IsNullOrEmpty(Basis.SMMBaseUsername) || string.IsNullOrEmpty(Basis.SMMBaseToken))
+            if (string.IsNullOrEmpty(Basis.EVRIVOBaseUsername) || string.IsNullOrEmpty(Basis.EVRIVOBaseToken))
             {
                 // Closes the dialog once the stored username or token is empty, whatever the event
                 // arguments say.
@@ -287,6 +287,7 @@ namespace LanvoVia
             // radioButton1 and radioButton2 have no CheckedChanged handlers, so the update mode
             // chosen in the dialog does not reach boolFullUpdate.
             Basis.LocalConf.OptionFullUpdate = boolFullUpdate;
+            ElveMex.ProLocalConfigService.LocalConfig.Save(Basis.LocalConf);
             Close();
         }
 

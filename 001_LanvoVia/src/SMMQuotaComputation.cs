@@ -456,9 +456,7 @@ namespace LanvoVia {
                 var random = new Random();
                 int next = random.Next(100000000);
                 quotaId = string.Format(Texts.QuotaIdFormat, next);
-                existCount = ProConfig.SMMData.Select<quota_full_info>()
-                    .Where(x => x.quota_id == quotaId)
-                    .Count();
+                existCount = ProQuotaFullInfoService.QuotaFullInfo.Count(quotaId);
             }
             while (existCount != 0);
 
@@ -501,12 +499,10 @@ namespace LanvoVia {
         private void SaveQuotaInfo(ProQuotaInfoShow q) {
 
             try {
-                IFreeSql database = ProConfig.SMMData;
                 // Any row with this id is deleted before the insert, so a save always replaces
                 // rather than duplicates. The id comes from the loop above, so this normally
                 // deletes nothing.
-                database.Delete<quota_full_info>()
-                     .Where(x => x.quota_id == q.QuotaId).ExecuteAffrows();
+                ProQuotaFullInfoService.QuotaFullInfo.Delete(q.QuotaId);
                 if (q != null) {
                     var quota = new quota_full_info();
 
@@ -546,7 +542,7 @@ namespace LanvoVia {
                     quota.create_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     quota.update_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
-                    database.Insert<quota_full_info>(quota).ExecuteAffrows();
+                    ProQuotaFullInfoService.QuotaFullInfo.Insert(quota);
 
                 } else {
                     LogUtil.WriteLog(Texts.Exception, Texts.IndicatorNotFoundFromSelect);  //form exception log

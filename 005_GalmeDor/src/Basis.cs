@@ -305,6 +305,14 @@ namespace GalmeDor
         public const string EVRIVOBaseInfo = "";
         public const string EVRIVOBaseEllipsis = "...";
         public const string EVRIVOBaseSeparator = ",";
+        public const string GATHER_TRANSFER_STRING = "没有获取到数据";
+        public const string ZERO_DATE_STRING = "所选时间范围内没有数据";
+        public const string PERMISSION_INSUFFICIENT_STRING = "没有所选指标的权限";
+        public const string SPLIT_SYMBOL2 = ",";
+        public const string STR_MODULE_WARN = "DataRestoration";
+        public const string STR_XL_OPER_ERR = "the user is not authorized, the restoration will be closed";
+        public const string STR_MOD_ERR = "DataRestoration";
+        public const string WARNING_TITLE = "提示";
 
         public static string TransMsg(string msg)
         {

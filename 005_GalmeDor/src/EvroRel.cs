@@ -99,7 +99,8 @@ namespace GalmeDor
         NO_CALC = NORMAL,
         direct = NORMAL,
         SOURCE = NORMAL, DataComputed = EXPRESS, DATA_CALCTYPE_FREQCHANGE = FREQUENCY,
-        CHILD_UNFOLD_TOTAL = YOY, CHILD_UNFOLD_AVERAGE = LRR
+        CHILD_UNFOLD_TOTAL = YOY, CHILD_UNFOLD_AVERAGE = LRR,
+        NONE = NORMAL
     }
 
     public enum DATE_RANGE_TYPE
@@ -138,14 +139,17 @@ namespace GalmeDor
         table = MDIM,
         STATISTICS = MDIM,
         BASE = STD,
-        QUOTA = STD
+        QUOTA = STD,
+        TYPE_STANDARD_INDICATOR = STD, TYPE_MACRO_INDICATOR = MDIM, TABLE = MDIM
     }
 
     public enum INDICATOR_CHANGE_NOTICE_TYPE
     {
         NEW = 1,
         STOP = 2,
-        INFO = 3
+        INFO = 3,
+        FOCUS_NEW = NEW,
+        FOCUS_STOP = STOP
     }
     public enum NULL_VALUE_FILL_TYPE
     {
@@ -160,7 +164,10 @@ namespace GalmeDor
     {
         STD_INDI = 0,
         GROUP = 1,
-        MDIM_INDI = 2
+        MDIM_INDI = 2,
+        PRO_WORKSPACE_RESEARCH = 3,
+        REMOTE = STD_INDI, QUOTA_TREE = STD_INDI, WORKSPACE_COMMON = STD_INDI,
+        LOCAL = GROUP, WORKSPACE_CLOUD_PROJ = GROUP, SUBJECT_TREE = MDIM_INDI, WORKSPACE_CLOUD_ENT = MDIM_INDI
     }
 
     public enum FIX_TYPE
@@ -180,7 +187,8 @@ namespace GalmeDor
         CurrentSheet = 0,
         NewSheet = 1,
         pre = CurrentSheet,
-        NEW_SHEET = NewSheet
+        NEW_SHEET = NewSheet,
+        PRO_EXPORT_NEWEXCEL = NewSheet
     }
     public enum EXPORT_MODE
     {

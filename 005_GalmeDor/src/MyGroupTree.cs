@@ -9,5 +9,6 @@ namespace GalmeDor
         public string ParentId { get; set; }
         public string GroupId { get; set; }
         public string GroupName { get; set; }
+        public int Enable { get; set; } = 1;
     }
 }

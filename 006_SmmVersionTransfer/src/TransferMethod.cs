@@ -80,7 +80,7 @@ namespace SmmVersionTransfer
         /// </summary>
         public proReqExportQuotaData GetRemoteQuotaData(HeaderInfo oldStdDataInfo)
         {
-            Dictionary<string, string> parm = new Dictionary<string, string>();
+            Dictionary<string, object> parm = new Dictionary<string, object>();
             List<TransferQuotaInfo> transQuotaInfo = new List<TransferQuotaInfo>();
             string accStr = oldStdDataInfo.baseDef.typeAccStr;
             string logCate = TransferLanguage.TM_LogCate;
@@ -89,11 +89,11 @@ namespace SmmVersionTransfer
             try
             {
                 LogUtil.WriteLog(logCate, TransferLanguage.TM_TransferLog);
-                parm.Add(TransferLanguage.TM_Transfer_Param_Token, Basis.SmmBaseToken);
+                parm.Add(TransferLanguage.TM_Transfer_Param_Token, Basis.EVRIVOBaseToken);
                 parm.Add(TransferLanguage.TM_Transfer_Param_Acc, accStr);
                 parm.Add(TransferLanguage.TM_Transfer_Param_UILang, _lang.GetLangName());
                 string api = new UrlInfo(_lang.GetLang()).GetApiTransferUrl();
-                HttpWebResponseUtility.GetHttpsReq<ActionResultSMMPro<List<TransferQuotaInfo>>>(api, parm, reData =>
+                EVRIVOHttpClient.GetHttpsReq<ActionResultEVRIVOPro<List<TransferQuotaInfo>>>(api, parm, reData =>
                 {
                     int code = reData.Code;
                     // Both 0 and 200 count as success. A successful reply with null Data leaves
@@ -108,7 +108,7 @@ namespace SmmVersionTransfer
                         transfCode = 200;
                         transQuotaInfo = reData.Data;
                     }
-                }, useLan: true);
+                });
             }
             catch (Exception ex2)
             {
@@ -124,7 +124,7 @@ namespace SmmVersionTransfer
             // If dataSort does not parse, stdSort stays 0, and the sort becomes the SortType with
             // value 0.
             int.TryParse(stdData.dataSort, out int stdSort);
-            SortType sign = (SortType)stdSort;
+            SORT_TYPE sign = (SORT_TYPE)stdSort;
             string startDt = stdData.baseDef.sdatetime;
             string endDt = stdData.baseDef.edatetime;
             proReqExportQuotaData reqData = new proReqExportQuotaData();
@@ -154,10 +154,10 @@ namespace SmmVersionTransfer
                     arryQuotaId += TransferLanguage.TM_JoinConcatStr + item.QuotaId;
                     quotaIdMores.Add(new proReqQuotaIdMore()
                     {
-                        quotaId = item.QuotaId,
+                        IndicatorId = item.QuotaId,
                         quotaName = TransferLanguage.TM_EmptyStr,
-                        ReferType = DataCalcType.DATACALCTYPE_BYID,
-                        referInfo = null,
+                        ReferType = DATA_CALC_TYPE.NORMAL,
+                        ReferInfo = null,
                         precision = 0
                     });
                     if (DateTime.TryParse(startDt, out DateTime dtS))
@@ -174,19 +174,19 @@ namespace SmmVersionTransfer
                 if (arryQuotaId.Length > 1)
                 {
                     reqData.quotaIds = arryQuotaId.Substring(1);
-                    reqData.srcType = default(DataSrcType);
+                    reqData.srcType = default(INDICATOR_TYPE);
                 }
                 reqData.dataSort = sign;
                 reqData.quotaMores = quotaIdMores;
-                reqData.dataExportTo = default(ExportPosition);
-                reqData.lang = _lang.GetLang();
-                reqData.timeType = TimeCondType.RANGE;
+                reqData.dataExportTo = default(EXPORT_POSITION);
+                reqData.lang = _lang.Lang;
+                reqData.timeType = DATE_RANGE_TYPE.BETWEEN;
                 // Start and end are left empty, even though timeType is RANGE.
                 reqData.startDt = TransferLanguage.TM_EmptyStr;
                 reqData.endDt = TransferLanguage.TM_EmptyStr;
-                reqData.timeFmt = TimeFmtType.YEARMONTHDAY;
-                reqData.splmntWay = -1;
-                reqData.nilSet = -1;
+                reqData.timeFmt = DATE_FORMAT_TYPE.FULL_YMD;
+                reqData.FillType = -1;
+                reqData.NullShowType = -1;
                 reqData.custContent = TransferLanguage.TM_EmptyStr;
             }
             return reqData;

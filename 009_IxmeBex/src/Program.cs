@@ -3,11 +3,8 @@ using Newtonsoft.Json;
 using System;
 using System.IO;
 using System.Net;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
-
-[assembly: InternalsVisibleTo("DataPro.Tests")]
 
 namespace IxmeBex
 {
@@ -33,9 +30,10 @@ namespace IxmeBex
         }
 
         /// <summary>
-        /// Asks the server whether version needs an update; if so installs the package into addInDir.
+        /// Asks the server whether version needs an update; if so downloads and checks the package, puts its dll
+        /// into addInDir and writes the new version to AddInVer.ini.
         /// </summary>
-        internal static bool Upgrade(string version, string addInDir)
+        private static bool Upgrade(string version, string addInDir)
         {
             try
             {
@@ -45,26 +43,19 @@ namespace IxmeBex
                     return false;
                 if (!result.Data.NeedUpdate)
                     return true;
-                return Install(result.Data.FileInfo, addInDir);
+                File_Info file = result.Data.FileInfo;
+                string tempFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+                if (!DownLoad.DownloadFileAsync(tempFolder, file).Result)
+                    return false;
+                // UnzipFile's File.Move does not overwrite, so the old dll goes first.
+                File.Delete(Path.Combine(addInDir, file.FileName.Replace(".exe", ".dll")));
+                return DownLoad.UnzipFile(addInDir, tempFolder, file) && IniHelper.WriteAddInVer("ProVersion", file.Version);
             }
             catch (Exception ex)
             {
                 EvroRel.LogUtil.Error("Upgrade", ex);
                 return false;
             }
-        }
-
-        /// <summary>
-        /// Downloads and checks the package, puts its dll into addInDir and writes the new version to AddInVer.ini.
-        /// </summary>
-        internal static bool Install(File_Info file, string addInDir)
-        {
-            string tempFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            if (!DownLoad.DownloadFileAsync(tempFolder, file).Result)
-                return false;
-            // UnzipFile's File.Move does not overwrite, so the old dll goes first.
-            File.Delete(Path.Combine(addInDir, file.FileName.Replace(".exe", ".dll")));
-            return DownLoad.UnzipFile(addInDir, tempFolder, file) && IniHelper.WriteAddInVer("ProVersion", file.Version);
         }
     }
 }

@@ -53,7 +53,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowHeader { get; set; } = true;
         public bool ShowClearButton { get; set; }
         public bool ImmediatePopup { get; set; }
-        public bool AllowNullInput { get; set; }
         public PopupFilterMode PopupFilterMode { get; set; }
         public void BeginUpdate() { }
         public void EndUpdate() => OnChanged();
@@ -222,6 +221,8 @@ namespace DevExpress.XtraEditors
 
     public class SplitContainerControl : SplitContainer
     {
+        public event EventHandler SplitterPositionChanged;
+        public SplitContainerControl() { SplitterMoved += (s, e) => SplitterPositionChanged?.Invoke(this, EventArgs.Empty); }
         public int SplitterPosition { get => SplitterDistance; set { try { SplitterDistance = value; } catch (InvalidOperationException) { } } }
         public bool Horizontal { get => Orientation == Orientation.Vertical; set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
         public SplitPanelVisibility PanelVisibility
@@ -301,7 +302,7 @@ namespace DevExpress.XtraEditors
         public event NavigatorButtonClickEventHandler ButtonClick;
         public DataNavigator() { Buttons = new NavigatorButtons(this); Controls.Add(_panel); }
         public NavigatorButtons Buttons { get; }
-        public string TextStringFormat { get; set; }
+        public string TextStringFormat { get => _text.Text; set => _text.Text = value; }
         public NavigatorButtonsTextLocation TextLocation { get; set; }
         public object DataSource { get; set; }
         public int Position { get; set; }

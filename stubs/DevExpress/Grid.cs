@@ -67,6 +67,8 @@ namespace DevExpress.XtraGrid
             set { _main = value; if (value != null) { value.GridControl = this; value.SetData(_dataSource); } }
         }
         public BaseView FocusedView => _main;
+        private Utils.ToolTipController _tips;
+        public Utils.ToolTipController ToolTipController { get => _tips; set { _tips = value; value?.Attach(Grid); } }
         public object DataSource
         {
             get => _dataSource;
@@ -174,8 +176,12 @@ namespace DevExpress.XtraGrid.Columns
 namespace DevExpress.Utils.Drawing
 {
     /// <summary>Drawing helpers over the Graphics of the cell being painted.</summary>
-    public class GraphicsCache
+    public class GraphicsCache : IDisposable
     {
+        public void Dispose() { }
+        /// <summary>SVG pictures are not rendered here: nothing is drawn.</summary>
+        public void DrawSvgImage(Svg.SvgImage image, Rectangle rect, object palette) { }
+        public void DrawRoundedRectangle(Color color, int thickness, Rectangle rect, CornerRadius radius) => Graphics.DrawRectangle(new Pen(color, thickness), rect);
         public GraphicsCache(Graphics graphics) { Graphics = graphics; }
         public Graphics Graphics { get; }
         public Brush GetSolidBrush(Color color) => new SolidBrush(color);
@@ -193,6 +199,8 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ViewOptions
     {
         public bool Editable { get; set; } = true;
+        public bool ShowViewCaption { get; set; }
+        public bool AutoPopulateColumns { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowAddRows { get; set; }
         public bool AllowDeleteRows { get; set; }
@@ -297,6 +305,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public string Name { get; set; }
         public object Tag { get; set; }
         public string ViewCaption { get; set; }
+        public string GetViewCaption() => ViewCaption;
         public int ViewCaptionHeight { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public ViewAppearances Appearance { get; } = new ViewAppearances();
@@ -414,6 +423,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void BeginUpdate() { }
         public void EndUpdate() => RefreshData();
         public void BestFitColumns() { }
+        public int CalcColumnBestWidth(GridColumn column) => column.Width;
         protected void RaiseFilterChanged() => ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
 
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;

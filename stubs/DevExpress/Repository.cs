@@ -146,6 +146,8 @@ namespace DevExpress.XtraEditors.Repository
         public int MaxLength { get => _max; set { _max = value; OnChanged(); } }
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; }
+        public ShowNullValuePromptOptions ShowNullValuePrompt { get; set; }
         public CharacterCasing CharacterCasing { get; set; }
         public Color NullValuePromptForeColor { get; set; }
         public event BeforeShowMenuEventHandler BeforeShowMenu;

@@ -92,7 +92,8 @@ namespace DevExpress.XtraTreeList.Nodes
         private object _tag;
         public object Tag { get => _tag; set { _tag = value; TreeList.RaiseNodeChanged(this, NodeChangeTypeEnum.Tag); } }
         public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
-        public bool HasChildren => Nodes.Count > 0;
+        /// <summary>Set true on a node without children, it shows an expand button; BeforeExpand can then add them.</summary>
+        public bool HasChildren { get => Nodes.Count > 0 || View.Nodes.Count > 0; set { if (value && View.Nodes.Count == 0) View.Nodes.Add(new TreeNode()); else if (!value && Nodes.Count == 0) View.Nodes.Clear(); } }
         public TreeListNode FirstNode => Nodes.FirstNode;
         private TreeListNodes Siblings => ParentNode?.Nodes ?? TreeList.Nodes;
         public bool Expanded { get => View.IsExpanded; set { if (value) View.Expand(); else View.Collapse(); } }
@@ -126,6 +127,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public void ExpandAll() => View.ExpandAll();
         public void Collapse() => View.Collapse();
         public void Expand() => View.Expand();
+        public void Expand(bool expandChildren) { if (expandChildren) ExpandAll(); else Expand(); }
         public TreeListNode RootNode => ParentNode == null ? this : ParentNode.RootNode;
     }
 }
@@ -147,6 +149,7 @@ namespace DevExpress.XtraTreeList
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool AllowRecursiveNodeChecking { get; set; }
         public bool AutoWidth { get; set; } = true;
+        public RowImagesShowMode RowImagesShowMode { get; set; }
     }
 
     public class TreeListAppearanceCollection
@@ -291,7 +294,7 @@ namespace DevExpress.XtraTreeList
             View.AfterCheck += (s, e) => { if (!_checking && e.Action != TreeViewAction.Unknown) UserCheck((TreeListNode)e.Node.Tag, e.Node.Checked); };
             View.AfterExpand += (s, e) => AfterExpand?.Invoke(this, new NodeEventArgs((TreeListNode)e.Node.Tag));
             View.AfterCollapse += (s, e) => AfterCollapse?.Invoke(this, new NodeEventArgs((TreeListNode)e.Node.Tag));
-            View.BeforeExpand += (s, e) => { var a = new BeforeExpandEventArgs((TreeListNode)e.Node.Tag); BeforeExpand?.Invoke(this, a); e.Cancel = !a.CanExpand; };
+            View.BeforeExpand += (s, e) => { foreach (var d in e.Node.Nodes.Cast<TreeNode>().Where(n => n.Tag == null).ToList()) d.Remove(); var a = new BeforeExpandEventArgs((TreeListNode)e.Node.Tag); BeforeExpand?.Invoke(this, a); e.Cancel = !a.CanExpand; };
             View.NodeMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) View.SelectedNode = e.Node; };
             View.Click += (s, e) => OnClick(e);
             View.DoubleClick += (s, e) => OnDoubleClick(e);
@@ -416,6 +419,10 @@ namespace DevExpress.XtraTreeList
             if (_focused == node) FocusedNode = null;
         }
         public void ClearNodes() => Nodes.Clear();
+        public void MakeNodeVisible(TreeListNode node) => node?.View.EnsureVisible();
+        public object StateImageList { get; set; }
+        public void BeginInit() => BeginUpdate();
+        public void EndInit() => EndUpdate();
 
         private static IEnumerable<TreeListNode> All(TreeListNodes nodes) => nodes.SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
         public TreeListNode FindNodeByID(int id) => All(Nodes).FirstOrDefault(n => n.Id == id);

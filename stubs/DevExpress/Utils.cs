@@ -39,6 +39,7 @@ namespace DevExpress.Utils
     public class AppearanceObject
     {
         public Font Font { get; set; }
+        public Font GetFont() => Font ?? System.Windows.Forms.Control.DefaultFont;
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
         public Color BackColor2 { get; set; }
@@ -50,6 +51,11 @@ namespace DevExpress.Utils
         public ContentAlignment ImageAlign { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
+        public AppearanceObject Clone() => (AppearanceObject)MemberwiseClone();
+        public void Dispose() { }
+        public Brush GetBackBrush(Drawing.GraphicsCache cache) => new SolidBrush(BackColor.IsEmpty ? SystemColors.Window : BackColor);
+        public void DrawString(Drawing.GraphicsCache cache, string text, Rectangle bounds) => cache.Graphics.DrawString(text, Font ?? Control.DefaultFont, new SolidBrush(ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor), bounds);
+        public Size CalcDefaultTextSize() => TextRenderer.MeasureText("Wg", Font ?? Control.DefaultFont);
     }
 
     public class SerializableAppearanceObject : AppearanceObject { }
@@ -61,7 +67,7 @@ namespace DevExpress.Utils
         public static readonly KeyShortcut Empty = new KeyShortcut(Keys.None);
     }
 
-    public class SuperToolTip { }
+    public class SuperToolTip { public System.Collections.Generic.List<ToolTipItem> Items { get; } = new System.Collections.Generic.List<ToolTipItem>(); }
 
     public class HyperlinkClickEventArgs : EventArgs
     {

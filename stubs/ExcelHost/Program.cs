@@ -39,7 +39,7 @@ namespace ExcelHost
         private readonly RibbonUI _ribbonUI = new RibbonUI();
         private readonly List<(XElement El, object Ui)> _controls = new List<(XElement, object)>();
         private readonly Label _tabLabel = new Label { Dock = DockStyle.Top, Height = 22, Font = new Font(FontFamily.GenericSansSerif, 10, FontStyle.Bold) };
-        private readonly FlowLayoutPanel _ribbon = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+        private readonly FlowLayoutPanel _ribbon = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 124, WrapContents = false, AutoScroll = true };
         private readonly DataGridView _grid = new DataGridView
         {
             Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
@@ -150,8 +150,8 @@ namespace ExcelHost
                 _controls.Add((tab, _tabLabel));
                 foreach (var group in tab.Elements(Ns + "group"))
                 {
-                    var box = new GroupBox { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
-                    var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false };
+                    var box = new GroupBox { Height = 112 };
+                    var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
                     box.Controls.Add(flow);
                     _ribbon.Controls.Add(box);
                     _controls.Add((group, box));
@@ -225,6 +225,8 @@ namespace ExcelHost
                     if (c is Button b) b.Image = image;
                 }
             }
+            // Each group as wide as what it shows now.
+            foreach (GroupBox box in _ribbon.Controls) box.Width = box.Controls[0].GetPreferredSize(Size.Empty).Width + 12;
         }
 
         private object Get(XElement el, string attribute, IRibbonControl control)

@@ -1,5 +1,6 @@
 using BrabeLia;
 using GalmeDor;
+using JaldeRix.Views;
 using Xunit;
 
 namespace DataPro.Tests

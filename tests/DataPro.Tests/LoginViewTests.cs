@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using BrabeLia;
 using ElveMex;
 using GalmeDor;
+using JaldeRix;
 using JaldeRix.Views;
 using Newtonsoft.Json.Linq;
 using SMMAddinAssembly;

@@ -4,6 +4,7 @@ using System.Linq;
 using BrabeLia;
 using ElveMex;
 using GalmeDor;
+using JaldeRix.Views;
 using Xunit;
 
 namespace DataPro.Tests

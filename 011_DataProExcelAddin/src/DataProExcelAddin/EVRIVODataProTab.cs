@@ -975,6 +975,7 @@ namespace DataProExcelAddin
             _controlsDic[StringTable.IdLoginGroup()].Label = T(StringTable.TextAccount());
             _controlsDic[StringTable.IdTab()].Label = T(StringTable.TextTab());
             _controlsDic[StringTable.IdVersion()].Label = string.Format(StringTable.VersionLabelFormat(), T(StringTable.TextVersion()), StringTable.AddinVersion());
+            _controlsDic[StringTable.IdCopyInfo()].Label = string.Format(StringTable.VersionLabelFormat(), T(StringTable.TextInfoGroup()), this._zxLang?.VersionString);
 
             // The manual buttons are shown only when the file exists for the current language, and
             // this is checked again on every relabel.

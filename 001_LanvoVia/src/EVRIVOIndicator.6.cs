@@ -1,0 +1,403 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using GalmeDor;
+using ElveMex;
+using NetOffice.ExcelApi;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace LanvoVia
+{
+    /// <summary>
+    /// The members that the pieces .cs-.5 call and none of them holds, written from their callers.
+    /// </summary>
+    public partial class EVRIVOIndicator
+    {
+        private static Size LoadingImageSize => 单位下拉按钮样式大小;
+
+        private void EVRIVOIndicator_Load(object sender, EventArgs e)
+        {
+            _InitSearchPanel();
+            _EnsurePathStateImageSource();
+            _LoadTreeNodes();
+            treeList1PrepareOrRefreshData();
+            UpdateGroupTypeData();
+            UpdateTypeInfoShow(true);
+            if (agv)
+            {
+                // Edit mode starts from the indicators of the block's definition.
+                List<ProQuotaInfoShow> defined = new List<ProQuotaInfoShow>();
+                foreach (ProDefineDetail detail in ahf?.quotaInfo ?? new List<ProDefineDetail>())
+                {
+                    defined.AddRange(ahe.GetQuotaInfo(detail).Item1);
+                }
+                RefreshGridData(defined);
+            }
+            else
+            {
+                RefreshLatestContent();
+            }
+            isLoaded = true;
+        }
+
+        private void InitDataConf()
+        {
+            try
+            {
+                this.ahn = ProLocalConfigService.LocalConfig.CurrentDataConf;
+            }
+            catch (Exception exception)
+            {
+                LogUtil.Warn("EVRIVOIndicator.Ctor.InitDataConf", "Load option conf from current conf fail. Message = " + exception.Message);
+                this.ahn = ProLocalDataConfig.CreateDefault();
+            }
+        }
+
+        /// <summary>
+        /// Edit mode takes every option from the block's definition; a new insert reads the saved data
+        /// options when it builds the request (GetRequestData).
+        /// </summary>
+        private void SetParaInfo(bool isReview)
+        {
+            ahe = new ProDataOperation();
+            ahh = new ProCacheCommJs(Guid.Empty.ToString());
+            agy = WORKSPACE_MODE.WORKSPACE_COMMON;
+            if (!isReview)
+            {
+                return;
+            }
+            agp = ahf.startDate;
+            ago = ahf.endDate;
+            ahc = ahf.DateRangeType;
+            ahd = ahf.DateFormatType;
+            aha = ahf.dataSort;
+            ahb = ahf.Direction;
+            ait = ahf.FillByCalendarDay;
+            ahl = ahf.titles;
+            // A negative show type means the definition carries no null-value setting.
+            agu = ahf.NullValueShowType >= 0;
+            aix = (NULL_VALUE_SHOW_TYPE)ahf.NullValueShowType;
+            aiw = (NULL_VALUE_FILL_TYPE)ahf.FillType;
+            aiv = ahf.custContent;
+            apu.Checked = ait;
+        }
+
+        private string Msg(string text) => ahg.TransText(text);
+
+        private string GetLangText(string text) => ahg.TransText(text);
+
+        private string Text_(string text) => ahg.TransText(text);
+
+        private string FixViewCaption(string text) => ahg.TransText(text);
+
+        /// <summary>The keys are hidden strings; with no decoder the key itself is returned.</summary>
+        private string _requestSingleString(string key) => key;
+
+        private void LastTimeUpdate(bool busy) => SetWaitFormState(busy);
+
+        #region 指标树
+        private static int _GetPathStateImageWidth() => 2 + 28 + 2;
+
+        private void tvPathList_GetStateImage(object sender, GetStateImageEventArgs e) => _OnPathStateImageRequired(e);
+
+        private List<ProRespQuotaType> _getQuotaTypeandChildrenType()
+        {
+            var (tree, message, code) = ahe.GetRemoteTypeTreeList();
+            _allQuotaTypes = tree == null ? new List<ProRespQuotaType>() : tree.QuotaTypes.Concat(tree.QuotaInfos).ToList();
+            return _allQuotaTypes.Where(type => string.IsNullOrEmpty(type.ParentCode)).ToList();
+        }
+
+        private bool _HasChildPathType(ProRespQuotaType type) => _allQuotaTypes.Exists(child => child.ParentCode == type.TypeCode);
+
+        /// <summary>Children are appended when their node is first expanded (see _AppendPathNode).</summary>
+        private void tvPathList_BeforeExpand(object sender, BeforeExpandEventArgs e)
+        {
+            if (e.Node.Nodes.Count > 0 || !(e.Node.Tag is ProRespQuotaType parent))
+            {
+                return;
+            }
+            foreach (ProRespQuotaType child in _allQuotaTypes.Where(type => type.ParentCode == parent.TypeCode))
+            {
+                _AppendPathNode(child, e.Node);
+            }
+        }
+
+        private ProRespQuotaType _GetQuotaTypeInfo(string quotaId) => _allQuotaTypes.Find(type => type.TypeCode == quotaId);
+
+        /// <summary>The chain of type codes from the root down to the given type (by code or full path).</summary>
+        private List<string> _getTypeListByTypeCode(string typeCode)
+        {
+            List<string> chain = new List<string>();
+            ProRespQuotaType type = _allQuotaTypes.Find(t => t.IsQuota != 1 && (t.TypeCode == typeCode || t.TypeAll == typeCode));
+            while (type != null && !chain.Contains(type.TypeCode))
+            {
+                chain.Insert(0, type.TypeCode);
+                type = _allQuotaTypes.Find(t => t.TypeCode == type.ParentCode);
+            }
+            return chain;
+        }
+
+        private List<string> _GetFallbackParentTypeCodeList(string typeAllCode) => _getTypeListByTypeCode(typeAllCode);
+
+        private void _ListToIndexQuotatype(string parentCode)
+        {
+            tvPathList.FocusedNode = tvPathList.FindNodeByFieldValue(EVRIVOAddinParameters.TREE_PID, parentCode);
+        }
+
+        private void _ResetPathTreeState(TreeListNode keepNode)
+        {
+            tvPathList.CollapseAll();
+            tvPathList.Selection.Clear();
+        }
+
+        private void UpdateShowType() => tvSubjList.DataSource = mtdDataItems;
+
+        private void UpdateShowTypeByCache() => tvSubjList.DataSource = mtdDataItems;
+
+        private Task UpdateByCacheAsync() => UpdateCache();
+
+        private void Fresh() => tvPathList.RefreshDataSource();
+
+        private void Reammend_load_node_second_window(string quotaId) => _MatchTypeAll(quotaId);
+        #endregion
+
+        #region 选择的指标
+        private bool CanShowBackTo(WORKSPACE_MODE mode, string groupId, string groupName)
+        {
+            agy = mode;
+            if (mode == WORKSPACE_MODE.LOCAL)
+            {
+                groupingItem = groupId;
+                groupingName = groupName;
+                ahi = new ProMyGroupBase() { groupId = groupId, groupName = groupName };
+            }
+            return true;
+        }
+
+        private bool _Navigate(WORKSPACE_MODE mode, string groupId, string groupName) => CanShowBackTo(mode, groupId, groupName);
+
+        /// <summary>
+        /// Adds the indicator to the list; returns a message to show, or an empty string.
+        /// </summary>
+        private string AddQuotaColAndRows(string quotaId, int isQuota, string quotaName)
+        {
+            if (isQuota != 1 || ahj.Exists(quota => quota.QuotaId == quotaId))
+            {
+                return string.Empty;
+            }
+            var (quotaInfos, message, code) = ahe.GetQuotaInfo(quotaId, DATA_CALC_TYPE.TYPE0);
+            if (code == 10003 || code == 10066)
+            {
+                throw new UnAuthException(code + Strings.CodeSeparator() + message);
+            }
+            if (quotaInfos == null || quotaInfos.Count == 0)
+            {
+                return message;
+            }
+            ahj.AddRange(quotaInfos);
+            amn.DataSource = ahj;
+            amn.RefreshDataSource();
+            ResetTipControl();
+            return string.Empty;
+        }
+
+        private string OpenPath(string quotaId, string realId, int addKind, string quotaName)
+        {
+            _MatchSearchTypeAll(quotaId);
+            return AddQuotaColAndRows(quotaId, addKind, quotaName);
+        }
+
+        private List<ProQuotaInfoShow> GetDataByKey(string groupId, string groupName)
+        {
+            List<ProMyGroupInfo> items = ahe.GetMyGroupinfo(groupId) ?? new List<ProMyGroupInfo>();
+            if (items.Count == 0)
+            {
+                return new List<ProQuotaInfoShow>();
+            }
+            return ahe.GetQuotaInfo(string.Join(",", items.Select(item => item.QuotaId)), DATA_CALC_TYPE.TYPE0).Item1;
+        }
+
+        private void showIndiListCaption()
+        {
+            amr.OptionsView.ShowViewCaption = true;
+            amr.ViewCaption = groupingName;
+        }
+
+        private void showButtonSaveList() => toolStripButton2.Visible = !string.IsNullOrEmpty(groupingItem);
+
+        private void ResetTipControl() => AutoSizeGridColumns();
+
+        private void _RefreshResultGrid()
+        {
+            amn.RefreshDataSource();
+            AutoSizeGridColumns();
+        }
+
+        private void _RefreshResultStatus() => ResetTipControl();
+
+        private void Z_S_IndicatorCompany() => anm.SelectedTabPageIndex = 2;
+
+        private void Z_L_NoOperInfoType_Search()
+        {
+            anm.SelectedTabPageIndex = 0;
+            amr.OptionsView.ShowViewCaption = false;
+        }
+
+        private void FilterExportTitle() => ahm = ahm.Where(title => title.checkState).ToList();
+
+        private proReqExportQuotaData ReadProReqExportQuotaData() => GetRequestData();
+
+        private void DefaultExportType(bool currentSheet) => agz = currentSheet ? EXPORT_POSITION.CurrentSheet : EXPORT_POSITION.NewSheet;
+
+        private void Export_Excel_Indicator() => Invoke(new Action(() => InsertDataButton_ItemClick(this, null)));
+        #endregion
+
+        #region 搜索
+        private void _PrepareEmptyLayoutFromImmediateCondition(int code, string hint)
+        {
+            _searchPanel.ClearRows();
+            _searchPanel.EmptyHint = hint;
+            _SyncSearchPanelLayout();
+            _searchPanel.RefreshHits();
+        }
+
+        private void _HidePickerIfFocusLeft()
+        {
+            if (!_IsResultPanelInteractionActive())
+            {
+                _HideSearchResultPanel();
+            }
+        }
+
+        private void _PreservePickerSelectionForDismiss() => _SyncSearchPanelLayout();
+        #endregion
+
+        #region 写入
+        /// <summary>
+        /// Multi-dimensional indicators: the same steps as WriteStandardData on RefreshMtdData.
+        /// </summary>
+        private string WriteMacroData(proReqExportQuotaData request, bool onlyData)
+        {
+            NetOffice.ExcelApi.Application val = Basis.ExcelApp;
+            var (resp, message, code) = ahe.RefreshMtdData(request.quotaIds, request.startDt, request.endDt);
+            if (code == 100024001)
+            {
+                return message;
+            }
+            if (resp == null || resp.Heads == null || resp.Heads.Count <= 0 || resp.Content == null)
+            {
+                return Msg(Strings.NoHeadsMessage());
+            }
+            if (request.dataExportTo == EXPORT_POSITION.PRO_EXPORT_NEWEXCEL)
+            {
+                val.ActiveWorkbook.Sheets.Add();
+            }
+            Worksheet sheet = val.ActiveSheet as Worksheet;
+            Range activeCell = val.ActiveCell;
+            ProDefine data = new ProDefine
+            {
+                dataSort = request.dataSort,
+                dataVersion = Strings.DataVersion(),
+                startDate = request.startDt,
+                endDate = request.endDt,
+                lang = request.lang,
+                DateFormatType = request.timeFmt,
+                DateRangeType = request.timeType,
+                requestParam = request.quotaMores,
+                titles = ahm,
+                IndicatorType = INDICATOR_TYPE.TYPE_MACRO_INDICATOR,
+                uniqueName = Guid.NewGuid().ToString(Strings.GuidFormat())
+            };
+            activeCell.ClearFormats();
+            activeCell.ClearContents();
+            new ProXlOperation(sheet, false).VWriteToXlMmd(data, resp, activeCell.Row, activeCell.Column, onlyData);
+            sheet.Columns.AutoFit();
+            return string.Empty;
+        }
+
+        // What the preview (RefreshDataFromServer) hands to the UI thread.
+        private sealed class RefreshContext
+        {
+            public EVRIVOIndicator Owner;
+            public string Message;
+            private void Show(string text) => XtraMessageBox.Show(Owner, text, Owner.Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            public void ShowTooManyIndicators() => Show(Owner.Msg(Strings.TooManyIndicatorsMessage()));
+            public void ShowStandardDataError() => Show(Message);
+            public void ShowMacroDataError() => Show(Message);
+            public void ShowNoAuth() => Show(Owner.Msg(Strings.NoAuthMessage()));
+            public void Bind(DataTable table)
+            {
+                Owner.Clear();
+                Owner.amm.DataSource = table;
+                Owner.amp.PopulateColumns();
+                Owner.amm.RefreshDataSource();
+            }
+        }
+
+        private sealed class StandardDataContext
+        {
+            public RefreshContext Context;
+            public DataTable Result;
+            public void Bind() => Context.Bind(Result);
+        }
+
+        private sealed class MacroDataContext
+        {
+            public RefreshContext Context;
+            public DataTable Result;
+            public void Bind() => Context.Bind(Result);
+        }
+
+        private sealed class UnAuthContext
+        {
+            public RefreshContext Context;
+            public string Message;
+            public void Show()
+            {
+                XtraMessageBox.Show(Context.Owner, Message, Context.Owner.Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                Context.Owner.Close();
+            }
+        }
+
+        private sealed class ApplicationErrorContext
+        {
+            public RefreshContext Context;
+            public Exception Error;
+            public void Show() => XtraMessageBox.Show(Context.Owner, Error.Message, Context.Owner.Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+
+        private sealed class ErrorContext
+        {
+            public RefreshContext Context;
+            public Exception Error;
+            public void Show() => XtraMessageBox.Show(Context.Owner, Error.Message, Context.Owner.Msg(Strings.ErrorTitle()), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        }
+        #endregion
+
+        #region .5
+        private void va() => _RefreshResultGrid();
+
+        private void wdrPersistGrids() => Add_Title();
+
+        private bool VerifyExcelExpander() => !isLoaded;
+
+        private void sdrm() => _HideSearchResultPanel();
+
+        private void wru() => _RefreshResultGrid();
+
+        private DevExpress.XtraSplashScreen.OverlayWindowOptions CreateOverlayOptions() => GetCacheLoadingOption();
+
+        private Task wrd() => UpdateCache();
+
+        private void Wsx() => _RefreshResultGrid();
+
+        private void trrt() => tvPathList.ExpandAll();
+        #endregion
+    }
+}

@@ -1,0 +1,394 @@
+using DevExpress.Utils;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
+using GalmeDor;
+using ElveMex;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Threading;
+using System.Windows.Forms;
+using Range = NetOffice.ExcelApi.Range;
+using Task = System.Threading.Tasks.Task;
+
+namespace LanvoVia
+{
+    /// <summary>
+    /// Constructor, event, fields, designer and Dispose of the indicator picker. The pieces .cs, .2 and .3-.5
+    /// name the same controls and state in three schemes; the names of .cs and .2 are kept as aliases of the
+    /// .3-.5 ones, so each control and each piece of state exists once.
+    /// </summary>
+    public partial class EVRIVOIndicator
+    {
+        #region Field
+        private readonly Range agx;
+        private readonly ProDefine ahf;
+        private readonly LangMan ahg;
+        private readonly bool agv;
+        private DataTransferDelegate afx;
+        private ProDataOperation ahe;
+        private ProCacheCommJs ahh;
+        private ProLocalDataConfig ahn;
+        private WORKSPACE_MODE agy;
+        private List<ProQuotaInfoShow> ahj = new List<ProQuotaInfoShow>();
+        private List<TypeAllPath> ahk = new List<TypeAllPath>();
+        private List<TitleInfo> ahl;
+        private List<TitleInfo> ahm = new List<TitleInfo>();
+        private ProMyGroupBase ahi;
+        private string agm;
+        private string agn;
+        private SORT_TYPE aha;
+        private ORIENTATION_TYPE ahb;
+        private DATE_RANGE_TYPE ahc;
+        private DATE_FORMAT_TYPE ahd;
+        private string agp = "";
+        private string ago = "";
+        private EXPORT_POSITION agz;
+        private bool ait;
+        private bool agu;
+        private NULL_VALUE_FILL_TYPE aiw;
+        private NULL_VALUE_SHOW_TYPE aix;
+        private string aiv;
+        private bool ahy;
+        private bool ahz;
+        private DevExpress.XtraSplashScreen.IOverlaySplashScreenHandle aht;
+        private Task[] _myGroupTask = new Task[2];
+        private List<ProMtdQuotaType> mtdDataItems;
+        private List<ProMtdQuotaType> mtdDataItems2;
+        private List<ProMtdQuotaType> selectIndiDataItems;
+        private List<MyGroupTree> groupDataSource = new List<MyGroupTree>();
+        private List<MyGroupTree> datasourceRemote;
+        private ProCacheCommJs _cacheInstance;
+        private ProMyGroupBase _cachedGroupInfo;
+        private bool isRecognitionChange;
+        private int gSelectPage;
+        private bool isLoaded;
+        private bool _hasStartupNavigationTarget;
+        private List<ProRespQuotaType> _allQuotaTypes = new List<ProRespQuotaType>();
+        private ImageCollection _pathStateImageCollection;
+        private EVRIVOQuotaSearchResultsPanel _searchPanel;
+        private System.Windows.Forms.Timer _searchDebounceTimer;
+        private CancellationTokenSource _searchCancellationSource;
+        private DevExpress.XtraSplashScreen.IOverlaySplashScreenHandle _searchSplashHandle;
+        private string currentSearchKeyWord = "";
+        private bool _searchSuppressTextChanged;
+        private bool _searchLoadingInProgress;
+        private int _searchGeneration;
+        private int _searchServerPageIndex;
+        private int _searchServerRequestCount;
+        private int _searchServerLoadedCount;
+
+        // The names of the pieces .cs and .2 for the same state.
+        private ProDataOperation _dataoper => ahe;
+        private ProDataOperation DataOperationInstance => ahe;
+        private LangMan LangMan => ahg;
+        private WORKSPACE_MODE currMode { get => agy; set => agy = value; }
+        private WORKSPACE_MODE workspace_mode { get => agy; set => agy = value; }
+        private List<ProQuotaInfoShow> currentQuotaList { get => ahj; set => ahj = value; }
+        private List<ProQuotaInfoShow> fProQuotaInfoShows { get => ahj; set => ahj = value; }
+        private List<TypeAllPath> typeAllPath => ahk;
+        private List<ProMtdQuotaType> _allMtdList => mtdDataItems2;
+        private List<ProMtdQuotaType> _targetMtdList => mtdDataItems;
+        private string groupingItem { get => agm; set => agm = value; }
+        private string groupingName { get => agn; set => agn = value; }
+
+        /// <summary>
+        /// 指标数据-委托
+        /// </summary>
+        public event DataTransferDelegate DataTransferEvent
+        {
+            // Lock-free add: if another thread replaced dataTransfer between the read and
+            // CompareExchange, the loop retries with the newer value, so no subscriber is lost.
+            add
+            {
+                DataTransferDelegate onChange = afx;
+                DataTransferDelegate newChange;
+                do
+                {
+                    newChange = onChange;
+                    DataTransferDelegate delegateToUse = (DataTransferDelegate) Delegate.Combine(newChange, value);
+                    onChange = System.Threading.Interlocked.CompareExchange<DataTransferDelegate>(ref afx,
+                        delegateToUse, newChange);
+                } while ((object) onChange != newChange);
+            }
+            // Lock-free remove, mirroring add: it retries until the list it removed from is still
+            // the one stored in dataTransfer.
+            remove
+            {
+                DataTransferDelegate onChange = afx;
+                DataTransferDelegate newChange;
+                do
+                {
+                    newChange = onChange;
+                    DataTransferDelegate delegateToUse = (DataTransferDelegate)Delegate.Remove(newChange, value);
+                    onChange = System.Threading.Interlocked.CompareExchange(ref afx, delegateToUse, newChange);
+                } while ((object) onChange != newChange);
+            }
+        }
+        #endregion
+
+        #region 界面设计器
+        private IContainer components;
+        private BarManager barManager1;
+        private Bar tileBar1;
+        private BarDockControl barDockControlTop;
+        private BarButtonItem insertItem;
+        private BarButtonItem previewItem;
+        private BarButtonItem freqItem;
+        private BarButtonItem computationItem;
+        private BarButtonItem xOverXItem;
+        private BarButtonItem exportTitleItem;
+        private BarCheckItem ako;
+        private BarCheckItem apu;
+        private PopupMenu _groupJoinMenuPop;
+        private SplitContainerControl tlMain;
+        private ButtonEdit txbKeyWord;
+        private XtraTabControl anm;
+        private XtraTabPage xtraTabPage1;
+        private XtraTabPage xtraTabPage2;
+        private XtraTabPage xtraTabPage3;
+        private TreeList treeList1;
+        private TreeList treeList2;
+        private TreeList tvSubjList;
+        private TreeListColumn treeListColumn1;
+        private TreeListColumn col_isQuota;
+        private TreeListColumn col_Code;
+        private SearchLookUpEdit _selectIndiSearchLookUpEdit;
+        private GridView gridView2;
+        private SearchLookUpEdit repositoryItemSearchLookUpEdit1;
+        private ToolStrip toolStrip1;
+        private ToolStripButton toolStripButton2;
+        private ToolStripButton toolStripButton3;
+        private ToolStripButton toolStripButton4;
+        private ToolStripButton toolStripButton5;
+        private ToolStripSeparator toolStripSeparator1;
+        private ToolStripSeparator toolStripSeparator2;
+        private ToolStripButton aoq;
+        private ToolStripButton aor;
+        private ToolStripButton aos;
+        private ToolStripButton aot;
+        private ToolStripButton aou;
+        private ToolStripButton aov;
+        private ToolStripButton aoy;
+        private ToolStripButton aoz;
+        private ToolStripButton apa;
+        private GridControl amn;
+        private GridView amr;
+        private GridColumn ame;
+        private RepositoryItemButtonEdit als;
+        private GridControl amm;
+        private GridView amp;
+        private ToolTipController toolTipController1;
+        private DevExpress.XtraWaitForm.ProgressPanel progressPanel1;
+
+        // The names of the pieces .cs, .2 and .3-.5 for the same controls.
+        private TreeList tvPathList => treeList1;
+        private TreeList aob => treeList1;
+        private TreeList aoa => tvSubjList;
+        private XtraTabControl _currentTabControl => anm;
+        private XtraTabControl xtraTabControl1 => anm;
+        private GridControl _currentResultGrid => amn;
+        private GridControl _prjquotaTempList => amn;
+        private GridView _gridConfirmEditInput => amr;
+        private Control ahq => amn;
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            barManager1 = new BarManager(components);
+            tileBar1 = new Bar(barManager1, "tileBar1");
+            barDockControlTop = new BarDockControl();
+            insertItem = new BarButtonItem();
+            previewItem = new BarButtonItem();
+            freqItem = new BarButtonItem();
+            computationItem = new BarButtonItem();
+            xOverXItem = new BarButtonItem();
+            exportTitleItem = new BarButtonItem();
+            ako = new BarCheckItem();
+            apu = new BarCheckItem();
+            _groupJoinMenuPop = new PopupMenu(barManager1);
+            tlMain = new SplitContainerControl();
+            txbKeyWord = new ButtonEdit();
+            anm = new XtraTabControl();
+            xtraTabPage1 = new XtraTabPage();
+            xtraTabPage2 = new XtraTabPage();
+            xtraTabPage3 = new XtraTabPage();
+            treeList1 = new TreeList();
+            treeList2 = new TreeList();
+            tvSubjList = new TreeList();
+            treeListColumn1 = new TreeListColumn();
+            col_isQuota = new TreeListColumn();
+            col_Code = new TreeListColumn();
+            _selectIndiSearchLookUpEdit = new SearchLookUpEdit();
+            gridView2 = new GridView();
+            repositoryItemSearchLookUpEdit1 = new SearchLookUpEdit();
+            toolStrip1 = new ToolStrip();
+            toolStripButton2 = new ToolStripButton();
+            toolStripButton3 = new ToolStripButton();
+            toolStripButton4 = new ToolStripButton();
+            toolStripButton5 = new ToolStripButton();
+            toolStripSeparator1 = new ToolStripSeparator();
+            toolStripSeparator2 = new ToolStripSeparator();
+            aoq = new ToolStripButton();
+            aor = new ToolStripButton();
+            aos = new ToolStripButton();
+            aot = new ToolStripButton();
+            aou = new ToolStripButton();
+            aov = new ToolStripButton();
+            aoy = new ToolStripButton();
+            aoz = new ToolStripButton();
+            apa = new ToolStripButton();
+            amn = new GridControl();
+            amr = new GridView();
+            ame = new GridColumn();
+            als = new RepositoryItemButtonEdit();
+            amm = new GridControl();
+            amp = new GridView();
+            toolTipController1 = new ToolTipController();
+            progressPanel1 = new DevExpress.XtraWaitForm.ProgressPanel();
+            barManager1.BeginInit();
+            SuspendLayout();
+            // bar items: insert, preview, derived indicators, export titles, options
+            insertItem.Caption = "插入数据";
+            insertItem.ItemClick += InsertDataButton_ItemClick;
+            previewItem.Caption = "预览";
+            previewItem.ItemClick += (s, e) => Task.Run(new Action(RefreshDataFromServer));
+            freqItem.Caption = "频率转换";
+            freqItem.ItemClick += FreqConversionButton_ItemClick;
+            computationItem.Caption = "指标计算";
+            computationItem.ItemClick += IndicatorComputationButton_ItemClick;
+            xOverXItem.Caption = "同比环比";
+            xOverXItem.ItemClick += XOverXButton_ItemClick;
+            exportTitleItem.Caption = "导出标题";
+            exportTitleItem.ItemClick += FilterExportTitle_ItemClick;
+            ako.Caption = "仅数据";
+            apu.Caption = "按日历日填充";
+            barManager1.Items.AddRange(new BarItem[] { insertItem, previewItem, freqItem, computationItem, xOverXItem, exportTitleItem, ako, apu });
+            tileBar1.AddItems(new BarItem[] { insertItem, previewItem, freqItem, computationItem, xOverXItem, exportTitleItem, ako, apu });
+            barDockControlTop.Dock = DockStyle.Top;
+            barManager1.DockControls.Add(barDockControlTop);
+            barManager1.Form = this;
+            // search box above the trees
+            txbKeyWord.Dock = DockStyle.Top;
+            txbKeyWord.Properties.NullValuePrompt = "搜索指标";
+            // indicator tree (page 0): TypeName, IsQuota, TypeCode, RealId as _AppendPathNode gives them
+            treeListColumn1.FieldName = "TypeName";
+            treeListColumn1.Visible = true;
+            col_isQuota.FieldName = "isQuota";
+            col_Code.FieldName = EVRIVOAddinParameters.TREE_PID;
+            treeList1.Columns.AddRange(new TreeListColumn[] { treeListColumn1, col_isQuota, col_Code, new TreeListColumn { FieldName = "RealId" } });
+            treeList1.Dock = DockStyle.Fill;
+            treeList1.DoubleClick += treeList1_DoubleClick;
+            treeList1.BeforeExpand += tvPathList_BeforeExpand;
+            xtraTabPage1.Text = "指标";
+            xtraTabPage1.Controls.Add(treeList1);
+            // my groups (page 1)
+            treeList2.Dock = DockStyle.Fill;
+            treeList2.Click += treeList2_Click;
+            treeList2.MouseUp += treeList1_MouseUp;
+            xtraTabPage2.Text = "我的分组";
+            xtraTabPage2.Controls.Add(treeList2);
+            // subject tree (page 2): the point-in-time indicators, read through the virtual-tree events
+            tvSubjList.Columns.AddRange(new TreeListColumn[] { new TreeListColumn { FieldName = "TypeName", Visible = true }, new TreeListColumn { FieldName = "isQuota" }, new TreeListColumn { FieldName = EVRIVOAddinParameters.TREE_PID } });
+            tvSubjList.Dock = DockStyle.Fill;
+            tvSubjList.VirtualTreeGetChildNodes += treeList1_VirtualTreeGetChildNodes;
+            tvSubjList.VirtualTreeGetCellValue += treeList1_VirtualTreeGetCellValue;
+            _selectIndiSearchLookUpEdit.Dock = DockStyle.Top;
+            _selectIndiSearchLookUpEdit.Properties.View = gridView2;
+            gridView2.RowCellClick += gridView2_RowClick;
+            xtraTabPage3.Text = "时点指标";
+            xtraTabPage3.Controls.Add(tvSubjList);
+            xtraTabPage3.Controls.Add(_selectIndiSearchLookUpEdit);
+            anm.Dock = DockStyle.Fill;
+            anm.TabPages.AddRange(new XtraTabPage[] { xtraTabPage1, xtraTabPage2, xtraTabPage3 });
+            tlMain.Dock = DockStyle.Fill;
+            tlMain.SplitterPosition = 300;
+            tlMain.Panel1.Controls.Add(anm);
+            tlMain.Panel1.Controls.Add(txbKeyWord);
+            // selected indicators: tool strip of the group list, the list and the preview
+            toolStripButton2.Text = "保存到分组";
+            toolStripButton2.Click += updateButton_Click;
+            toolStripButton3.Text = "识别";
+            toolStripButton4.Text = "上移";
+            toolStripButton5.Text = "下移";
+            toolStrip1.Items.AddRange(new ToolStripItem[] { toolStripButton2, toolStripSeparator1, toolStripButton3, toolStripSeparator2, toolStripButton4, toolStripButton5, aoq, aor, aos, aot, aou, aov, aoy, aoz, apa });
+            foreach (ToolStripItem item in toolStrip1.Items)
+            {
+                item.Visible = false;
+            }
+            ame.Caption = "序号";
+            ame.ColumnEdit = als;
+            ame.Visible = true;
+            amr.Columns.Add(ame);
+            foreach (string field in new[] { ICO_INDICATOR_CONTEXT.TEXT_QUOTE_SHOW_NAME, "QuotaId", "Frequency", "Unit", "DataStart", "DataEnd", ICO_INDICATOR_CONTEXT.TEXT_QUOTE_PATH_NAME })
+            {
+                amr.Columns.AddVisible(field);
+            }
+            amr.OptionsView.ShowGroupPanel = false;
+            amr.CustomDrawCell += OnProQuotaRowCellCustomDraw;
+            amn.MainView = amr;
+            amn.Dock = DockStyle.Fill;
+            amn.ToolTipController = toolTipController1;
+            toolTipController1.GetActiveObjectInfo += OnAllCellToolTipGetActiveObjectInfo;
+            toolTipController1.HyperlinkClick += HyperlinkClick;
+            amp.OptionsView.ShowGroupPanel = false;
+            amm.MainView = amp;
+            amm.Dock = DockStyle.Bottom;
+            amm.Height = 200;
+            toolStrip1.Dock = DockStyle.Top;
+            tlMain.Panel2.Controls.Add(amn);
+            tlMain.Panel2.Controls.Add(amm);
+            tlMain.Panel2.Controls.Add(toolStrip1);
+            progressPanel1.Visible = false;
+            progressPanel1.Dock = DockStyle.Bottom;
+            // form
+            ClientSize = new System.Drawing.Size(1000, 640);
+            Controls.Add(tlMain);
+            Controls.Add(progressPanel1);
+            Controls.Add(barDockControlTop);
+            StartPosition = FormStartPosition.CenterScreen;
+            Text = "指标";
+            Load += EVRIVOIndicator_Load;
+            FormClosing += (s, e) => aset();
+            barManager1.EndInit();
+            ResumeLayout(false);
+        }
+        #endregion
+
+        #region Ctor
+        /// <summary>
+        /// 通过选区打开指标界面
+        /// </summary>
+        /// <param name="clearRange"></param>
+        public EVRIVOIndicator(LangMan lang, ProDefine proDef, Range clearRange, bool isReview = false)
+        {
+            agv = isReview;
+            ahf = proDef;
+            ahg = lang;
+            agx = clearRange;
+            InitDataConf();
+            InitializeComponent();
+            // Both option paths read Basis.LocalConf (null text, title refresh), so it is filled
+            // here before SetParaInfo runs.
+            if (Basis.LocalConf == null)
+                Basis.LocalConf = ProLocalConfigService.LocalConfig.Current;
+
+            SetParaInfo(agv);
+        }
+        #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}

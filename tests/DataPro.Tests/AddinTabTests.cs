@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using BrabeLia;
+using DataProExcelAddin;
+using ElveMex;
+using GalmeDor;
+using JaldeRix.Views;
+using NetOffice.OfficeApi;
+using NetOffice.Tools;
+using Xunit;
+using Excel = NetOffice.ExcelApi;
+
+namespace DataPro.Tests
+{
+    /// <summary>
+    /// The add-in's ribbon jobs (EVRIVODataProTab) driven as the host drives them: the callbacks the ribbon XML names,
+    /// with the in-memory Excel and the data server stand-in. Modal boxes and dialogs are answered by a timer.
+    /// </summary>
+    [Collection(ServerCollection.Name)]
+    public class AddinTabTests
+    {
+        private static readonly XNamespace Ns = "http://schemas.microsoft.com/office/2009/07/customui";
+        private readonly Excel.Application excel = new Excel.Application();
+        private readonly EVRIVODataProTab tab;
+        private readonly XDocument ribbonXml;
+        private readonly RibbonUI ribbon = new RibbonUI();
+        private readonly Form excelWindow = new Form();
+
+        public AddinTabTests(ServerFixture server)
+        {
+            // Saved login for the auto-login of the load (A1); the language comes from the ini as well.
+            ProUtils.SaveIniLang(LANG_TYPE.zh_CN);
+            IniHelper.WriteIniData(OsSMM.SPECIAL, OsSMM.ACCOUNT, "demo");
+            IniHelper.WriteIniData(OsSMM.SPECIAL, OsSMM.PASSWORD, "demo123".CreateMD5Hash().ToLower());
+            IniHelper.WriteIniData(OsSMM.SPECIAL, OsSMM.REMEMBER, "True");
+            excel.Workbooks.Add();
+            excel.Hwnd = excelWindow.Handle.ToInt32();
+            var loaded = new ManualResetEventSlim();
+            ribbon.Invalidated += id => { if (id == null) loaded.Set(); };
+            tab = (EVRIVODataProTab)Activator.CreateInstance(typeof(EVRIVODataProTab).Assembly.GetExportedTypes()
+                .Single(t => t.GetCustomAttribute<System.Runtime.InteropServices.ProgIdAttribute>()?.Value == "Addin.EVRIVO.DataPro.Connect.1"));
+            Array custom = new object[0];
+            tab.OnConnection(excel, ext_ConnectMode.ext_cm_Startup, null, ref custom);
+            ribbonXml = XDocument.Parse(tab.GetCustomUI("Microsoft.Excel.Workbook"));
+            tab.DataPro_OnLoad(ribbon);
+            tab.OnStartupComplete(ref custom);
+            Assert.True(loaded.Wait(20000), "the background login did not finish");
+        }
+
+        [Fact]
+        public void LoadShowsTheRibbonOfTheXmlAndLogsInFromTheSavedLogin()
+        {
+            var ids = ribbonXml.Descendants().Select(e => (string)e.Attribute("id")).Where(id => id != null).ToList();
+            Assert.Equal(ids.Count, ids.Distinct().Count());
+            foreach (var id in ids)
+            {
+                Assert.False(string.IsNullOrEmpty(Label(id)), id);
+            }
+            Assert.Equal("指标数据", Label("Indicator"));
+            Assert.False(Visible("LoginGroup"));
+            Assert.True(Visible("UserGroup"));
+            Assert.Equal("用户名: demo", Label("UserName"));
+            Assert.False(string.IsNullOrEmpty(Basis.EVRIVOBaseToken));
+        }
+
+        [Fact]
+        public void DataButtonWhileLoggedOutOnlyAsksToLogIn()
+        {
+            Basis.EVRIVOBaseToken = "";
+            var boxes = WithDialogs(() => Click("Indicator"));
+
+            Assert.Equal(new[] { "请先登录" }, boxes);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "EVRIVOIndicator");
+        }
+
+        [Fact]
+        public void LogoutClearsTokenSavedLoginAndShowsTheLoginGroup()
+        {
+            Click("Logout");
+
+            Assert.True(string.IsNullOrEmpty(Basis.EVRIVOBaseToken));
+            Assert.Equal("False", IniHelper.ReadIniData(OsSMM.SPECIAL, OsSMM.REMEMBER));
+            Assert.True(Visible("LoginGroup"));
+            Assert.False(Visible("UserGroup"));
+        }
+
+        [Fact]
+        public void EnglishRelabelsTheRibbonSavesTheChoiceAndLogsOut()
+        {
+            try
+            {
+                var boxes = WithDialogs(() => Click("English"));
+
+                Assert.Equal(new[] { "The language has been changed" }, boxes);
+                Assert.Equal(LANG_TYPE.en_US, ProUtils.GetNowIniLang());
+                Assert.Equal("Indicators", Label("Indicator"));
+                Assert.False(Enabled("English"));
+                Assert.True(string.IsNullOrEmpty(Basis.EVRIVOBaseToken));
+            }
+            finally
+            {
+                WithDialogs(() => Click("Chinese"));
+            }
+            Assert.Equal("指标数据", Label("Indicator"));
+        }
+
+        [Fact]
+        public void AuthorisationLostWarnsAndLogsOut()
+        {
+            // The reply code and message as the data jobs hand them on (code, '=', message).
+            var boxes = WithDialogs(() => Basis.AuthCode = (int)ERROR_CODE.ACTIVE_ACCOUNT_LIMIT + "=登录已失效");
+
+            Assert.Equal("登录已失效", boxes.Distinct().Single());
+            Assert.Equal("False", IniHelper.ReadIniData(OsSMM.SPECIAL, OsSMM.REMEMBER));
+            Assert.True(Visible("LoginGroup"));
+        }
+
+        [Fact]
+        public void ClearFormulaPutsPlaceholdersInBlockCellsOfEverySheet()
+        {
+            var sheets = new[] { Sheet(), (Excel.Worksheet)excel.ActiveWorkbook.Worksheets.Add() };
+            foreach (var sh in sheets)
+            {
+                sh.Cells[2, 2].Formula = "=GOSMMDATAPRO(\"a\",\"b\")";
+                sh.Cells[2, 2].AddComment(ProConstants.PRO_DEFINE_COMMENT_PREFIX_CN + "e30=");
+                sh.Cells[3, 3].Formula = "=SUM(A1)";
+            }
+
+            Click("ClearFormula");
+
+            foreach (var sh in sheets)
+            {
+                Assert.Equal(0d, sh.Cells[2, 2].Value);
+                Assert.Equal("=SUM(A1)", sh.Cells[3, 3].Formula);
+            }
+        }
+
+        [Fact]
+        public void RefreshSelectedRefreshesOnlyTheSheetsTicked()
+        {
+            var first = Sheet();
+            var second = (Excel.Worksheet)excel.ActiveWorkbook.Worksheets.Add();
+            Excel.Worksheet[] chosen = null;
+            WithDialogs(() => Click("RefreshSelected"), form =>
+            {
+                var list = (CheckedListBox)form.Controls.OfType<CheckedListBox>().Single();
+                list.SetItemChecked(list.Items.IndexOf(first.Name), false);
+                form.DialogResult = DialogResult.OK;
+                chosen = ((EVRIVOSheets)form).GetSelectSheets();
+            });
+
+            Assert.Equal(new[] { second }, chosen);
+            Assert.True(first.EnableCalculation);
+        }
+
+        [Fact]
+        public void CopyInfoPutsTheVersionOnTheClipboard()
+        {
+            Click("CopyInfo");
+
+            Assert.Equal(Basis.EVRIVOBaseLang.VersionString, Clipboard.GetText());
+            var message = Application.OpenForms.OfType<EvrivoMessage>().Last();
+            message.Close();
+        }
+
+        [Fact]
+        public void IndicatorFunctionWritesTheFunctionIntoTheActiveCell()
+        {
+            Sheet().Cells[4, 3].Select();
+            Click("Function");
+            var form = Application.OpenForms["EVRIVOIndicatorFunction"];
+            try
+            {
+                form.Controls[0].Controls.OfType<TextBox>().First().Text = "Q1001";
+                form.Controls[0].Controls.OfType<Button>().Single().PerformClick();
+
+                var func = ProXlUtils.getDecodeProfileFunc((string)Sheet().Cells[4, 3].Formula);
+                Assert.Equal("Q1001", func.quotaId);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void SaveTransferNeedsASavedWorkbookFirst()
+        {
+            var boxes = WithDialogs(() => Click("SaveTransfer"));
+
+            Assert.Equal(new[] { "请先保存工作簿" }, boxes);
+        }
+
+        private Excel.Worksheet Sheet() => (Excel.Worksheet)excel.ActiveSheet;
+
+        private IRibbonControl Control(string id) => new RibbonControl(id);
+
+        private string Label(string id) => (string)Callback(id, "getLabel");
+
+        private bool Visible(string id) => (bool)Callback(id, "getVisible");
+
+        private bool Enabled(string id) => (bool)Callback(id, "getEnabled");
+
+        /// <summary>As the host does: the callback the ribbon XML names for the control.</summary>
+        private object Callback(string id, string attribute)
+        {
+            var method = (string)ribbonXml.Descendants().Single(e => (string)e.Attribute("id") == id).Attribute(attribute);
+            return typeof(EVRIVODataProTab).GetMethod(method).Invoke(tab, new object[] { Control(id) });
+        }
+
+        private void Click(string id)
+        {
+            Callback(id, "onAction");
+        }
+
+        /// <summary>Runs the action; message boxes are read and closed, other modal forms go to answer.</summary>
+        private static List<string> WithDialogs(Action action, Action<Form> answer = null)
+        {
+            var texts = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        texts.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                        form.DialogResult = DialogResult.Yes;
+                    }
+                    else
+                    {
+                        answer?.Invoke(form);
+                    }
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return texts;
+        }
+    }
+}

@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using BrabeLia;
+using DevExpress.XtraEditors;
+using ElveMex;
+using GalmeDor;
+using LanvoVia;
+using NetOffice.ExcelApi;
+using Xunit;
+
+namespace DataPro.Tests
+{
+    /// <summary>001 block editor (IdIndicatorEdit) and data restoration (IdRestoreData) on blocks written from the server stand-in.</summary>
+    [Collection(ServerCollection.Name)]
+    public class IndicatorEditTests
+    {
+        public IndicatorEditTests(ServerFixture server)
+        {
+            Basis.EVRIVOBaseLang = new LangMan(LANG_TYPE.zh_CN);
+            Basis.LocalConf = new ProLocalConfig();
+            Basis.EVRIVOBaseUsername = "demo";
+            Basis.EVRIVOBaseToken = LoginHelper.Login("demo", "demo123".CreateMD5Hash().ToLower(), LANG_TYPE.zh_CN).token;
+        }
+
+        internal static object Call(object form, string method, params object[] args) =>
+            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+
+        internal static T Get<T>(object form, string member)
+        {
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            var field = form.GetType().GetField(member, flags);
+            return (T)(field != null ? field.GetValue(form) : form.GetType().GetProperty(member, flags).GetValue(form));
+        }
+
+        internal static void Set(object form, string field, object value) =>
+            form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
+
+        /// <summary>A block of the indicators at B2 of a new sheet, written the way the indicator form writes one.</summary>
+        internal static Worksheet SheetWithBlock(string start, string end, params string[] ids)
+        {
+            var app = new Application();
+            Basis.ExcelApp = app;
+            var sheet = (Worksheet)app.Workbooks.Add().ActiveSheet;
+            var request = new proReqExportQuotaData
+            {
+                quotaMores = ids.Select(id => new proReqQuotaIdMore { IndicatorId = id, RealId = id, ReferType = DATA_CALC_TYPE.SOURCE }).ToList(),
+                timeType = string.IsNullOrEmpty(start) ? DATE_RANGE_TYPE.ALL : DATE_RANGE_TYPE.BETWEEN, startDt = start, endDt = end,
+                dataSort = SORT_TYPE.ASC, lang = LANG_TYPE.zh_CN, srcType = INDICATOR_TYPE.QUOTA
+            };
+            var (data, _, _) = new ProDataOperation().GetStandardData(request);
+            var define = new ProDefine
+            {
+                IndicatorType = INDICATOR_TYPE.QUOTA, DateRangeType = request.timeType, startDate = start, endDate = end, lang = LANG_TYPE.zh_CN,
+                dataSort = request.dataSort, titles = ProUtils.GetTitles(LANG_TYPE.zh_CN), uniqueName = ProUtils.GetProGroupName(), dataVersion = "1.0",
+                requestParam = request.quotaMores
+            };
+            new ProXlOperation(sheet, false).WriteStandardDataToXl(define, data, 2, 2, false, false);
+            return sheet;
+        }
+
+        internal static List<DateTime> Dates(Worksheet sheet) =>
+            Enumerable.Range(6, 400).Select(r => sheet.Cells[r, 2].Value2).TakeWhile(v => v != null).Select(v => DateTime.FromOADate(Convert.ToDouble(v))).ToList();
+
+        [Fact]
+        public void OkRewritesTheSelectedBlockWithTheDateRangeChosenInTheDialog()
+        {
+            var sheet = SheetWithBlock("", "", "1000201");
+            Assert.True(Dates(sheet).Count > 3);
+            var editor = new EVRIVOIndicatorEdit(Basis.EVRIVOBaseLang);
+            editor.Show();
+            Assert.Equal("1000201", Assert.Single(editor.SelectedQuotaInfo).quotaId);
+
+            // the date range dialog, answered as toolStripbtnDateRange_Click takes it over
+            var dialog = new EVRIVOChooseDateRange(DATE_RANGE_TYPE.ALL, DATE_FORMAT_TYPE.DATE_FORMAT_SHORT, "", "", Basis.EVRIVOBaseLang);
+            dialog.Show();
+            Get<CheckEdit>(dialog, "dateRangeCheck").Checked = true;
+            Get<CheckEdit>(dialog, "periodCheck").Checked = true;
+            Get<DateEdit>(dialog, "startDateEdit").DateTime = new DateTime(2024, 1, 1);
+            Get<DateEdit>(dialog, "endDateEdit").DateTime = new DateTime(2024, 3, 31);
+            Call(dialog, "OkButton_Click", null, EventArgs.Empty);
+            var define = Get<Dictionary<Guid, ProDefine>>(editor, "ProDefines").Values.Single();
+            define.DateRangeType = dialog._DateRangeType;
+            define.DateFormatType = dialog._DateFormatType;
+            define.startDate = dialog._DateStart;
+            define.endDate = dialog._DateFinish;
+
+            WithAnsweredBoxes(() => Call(editor, "btnOk_Click", null, EventArgs.Empty));
+
+            Assert.Equal(new[] { new DateTime(2024, 1, 31), new DateTime(2024, 2, 29), new DateTime(2024, 3, 31) }, Dates(sheet));
+            var stored = Assert.Single(ProXlUtils.ReadProBaseInfo(sheet));
+            Assert.Equal(DATE_RANGE_TYPE.BETWEEN, stored.DateRangeType);
+            Assert.Equal(new[] { "2024-01-01", "2024-03-31" }, new[] { stored.startDate, stored.endDate });
+            Assert.True(editor.IsDisposed);
+        }
+
+        [Fact]
+        public void ResetAllChecksEveryIndicatorInTheStoredComments()
+        {
+            var sheet = SheetWithBlock("2024-01-01", "2024-03-31", "1000101", "1000102");
+            var define = ProXlUtils.ReadProBaseInfo(sheet).Single();
+            define.quotaInfo.ForEach(q => q.checkState = false);
+            ProXlUtils.WriteProBaseInfo(sheet, define.startPos.startRow, define.startPos.startCol, 0, define, define.lang, true);
+            var editor = new EVRIVOIndicatorEdit(Basis.EVRIVOBaseLang);
+
+            WithAnsweredBoxes(() => Call(editor, "barResetAll_ItemClick", null, null));
+
+            Assert.All(ProXlUtils.ReadProBaseInfo(sheet).Single().quotaInfo, q => Assert.True(q.checkState));
+            editor.Dispose();
+        }
+
+        [Fact]
+        public void SortDialogAnswersWhatTheEditorComparesWith()
+        {
+            foreach (var sort in new[] { SORT_TYPE.ASC, SORT_TYPE.DES })
+            {
+                var dialog = new EVRIVOSortSelect(Basis.EVRIVOBaseLang, sort);
+                dialog.Show();
+                Call(dialog, "删除_btn_Click", null, EventArgs.Empty);
+                Assert.Equal(sort == SORT_TYPE.ASC, dialog.SortValue == GlobalStringKey_Common.LANG_SORT_ASC);
+            }
+        }
+
+        [Fact]
+        public void RestorationRedrawsTheBlockFromTheServer()
+        {
+            var sheet = SheetWithBlock("2024-01-01", "2024-06-30", "1000101");
+            object value = sheet.Cells[6, 3].Value2;
+            sheet.Cells[6, 3].Value2 = null;
+            sheet.Cells[7, 3].Value2 = "edited";
+            var (info, msg) = ProXlUtils.ReadProBaseInfo(sheet.Cells[2, 2]);
+            Assert.True(string.IsNullOrEmpty(msg));
+            var form = new EVRIVODataRestoration(info);
+            form.Show();
+
+            Call(form, "btnZo_Click", null, EventArgs.Empty);
+
+            Assert.Equal(value, sheet.Cells[6, 3].Value2);
+            Assert.IsType<double>(sheet.Cells[7, 3].Value2);
+            Assert.Equal(6, Dates(sheet).Count);
+            Assert.True(form.IsDisposed);
+        }
+
+        /// <summary>Runs the action while a timer answers each message box with Yes.</summary>
+        internal static void WithAnsweredBoxes(Action action)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    box.DialogResult = System.Windows.Forms.DialogResult.Yes;
+            };
+            timer.Start();
+            try { action(); } finally { timer.Dispose(); }
+        }
+    }
+}
