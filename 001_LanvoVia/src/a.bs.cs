@@ -3,7 +3,7 @@ internal static partial class a
     /// <summary>
     /// 选项窗体与视图模型按名称取用的文本：控件名、中文原文（LangMan 的键）、格式、字体，以及导出位置/排序的代码值
     /// </summary>
-    internal static class bs
+    internal static partial class bs
     {
         public static string 꽡() => "yyyy-MM-dd";
         public static string 꼵꼴() => "请输入空值填充内容";

@@ -440,6 +440,7 @@ namespace DataProServer
             {
                 var o = (JObject)n.DeepClone();
                 o["Language"] = r.En ? "en" : "zh";
+                o["RenewDate"] = DateTimeOffset.Parse((string)n["Date"], CultureInfo.InvariantCulture).ToUnixTimeSeconds();
                 o["has_read"] = read.Contains(ReadKey(r, "0", n["ID"])) ? 1 : 0;
                 return o;
             }).ToList();

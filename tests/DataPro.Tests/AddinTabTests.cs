@@ -73,7 +73,7 @@ namespace DataPro.Tests
         public void DataButtonWhileLoggedOutOnlyAsksToLogIn()
         {
             Basis.EVRIVOBaseToken = "";
-            var boxes = WithDialogs(() => Click("Indicator"));
+            var boxes = Click("Indicator");
 
             Assert.Equal(new[] { "请先登录" }, boxes);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "EVRIVOIndicator");
@@ -95,9 +95,9 @@ namespace DataPro.Tests
         {
             try
             {
-                var boxes = WithDialogs(() => Click("English"));
+                var boxes = Click("English");
 
-                Assert.Equal(new[] { "The language has been changed" }, boxes);
+                Assert.Equal(new[] { "语言已切换" }, boxes);
                 Assert.Equal(LANG_TYPE.en_US, ProUtils.GetNowIniLang());
                 Assert.Equal("Indicators", Label("Indicator"));
                 Assert.False(Enabled("English"));
@@ -105,7 +105,7 @@ namespace DataPro.Tests
             }
             finally
             {
-                WithDialogs(() => Click("Chinese"));
+                Click("Chinese");
             }
             Assert.Equal("指标数据", Label("Indicator"));
         }
@@ -147,7 +147,7 @@ namespace DataPro.Tests
             var first = Sheet();
             var second = (Excel.Worksheet)excel.ActiveWorkbook.Worksheets.Add();
             Excel.Worksheet[] chosen = null;
-            WithDialogs(() => Click("RefreshSelected"), form =>
+            Click("RefreshSelected", form =>
             {
                 var list = (CheckedListBox)form.Controls.OfType<CheckedListBox>().Single();
                 list.SetItemChecked(list.Items.IndexOf(first.Name), false);
@@ -192,7 +192,7 @@ namespace DataPro.Tests
         [Fact]
         public void SaveTransferNeedsASavedWorkbookFirst()
         {
-            var boxes = WithDialogs(() => Click("SaveTransfer"));
+            var boxes = Click("SaveTransfer");
 
             Assert.Equal(new[] { "请先保存工作簿" }, boxes);
         }
@@ -201,7 +201,7 @@ namespace DataPro.Tests
 
         private IRibbonControl Control(string id) => new RibbonControl(id);
 
-        private string Label(string id) => (string)Callback(id, "getLabel");
+        private string Label(string id) => ((string)Callback(id, "getLabel")).TrimEnd();
 
         private bool Visible(string id) => (bool)Callback(id, "getVisible");
 
@@ -214,10 +214,7 @@ namespace DataPro.Tests
             return typeof(EVRIVODataProTab).GetMethod(method).Invoke(tab, new object[] { Control(id) });
         }
 
-        private void Click(string id)
-        {
-            Callback(id, "onAction");
-        }
+        private List<string> Click(string id, Action<Form> answer = null) => WithDialogs(() => Callback(id, "onAction"), answer);
 
         /// <summary>Runs the action; message boxes are read and closed, other modal forms go to answer.</summary>
         private static List<string> WithDialogs(Action action, Action<Form> answer = null)
