@@ -145,7 +145,7 @@ namespace LanvoVia
 				XtraMessageBox.Show(this, Msg(Strings.NoConvertibleIndicatorMessage()), Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
-			EVRIVOFreqConversion evriVoFreqConversion = new EVRIVOFreqConversion(ahg, list);
+			EVRIVOFrequencyConversion evriVoFreqConversion = new EVRIVOFrequencyConversion(ahg, list);
 			if (evriVoFreqConversion.ShowDialog() != DialogResult.OK)
 			{
 				return;
@@ -184,7 +184,7 @@ namespace LanvoVia
 				XtraMessageBox.Show(this, Msg(Strings.ResearchModeMessage()), Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
-			EVRIVOIndicatorComputation evriVoIndicatorComputation = new EVRIVOIndicatorComputation(ahg, list);
+			SMMQuotaComputation evriVoIndicatorComputation = new SMMQuotaComputation(ahg, list);
 			if (evriVoIndicatorComputation.ShowDialog() != DialogResult.OK)
 			{
 				return;

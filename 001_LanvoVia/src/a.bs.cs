@@ -5,7 +5,7 @@ internal static partial class a
     /// </summary>
     internal static partial class bs
     {
-        public static string 꽡() => "yyyy-MM-dd";
+        public static string 꽡() => "";
         public static string 꼵꼴() => "请输入空值填充内容";
         public static string 꼵꽕() => "simpleLabelItem1";
         public static string 꼵꽗() => "layoutControlItem2";

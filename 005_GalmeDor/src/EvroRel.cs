@@ -125,6 +125,7 @@ namespace GalmeDor
         ENGLISH = en_US,
         EN_US = en_US,
         ZH_CN = zh_CN,
+        LNAG_ZH = zh_CN,
         cn = zh_CN,
         简体 = zh_CN,
         ja = zh_CN,

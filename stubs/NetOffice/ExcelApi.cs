@@ -25,6 +25,7 @@ namespace NetOffice.ExcelApi
             public string Version = "16.0", ProductCode = "{" + Guid.Empty.ToString().ToUpper() + "}";
             public double Left, Top, Width = 800;
             public VBE VBE = new VBE();
+            public Application_WorkbookOpenEventHandler WorkbookOpen;
         }
         internal State S;
 
@@ -64,7 +65,12 @@ namespace NetOffice.ExcelApi
         {
             S = ((_Application)comProxy).S;
         }
+
+        /// <summary>Handlers are kept in the shared state, so every wrapper of this Excel hears the same event.</summary>
+        public event Application_WorkbookOpenEventHandler WorkbookOpenEvent { add => S.WorkbookOpen += value; remove => S.WorkbookOpen -= value; }
     }
+
+    public delegate void Application_WorkbookOpenEventHandler(Workbook wb);
 
     public class Workbooks : IEnumerable<Workbook>
     {

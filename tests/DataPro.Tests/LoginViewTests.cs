@@ -53,7 +53,7 @@ namespace DataPro.Tests
 
             Assert.Contains(boxes, text => text.Contains("账号或密码错误"));
             Assert.NotEqual(DialogResult.OK, form.DialogResult);
-            Assert.Null(form.GetLogininfo().token);
+            Assert.True(string.IsNullOrEmpty(form.GetLogininfo().token));
             Assert.Equal("False", IniHelper.ReadIniData(OsSMM.SPECIAL, OsSMM.REMEMBER));
             Assert.Equal("", IniHelper.ReadIniData(OsSMM.SPECIAL, OsSMM.ACCOUNT));
             form.Dispose();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
+using System.Reflection;
 using Xunit;
 
 // The add-in keeps its state in statics (Basis, the Excel stand-in, settings): tests run one at a time.
@@ -33,6 +34,9 @@ namespace DataPro.Tests
             }
             config.Save(ConfigurationSaveMode.Full);
             ConfigurationManager.RefreshSection("appSettings");
+            // Mono's RefreshSection keeps the configuration it read first (any section): drop it so the next read loads the file.
+            var system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null);
+            system?.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(system, null);
             return previous;
         }
 
