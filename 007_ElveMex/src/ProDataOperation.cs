@@ -875,17 +875,17 @@ namespace ElveMex
                             // An expired login clears the stored token and records the message.
                             // The next request then fails the empty-token check at the top.
                             Basis.EVRIVOBaseToken = string.Empty;
-                            Basis.AuthCode = $"AUTH" + result.Msg;
+                            Basis.AuthCode = $"{(int)ERROR_CODE.ACTIVE_ACCOUNT_LIMIT}{GalmeDor.url.query}" + result.Msg;
                             LogUtil.Warn(EVRIVOAssembly, string.Format("{0} 请求OLE数据失败 msg: {1}", errTitle, result.Msg));
                             code = 10003;
                             mess = result.Msg;
                             break;
                         case 10066:
                             // 10066 also clears the token but does not set IsOnceErr, unlike
-                            // 10003. AuthCode is prefixed MBIAUTH instead of AUTH.
+                            // 10003. AuthCode carries the code 10066 instead of 10003.
                             Basis.EVRIVOBaseToken = string.Empty; //调用过程做凭证判断
                             Basis.OnceErrMsg = result.Msg;
-                            Basis.AuthCode = $"MBIAUTH" + result.Msg;
+                            Basis.AuthCode = $"{(int)ERROR_CODE.EQUIPMENT_LIMIT}{GalmeDor.url.query}" + result.Msg;
                             LogUtil.Warn(EVRIVOAssembly, string.Format("{0} 请求OLE数据失败 msg: {1}", errTitle, result.Msg));
                             code = 10066;
                             mess = result.Msg;
@@ -1079,14 +1079,14 @@ namespace ElveMex
                             Basis.IsOnceErr = true;
                             Basis.OnceErrMsg = result.Msg;
                             Basis.EVRIVOBaseToken = string.Empty;
-                            Basis.AuthCode = $"AUTH" + result.Msg;
+                            Basis.AuthCode = $"{(int)ERROR_CODE.ACTIVE_ACCOUNT_LIMIT}{GalmeDor.url.query}" + result.Msg;
                             code = 10003;
                             mess = result.Msg;
                             break;
                         case 10066:
                             Basis.EVRIVOBaseToken = string.Empty; //调用过程做凭证判断
                             Basis.OnceErrMsg = result.Msg;
-                            Basis.AuthCode = $"MBIAUTH" + result.Msg;
+                            Basis.AuthCode = $"{(int)ERROR_CODE.EQUIPMENT_LIMIT}{GalmeDor.url.query}" + result.Msg;
                             code = 10066;
                             mess = result.Msg;
                             break;
@@ -1299,16 +1299,16 @@ namespace ElveMex
                             LogUtil.Warn(EVRIVOAssembly, string.Format("{0} 请求标准数据失败 msg: {1}", errTitle, result.Msg));
                             code = 10066;
                             mess = result.Msg;
-                            // Here an auth failure throws UnAuthException with an AUTH or MBIAUTH
-                            // prefix instead of clearing the token. The catch below rethrows it to
+                            // Here an auth failure throws UnAuthException with the code and the
+                            // AuthCode separator before the message, instead of clearing the token. The catch below rethrows it to
                             // the caller.
-                            throw new UnAuthException($"MBIAUTH" + mess);
+                            throw new UnAuthException($"{(int)ERROR_CODE.EQUIPMENT_LIMIT}{GalmeDor.url.query}" + mess);
                         case 10003:
                         case 20003:
                             LogUtil.Warn(EVRIVOAssembly, string.Format("{0} 请求标准数据失败 msg: {1}", errTitle, result.Msg));
                             code = 10003;
                             mess = result.Msg;
-                            throw new UnAuthException($"AUTH" + mess);
+                            throw new UnAuthException($"{(int)ERROR_CODE.ACTIVE_ACCOUNT_LIMIT}{GalmeDor.url.query}" + mess);
                         case 100024001:
                             LogUtil.Warn(EVRIVOAssembly, string.Format("{0} 请求标准数据失败 msg: {1}", errTitle, result.Msg));
                             code = 100024001;

@@ -43,6 +43,18 @@ namespace DataPro.Tests
             return form;
         }
 
+        /// <summary>Brings the button's pages to the front, as the user does, and clicks it.</summary>
+        private static void Click(EVRIVOAnnouncement form, string button, params string[] pages)
+        {
+            foreach (string page in pages)
+            {
+                var tab = Get<TabPage>(form, page);
+                ((TabControl)tab.Parent).SelectedTab = tab;
+            }
+            Application.DoEvents();
+            Get<SimpleButton>(form, button).PerformClick();
+        }
+
         [Fact]
         public void OpeningFillsEveryListFromTheServer()
         {
@@ -67,9 +79,9 @@ namespace DataPro.Tests
             using (var form = Open())
             {
                 Assert.Contains(Get<List<QuotaNewNoticeShow>>(form, "_quotaNewNoticeList"), n => !n.HasRead);
-                Get<SimpleButton>(form, "simpleButton5").PerformClick();
+                Click(form, "simpleButton5");
                 Get<DataChangeNoticePane>(form, "dataChangeNoticePane2").Checked = true;
-                Get<SimpleButton>(form, "simpleButton6").PerformClick();
+                Click(form, "simpleButton6", "xtraTabPage_infoAnnounce");
 
                 Assert.All(Get<List<QuotaNewNoticeShow>>(form, "_quotaNewNoticeList"), n => Assert.True(n.HasRead));
                 Assert.Equal(new[] { false, true, false, false }, new[] { 1, 2, 3, 4 }.Select(i => Get<DataChangeNoticePane>(form, "dataChangeNoticePane" + i).HasRead));
@@ -111,11 +123,11 @@ namespace DataPro.Tests
             using (var form = Open())
             {
                 Get<TextEdit>(form, "textEdit_quotaStopSearch").Text = "SHIBOR";
-                Get<SimpleButton>(form, "simpleButton13").PerformClick();
+                Click(form, "simpleButton13", "tabNaviPage_quotaStopAnnounce");
                 Assert.Equal(new[] { "SHIBOR:隔夜" }, Names(form, "_quotaStopNoticeList"));
                 Assert.Equal("第 1 页，共 1 页", Get<DataNavigator>(form, "dataNavigator_quotaStopAnnounce").TextStringFormat);
 
-                Get<SimpleButton>(form, "simpleButton16").PerformClick();
+                Click(form, "simpleButton16");
                 Assert.Equal(new[] { "美国:失业率", "SHIBOR:隔夜" }, Names(form, "_quotaStopNoticeList"));
                 Assert.Equal("", Get<TextEdit>(form, "textEdit_quotaStopSearch").Text);
                 form.Close();
