@@ -305,13 +305,14 @@ namespace LanvoVia
             gridView2.RowCellClick += gridView2_RowClick;
             xtraTabPage3.Text = "时点指标";
             xtraTabPage3.Controls.Add(tvSubjList);
-            xtraTabPage3.Controls.Add(_selectIndiSearchLookUpEdit);
             anm.Dock = DockStyle.Fill;
             anm.TabPages.AddRange(new XtraTabPage[] { xtraTabPage1, xtraTabPage2, xtraTabPage3 });
             tlMain.Dock = DockStyle.Fill;
             tlMain.SplitterPosition = 300;
             tlMain.Panel1.Controls.Add(anm);
             tlMain.Panel1.Controls.Add(txbKeyWord);
+            // above the tabs, so it has a window when the tree thread invokes on it
+            tlMain.Panel1.Controls.Add(_selectIndiSearchLookUpEdit);
             // selected indicators: tool strip of the group list, the list and the preview
             toolStripButton2.Text = "保存到分组";
             toolStripButton2.Click += updateButton_Click;

@@ -37,7 +37,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Base of the editors: holds EditValue and raises EditValueChanging/EditValueChanged.</summary>
-    public class BaseEdit : Control
+    public class BaseEdit : Control, BaseControl
     {
         private object _value;
         private RepositoryItem _props;
@@ -83,6 +83,7 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public bool AutoSizeInLayoutControl { get; set; }
         public object MenuManager { get; set; }
+        public string ToolTip { get; set; }
     }
 
     /// <summary>A text editor over a TextBox (or another inner control for the derived editors).</summary>
@@ -303,7 +304,8 @@ namespace DevExpress.XtraEditors
         public LabelAutoSizeMode AutoSizeMode { get; set; }
         public bool ShowLineShadow { get; set; }
         public bool LineVisible { get; set; }
-        public bool ImageAlignToText { get; set; }
+        public ImageAlignToText ImageAlignToText { get; set; }
+        public LineLocation LineLocation { get; set; }
         public object StyleController { get; set; }
     }
 
@@ -337,7 +339,7 @@ namespace DevExpress.XtraEditors
         public int ImageIndex { get; set; }
     }
 
-    public class SimpleButton : Button
+    public class SimpleButton : Button, BaseControl
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
@@ -345,10 +347,14 @@ namespace DevExpress.XtraEditors
         public bool AllowFocus { get; set; } = true;
         public object StyleController { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public bool AutoWidthInLayoutControl { get; set; }
     }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public new BorderStyles BorderStyle { get; set; }
@@ -356,8 +362,10 @@ namespace DevExpress.XtraEditors
 
     public class GroupControlImageOptions { public Image Image { get; set; } }
 
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);

@@ -72,7 +72,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         private GridView _view = new GridView();
         public GridView View { get => _view; set { _view = value; OnDataSource(); } }
-        public GridView PopupView => _view;
+        public GridView PopupView { get => _view; set => View = value; }
+        public bool ShowNullValuePromptWhenFocused { get; set; }
         protected override void OnDataSource() => _view?.SetData(DataSource);
     }
     public class RepositoryItemGridLookUpEdit : RepositoryItemSearchLookUpEdit { }

@@ -87,7 +87,7 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowSort { get; set; } = true;
+        public DefaultBoolean AllowSort { get; set; }
         public bool AllowFocus { get; set; } = true;
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
@@ -99,7 +99,7 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowFilter { get; set; } = true;
         public DefaultBoolean AllowInHeaderSearch { get; set; }
-        public bool FilterBySortField { get; set; }
+        public DefaultBoolean FilterBySortField { get; set; }
         public bool AllowAutoFilter { get; set; } = true;
     }
 
@@ -202,11 +202,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowViewCaption { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowAddRows { get; set; }
-        public bool AllowDeleteRows { get; set; }
-        public bool AllowFixedGroups { get; set; }
-        public bool AlignGroupSummaryInGroupRow { get; set; }
-        public bool AllowSortAnimation { get; set; }
+        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowDeleteRows { get; set; }
+        public DefaultBoolean AllowFixedGroups { get; set; }
+        public DefaultBoolean AlignGroupSummaryInGroupRow { get; set; }
+        public DefaultBoolean AllowSortAnimation { get; set; }
         public bool KeepGroupExpandedOnSorting { get; set; }
         public bool AllowFilter { get; set; } = true;
         public bool AllowSort { get; set; } = true;
@@ -234,9 +234,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridBestFitMode BestFitMode { get; set; }
         public bool RowAutoHeight { get; set; }
     }
-    public enum GridBestFitMode { Default, Fast, Full }
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
 
     public class ViewAppearances
     {
@@ -248,6 +246,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
         public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
+        public AppearanceObject ColumnFilterButton { get; } = new AppearanceObject();
     }
 
     public class FocusedRowChangedEventArgs : EventArgs
@@ -301,7 +300,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public abstract class BaseView : Component, ISupportInitialize
     {
-        public GridControl GridControl { get; internal set; }
+        public GridControl GridControl { get; set; }
         public string Name { get; set; }
         public object Tag { get; set; }
         public string ViewCaption { get; set; }
@@ -313,6 +312,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void BeginInit() { }
         public void EndInit() { }
         internal abstract void SetData(object dataSource);
+        public virtual object GetRow(int rowHandle) => null;
         public abstract void RefreshData();
         public void Invalidate() => GridControl?.Grid.Invalidate();
         public event EventHandler LostFocus;
@@ -369,7 +369,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object DataSource => _dataSource;
         public int RowCount => DataController.Rows.Count;
         public int DataRowCount => RowCount;
-        public XtraEditors.BaseEdit ActiveEditor => null;
+        public XtraEditors.BaseEdit ActiveEditor { get; private protected set; }
         public GridColumnSortInfoCollection SortInfo => new GridColumnSortInfoCollection(this);
 
         internal override void SetData(object dataSource)
@@ -427,7 +427,7 @@ namespace DevExpress.XtraGrid.Views.Base
         protected void RaiseFilterChanged() => ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
 
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
-        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? DataController.Rows[rowHandle] : null;
+        public override object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? DataController.Rows[rowHandle] : null;
         public System.Data.DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as System.Data.DataRowView)?.Row;
 
         private GridColumn Col(object column) => column as GridColumn ?? Columns[Convert.ToString(column)] ?? Columns.ColumnByName(Convert.ToString(column));
@@ -533,6 +533,9 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 namespace DevExpress.XtraGrid.Views.Grid
 {
     public enum GridMenuType { User, Summary, Column, Group, Row }
+    public enum GridBestFitMode { Default, Fast, Full }
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum RowVisibleState { Hidden, Visible, Partially }
 
     public class RowClickEventArgs : MouseEventArgs
     {
@@ -604,6 +607,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowStyleEventHandler RowStyle;
         public event RowCellStyleEventHandler RowCellStyle;
         public event EventHandler TopRowChanged;
+        public event EventHandler ShownEditor;
         public GridView() { }
         public GridView(GridControl grid) { GridControl = grid; }
         public int IndicatorWidth { get; set; }
@@ -612,7 +616,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             get => GridControl?.Grid.FirstDisplayedScrollingRowIndex ?? 0;
             set { if (GridControl != null && value >= 0 && value < RowCount) GridControl.Grid.FirstDisplayedScrollingRowIndex = value; }
         }
-        public bool IsRowVisible(int rowHandle) => GridControl?.Grid.Rows.Count > rowHandle && rowHandle >= 0 && GridControl.Grid.Rows[rowHandle].Displayed;
+        public RowVisibleState IsRowVisible(int rowHandle) => GridControl?.Grid.Rows.Count > rowHandle && rowHandle >= 0 && GridControl.Grid.Rows[rowHandle].Displayed ? RowVisibleState.Visible : RowVisibleState.Hidden;
         public GridHitInfo CalcHitInfo(Point pt)
         {
             var hi = new GridHitInfo { View = this };
@@ -677,7 +681,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridColumn C(int i) => i >= 0 && i < g.Columns.Count ? g.Columns[i].Tag as GridColumn : null;
             g.CellValueNeeded += (s, e) => { var c = C(e.ColumnIndex); e.Value = c?.ColumnEdit is RepositoryItemCheckEdit ? GetRowCellValue(e.RowIndex, c) : GetRowCellDisplayText(e.RowIndex, c); };
             g.CellValuePushed += (s, e) => SetRowCellValue(e.RowIndex, C(e.ColumnIndex), e.Value);
-            g.CellBeginEdit += (s, e) => e.Cancel = !CanEdit(C(e.ColumnIndex));
+            g.CellBeginEdit += (s, e) =>
+            {
+                e.Cancel = !CanEdit(C(e.ColumnIndex));
+                if (e.Cancel || ShownEditor == null) return;
+                var editor = ActiveEditor = new XtraEditors.BaseEdit();
+                ShownEditor(this, EventArgs.Empty);
+                if (e.Cancel = editor.Properties.ReadOnly) ActiveEditor = null;
+            };
+            g.CellEndEdit += (s, e) => ActiveEditor = null;
             g.SelectionChanged += (s, e) =>
             {
                 if (_building) return;
@@ -701,7 +713,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 var c = C(e.ColumnIndex);
                 if (e.Button == MouseButtons.Right) { ShowMenu(GridMenuType.Column, new GridViewColumnMenu(this, c), e.Location); return; }
-                if (c == null || !OptionsCustomization.AllowSort || !c.OptionsColumn.AllowSort) return;
+                if (c == null || !OptionsCustomization.AllowSort || c.OptionsColumn.AllowSort == DefaultBoolean.False) return;
                 foreach (var o in Sorted.Where(o => o != c).ToList()) o.SortOrder = ColumnSortOrder.None;
                 c.SortOrder = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
             };

@@ -13,6 +13,7 @@ namespace DevExpress.XtraLayout.Utils
 {
     public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
     public enum LayoutMode { Regular, Flow, Table }
+    public class BaseItemCollection : NotifyList<XtraLayout.BaseLayoutItem> { }
     public struct Padding
     {
         public Padding(int all) : this(all, all, all, all) { }
@@ -28,11 +29,12 @@ namespace DevExpress.XtraLayout
 {
     public enum SizeConstraintsType { Default, Custom, SupportHorz, SupportVert }
     public enum TextLocation { Default, Top, Left, Bottom, Right }
+    public enum ItemDragDropMode { Default, Enable, Disable }
 
     public class LayoutOptionsCustomization
     {
-        public bool AllowDrag { get; set; } = true;
-        public bool AllowDrop { get; set; } = true;
+        public ItemDragDropMode AllowDrag { get; set; }
+        public ItemDragDropMode AllowDrop { get; set; }
     }
     public class OptionsTableLayoutItem
     {
@@ -41,8 +43,10 @@ namespace DevExpress.XtraLayout
     }
     public class OptionsCustomizationForm { public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; } }
 
-    public class BaseLayoutItem : Component
+    public class BaseLayoutItem : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private LayoutVisibility _visibility;
         public string Name { get; set; }
         public string Text { get; set; }
@@ -83,14 +87,15 @@ namespace DevExpress.XtraLayout
         internal override void ShowControls(bool visible) { if (Control != null) Control.Visible = visible; }
     }
 
-    public class EmptySpaceItem : BaseLayoutItem { }
+    public class EmptySpaceItem : LayoutControlItem { }
     public class SimpleLabelItem : BaseLayoutItem { }
     public class SimpleSeparator : BaseLayoutItem { }
     public class SplitterItem : BaseLayoutItem { }
 
-    public class LayoutGroupItemCollection : NotifyList<BaseLayoutItem> { }
+    public class LayoutGroupItemCollection : BaseItemCollection { }
+    public class LayoutControlGroup : LayoutGroup { }
 
-    public class LayoutControlGroup : BaseLayoutItem
+    public class LayoutGroup : BaseLayoutItem
     {
         public LayoutGroupItemCollection Items { get; } = new LayoutGroupItemCollection();
         public bool GroupBordersVisible { get; set; } = true;
@@ -106,12 +111,17 @@ namespace DevExpress.XtraLayout
         }
     }
 
-    public class LayoutControl : Panel
+    public class LayoutAppearance : AppearanceObject { public AppearanceObject Control { get; } = new AppearanceObject(); }
+
+    public class LayoutControl : Panel, XtraEditors.IStyleController, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public LayoutControlGroup Root { get; set; } = new LayoutControlGroup();
         public bool AllowCustomization { get; set; }
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public LayoutAppearance Appearance { get; } = new LayoutAppearance();
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
         public void BeginUpdate() => SuspendLayout();
         public void EndUpdate() => ResumeLayout();
     }

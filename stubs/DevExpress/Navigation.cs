@@ -104,8 +104,10 @@ namespace DevExpress.XtraTab
     }
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private XtraTabPage _prev;
         public event TabPageChangedEventHandler SelectedPageChanged;
         public AppearanceObject Appearance { get; } = new AppearanceObject();

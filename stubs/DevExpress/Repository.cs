@@ -104,12 +104,12 @@ namespace DevExpress.XtraEditors.Repository
         public FormatType FormatType { get; set; }
         public string FormatString { get; set; }
     }
-    public enum FormatType { None, Numeric, DateTime, Custom }
 
     public class ContextImageOptions
     {
         public Image Image { get; set; }
         public Utils.Svg.SvgImage SvgImage { get; set; }
+        public Size SvgImageSize { get; set; }
     }
 
     /// <summary>Settings shared by all editors.</summary>
@@ -164,6 +164,7 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseButtonClick(object editor, ButtonPressedEventArgs e) => ButtonClick?.Invoke(editor, e);
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get => _style; set { _style = value; OnChanged(); } }
+        public BorderStyles ButtonsStyle { get; set; }
     }
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
@@ -182,7 +183,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
-        public RepositoryItemTextEdit CalendarTimeProperties { get; } = new RepositoryItemTextEdit();
+        public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
@@ -191,10 +192,14 @@ namespace DevExpress.XtraEditors.Repository
         public bool WordWrap { get; set; } = true;
     }
 
-    public class RepositoryItemCheckEdit : RepositoryItem
+    public class BaseRepositoryItemCheckEdit : RepositoryItem
     {
         private string _caption;
         public string Caption { get => _caption; set { _caption = value; OnChanged(); } }
+    }
+
+    public class RepositoryItemCheckEdit : BaseRepositoryItemCheckEdit
+    {
         public int RadioGroupIndex { get; set; } = -1;
         public bool AutoWidth { get; set; }
         public StyleIndeterminate NullStyle { get; set; }

@@ -109,7 +109,8 @@ namespace DevExpress.XtraTreeList.Nodes
         public object GetValue(object column)
         {
             var c = TreeList.Column(column);
-            if (c == null) return null;
+            // A field of the bound row that no column shows (such as KeyFieldName) is read from the row.
+            if (c == null) return Row == null || !(column is string field) ? null : System.ComponentModel.TypeDescriptor.GetProperties(Row)[field]?.GetValue(Row);
             if (TreeList.Bound(this, c, out var v)) return v;
             return Values.TryGetValue(c, out v) ? v : null;
         }
@@ -264,7 +265,7 @@ namespace DevExpress.XtraTreeList
     public delegate void GetCustomNodeCellEditEventHandler(object sender, GetCustomNodeCellEditEventArgs e);
 
     /// <summary>A tree of nodes with column values, shown in a TreeView.</summary>
-    public class TreeList : UserControl
+    public class TreeList : UserControl, System.ComponentModel.ISupportInitialize
     {
         protected readonly TreeView View = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
         private TreeListNode _focused;

@@ -13,6 +13,7 @@ namespace DevExpress.Utils
     public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
     public enum DefaultBoolean { True, False, Default }
     public enum ToolTipAnchor { Default, Object, Cursor }
+    public enum FormatType { None, Numeric, DateTime, Custom }
 
     public class TextOptions
     {
@@ -38,7 +39,8 @@ namespace DevExpress.Utils
 
     public class AppearanceObject
     {
-        public Font Font { get; set; }
+        private Font _font;
+        public Font Font { get => _font ?? Control.DefaultFont; set => _font = value; }
         public Font GetFont() => Font ?? System.Windows.Forms.Control.DefaultFont;
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
@@ -101,6 +103,7 @@ namespace DevExpress.Utils.Localization
 
 namespace DevExpress.LookAndFeel
 {
+    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
     public class UserLookAndFeel
     {
         public UserLookAndFeel(object owner) { Owner = owner; }
@@ -108,6 +111,7 @@ namespace DevExpress.LookAndFeel
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel(null);
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public string SkinName { get; set; }
+        public LookAndFeelStyle Style { get; set; }
         public void SetSkinStyle(string skinName) { SkinName = skinName; }
     }
 }

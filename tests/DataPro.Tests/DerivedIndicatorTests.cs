@@ -5,6 +5,7 @@ using BrabeLia;
 using DevExpress.XtraEditors;
 using ElveMex;
 using GalmeDor;
+using JaldeRix.Views;
 using LanvoVia;
 using Xunit;
 using static DataPro.Tests.IndicatorEditTests;

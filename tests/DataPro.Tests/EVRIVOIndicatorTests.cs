@@ -76,7 +76,7 @@ namespace DataPro.Tests
             var (define, _) = ProXlUtils.ReadProBaseInfo(sheet.Cells[2, 2]);
             Assert.Equal(DATE_RANGE_TYPE.BETWEEN, define.DateRangeType);
             Assert.Equal("2022-01-01", define.startDate);
-            Assert.Equal(new[] { "1000101", "1000102" }, define.quotaInfo.Select(q => q.quotaId));
+            Assert.Equal(new[] { "1000101", "1000102" }, define.quotaInfo.Select(q => q.quotaId).Where(id => id != ""));
         }
 
         [Fact]

@@ -6,6 +6,7 @@ using BrabeLia;
 using DevExpress.XtraEditors;
 using ElveMex;
 using GalmeDor;
+using JaldeRix.Views;
 using LanvoVia;
 using NetOffice.ExcelApi;
 using Xunit;

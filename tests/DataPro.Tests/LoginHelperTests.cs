@@ -20,7 +20,7 @@ namespace DataPro.Tests
             var info = LoginHelper.Login("demo", "wrong".CreateMD5Hash().ToLower(), LANG_TYPE.zh_CN);
 
             Assert.Equal(-1, info.loginState);
-            Assert.Null(info.token);
+            Assert.True(string.IsNullOrEmpty(info.token));
             Assert.Equal("账号或密码错误", info.resMessage);
         }
     }

@@ -98,7 +98,8 @@ namespace DataPro.Tests
         {
             Basis.EVRIVOBaseToken = "expired";
             var ex = Assert.Throws<UnAuthException>(() => new ProDataOperation().GetStandardData(Request("", "", Plain("1000101"))));
-            Assert.StartsWith("AUTH", ex.Message);
+            // "code=message", the form Basis.AuthCode takes to log the user out
+            Assert.Equal("10003=登录已失效，请重新登录", ex.Message);
         }
 
         [Fact]
