@@ -325,6 +325,8 @@ namespace LanvoVia
                 item.Visible = false;
             }
             ame.Caption = "序号";
+            als.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
+            als.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
             ame.ColumnEdit = als;
             ame.Visible = true;
             amr.Columns.Add(ame);

@@ -48,10 +48,9 @@ namespace DataPro.Tests
         {
             var form = new EVRIVOFrequencyConversion(Basis.EVRIVOBaseLang, Quotas("3000101"));
             form.Show();
-            Set(form, "SelectQuota", Quotas("3000101")[0]);
-            var target = Get<ComboBoxEdit>(form, "frequencyEdit");
-            target.Properties.Items.Add(EVRIVOParamValue.FREQ_MONTH_EN);
-            target.SelectedIndex = 0;
+            Call(form, "gridViewDropdown_RowCellClick", null, null);
+            Assert.Equal(EVRIVOParamValue.FREQ_MONTH_EN, Get<ComboBoxEdit>(form, "frequencyEdit").Properties.Items[2]);
+            Get<ComboBoxEdit>(form, "frequencyEdit").SelectedIndex = 2;
             Get<RadioGroup>(form, "radioFrequency").SelectedIndex = 1;
 
             Call(form, "btnQuota_Click", null, EventArgs.Empty);
