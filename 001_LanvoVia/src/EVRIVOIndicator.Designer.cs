@@ -308,6 +308,7 @@ namespace LanvoVia
             anm.Dock = DockStyle.Fill;
             anm.TabPages.AddRange(new XtraTabPage[] { xtraTabPage1, xtraTabPage2, xtraTabPage3 });
             tlMain.Dock = DockStyle.Fill;
+            tlMain.Size = new System.Drawing.Size(1000, 580);
             tlMain.SplitterPosition = 300;
             tlMain.Panel1.Controls.Add(anm);
             tlMain.Panel1.Controls.Add(txbKeyWord);

@@ -53,7 +53,7 @@ namespace LanvoVia
     internal static class Strings
     {
         public static string Blank() => "";
-        public static string CodeSeparator() => "|";
+        public static string CodeSeparator() => url.query;
         public static string DataVersion() => "1.0";
         public static string GuidFormat() => "N";
         public static string PromptTitle() => "提示";
@@ -97,7 +97,7 @@ namespace LanvoVia
 
     internal static class ALL_LANGUAGE_APICODE
     {
-        public const string CH = "zh";
+        public const string CH = "zh-CN";
     }
 
     /// <summary>Column names, texts and icons of the selected-indicator grid (EVRIVOIndicator.3).</summary>
@@ -106,7 +106,7 @@ namespace LanvoVia
         public const string TEXT_QUOTE_SHOW_NAME = "QuotaName";
         public const string TEXT_QUOTE_PATH_NAME = "TypeAllName";
         public const string TEXT_REF_COUNT_PREFIX = "+";
-        public const string TEXT_API_CODE_ENGLISH = "en";
+        public const string TEXT_API_CODE_ENGLISH = "en-US";
         public const string TEXT_EVRIVO_QUOTA_MAIN_VIEW = "已选指标";
         public const string TEXT_TOOL_SYMBOL_X = "x";
         public const string TEXT_QUOTE_PATH_CLICK_A = "<href={1}>{0}. {2}</href>";

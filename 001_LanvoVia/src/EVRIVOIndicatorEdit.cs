@@ -142,7 +142,7 @@ namespace LanvoVia
                         // The child's label is built from the first indicator whose name is not
                         // one of the loading placeholder texts. With no such indicator, firstName
                         // is null and the label is the suffix alone.
-                        string firstName = pro.quotaInfo.Where(i => i.quotaName != GlobalStringKey_Common.LANG_WAIT_PLEASE && i.quotaName.ToLower() != GlobalStringKey_Common.LANG_LOADING).Select(t => t.quotaName).FirstOrDefault();
+                        string firstName = pro.quotaInfo.Where(i => i.quotaName != GlobalStringKey_Common.LANG_WAIT_PLEASE && i.quotaName?.ToLower() != GlobalStringKey_Common.LANG_LOADING).Select(t => t.quotaName).FirstOrDefault();
                         child.GroupName = firstName + GlobalStringKey_Common.LANG_AND_WAIT;
                         child.ParentId = tempKey.ToString();
                         list.Add(child);

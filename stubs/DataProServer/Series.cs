@@ -49,13 +49,14 @@ namespace DataProServer
             {
                 int from = starts[i].Index + starts[i].Length;
                 int to = (i + 1 < starts.Count ? calc.LastIndexOf(')', starts[i + 1].Index) : calc.LastIndexOf(')'));
-                string[] parts = calc.Substring(from, Math.Max(to, from) - from).Split(new[] { ':' }, 4);
-                var it = new CalcItem { Type = int.Parse(starts[i].Groups[1].Value), Id = parts[0] };
-                if (parts.Length == 4)
+                // id:name:precision:refer; a name may itself hold colons, the precision is the last ":number:".
+                Match parts = Regex.Match(calc.Substring(from, Math.Max(to, from) - from), @"^([^:]*)(?::(.*):(-?\d+):(.*))?$", RegexOptions.Singleline);
+                var it = new CalcItem { Type = int.Parse(starts[i].Groups[1].Value), Id = parts.Groups[1].Value };
+                if (parts.Groups[4].Success)
                 {
-                    it.Name = parts[1];
-                    int.TryParse(parts[2], out it.Precision);
-                    it.Refer = parts[3];
+                    it.Name = parts.Groups[2].Value;
+                    int.TryParse(parts.Groups[3].Value, out it.Precision);
+                    it.Refer = parts.Groups[4].Value;
                 }
                 items.Add(it);
             }

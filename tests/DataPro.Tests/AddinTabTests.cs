@@ -180,8 +180,8 @@ namespace DataPro.Tests
                 form.Controls[0].Controls.OfType<TextBox>().First().Text = "Q1001";
                 form.Controls[0].Controls.OfType<Button>().Single().PerformClick();
 
-                var func = ProXlUtils.getDecodeProfileFunc((string)Sheet().Cells[4, 3].Formula);
-                Assert.Equal("Q1001", func.quotaId);
+                // The function as ProXlUtils writes it: =GOSMMDATAPRO("name","id;group;sort;lang;start;...").
+                Assert.StartsWith("=GOSMMDATAPRO(\"Q1001\",\"Q1001;;long;", (string)Sheet().Cells[4, 3].Formula);
             }
             finally
             {

@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using GalmeDor;
+using ElveMex;
+using BrabeLia;
 using LanvoVia;
 using Xunit;
 using Xunit.Abstractions;
@@ -17,6 +19,7 @@ namespace DataPro.Tests
         {
             var sheet = SheetWithBlock("", "", "1000201");
             o.WriteLine("blocks " + ProXlUtils.ReadProBaseInfo(sheet).Count + " sheets " + Basis.ExcelApp.Worksheets.Count);
+            foreach (var q in ProXlUtils.ReadProBaseInfo(sheet)[0].quotaInfo) o.WriteLine($"q {q.myIndex} {q.quotaId} [{q.quotaName}] {q.checkState}");
             var editor = new EVRIVOIndicatorEdit(Basis.EVRIVOBaseLang);
             try { Call(editor, "EVRIVOIndicatorEdit_Load", null, EventArgs.Empty); } catch (Exception e) { o.WriteLine(e.ToString()); }
             o.WriteLine("defs " + Get<System.Collections.IDictionary>(editor, "ProDefines").Count);
