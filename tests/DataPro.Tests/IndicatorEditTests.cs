@@ -97,17 +97,21 @@ namespace DataPro.Tests
         }
 
         [Fact]
-        public void ResetAllChecksEveryIndicatorInTheStoredComments()
+        public void ResetAllRewritesEveryBlockCommentInTheCurrentForm()
         {
             var sheet = SheetWithBlock("2024-01-01", "2024-03-31", "1000101", "1000102");
             var define = ProXlUtils.ReadProBaseInfo(sheet).Single();
             define.quotaInfo.ForEach(q => q.checkState = false);
-            ProXlUtils.WriteProBaseInfo(sheet, define.startPos.startRow, define.startPos.startCol, 0, define, define.lang, true);
+            // the block's comment in the older full form, which keeps each indicator's check
+            var cell = sheet.Cells[define.startPos.startRow, define.startPos.startCol];
+            cell.Comment.Text(ProXlUtils.GetEncodeProfile(define, ProConstants.PRO_DEFINE_COMMENT_PREFIX_CN));
+            Assert.All(ProXlUtils.ReadProBaseInfo(sheet).Single().quotaInfo, q => Assert.False(q.checkState));
             var editor = new EVRIVOIndicatorEdit(Basis.EVRIVOBaseLang);
 
             WithAnsweredBoxes(() => Call(editor, "barResetAll_ItemClick", null, null));
 
-            Assert.All(ProXlUtils.ReadProBaseInfo(sheet).Single().quotaInfo, q => Assert.True(q.checkState));
+            Assert.StartsWith(ProConstants.PRO_DEFINE_COMMENT_PREFIX_IND_CN, cell.Comment.Text());
+            Assert.Equal(define.quotaInfo.Select(q => q.quotaId), ProXlUtils.ReadProBaseInfo(sheet).Single().quotaInfo.Select(q => q.quotaId));
             editor.Dispose();
         }
 
@@ -131,7 +135,7 @@ namespace DataPro.Tests
             sheet.Cells[6, 3].Value2 = null;
             sheet.Cells[7, 3].Value2 = "edited";
             var (info, msg) = ProXlUtils.ReadProBaseInfo(sheet.Cells[2, 2]);
-            Assert.True(string.IsNullOrEmpty(msg));
+            Assert.Equal("RET_OK", msg);
             var form = new EVRIVODataRestoration(info);
             form.Show();
 
