@@ -50,7 +50,7 @@ namespace DataProServer
                 int from = starts[i].Index + starts[i].Length;
                 int to = (i + 1 < starts.Count ? calc.LastIndexOf(')', starts[i + 1].Index) : calc.LastIndexOf(')'));
                 // id:name:precision:refer; a name may itself hold colons, the precision is the last ":number:".
-                Match parts = Regex.Match(calc.Substring(from, Math.Max(to, from) - from), @"^([^:]*)(?::(.*):(-?\d+):(.*))?$", RegexOptions.Singleline);
+                Match parts = Regex.Match(calc.Substring(from, Math.Max(to, from) - from), @"^([^:]*)(?::(.*?):(-?\d+):(.*))?$", RegexOptions.Singleline);
                 var it = new CalcItem { Type = int.Parse(starts[i].Groups[1].Value), Id = parts.Groups[1].Value };
                 if (parts.Groups[4].Success)
                 {

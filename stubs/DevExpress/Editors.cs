@@ -279,7 +279,8 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() => new RepositoryItemCheckEdit();
         public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
         protected override void OnPropertiesChanged() { _box.Text = Properties.Caption; }
-        public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
+        // Never null: Mono's TabControl loses its pages when a page holding a control with a null Text is shown.
+        public override string Text { get => Properties.Caption ?? ""; set => Properties.Caption = value; }
         public bool Checked { get => EditValue is bool b && b; set => EditValue = value; }
         public CheckState CheckState
         {

@@ -57,7 +57,7 @@ namespace DataPro.Tests
 
             Assert.Equal(DATA_CALC_TYPE.FREQUENCY, form.SelectQuotaInfo.ReferType);
             var data = Answer(form.SelectQuotaInfo);
-            Assert.Equal(12, data.Content.Count);
+            Assert.Equal(3, data.Content.Count); // the daily series of the data set runs from January to March 2024
         }
 
         [Fact]
