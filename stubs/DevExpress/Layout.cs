@@ -121,6 +121,8 @@ namespace DevExpress.XtraLayout
         public bool AllowCustomization { get; set; }
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public LayoutAppearance Appearance { get; } = new LayoutAppearance();
+        /// <summary>A look setting of the layout only: the controls it holds keep their own text colour.</summary>
+        public new Color ForeColor { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
         public void BeginUpdate() => SuspendLayout();
         public void EndUpdate() => ResumeLayout();

@@ -30,8 +30,10 @@ namespace DevExpress.XtraBars.Navigation
     }
     public delegate void SelectedPageChangedEventHandler(object sender, SelectedPageChangedEventArgs e);
 
-    public class TabPane : TabControl
+    public class TabPane : TabControl, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private NavigationPageBase _selected;
         public event SelectedPageChangedEventHandler SelectedPageChanged;
         public TabPane() { Pages.Changed += ShowPages; }

@@ -23,7 +23,7 @@ namespace DataPro.Tests
     /// with the in-memory Excel and the data server stand-in. Modal boxes and dialogs are answered by a timer.
     /// </summary>
     [Collection(ServerCollection.Name)]
-    public class AddinTabTests
+    public class AddinTabTests : IDisposable
     {
         private static readonly XNamespace Ns = "http://schemas.microsoft.com/office/2009/07/customui";
         private readonly Excel.Application excel = new Excel.Application();
@@ -195,6 +195,13 @@ namespace DataPro.Tests
             var boxes = Click("SaveTransfer");
 
             Assert.Equal(new[] { "请先保存工作簿" }, boxes);
+        }
+
+        /// <summary>The tab's handler of the static AuthChanged event goes with the tab.</summary>
+        public void Dispose()
+        {
+            Basis.AuthChanged -= tab.RefreshAuth;
+            excelWindow.Dispose();
         }
 
         private Excel.Worksheet Sheet() => (Excel.Worksheet)excel.ActiveSheet;
