@@ -7,6 +7,18 @@ namespace GalmeDor
     {
         public const string api = "/api";
 
+        // 对应表设置（JaldeRix EVRIVOOption2）：树列、下拉列（EvrivoValue 的属性名）、日志
+        public const string COLUMN_FIELD_OPTION_NAME = "optionName";
+        public const string COLUMN_FIELD_SELECT = "select";
+        public const string COLUMN_EDIT_LOOKUP = "lookup";
+        public const string COLUMN_FIELD_EVRIVO_NAME_CN = "evrivoNameCn";
+        public const string COLUMN_FIELD_EVRIVO_ID = "evrivoId";
+        public const string COLUMN_NAME_VALUE = "值";
+        public const string COLUMN_NAME_SMMID = "ID";
+        public const string LOG_TITLE_EXCEL = "Excel";
+        public const string LOG_CONTENT_SEARCH_DATA = "未查询到数据";
+        public const string LOG_CONTENT_READ_EXCEL = "读取数据异常";
+
         public static class pathInfo
         {
             public const string AddInCheckLogUrl = "/add_in/check_login";
