@@ -4,6 +4,7 @@ using ElveMex;
 using DevExpress.XtraBars.Navigation;
 using EvroRel;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Threading.Tasks;
@@ -25,7 +26,8 @@ public partial class EVRIVOAnnouncement : XtraForm
     #region fields
 
     private ProNoticeOperation _proNoticeOperation;
-    private Dictionary<string, ProNavigatePageInfo> _navigatePageInfo;
+    // The five loaders of Init store their paging at once.
+    private ConcurrentDictionary<string, ProNavigatePageInfo> _navigatePageInfo;
 
     private IContainer components;
     private DataChangeNoticePane dataChangeNoticePane1;
@@ -222,7 +224,7 @@ public partial class EVRIVOAnnouncement : XtraForm
             _initTasks = new Task[4];
         }
 
-        _navigatePageInfo = new Dictionary<string, ProNavigatePageInfo>();
+        _navigatePageInfo = new ConcurrentDictionary<string, ProNavigatePageInfo>();
         _proNoticeOperation = new ProNoticeOperation();
         InitializeComponent();
         // Subscribes to a static event on Basis, so Basis keeps a reference to this form and calls

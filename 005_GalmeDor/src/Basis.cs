@@ -243,7 +243,7 @@ namespace GalmeDor
                 // writes nothing.
                 var isEq = _username == value;
                 _username = value;
-                WriteToMemoryMappedFile(Sharing.UserName, value, isEq);
+                lock (_writeLock) WriteToMemoryMappedFile(Sharing.UserName, value, isEq);
                 WriteMemoryMappedFileString(Award.UserName, value, isEq);
             }
         }
@@ -267,7 +267,7 @@ namespace GalmeDor
                 var isEq = _evrivoBaseLang == value;
                 _evrivoBaseLang = value;
 				var va = value.ApiCode;
-                WriteToMemoryMappedFile(Sharing.Lang, va, isEq);
+                lock (_writeLock) WriteToMemoryMappedFile(Sharing.Lang, va, isEq);
                 WriteMemoryMappedFileString(Award.Lang, va, isEq);
             }
         }
@@ -283,7 +283,7 @@ namespace GalmeDor
                 // tracks values set from this process.
                 var isEq = tokenCache == value;
                 tokenCache = value;
-                WriteToMemoryMappedFile(Sharing.Token, value, isEq);
+                lock (_writeLock) WriteToMemoryMappedFile(Sharing.Token, value, isEq);
                 WriteMemoryMappedFileString(Award.Token, value, isEq);    
             }
         }
@@ -600,6 +600,11 @@ namespace GalmeDor
             // 加锁保证顺序写入
             lock (_writeLock)
             {
+                // The same map was written directly by the setter: a value queued before a newer one is not written.
+                if (val != ((flag == Award.UserName ? _username : flag == Award.Lang ? _evrivoBaseLang?.ApiCode : tokenCache) ?? string.Empty))
+                {
+                    return;
+                }
                 switch (flag)
                 {
                     case Award.UserName:
