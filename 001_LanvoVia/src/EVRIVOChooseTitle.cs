@@ -328,7 +328,7 @@ namespace LanvoVia
         /// This must match the field bound to colCheck, since ShownEditor compares field names to
         /// find the tick-box column.
         /// </summary>
-        private static string _spTitleColName = "CheckInfo";
+        private static string _spTitleColName = "checkState";
         public static string spTitleColName
         {
             get

@@ -25,7 +25,17 @@ namespace LanvoVia
         {
             _InitSearchPanel();
             _EnsurePathStateImageSource();
-            _LoadTreeNodes();
+            try
+            {
+                _LoadTreeNodes();
+            }
+            catch (UnAuthException UAEx)
+            {
+                GalmeDor.Basis.EVRIVOBaseToken = string.Empty;
+                GalmeDor.Basis.AuthCode = UAEx.Message;
+                Close();
+                return;
+            }
             treeList1PrepareOrRefreshData();
             UpdateGroupTypeData();
             UpdateTypeInfoShow(true);
@@ -109,6 +119,10 @@ namespace LanvoVia
         private List<ProRespQuotaType> _getQuotaTypeandChildrenType()
         {
             var (tree, message, code) = ahe.GetRemoteTypeTreeList();
+            if (code == 10003 || code == 10066)
+            {
+                throw new UnAuthException(code + Strings.CodeSeparator() + message);
+            }
             _allQuotaTypes = tree == null ? new List<ProRespQuotaType>() : tree.QuotaTypes.Concat(tree.QuotaInfos).ToList();
             return _allQuotaTypes.Where(type => string.IsNullOrEmpty(type.ParentCode)).ToList();
         }

@@ -279,13 +279,10 @@ namespace LanvoVia
             // way saves none of them.
             Basis.LocalConf.OptionNullType = enumNullType;
             Basis.LocalConf.OptionNullText = nullText;
-            // enumNullAs, boolAutoClean and boolFullUpdate are written back as loaded; no handler
-            // here changes them.
+            // enumNullAs and boolAutoClean are written back as loaded; no handler here changes them.
             Basis.LocalConf.OptionNullAs = enumNullAs;
             Basis.LocalConf.OptionTitleRefresh = strTitleRefresh;
             Basis.LocalConf.OptionAutoClean = boolAutoClean;
-            // radioButton1 and radioButton2 have no CheckedChanged handlers, so the update mode
-            // chosen in the dialog does not reach boolFullUpdate.
             Basis.LocalConf.OptionFullUpdate = boolFullUpdate;
             ElveMex.ProLocalConfigService.LocalConfig.Save(Basis.LocalConf);
             Close();
@@ -339,6 +336,14 @@ namespace LanvoVia
             {
                 strTitleRefresh = false;
             }
+        }
+
+        /// <summary>
+        /// radioButton1 (full update) and radioButton2 share radio group 1.
+        /// </summary>
+        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        {
+            boolFullUpdate = radioButton1.Checked;
         }
 
         private void radioButton3_CheckedChanged(object sender, EventArgs e)
@@ -626,6 +631,7 @@ namespace LanvoVia
             radioButton1.StyleController = layoutControl1;
             radioButton1.TabIndex = 19;
             radioButton1.TabStop = false;
+            radioButton1.CheckedChanged += radioButton1_CheckedChanged;
             labelControl6.Appearance.Font = new Font(a.bs.껶꼰(), 9f, FontStyle.Bold);
             labelControl6.Appearance.Options.UseFont = true;
             labelControl6.Appearance.Options.UseTextOptions = true;

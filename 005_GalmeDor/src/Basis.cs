@@ -776,6 +776,7 @@ namespace GalmeDor
             string json = JsonConvert.SerializeObject(root, settings);
             // The whole file is overwritten with the serialised object, so fields missing from
             // root are lost. Any exception propagates to the caller.
+            Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
             File.WriteAllText(path, json);
         }
 

@@ -9,9 +9,11 @@ namespace ElveMex
         public const string PRO_DEFINE_COMMENT_PREFIX_EN = "#PRODEF;EN://";
         public const string PRO_DEFINE_COMMENT_PREFIX = PRO_DEFINE_COMMENT_PREFIX_CN;
         public const string PRO_DEFINE_COMMENT_PREFIX_IND_CN = "#PRODEF;IC://";
-        public const string PRO_DEFINE_COMMENT_PREFIX_IND_EN = "#PRODEF;IE://";
+        // ProXlUtils.ReadProBaseInfo and the tab's tools recognise the indicator blocks by the _CN prefixes alone,
+        // so a block written in English carries the same prefix.
+        public const string PRO_DEFINE_COMMENT_PREFIX_IND_EN = PRO_DEFINE_COMMENT_PREFIX_IND_CN;
         public const string PRO_DEFINE_TABLE_COMMENT_PREFIX_IND_CN = "#PRODEF;TC://";
-        public const string PRO_DEFINE_TABLE_COMMENT_PREFIX_IND_EN = "#PRODEF;TE://";
+        public const string PRO_DEFINE_TABLE_COMMENT_PREFIX_IND_EN = PRO_DEFINE_TABLE_COMMENT_PREFIX_IND_CN;
 
         public const string SERVER_BLANK_QUOTA_ID = "blank";
         public const string SERVER_FIXED_QUOTA_ID = "fixed_";

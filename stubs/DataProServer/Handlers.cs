@@ -217,7 +217,7 @@ namespace DataProServer
                 {
                     object v = c.TryGetValue(dates[i], out double? x) && x.HasValue ? (object)x.Value : null;
                     if (v != null) prev = v;
-                    rows[i].Add(v ?? (option == 2 ? prev ?? text : option == 0 ? null : text));
+                    rows[i].Add(v ?? (option == 2 ? prev ?? text : option == 1 ? W.NullMark : option == 0 ? null : text));
                 }
             }
             if (r.P(W.Sort) == "0") rows.Reverse();

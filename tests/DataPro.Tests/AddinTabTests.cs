@@ -111,14 +111,51 @@ namespace DataPro.Tests
         }
 
         [Fact]
-        public void AuthorisationLostWarnsAndLogsOut()
+        public void AuthorisationLostDuringARefreshWarnsAndLogsOut()
         {
-            // The reply code and message as the data jobs hand them on (code, '=', message).
-            var boxes = WithDialogs(() => Basis.AuthCode = (int)ERROR_CODE.ACTIVE_ACCOUNT_LIMIT + "=登录已失效");
+            IndicatorEditTests.WriteBlock(Sheet(), "2024-01-01", "2024-03-31", "1000101");
+            Basis.EVRIVOBaseToken = "token-of-a-restarted-server";
 
-            Assert.Equal("登录已失效", boxes.Distinct().Single());
+            var boxes = Click("RefreshSheet");
+
+            Assert.Contains("登录已失效，请重新登录", boxes);
             Assert.Equal("False", IniHelper.ReadIniData(OsSMM.SPECIAL, OsSMM.REMEMBER));
             Assert.True(Visible("LoginGroup"));
+        }
+
+        [Fact]
+        public void AuthorisationLostWhileThePickerLoadsItsTreeWarnsAndLogsOut()
+        {
+            Basis.EVRIVOBaseToken = "token-of-a-restarted-server";
+
+            var boxes = Click("Indicator", picker => picker.Close());
+
+            Assert.Equal(new[] { "登录已失效，请重新登录" }, boxes);
+            Assert.True(Visible("LoginGroup"));
+        }
+
+        [Fact]
+        public void RestoreDataRedrawsTheSelectedBlockFromTheServer()
+        {
+            var sheet = IndicatorEditTests.WriteBlock(Sheet(), "2024-01-01", "2024-06-30", "1000101");
+            object value = sheet.Cells[6, 3].Value2;
+            sheet.Cells[6, 3].Value2 = "typed over";
+            sheet.Cells[2, 2].Select();
+
+            Click("RestoreData", form => IndicatorEditTests.Call(form, "btnZo_Click", null, EventArgs.Empty));
+
+            Assert.Equal(value, sheet.Cells[6, 3].Value2);
+        }
+
+        [Fact]
+        public void ClearCacheEmptiesTheRecordedEndOfABlockTheProgramWrote()
+        {
+            var sheet = IndicatorEditTests.WriteBlock(Sheet(), "2024-01-01", "2024-03-31", "1000101");
+            Assert.NotEmpty(ProXlUtils.ReadProBaseInfo(sheet).Single().FinalRowAndCol);
+
+            Click("ClearCache");
+
+            Assert.Empty(ProXlUtils.ReadProBaseInfo(sheet).Single().FinalRowAndCol);
         }
 
         [Fact]
@@ -128,7 +165,7 @@ namespace DataPro.Tests
             foreach (var sh in sheets)
             {
                 sh.Cells[2, 2].Formula = "=GOSMMDATAPRO(\"a\",\"b\")";
-                sh.Cells[2, 2].AddComment(ProConstants.PRO_DEFINE_COMMENT_PREFIX_CN + "e30=");
+                sh.Cells[2, 2].AddComment(ProConstants.PRO_DEFINE_COMMENT_PREFIX_IND_CN + "e30=");
                 sh.Cells[3, 3].Formula = "=SUM(A1)";
             }
 

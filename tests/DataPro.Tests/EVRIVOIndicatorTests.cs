@@ -24,7 +24,6 @@ namespace DataPro.Tests
             Basis.LocalConf = new ProLocalConfig();
             Basis.EVRIVOBaseUsername = "demo";
             Basis.EVRIVOBaseToken = LoginHelper.Login("demo", "demo123".CreateMD5Hash().ToLower(), LANG_TYPE.zh_CN).token;
-            TestConfig.EnsureUserConfigFolder();
         }
 
         private static void Pump(Func<bool> done)

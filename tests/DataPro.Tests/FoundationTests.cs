@@ -21,7 +21,6 @@ namespace DataPro.Tests
         [Fact]
         public void AuthCodeRaisesAuthChangedOnlyForTheTwoLoginLimits()
         {
-            TestConfig.EnsureUserConfigFolder();
             var raised = new List<string>();
             AuthChangedEventHandler handler = path => raised.Add(path);
             Basis.AuthChanged += handler;

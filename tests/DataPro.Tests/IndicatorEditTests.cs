@@ -43,7 +43,11 @@ namespace DataPro.Tests
         {
             var app = new Application();
             Basis.ExcelApp = app;
-            var sheet = (Worksheet)app.Workbooks.Add().ActiveSheet;
+            return WriteBlock((Worksheet)app.Workbooks.Add().ActiveSheet, start, end, ids);
+        }
+
+        internal static Worksheet WriteBlock(Worksheet sheet, string start, string end, params string[] ids)
+        {
             var request = new proReqExportQuotaData
             {
                 quotaMores = ids.Select(id => new proReqQuotaIdMore { IndicatorId = id, RealId = id, ReferType = DATA_CALC_TYPE.SOURCE }).ToList(),
@@ -128,33 +132,35 @@ namespace DataPro.Tests
         }
 
         [Fact]
-        public void RestorationRedrawsTheBlockFromTheServer()
+        public void TitleUntickedInTheChooserIsLeftOutOfTheBlockOnOk()
         {
-            var sheet = SheetWithBlock("2024-01-01", "2024-06-30", "1000101");
-            object value = sheet.Cells[6, 3].Value2;
-            sheet.Cells[6, 3].Value2 = null;
-            sheet.Cells[7, 3].Value2 = "edited";
-            var (info, msg) = ProXlUtils.ReadProBaseInfo(sheet.Cells[2, 2]);
-            Assert.Equal("RET_OK", msg);
-            var form = new EVRIVODataRestoration(info);
-            form.Show();
+            var sheet = SheetWithBlock("2024-01-01", "2024-03-31", "1000101");
+            Assert.Equal("单位", sheet.Cells[4, 2].Value2);
+            var editor = new EVRIVOIndicatorEdit(Basis.EVRIVOBaseLang);
+            editor.Show();
 
-            Call(form, "btnZo_Click", null, EventArgs.Empty);
+            // the user unticks the third title (单位) in the chooser and presses OK
+            WithAnsweredBoxes(() => Call(editor, "btnRecalculate_Click", null, EventArgs.Empty), chooser =>
+            {
+                Get<DevExpress.XtraGrid.Views.Grid.GridView>(chooser, "gvTitle").SetRowCellValue(2, Get<DevExpress.XtraGrid.Columns.GridColumn>(chooser, "colCheck"), false);
+                Call(chooser, "BtnOk_Click", null, EventArgs.Empty);
+            });
+            WithAnsweredBoxes(() => Call(editor, "btnOk_Click", null, EventArgs.Empty));
 
-            Assert.Equal(value, sheet.Cells[6, 3].Value2);
-            Assert.IsType<double>(sheet.Cells[7, 3].Value2);
-            Assert.Equal(6, Dates(sheet).Count);
-            Assert.True(form.IsDisposed);
+            Assert.Equal(new object[] { "指标名称", "更新时间", "频率" }, new[] { sheet.Cells[2, 2].Value2, sheet.Cells[3, 2].Value2, sheet.Cells[4, 2].Value2 });
         }
 
-        /// <summary>Runs the action while a timer answers each message box with Yes.</summary>
-        internal static void WithAnsweredBoxes(Action action)
+        /// <summary>Runs the action while a timer answers each message box with Yes and hands other modal forms to answer.</summary>
+        internal static void WithAnsweredBoxes(Action action, Action<System.Windows.Forms.Form> answer = null)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    box.DialogResult = System.Windows.Forms.DialogResult.Yes;
+                foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
+                {
+                    if (box.GetType().Name == "MessageBoxForm") box.DialogResult = System.Windows.Forms.DialogResult.Yes;
+                    else answer?.Invoke(box);
+                }
             };
             timer.Start();
             try { action(); } finally { timer.Dispose(); }

@@ -17,7 +17,6 @@ namespace DataPro.Tests
     {
         public OptionsTests(ServerFixture server)
         {
-            TestConfig.EnsureUserConfigFolder();
             Basis.EVRIVOBaseLang = new LangMan(LANG_TYPE.zh_CN);
             Basis.EVRIVOBaseUsername = "demo";
             Basis.EVRIVOBaseToken = LoginHelper.Login("demo", "demo123".CreateMD5Hash().ToLower(), LANG_TYPE.zh_CN).token;
@@ -43,6 +42,36 @@ namespace DataPro.Tests
             var values = Enumerable.Range(6, 4).Select(r => sheet.Cells[r, 3].Value2).ToList();
             Assert.Contains("无数据", values);
             Assert.Equal(3, values.OfType<double>().Count());
+        }
+
+        [Fact]
+        public void FullUpdateChosenInTheDialogIsSaved()
+        {
+            Basis.LocalConf = ProLocalConfig.CreateDefault();
+            Assert.False(Basis.LocalConf.OptionFullUpdate);
+            var form = new SMMDateOption(Basis.EVRIVOBaseLang);
+            form.Show();
+            Get<CheckEdit>(form, "radioButton1").Checked = true;
+
+            Call(form, "simpleButton4_Click", null, EventArgs.Empty);
+
+            Assert.True(ProLocalConfigService.LocalConfig.Current.OptionFullUpdate);
+        }
+
+        [Fact]
+        public void NullShownAsTheMarkIsWrittenIntoTheNextBlock()
+        {
+            Basis.LocalConf = ProLocalConfig.CreateDefault();
+            var form = new SMMDateOption(Basis.EVRIVOBaseLang);
+            form.Show();
+            Get<CheckEdit>(form, "checkEditRemainTitle").Checked = true;
+
+            Call(form, "simpleButton4_Click", null, EventArgs.Empty);
+
+            Assert.Equal(NULL_VALUE_SHOW_TYPE.NA, Basis.LocalConf.OptionNullType);
+            // 1000201 has no value for January 2024 in the data set
+            var sheet = SheetWithBlock("2023-11-01", "2024-02-29", "1000201");
+            Assert.Contains("N/A", Enumerable.Range(6, 4).Select(r => sheet.Cells[r, 3].Value2));
         }
 
         [Fact]

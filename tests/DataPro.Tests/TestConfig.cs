@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
-using System.IO;
 using System.Reflection;
 using Xunit;
 
@@ -49,12 +48,6 @@ namespace DataPro.Tests
                 values[key] = baseAddress;
             }
             return SetAppSettings(values);
-        }
-
-        /// <summary>The folder of the login file that Basis clears when authorisation is lost.</summary>
-        public static void EnsureUserConfigFolder()
-        {
-            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "EvrivoBufferFile"));
         }
     }
 }

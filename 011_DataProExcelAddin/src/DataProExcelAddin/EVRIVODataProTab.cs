@@ -1107,7 +1107,7 @@ namespace DataProExcelAddin
                     var xlpro = ProXlUtils.ReadProBaseInfo(selection);
                     var info = xlpro.Item1;
                     var msg = xlpro.Item2;
-                    if (string.IsNullOrEmpty(msg) && info.IndicatorType == INDICATOR_TYPE.BASE)
+                    if (msg == "RET_OK" && info.IndicatorType == INDICATOR_TYPE.BASE)
                     {
 
                         var ww = new EVRIVODataRestoration(info);
@@ -1144,7 +1144,7 @@ namespace DataProExcelAddin
                 {
                     var xlpro = ProXlUtils.ReadProBaseInfo(selection);
                     var info = xlpro.Item1;
-                    if (string.IsNullOrEmpty(xlpro.Item2) && info.IndicatorType == INDICATOR_TYPE.BASE)
+                    if (xlpro.Item2 == "RET_OK" && info.IndicatorType == INDICATOR_TYPE.BASE)
                     {
                         Excel.Range editRange;
                         if (!string.IsNullOrEmpty(info.FinalRowAndCol))

@@ -87,8 +87,8 @@ namespace App.Text
         public static string CacheAppFileJson() => "MTDAssembly";
         public static string CacheAppFile() => System.Guid.Empty.ToString();
         public static string DefaultNullText() => "NULL";
-        public static string CommentValuePrefix() => ProConstants.PRO_DEFINE_COMMENT_PREFIX_CN;
-        public static string CommentValuePrefix2() => ProConstants.PRO_DEFINE_COMMENT_PREFIX_EN;
+        public static string CommentValuePrefix() => ProConstants.PRO_DEFINE_COMMENT_PREFIX_IND_CN;
+        public static string CommentValuePrefix2() => ProConstants.PRO_DEFINE_COMMENT_PREFIX_IND_EN;
         public static string CommentLineBreak() => "\n";
         public static string NumberSuffix() => "N";
         public static string TimeSuffix() => "T";
