@@ -54,7 +54,7 @@ namespace ElveMex
         public const string ProQuotaTree_NoAuth = "0";
         /// <summary>データ暗号化のキー（コーデックのバージョン）</summary>
         public const string ProDataAuthCode = "v1";
-        public const string NullValueString = "N/A";
+        public const string NullValueString = "n.a."; // the NA mark (EnumExt.EnumToStr)
         public const string ProQuotaDataState_UpDated = "updated";
         public const string ProQtPrefix = "Q_";
         public const string UndefinedLabel = "未分类";

@@ -20,7 +20,7 @@ namespace DataProServer
         public const string Sort = "sort_type";             // ProUtils.PRO_PARAM_SORTTYPE: 0 newest first (REVERT), 1 oldest first
         public const string NullOption = "option_null";     // ProUtils.PRO_PARAM_OPTION_NULL: 0 none, 1 text, 2 previous, 3 custom
         public const string NullText = "option_custom";     // ProUtils.PRO_PARAM_OPTION_CUSTOM
-        public const string NullMark = "N/A";               // option 1's text: the client sends none (the mark it sends for option 2, ProUtils.NullValueString)
+        public const string NullMark = "n.a.";              // option 1's text: the client sends none (the NA mark, ProUtils.NullValueString)
         public const string FillCalendar = "option_fill_by_calendar"; // ProUtils.PRO_PARAM_OPTION_FILLBYCALENDAR
         public const string Last = "last_update";           // ProUtils.PRO_PARAM_LAST
         public const string ApiMarkCode = "api_mark_code";  // ProUtils.PRO_PARAM_APIMARKCODE

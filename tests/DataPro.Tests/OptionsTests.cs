@@ -71,7 +71,7 @@ namespace DataPro.Tests
             Assert.Equal(NULL_VALUE_SHOW_TYPE.NA, Basis.LocalConf.OptionNullType);
             // 1000201 has no value for January 2024 in the data set
             var sheet = SheetWithBlock("2023-11-01", "2024-02-29", "1000201");
-            Assert.Contains("N/A", Enumerable.Range(6, 4).Select(r => sheet.Cells[r, 3].Value2));
+            Assert.Contains("n.a.", Enumerable.Range(6, 4).Select(r => sheet.Cells[r, 3].Value2));
         }
 
         [Fact]
