@@ -1,6 +1,7 @@
 // Stand-in for NetOffice.ExcelApi (the NetOffice wrapper of Excel's object model): an in-memory Excel.
 // Workbooks hold worksheets; a worksheet holds a sparse cell dictionary keyed by (row, column);
 // a Range is one or more rectangular areas of a sheet. Formulas are stored, not calculated.
+// Workbooks.Open reads a workbook file with NPOI.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -10,6 +11,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using NetOffice.ExcelApi.Enums;
 using NetOffice.VBIDEApi;
+using NP = NPOI.SS.UserModel;
 
 namespace NetOffice.ExcelApi
 {
@@ -90,6 +92,38 @@ namespace NetOffice.ExcelApi
             return wb;
         }
 
+        /// <summary>Reads a workbook file (sheet names, values, formulas, comments); Path and Name come from the file;
+        /// it becomes the active workbook, with the sheet that was active when it was saved.</summary>
+        public Workbook Open(string filename)
+        {
+            var full = System.IO.Path.GetFullPath(filename);
+            NP.IWorkbook file;
+            using (var stream = System.IO.File.OpenRead(full)) file = NP.WorkbookFactory.Create(stream);
+            var wb = new Workbook(App, System.IO.Path.GetFileName(full)) { Path = System.IO.Path.GetDirectoryName(full) };
+            _list.Add(wb);
+            for (int i = 0; i < file.NumberOfSheets; i++)
+            {
+                var sheet = file.GetSheetAt(i);
+                var ws = wb.Worksheets.Append(sheet.SheetName);
+                // Blank and error cells are left out.
+                foreach (NP.IRow row in sheet)
+                    foreach (var cell in row)
+                    {
+                        Cell At() => ws.GetOrAdd(cell.RowIndex + 1, cell.ColumnIndex + 1);
+                        var type = cell.CellType;
+                        if (type == NP.CellType.Formula) At().Formula = "=" + cell.CellFormula;
+                        else if (type == NP.CellType.Numeric) At().Value = NP.DateUtil.IsCellDateFormatted(cell) ? (object)cell.DateCellValue : cell.NumericCellValue;
+                        else if (type == NP.CellType.String) At().Value = cell.StringCellValue;
+                        else if (type == NP.CellType.Boolean) At().Value = cell.BooleanCellValue;
+                    }
+                foreach (var c in sheet.GetCellComments())
+                    ws.GetOrAdd(c.Key.Row + 1, c.Key.Column + 1).Comment = new Comment { Body = c.Value.String.String };
+            }
+            ((Worksheet)wb.Worksheets.ElementAt(file.ActiveSheetIndex)).Activate();
+            App.S.WorkbookOpen?.Invoke(wb);
+            return wb;
+        }
+
         public IEnumerator<Workbook> GetEnumerator() => _list.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -135,6 +169,14 @@ namespace NetOffice.ExcelApi
             var added = new Worksheet(Book, "Sheet" + i);
             _list.Insert(Book.ActiveSheet is Worksheet act ? _list.IndexOf(act) : _list.Count, added);
             added.Activate();
+            return added;
+        }
+
+        /// <summary>A worksheet added after the others (a workbook being read from its file).</summary>
+        internal Worksheet Append(string name)
+        {
+            var added = new Worksheet(Book, name);
+            _list.Add(added);
             return added;
         }
 
