@@ -1,8 +1,9 @@
 // Stand-in for Excel as the host of a COM add-in (not part of the product): creates the in-memory Excel of
-// stubs/NetOffice with a workbook, creates the add-in from its ProgId, connects it, shows the ribbon XML it returns
-// (tab, groups, buttons, menus) with the labels, images, enabled and visible states its callbacks answer, calls its
-// onAction callbacks by name, and shows the active sheet as an editable grid whose current cell and selection are
-// Excel's ActiveCell and Selection; a cell with a comment has a red corner, a tooltip and shows it in the side pane.
+// stubs/NetOffice with a new workbook (or opens the workbook file given on the command line), creates the add-in from
+// its ProgId, connects it, shows the ribbon XML it returns (tab, groups, buttons, menus) with the labels, images,
+// enabled and visible states its callbacks answer, calls its onAction callbacks by name, and shows the active sheet as
+// an editable grid whose current cell and selection are Excel's ActiveCell and Selection; a cell with a comment has a
+// red corner, a tooltip and shows it in the side pane. The sheet tabs end with a "+" tab that adds a worksheet.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -23,11 +24,12 @@ namespace ExcelHost
     internal static class Program
     {
         [STAThread]
-        private static void Main()
+        private static void Main(string[] args)
         {
             Application.EnableVisualStyles();
             var excel = new Excel.Application();
-            excel.Workbooks.Add();
+            if (args.Length > 0) excel.Workbooks.Open(args[0]);
+            else excel.Workbooks.Add();
             Application.Run(new HostForm(excel));
         }
     }
@@ -50,6 +52,7 @@ namespace ExcelHost
         private readonly Timer _timer = new Timer { Interval = 500 };
         private object _addin;
         private Excel.Worksheet _shown;
+        private Excel.Worksheet _editSheet;
         private string _lastAddress;
         private bool _syncing;
 
@@ -64,7 +67,14 @@ namespace ExcelHost
             Controls.Add(_ribbon);
             Controls.Add(_tabLabel);
             _grid.CellValueNeeded += (s, e) => e.Value = Shown(Cell(e.RowIndex, e.ColumnIndex));
-            _grid.CellValuePushed += (s, e) => { Cell(e.RowIndex, e.ColumnIndex).Value = e.Value; SyncFromExcel(); };
+            // A typed value goes to the sheet it was typed on, and the grid is read again only after the grid has
+            // finished its commit (moving the current cell inside it would leave the typed text to another cell).
+            _grid.CellBeginEdit += (s, e) => _editSheet = Sheet;
+            _grid.CellValuePushed += (s, e) =>
+            {
+                _editSheet.Cells[e.RowIndex + 1, e.ColumnIndex + 1].Value = e.Value;
+                BeginInvoke((Action)SyncFromExcel);
+            };
             _grid.CellToolTipTextNeeded += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) e.ToolTipText = Cell(e.RowIndex, e.ColumnIndex).Comment?.Text(); };
             _grid.CellPainting += PaintCommentMarker;
             _grid.RowPostPaint += (s, e) => TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(),
@@ -158,7 +168,7 @@ namespace ExcelHost
                     FlowLayoutPanel column = null;
                     foreach (var item in group.Elements())
                     {
-                        var button = new Button { AutoSize = true, FlatStyle = FlatStyle.Flat, TextAlign = ContentAlignment.MiddleLeft, TextImageRelation = TextImageRelation.ImageBeforeText };
+                        var button = new RibbonButton { AutoSize = true, FlatStyle = FlatStyle.Flat, TextAlign = ContentAlignment.MiddleLeft, TextImageRelation = TextImageRelation.ImageBeforeText };
                         button.FlatAppearance.BorderSize = 0;
                         if ((string)item.Attribute("size") == "large")
                         {
@@ -239,6 +249,8 @@ namespace ExcelHost
         {
             var method = (string)el.Attribute("onAction");
             if (method == null) return;
+            // As Excel ends the cell entry before a command runs, the add-in sees the typed value.
+            _grid.EndEdit();
             Call(method, true, new RibbonControl((string)el.Attribute("id"), (string)el.Attribute("tag") ?? ""));
             SyncFromExcel();
         }
@@ -305,11 +317,12 @@ namespace ExcelHost
             try
             {
                 var sheets = _excel.ActiveWorkbook.Worksheets.Cast<Excel.Worksheet>().ToList();
-                if (!sheets.Select(w => w.Name).SequenceEqual(_sheetTabs.Items.Cast<ToolStripItem>().Select(i => i.Text)))
+                if (!sheets.Select(w => w.Name).Concat(new[] { "+" }).SequenceEqual(_sheetTabs.Items.Cast<ToolStripItem>().Select(i => i.Text)))
                 {
                     _sheetTabs.Items.Clear();
                     foreach (var w in sheets)
                         _sheetTabs.Items.Add(new ToolStripButton(w.Name, null, (s, e) => { w.Activate(); SyncFromExcel(); }));
+                    _sheetTabs.Items.Add(new ToolStripButton("+", null, (s, e) => { _excel.ActiveWorkbook.Worksheets.Add(); SyncFromExcel(); }) { ToolTipText = "New sheet" });
                 }
                 foreach (ToolStripButton tab in _sheetTabs.Items) tab.Checked = tab.Text == sheet.Name;
                 Text = "ExcelHost - " + _excel.ActiveWorkbook.Name + " - " + sheet.Name;
@@ -349,6 +362,13 @@ namespace ExcelHost
             {
                 _syncing = false;
             }
+        }
+
+        /// <summary>A ribbon button: like Excel's it takes no keyboard focus, which stays with the sheet, so typing
+        /// after a command goes into the active cell and Return does not run the command again.</summary>
+        private class RibbonButton : Button
+        {
+            public RibbonButton() { SetStyle(ControlStyles.Selectable, false); }
         }
     }
 }
