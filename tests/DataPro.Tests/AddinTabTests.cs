@@ -234,6 +234,30 @@ namespace DataPro.Tests
             Assert.Equal(new[] { "请先保存工作簿" }, boxes);
         }
 
+        [Fact]
+        public void SaveTransferWritesAnOpenedOldWorkbookInTheNewFormatBesideIt()
+        {
+            // The README's sample, opened from a copy as ExcelHost opens the file on its command line.
+            var dir = Path.Combine(Path.GetTempPath(), "DataPro.SaveTransfer");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/ExcelHost/samples/old-format.xlsx"), Path.Combine(dir, "old-format.xlsx"));
+            excel.Workbooks.Open(Path.Combine(dir, "old-format.xlsx"));
+            bool saved = false;
+
+            // The save dialog is saved once, from the message loop (the save shows a message box).
+            var boxes = Click("SaveTransfer", form => { if (!saved) { saved = true; form.BeginInvoke((Action)(() => ((IButtonControl)form.AcceptButton).PerformClick())); } });
+
+            Assert.StartsWith("转换文件已保存", boxes.Single());
+            NPOI.XSSF.UserModel.XSSFWorkbook written;
+            using (var stream = File.OpenRead(Directory.GetFiles(dir, "old-format_new*.xlsx").Single())) written = new NPOI.XSSF.UserModel.XSSFWorkbook(stream);
+            var marker = written.GetSheet("价格指数").GetRow(0).GetCell(1);
+            Assert.Equal("DataPro", marker.StringCellValue);
+            // The old columns mapped by the server to its indicators, in the block definition the add-in reads.
+            Assert.Equal(new[] { "1000101", "1000102" },
+                ProXlUtils.ReadProBaseInfo(marker.CellComment.String.String).quotaInfo.Select(q => q.quotaId).Where(id => id != ""));
+        }
+
         /// <summary>The tab's handler of the static AuthChanged event goes with the tab.</summary>
         public void Dispose()
         {

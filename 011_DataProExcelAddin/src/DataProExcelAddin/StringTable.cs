@@ -62,7 +62,7 @@ namespace App.Text
         public static string LogoutMessage() => "Logged out";
         public static string RefreshLoginFailedFormat() => "Login view not refreshed: {0}";
         public static string DefaultApiCode() => "zh-CN";
-        public static string ManualFolder() => @"\Manual\";
+        public static string ManualFolder() => $"{System.IO.Path.DirectorySeparatorChar}Manual{System.IO.Path.DirectorySeparatorChar}";
         public static string ManualFileFormat() => "DataPro_Manual_{0}.pdf";
         public static string LanguageLoadFailedFormat() => "Language not loaded: {0}";
         public static string LanguageLoadedFormat() => "Language {0} loaded";
