@@ -1,5 +1,6 @@
-// Stand-in for DevExpress WinForms: DevExpress.XtraLayout. The layout control is a plain panel: its controls keep the
-// positions the designer gave them; layout items only carry settings, and item Visibility/Enabled reach their controls.
+// Stand-in for DevExpress WinForms: DevExpress.XtraLayout. The layout control is a panel that places each item's control in
+// the item's rectangle (inside the root's and the item's padding) and draws the item's text beside it when TextVisible;
+// item Visibility/Enabled reach their controls. Items are not stretched or moved beyond what their Location/Size say.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -79,6 +80,7 @@ namespace DevExpress.XtraLayout
     public class LayoutControlItem : BaseLayoutItem
     {
         private bool _enabled = true;
+        public LayoutControlItem() { Padding = new Utils.Padding(2); }
         public Control Control { get; set; }
         public ContentAlignment ControlAlignment { get; set; }
         public bool FillControlToClientArea { get; set; } = true;
@@ -97,6 +99,7 @@ namespace DevExpress.XtraLayout
 
     public class LayoutGroup : BaseLayoutItem
     {
+        public LayoutGroup() { Padding = new Utils.Padding(10); }
         public LayoutGroupItemCollection Items { get; } = new LayoutGroupItemCollection();
         public bool GroupBordersVisible { get; set; } = true;
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
@@ -126,5 +129,42 @@ namespace DevExpress.XtraLayout
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
         public void BeginUpdate() => SuspendLayout();
         public void EndUpdate() => ResumeLayout();
+
+        private const int TextToControlDistance = 5;
+        private System.Collections.Generic.IEnumerable<LayoutControlItem> Placed => Root.Items.OfType<LayoutControlItem>().Where(i => i.Control != null);
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            foreach (var item in Placed) item.Control.Bounds = Split(item).control;
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            foreach (var item in Placed.Where(i => !i.IsHidden))
+            {
+                var text = Split(item).text;
+                if (!text.IsEmpty) TextRenderer.DrawText(e.Graphics, item.Text, Font, text, base.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.NoClipping);
+            }
+        }
+
+        /// <summary>The item's rectangle inside the root's and the item's spacing and padding, split into the text (when TextVisible) and the control.</summary>
+        private (Rectangle text, Rectangle control) Split(LayoutControlItem item)
+        {
+            Utils.Padding g = Root.Padding, gs = Root.Spacing, p = item.Padding, s = item.Spacing;
+            var c = new Rectangle(g.Left + gs.Left + item.Location.X + s.Left + p.Left, g.Top + gs.Top + item.Location.Y + s.Top + p.Top,
+                item.Size.Width - s.Left - s.Right - p.Left - p.Right, item.Size.Height - s.Top - s.Bottom - p.Top - p.Bottom);
+            if (!item.TextVisible || string.IsNullOrEmpty(item.Text)) return (Rectangle.Empty, c);
+            var t = item.TextSize.IsEmpty ? TextRenderer.MeasureText(item.Text, Font) : item.TextSize;
+            int d = TextToControlDistance, line = Math.Min(c.Height, t.Height + 6); // a caption beside a control faces its first line
+            switch (item.TextLocation)
+            {
+                case TextLocation.Top: return (new Rectangle(c.X, c.Y, c.Width, t.Height), Rectangle.FromLTRB(c.Left, c.Top + t.Height + d, c.Right, c.Bottom));
+                case TextLocation.Bottom: return (new Rectangle(c.X, c.Bottom - t.Height, c.Width, t.Height), Rectangle.FromLTRB(c.Left, c.Top, c.Right, c.Bottom - t.Height - d));
+                case TextLocation.Right: return (new Rectangle(c.Right - t.Width, c.Y, t.Width, line), Rectangle.FromLTRB(c.Left, c.Top, c.Right - t.Width - d, c.Bottom));
+                default: return (new Rectangle(c.X, c.Y, t.Width, line), Rectangle.FromLTRB(c.Left + t.Width + d, c.Top, c.Right, c.Bottom));
+            }
+        }
     }
 }
