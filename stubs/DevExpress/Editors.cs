@@ -299,10 +299,41 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>The captions of SimpleButton and LabelControl, drawn by the stand-in (as DevExpress draws its own): Mono lays
+    /// text out in whole lines only, so a Chinese line (taller through the CJK fallback font) is dropped from a control
+    /// sized for one line of 22 px or less.</summary>
+    internal static class Caption
+    {
+        internal static void Draw(Control c, Graphics g, Rectangle bounds, ContentAlignment align)
+        {
+            int a = (int)align;
+            var flags = TextFormatFlags.WordBreak | TextFormatFlags.NoClipping
+                | ((a & 0x444) != 0 ? TextFormatFlags.Right : (a & 0x222) != 0 ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left)
+                | ((a & 0x700) != 0 ? TextFormatFlags.Bottom : (a & 0x070) != 0 ? TextFormatFlags.VerticalCenter : TextFormatFlags.Top);
+            TextRenderer.DrawText(g, c.Text, c.Font, bounds, c.Enabled ? c.ForeColor : SystemColors.GrayText, flags);
+        }
+    }
+
     public class LabelControl : Label
     {
+        private bool _paintingBase;
+        private LabelAutoSizeMode _autoSizeMode;
+        public LabelControl() { AutoSize = true; }
+        /// <summary>Empty while Windows Forms paints the label, which then draws no caption of its own.</summary>
+        public override string Text { get => _paintingBase ? "" : base.Text; set => base.Text = value; }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            _paintingBase = true;
+            try { base.OnPaint(e); } finally { _paintingBase = false; }
+            Caption.Draw(this, e.Graphics, new Rectangle(Padding.Left, Padding.Top, ClientSize.Width - Padding.Horizontal, ClientSize.Height - Padding.Vertical), TextAlign);
+        }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public LabelAutoSizeMode AutoSizeMode { get; set; }
+        /// <summary>Default and Horizontal size the label to its text, as DevExpress does; None and Vertical keep the size set.</summary>
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get => _autoSizeMode;
+            set { _autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+        }
         public bool ShowLineShadow { get; set; }
         public bool LineVisible { get; set; }
         public ImageAlignToText ImageAlignToText { get; set; }
@@ -342,6 +373,15 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButton : Button, BaseControl
     {
+        private bool _paintingBase;
+        /// <summary>Empty while Windows Forms paints the button face, which then draws no caption of its own.</summary>
+        public override string Text { get => _paintingBase ? "" : base.Text; set => base.Text = value; }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            _paintingBase = true;
+            try { base.OnPaint(e); } finally { _paintingBase = false; }
+            Caption.Draw(this, e.Graphics, ClientRectangle, TextAlign);
+        }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public DefaultBoolean ShowFocusRectangle { get; set; }
