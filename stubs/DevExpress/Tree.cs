@@ -296,10 +296,15 @@ namespace DevExpress.XtraTreeList
             View.AfterExpand += (s, e) => AfterExpand?.Invoke(this, new NodeEventArgs((TreeListNode)e.Node.Tag));
             View.AfterCollapse += (s, e) => AfterCollapse?.Invoke(this, new NodeEventArgs((TreeListNode)e.Node.Tag));
             View.BeforeExpand += (s, e) => { foreach (var d in e.Node.Nodes.Cast<TreeNode>().Where(n => n.Tag == null).ToList()) d.Remove(); var a = new BeforeExpandEventArgs((TreeListNode)e.Node.Tag); BeforeExpand?.Invoke(this, a); e.Cancel = !a.CanExpand; };
-            View.NodeMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) View.SelectedNode = e.Node; };
             View.Click += (s, e) => OnClick(e);
             View.DoubleClick += (s, e) => OnDoubleClick(e);
-            View.MouseDown += (s, e) => OnMouseDown(e);
+            View.MouseDown += (s, e) =>
+            {
+                // The pressed node is focused before the click events, which act on the focused node.
+                var h = View.HitTest(e.Location);
+                if (h.Node != null && h.Location != TreeViewHitTestLocations.PlusMinus) View.SelectedNode = h.Node;
+                OnMouseDown(e);
+            };
             View.MouseUp += (s, e) =>
             {
                 OnMouseUp(e);
