@@ -116,12 +116,13 @@ namespace DevExpress.XtraEditors
         protected override Control CreateBox()
         {
             var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-            c.SelectionChangeCommitted += (s, e) => { if (!_filling && c.SelectedIndex >= 0) EditValue = P.GetKeyValue(P.Rows[c.SelectedIndex]); };
+            c.SelectionChangeCommitted += (s, e) => { if (!_filling && c.SelectedIndex >= 0) { OnRowPicked(P.Rows[c.SelectedIndex]); EditValue = P.GetKeyValue(P.Rows[c.SelectedIndex]); } };
             c.DropDown += (s, e) => { QueryPopUp?.Invoke(this, EventArgs.Empty); Popup?.Invoke(this, EventArgs.Empty); OnPopupRow(); };
             return c;
         }
         private RepositoryItemLookUpEditBase P => (RepositoryItemLookUpEditBase)base.Properties;
         protected virtual void OnPopupRow() { }
+        protected virtual void OnRowPicked(object row) { }
         protected override void ValueFromBox() { }
         protected override void OnPropertiesChanged()
         {
@@ -158,6 +159,13 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateProperties() => new RepositoryItemSearchLookUpEdit();
         public new RepositoryItemSearchLookUpEdit Properties => (RepositoryItemSearchLookUpEdit)base.Properties;
+        /// <summary>A row picked from the list is a click on that row of the popup view, before EditValue follows it.</summary>
+        protected override void OnRowPicked(object row)
+        {
+            var view = Properties.View;
+            view.FocusedRowHandle = view.DataController.Rows.IndexOf(row);
+            view.RaiseRowCellClick(view.FocusedRowHandle);
+        }
         protected override void OnEditValueChanged()
         {
             var row = GetSelectedDataRow();

@@ -386,6 +386,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var props = DataController.ListSource is ITypedList t ? t.GetItemProperties(null)
                 : DataController.ListSource?.Count > 0 ? TypeDescriptor.GetProperties(DataController.ListSource[0]) : null;
             if (props == null) return;
+            Columns.Clear();
             foreach (PropertyDescriptor p in props) { var c = Columns.AddField(p.Name); c.Caption = p.DisplayName; c.Visible = true; }
         }
         public override void RefreshData()
@@ -629,6 +630,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             return hi;
         }
 
+        internal void RaiseRowCellClick(int rowHandle)
+        {
+            var c = Columns.Where(x => x.Visible).OrderBy(x => x.VisibleIndex).FirstOrDefault();
+            RowCellClick?.Invoke(this, new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), rowHandle, c, c == null ? null : GetRowCellValue(rowHandle, c)));
+        }
+
         internal override void Rebuild()
         {
             var gc = GridControl;
@@ -653,7 +660,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
                 g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 if (IndicatorWidth > 0) g.RowHeadersWidth = IndicatorWidth;
-                g.RowCount = RowCount;
+                g.RowCount = g.Columns.Count > 0 ? RowCount : 0; // a DataGridView holds no rows without columns
             }
             finally { _building = false; }
             ShowFocus();
