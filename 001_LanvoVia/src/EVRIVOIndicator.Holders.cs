@@ -130,7 +130,8 @@ namespace LanvoVia
         public bool CanConvertFrequency(ProQuotaInfoShow quota) => quota.HasAuth == 1 && quota.ReferType == DATA_CALC_TYPE.NORMAL;
         public bool CanCompute(ProQuotaInfoShow quota) => quota.HasAuth == 1;
         public bool CanCompareOverPeriod(ProQuotaInfoShow quota) => quota.HasAuth == 1;
-        public bool CanExport(ProQuotaInfoShow quota) => quota.HasAuth == 1;
+        /// <summary>Derived indicators (made by the frequency, computation and X-over-X dialogs) carry no authorisation of their own.</summary>
+        public bool CanExport(ProQuotaInfoShow quota) => quota.HasAuth == 1 || quota.ReferType != DATA_CALC_TYPE.NORMAL;
     }
 }
 
