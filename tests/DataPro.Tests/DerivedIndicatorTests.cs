@@ -26,7 +26,6 @@ namespace DataPro.Tests
             Basis.LocalConf = new ProLocalConfig();
             Basis.EVRIVOBaseUsername = "demo";
             Basis.EVRIVOBaseToken = LoginHelper.Login("demo", "demo123".CreateMD5Hash().ToLower(), LANG_TYPE.zh_CN).token;
-            TestConfig.EnsureUserConfigFolder();
             ProLocalConfigService.LocalConfig.Save(new ProLocalDataConfig
             {
                 OptionDateRange = DATE_RANGE_TYPE.BETWEEN, OptionStartDate = "2023-01-01", OptionEndDate = "2023-06-30", OptionSort = "0"
