@@ -630,6 +630,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             return hi;
         }
 
+        /// <summary>A check editor column, or a bool field (which gets a check editor by default).</summary>
+        private bool IsCheck(GridColumn c) => c?.ColumnEdit is RepositoryItemCheckEdit || GetValue(GetRow(0), c) is bool;
+
         internal void RaiseRowCellClick(int rowHandle)
         {
             var c = Columns.Where(x => x.Visible).OrderBy(x => x.VisibleIndex).FirstOrDefault();
@@ -649,7 +652,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 g.Columns.Clear();
                 foreach (var c in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
                 {
-                    DataGridViewColumn col = c.ColumnEdit is RepositoryItemCheckEdit ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                    DataGridViewColumn col = IsCheck(c) ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                     col.HeaderText = c.HeaderText; col.Tag = c; col.Width = Math.Max(c.Width, 20); col.SortMode = DataGridViewColumnSortMode.Programmatic;
                     col.ReadOnly = !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
                     g.Columns.Add(col);
@@ -686,7 +689,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             _wired = gc;
             var g = gc.Grid;
             GridColumn C(int i) => i >= 0 && i < g.Columns.Count ? g.Columns[i].Tag as GridColumn : null;
-            g.CellValueNeeded += (s, e) => { var c = C(e.ColumnIndex); e.Value = c?.ColumnEdit is RepositoryItemCheckEdit ? GetRowCellValue(e.RowIndex, c) : GetRowCellDisplayText(e.RowIndex, c); };
+            g.CellValueNeeded += (s, e) => { var c = C(e.ColumnIndex); e.Value = IsCheck(c) ? GetRowCellValue(e.RowIndex, c) : GetRowCellDisplayText(e.RowIndex, c); };
             g.CellValuePushed += (s, e) => SetRowCellValue(e.RowIndex, C(e.ColumnIndex), e.Value);
             g.CellBeginEdit += (s, e) =>
             {

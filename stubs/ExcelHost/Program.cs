@@ -41,7 +41,7 @@ namespace ExcelHost
         private readonly RibbonUI _ribbonUI = new RibbonUI();
         private readonly List<(XElement El, object Ui)> _controls = new List<(XElement, object)>();
         private readonly Label _tabLabel = new Label { Dock = DockStyle.Top, Height = 22, Font = new Font(FontFamily.GenericSansSerif, 10, FontStyle.Bold) };
-        private readonly FlowLayoutPanel _ribbon = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 124, WrapContents = false, AutoScroll = true };
+        private readonly FlowLayoutPanel _ribbon = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 142, WrapContents = false, AutoScroll = true };
         private readonly DataGridView _grid = new DataGridView
         {
             Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
