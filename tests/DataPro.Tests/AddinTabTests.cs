@@ -285,7 +285,7 @@ namespace DataPro.Tests
         private List<string> Click(string id, Action<Form> answer = null) => WithDialogs(() => Callback(id, "onAction"), answer);
 
         /// <summary>Runs the action; message boxes are read and closed, other modal forms go to answer.</summary>
-        private static List<string> WithDialogs(Action action, Action<Form> answer = null)
+        internal static List<string> WithDialogs(Action action, Action<Form> answer = null)
         {
             var texts = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 200 };

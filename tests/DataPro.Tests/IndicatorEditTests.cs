@@ -150,20 +150,7 @@ namespace DataPro.Tests
             Assert.Equal(new object[] { "指标名称", "更新时间", "频率" }, new[] { sheet.Cells[2, 2].Value2, sheet.Cells[3, 2].Value2, sheet.Cells[4, 2].Value2 });
         }
 
-        /// <summary>Runs the action while a timer answers each message box with Yes and hands other modal forms to answer.</summary>
-        internal static void WithAnsweredBoxes(Action action, Action<System.Windows.Forms.Form> answer = null)
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
-                {
-                    if (box.GetType().Name == "MessageBoxForm") box.DialogResult = System.Windows.Forms.DialogResult.Yes;
-                    else answer?.Invoke(box);
-                }
-            };
-            timer.Start();
-            try { action(); } finally { timer.Dispose(); }
-        }
+        /// <summary>Runs the action while each message box is answered Yes and other modal forms go to answer.</summary>
+        internal static void WithAnsweredBoxes(Action action, Action<System.Windows.Forms.Form> answer = null) => AddinTabTests.WithDialogs(action, answer);
     }
 }
