@@ -164,17 +164,21 @@ namespace DataPro.Tests
             var sheets = new[] { Sheet(), (Excel.Worksheet)excel.ActiveWorkbook.Worksheets.Add() };
             foreach (var sh in sheets)
             {
-                sh.Cells[2, 2].Formula = "=GOSMMDATAPRO(\"a\",\"b\")";
-                sh.Cells[2, 2].AddComment(ProConstants.PRO_DEFINE_COMMENT_PREFIX_IND_CN + "e30=");
-                sh.Cells[3, 3].Formula = "=SUM(A1)";
+                IndicatorEditTests.WriteBlock(sh, "2024-01-01", "2024-03-31", "1000101");
+                sh.Cells[20, 8].Formula = "=GOSMMDATAPRO(\"a\",\"b\")";
+                sh.Cells[20, 8].AddComment(ProConstants.PRO_DEFINE_COMMENT_PREFIX_IND_CN + "e30=");
+                sh.Cells[21, 9].Formula = "=SUM(A1)";
             }
+            object value = sheets[1].Cells[6, 3].Value2;
 
             Click("ClearFormula");
 
             foreach (var sh in sheets)
             {
-                Assert.Equal(0d, sh.Cells[2, 2].Value);
-                Assert.Equal("=SUM(A1)", sh.Cells[3, 3].Formula);
+                Assert.Equal(0d, sh.Cells[20, 8].Value);
+                Assert.Equal("=SUM(A1)", sh.Cells[21, 9].Formula);
+                Assert.Equal("指标名称", sh.Cells[2, 2].Value);
+                Assert.Equal(value, sh.Cells[6, 3].Value2);
             }
         }
 

@@ -1493,7 +1493,7 @@ namespace DataProExcelAddin
                         {
                             // Only cells that still hold a formula are rewritten, so running this
                             // twice leaves cells that already hold placeholders untouched.
-                            if (!string.IsNullOrEmpty(cell.Formula.ToString()))
+                            if ((bool)cell.HasFormula)
                             {
                                 // The formula is cleared before the value is written. Assigning
                                 // Value alone would also replace the formula, but the explicit
