@@ -76,6 +76,7 @@ namespace DataPro.Tests
             var editor = new EVRIVOIndicatorEdit(Basis.EVRIVOBaseLang);
             editor.Show();
             Assert.Equal("1000201", Assert.Single(editor.SelectedQuotaInfo).quotaId);
+            Assert.Equal("标题", Get<System.Windows.Forms.ToolStripButton>(editor, "toolStripbtnTitles").Text); // its English designer text, through Resources/zh.json
 
             // the date range dialog, answered as toolStripbtnDateRange_Click takes it over
             var dialog = new EVRIVOChooseDateRange(DATE_RANGE_TYPE.ALL, DATE_FORMAT_TYPE.DATE_FORMAT_SHORT, "", "", Basis.EVRIVOBaseLang);

@@ -103,7 +103,7 @@ namespace DataPro.Tests
                     Application.DoEvents();
             });
 
-            Assert.Contains(LangKeyDefinition.SMM_COMMIT_LOG_UPLOADING_SUCCINCT, boxes);
+            Assert.Contains("提交成功", boxes); // Submitted successfully, through Resources/zh.json
             var dir = Assert.Single(FeedbackDirs().Except(before));
             var fields = JObject.Parse(File.ReadAllText(Path.Combine(dir, "fields.json")));
             var post = JObject.Parse(SMMCodecCore.Decrypt((string)fields["post_content"], (string)fields["encrypt_key"]));

@@ -57,6 +57,17 @@ namespace DataPro.Tests
             Assert.Equal(Feb, sh.Cells[7, 2].Value2);
             Assert.Equal(2.5, sh.Cells[7, 3].Value2);
             Assert.StartsWith(ProConstants.PRO_DEFINE_COMMENT_PREFIX_IND_CN, sh.Cells[2, 2].Comment.Text());
+
+            // A block written in English has its title rows in English (Resources/en.json).
+            var english = Define(SORT_TYPE.NATIVE);
+            english.lang = LANG_TYPE.en_US;
+            english.titles = ProUtils.GetTitles(LANG_TYPE.en_US);
+            var sh2 = NewSheet();
+            Basis.EVRIVOBaseLang = new LangMan(LANG_TYPE.en_US);
+            try { WriteBlock(sh2, english, new object[] { Jan, 1.5 }); }
+            finally { Basis.EVRIVOBaseLang = new LangMan(LANG_TYPE.zh_CN); }
+            Assert.Equal(new object[] { "Indicator", "Updated", "Unit", "Frequency" },
+                new[] { sh2.Cells[2, 2].Value2, sh2.Cells[3, 2].Value2, sh2.Cells[4, 2].Value2, sh2.Cells[5, 2].Value2 });
         }
 
         [Fact]
