@@ -331,10 +331,13 @@ namespace LanvoVia
             ame.ColumnEdit = als;
             ame.Visible = true;
             amr.Columns.Add(ame);
-            foreach (string field in new[] { ICO_INDICATOR_CONTEXT.TEXT_QUOTE_SHOW_NAME, "QuotaId", "Frequency", "Unit", "DataStart", "DataEnd", ICO_INDICATOR_CONTEXT.TEXT_QUOTE_PATH_NAME })
-            {
-                amr.Columns.AddVisible(field);
-            }
+            amr.Columns.AddVisible(ICO_INDICATOR_CONTEXT.TEXT_QUOTE_SHOW_NAME, "指标名称");
+            amr.Columns.AddVisible("QuotaId", "指标编号");
+            amr.Columns.AddVisible("Frequency", "频率");
+            amr.Columns.AddVisible("Unit", "单位");
+            amr.Columns.AddVisible("DataStart", "开始日期");
+            amr.Columns.AddVisible("DataEnd", "结束日期");
+            amr.Columns.AddVisible(ICO_INDICATOR_CONTEXT.TEXT_QUOTE_PATH_NAME, "所属分类");
             amr.OptionsView.ShowGroupPanel = false;
             amr.CustomDrawCell += OnProQuotaRowCellCustomDraw;
             amn.MainView = amr;

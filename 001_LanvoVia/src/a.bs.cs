@@ -15,7 +15,7 @@ internal static partial class a
         public static string 꼵껳() => "simpleLabelItem2";
         public static string 껶꼰() => "Tahoma";
         public static string 꽒껩() => "labelControl5";
-        public static string 꽒껮() => "空值设置";
+        public static string 꽒껮() => "更新方式";
         public static string 꼵꼼() => "layoutControl1";
         public static string 껶꼳() => "layoutControl1";
         public static string 꽒꼸() => "dateEditStart";
@@ -33,13 +33,13 @@ internal static partial class a
         public static string 꽒꼑() => "radioButton1";
         public static string 꽒껲() => "全量更新";
         public static string 꼵꼋() => "labelControl6";
-        public static string 꽒꽐() => "标题设置";
+        public static string 꽒꽐() => "空值设置";
         public static string 꼵꼭() => "checkEditNullsAsValues";
         public static string 꽒꼛() => "空值显示为空";
         public static string 꽒꽉() => "labelControl1";
         public static string 꽒꽀() => "刷新数据时是否同时更新指标标题";
         public static string 꽒꽇() => "labelControl4";
-        public static string 꽒껸() => "更新方式";
+        public static string 꽒껸() => "标题设置";
         public static string 꽒꼏() => "radioButton10";
         public static string 껶꼵() => "刷新时不更新标题";
         public static string 꼵꼎() => "simpleButton4";
