@@ -7,7 +7,7 @@ using Application = NetOffice.ExcelApi.Application;
 
 namespace LanvoVia
 {
-    public class AppBaseEvents
+    public partial class AppBaseEvents
     {
         public static void Register()
         {
