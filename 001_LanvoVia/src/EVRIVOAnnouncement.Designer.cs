@@ -295,7 +295,7 @@ namespace LanvoVia {
             columnInfoDataNavigator.Text = "dataNavigator1";
             columnInfoDataNavigator.TextLocation = DevExpress.XtraEditors.NavigatorButtonsTextLocation.End;
             columnInfoDataNavigator.TextStringFormat = "{0}/{1}";
-            columnInfoDataNavigator.ButtonClick += searchButton_Click;
+            columnInfoDataNavigator.ButtonClick += gridView1_ButtonClick;
             // 
             // columnInfoBottomLayoutControl
             // 
@@ -627,7 +627,7 @@ namespace LanvoVia {
             noticeDataNavigator.Text = "dataNavigator1";
             noticeDataNavigator.TextLocation = DevExpress.XtraEditors.NavigatorButtonsTextLocation.End;
             noticeDataNavigator.TextStringFormat = "{0}/{1}";
-            noticeDataNavigator.ButtonClick += applyFilterButton_Click;
+            noticeDataNavigator.ButtonClick += gridView1_ButtonClick;
             // 
             // noticeCheckAllButton
             // 
@@ -1620,7 +1620,7 @@ namespace LanvoVia {
             revisionDataNavigator.Text = "dataNavigator1";
             revisionDataNavigator.TextLocation = DevExpress.XtraEditors.NavigatorButtonsTextLocation.End;
             revisionDataNavigator.TextStringFormat = "{0}/{1}";
-            revisionDataNavigator.ButtonClick += checkAllButton_Click;
+            revisionDataNavigator.ButtonClick += gridView1_ButtonClick;
             // 
             // revisionCheckAllButton
             // 
@@ -2225,7 +2225,7 @@ namespace LanvoVia {
             userDataNavigator.Text = "dataNavigator1";
             userDataNavigator.TextLocation = DevExpress.XtraEditors.NavigatorButtonsTextLocation.End;
             userDataNavigator.TextStringFormat = "{0}/{1}";
-            userDataNavigator.ButtonClick += addButton_Click;
+            userDataNavigator.ButtonClick += gridView1_ButtonClick;
             // 
             // userCheckAllButton
             // 
