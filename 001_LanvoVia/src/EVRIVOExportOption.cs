@@ -350,6 +350,8 @@ public class EVRIVOExportOption : XtraForm
         chkOrderBYAsc.Checked = _lstOrderBy == SORT_TYPE.Asc;
         chkOrderBYDesc.Checked = _lstOrderBy != SORT_TYPE.Asc;
 
+        if (_lstOrg != null && _lstOrg.Direction == ORIENTATION_TYPE.Vert) chkDirectionV.Checked = true;
+
         switch (_intNullType)
         {
             case NULL_VALUE_SHOW_TYPE.HLine:
