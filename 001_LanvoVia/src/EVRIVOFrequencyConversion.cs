@@ -202,7 +202,7 @@ namespace LanvoVia
 				// Target frequencies offered depend on the source frequency. Each branch lists
 				// only coarser targets, from the next step up to yearly. When no branch matches,
 				// the list stays empty.
-				if (frequency == "日" || frequency == "半年度")
+				if (frequency == "日")
 				{
 					frequencyEdit.Properties.Items.AddRange(new object[6]
 					{
@@ -214,7 +214,7 @@ namespace LanvoVia
 						getStrTran(EVRIVOParamValue.FREQ_YEAR_EN)
 					});
 				}
-				else if (frequency == "周" || frequency == "半年度")
+				else if (frequency == "周")
 				{
 					frequencyEdit.Properties.Items.AddRange(new object[5]
 					{
@@ -252,7 +252,7 @@ namespace LanvoVia
 						getStrTran(EVRIVOParamValue.FREQ_YEAR_EN)
 					});
 				}
-				else if (frequency == EVRIVOParamValue.FREQ_HALFYEAR_EN || frequency == "季度半年度")
+				else if (frequency == EVRIVOParamValue.FREQ_HALFYEAR_EN || frequency == "半年度" || frequency == "季度半年度")
 				{
 					frequencyEdit.Properties.Items.AddRange(new object[1] { getStrTran(EVRIVOParamValue.FREQ_YEAR_EN) });
 				}
@@ -261,7 +261,7 @@ namespace LanvoVia
 				// create button is enabled.
 				frequencyEdit.SelectedIndex = 0;
 				radioFrequency.Enabled = true;
-				btnQuota.Enabled = true;
+				btnQuota.Enabled = frequencyEdit.Properties.Items.Count > 0;
 				SelectQuota = proQuotaInfoShow;
 			}
 		}
