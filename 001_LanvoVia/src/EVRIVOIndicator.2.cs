@@ -105,7 +105,7 @@ namespace LanvoVia
                         // The group lookup is only refreshed when the workspace is in remote mode.
                         if (workspace_mode == WORKSPACE_MODE.REMOTE)
                         {
-                            UpdateGroupTypeData();
+                            this.Invoke(new MethodInvoker(UpdateGroupTypeData));
                         }
                     }
                     // 获取服务器数据失败
@@ -296,8 +296,9 @@ namespace LanvoVia
 
                 return;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ret = ex.Message;
             }
 
             // A non-empty result from AddQuotaColAndRows is a message for the user, shown for
@@ -396,11 +397,11 @@ namespace LanvoVia
 
             ancestorNodeIds.Add(_findNode.TypeCode);
 
-            do
+            while (!string.IsNullOrEmpty(_findNode.ParentCode))
             {
                 _findNode = mtdDataItems.Find(delegate (ProMtdQuotaType x) { return x.TypeCode == _findNode.ParentCode; });
                 ancestorNodeIds.Add(_findNode.TypeCode);
-            } while (!string.IsNullOrEmpty(_findNode.ParentCode));
+            }
 
             // After reversing, the list runs root first. Expanding each level lets the virtual
             // tree load the children of the next level before that level is looked up.
@@ -535,8 +536,7 @@ namespace LanvoVia
 
             List<proMyGroupList> dataApi = DataOperationInstance.GetMyGroupList();
 
-            // With no groups returned, the columns and data source are left as they were, and only
-            // the new root list is kept in groupDataSource.
+            // With no groups returned, the tree shows only the new root.
             if (dataApi != null && dataApi.Count > 0)
             {
                 foreach (proMyGroupList item in dataApi)
@@ -550,30 +550,30 @@ namespace LanvoVia
 
                     groupDataSource.Add(groupTree);
                 }
-
-                TreeListColumn treeColumn = new TreeListColumn
-                {
-                    FieldName = BasisName.EVRIVO_TreeList_4,
-                    VisibleIndex = 0,
-                    Visible = true,
-                };
-
-                treeColumn.OptionsColumn.AllowSort = false;
-                treeColumn.OptionsColumn.ReadOnly = true;
-                treeColumn.OptionsColumn.AllowFocus = false;
-
-                // Key and parent fields turn the flat list into one root with groups beneath it.
-                treeList2.KeyFieldName = BasisName.EVRIVO_TreeList_3;
-                treeList2.ParentFieldName = BasisName.EVRIVO_TreeList_6;
-                treeList2.Columns.Clear();
-                treeList2.Columns.AddRange(new TreeListColumn[] { treeColumn });
-                treeList2.DataSource = groupDataSource;
             }
             else
             {
                 LogUtil.Info(this.ToString(), BasisName.EVRIVO_GET_GROUPMES_FAIL);
 
             }
+
+            TreeListColumn treeColumn = new TreeListColumn
+            {
+                FieldName = BasisName.EVRIVO_TreeList_4,
+                VisibleIndex = 0,
+                Visible = true,
+            };
+
+            treeColumn.OptionsColumn.AllowSort = false;
+            treeColumn.OptionsColumn.ReadOnly = true;
+            treeColumn.OptionsColumn.AllowFocus = false;
+
+            // Key and parent fields turn the flat list into one root with groups beneath it.
+            treeList2.KeyFieldName = BasisName.EVRIVO_TreeList_3;
+            treeList2.ParentFieldName = BasisName.EVRIVO_TreeList_6;
+            treeList2.Columns.Clear();
+            treeList2.Columns.AddRange(new TreeListColumn[] { treeColumn });
+            treeList2.DataSource = groupDataSource;
 
             if (!block)
             {
@@ -593,17 +593,14 @@ namespace LanvoVia
         /// </summary>
         private void treeList1_MouseUp(object sender, MouseEventArgs e)
         {
-            // Only right clicks open the menu. A click on a cell focuses that node first, so the
-            // menu actions use it.
+            // Only right clicks open the menu. The clicked node is focused first, so the menu
+            // actions use it.
             if (e.Button != MouseButtons.Right) return;
 
             DevExpress.XtraTreeList.TreeListHitInfo hitInfo = treeList2.CalcHitInfo(e.Location);
             var _node = hitInfo.Node;
             if (_node == null) return;
-            if (hitInfo.HitInfoType == DevExpress.XtraTreeList.HitInfoType.Cell)
-            {
-                treeList2.SetFocusedNode(hitInfo.Node);
-            }
+            treeList2.SetFocusedNode(_node);
 
             string parentId = _node.GetValue(BasisName.EVRIVO_TreeList_6) as string;
 
@@ -808,8 +805,9 @@ namespace LanvoVia
 
                 return;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(this, ex.Message, GetLangText(BasisName.EVRIVO_INDICATOR_NOTICE), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             finally

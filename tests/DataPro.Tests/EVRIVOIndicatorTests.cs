@@ -128,5 +128,18 @@ namespace DataPro.Tests
             Assert.True(string.IsNullOrEmpty(op.DeleteMyGroup(groupId)));
             form.Close();
         }
+
+        [Fact]
+        public void WithNoGroupsTheGroupTreeStillShowsItsRoot()
+        {
+            NewSheet();
+            var op = new ProDataOperation();
+            foreach (var group in op.GetMyGroupList() ?? new List<proMyGroupList>()) op.DeleteMyGroup(group.groupId);
+
+            var form = Open();
+
+            Assert.Equal(1, Get<TreeList>(form, "treeList2").Nodes.Count);
+            form.Close();
+        }
     }
 }
