@@ -356,11 +356,11 @@ namespace LanvoVia
                     List<string> typeCodeList = new List<string>();
                     ProMtdQuotaType parentType = _targetMtdList.Find(mtd => mtd.TypeCode == parentCode);
                     typeCodeList.Add(parentType.TypeCode);
-                    do
+                    while (!string.IsNullOrEmpty(parentType.ParentCode))
                     {
                         parentType = _targetMtdList.Find(mtd => mtd.TypeCode == parentType.ParentCode);
                         typeCodeList.Add(parentType.TypeCode);
-                    } while (!string.IsNullOrEmpty(parentType.ParentCode));
+                    }
                     // Codes are collected from the parent upward, so they are reversed to expand
                     // from the root down.
                     typeCodeList.Reverse();
