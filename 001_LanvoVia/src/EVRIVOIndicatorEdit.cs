@@ -61,6 +61,7 @@ namespace LanvoVia
         private static List<ProRespQuotaType> proQuotaInfoHasFiler;
         private static List<ProRespQuotaType> proQuotaInfo;
         private string key = Guid.Empty.ToString();
+        private bool sortRebinding;
         /// <summary>
         /// Has one slot that LoadNetworks fills. InitExecRemote waits on this array to hide the
         /// loading panel.
@@ -440,8 +441,9 @@ namespace LanvoVia
                         this.Close();
                         return;
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        tipMessage = ex.Message;
                     }
                     if (!string.IsNullOrEmpty(tipMessage))
                     {
@@ -903,8 +905,9 @@ namespace LanvoVia
                         this.Close();
                         return;
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        tipMessage = ex.Message;
                     }
                     if (!string.IsNullOrEmpty(tipMessage))
                     {
@@ -1209,8 +1212,8 @@ namespace LanvoVia
         }
         /// <summary>
         /// Validates and downloads the selected block, then closes. With no block selected, it only
-        /// offers to close. At least one indicator must be checked and at most 100. The whole list
-        /// is exported, not only the checked rows.
+        /// offers to close. At least one indicator must be checked and at most 100. Only the checked
+        /// rows are exported.
         /// </summary>
         private void DoOk()
         {
@@ -1221,9 +1224,8 @@ namespace LanvoVia
                     if (DevExpress.XtraEditors.XtraMessageBox.Show(this, this.TransText(GlobalStringKey_Common.LANG_EXIT_WARNING) + Environment.NewLine + this.TransText(GlobalStringKey_Common.LANG_YES_OR_NO) + "?", this.TransText(GlobalStringKey_Common.LANG_PROMPT), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                     {
                         ChangeRangeColor(0);
-                        // This path disposes the form directly instead of calling Close, so
-                        // FormClosing and its cleanup do not run.
-                        this.Dispose();
+                        // This path closes the form, so FormClosing and its cleanup run.
+                        this.Close();
                     }
                     return;
                 }
@@ -1258,7 +1260,7 @@ namespace LanvoVia
                 {
                     return;
                 }
-                ExportIndicators(SelectedQuotaInfo);
+                ExportIndicators(temp4.Where(s => s.checkState == true).ToList());
                 selectedKey = Guid.Empty;
                 gridControl1.DataSource = null;
                 ProDefines = new Dictionary<Guid, ProDefine>();
@@ -1335,7 +1337,7 @@ namespace LanvoVia
             }
             // The translated heading is put in front of the format string, so it must not contain
             // its own {n} placeholders.
-            string message2 = string.Format(this.TransText(GlobalStringKey_Common.LANG_PROBLEMS_INFO_IS) + "\r\n{0}\r\n{1}\r\n{2}：{3}\r\n{4}：{5}", new object[]
+            string message2 = string.Format(this.TransText(GlobalStringKey_Common.LANG_PROBLEMS_INFO_IS) + "\r\n{0}\r\n{1}{2}\r\n{3}：{4}\r\n{5}：{6}", new object[]
             {
                 Environment.NewLine,
                 firstName,
@@ -1365,7 +1367,7 @@ namespace LanvoVia
             LogUtil.Info("IndicatorEdit", "init the network");
             InitNetwork();
             LogUtil.Info("IndicatorEdit", "load the language");
-            LoadLang();
+            this.Invoke(new MethodInvoker(LoadLang));
             LogUtil.Info("IndicatorEdit", "load the indicator library");
             LoadNetworks(false);
             LogUtil.Info("IndicatorEdit", "wait for the indicator library");
@@ -1541,7 +1543,7 @@ namespace LanvoVia
         }
         /// <summary>
         /// Reads the rows in their displayed order, renumbers myIndex from 1 and makes that list
-        /// the selection. The sort is cleared first, then the rows are read.
+        /// the selection. The rows are read first, then the sort is cleared.
         /// </summary>
         private void ApplySortOrder_Click(object sender, EventArgs e)
         {
@@ -1549,7 +1551,6 @@ namespace LanvoVia
             {
                 return;
             }
-            gridView1.ClearSorting();
             List<ProDefineDetail> temp = GetDataRows(gridView1.Columns.View);
             int index = 1;
             foreach (ProDefineDetail d in temp)
@@ -1558,6 +1559,8 @@ namespace LanvoVia
                 index += 1;
             }
             SelectedQuotaInfo = temp;
+            gridControl1.DataSource = SelectedQuotaInfo;
+            gridView1.ClearSorting();
             richTextBoxLeft.Text = string.Join(Environment.NewLine, SelectedQuotaInfo.Where(s => s.quotaName != GlobalStringKey_Common.LANG_WAIT_PLEASE && s.quotaName?.ToLower() != GlobalStringKey_Common.LANG_LOADING).Select(i => i.quotaName));
         }
 
@@ -1606,8 +1609,8 @@ namespace LanvoVia
                 {
                     foreach (var select in selectedRows.OrderByDescending(r => r))
                     {
-                        // Removal uses grid row handles as list indices, which holds only while
-                        // the grid shows the list unsorted.
+                        // Removal uses grid row handles as list indices, which holds while the
+                        // grid shows the list in the list's own order.
                         SelectedQuotaInfo.RemoveAt(select);
                     }
                     gridView1.RefreshData();
@@ -1641,6 +1644,10 @@ namespace LanvoVia
         /// </summary>
         private void gridView1_EndSorting(object sender, EventArgs e)
         {
+            if (sortRebinding)
+            {
+                return;
+            }
             List<ProDefineDetail> temp = GetDataRows(gridView1.Columns.View);
             var index = 1;
             foreach (var d in temp)
@@ -1649,6 +1656,9 @@ namespace LanvoVia
                 index += 1;
             }
             SelectedQuotaInfo = temp;
+            sortRebinding = true;
+            gridControl1.DataSource = SelectedQuotaInfo;
+            sortRebinding = false;
             richTextBoxLeft.Text = string.Join(Environment.NewLine, SelectedQuotaInfo.Where(s => s.quotaName != GlobalStringKey_Common.LANG_WAIT_PLEASE && s.quotaName?.ToLower() != GlobalStringKey_Common.LANG_LOADING).Select(i => i.quotaName));
         }
 

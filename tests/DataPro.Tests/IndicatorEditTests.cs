@@ -151,6 +151,19 @@ namespace DataPro.Tests
             Assert.Equal(new object[] { "指标名称", "更新时间", "频率" }, new[] { sheet.Cells[2, 2].Value2, sheet.Cells[3, 2].Value2, sheet.Cells[4, 2].Value2 });
         }
 
+        [Fact]
+        public void IndicatorUntickedInTheGridIsLeftOutOfTheBlockOnOk()
+        {
+            var sheet = SheetWithBlock("2024-01-01", "2024-03-31", "1000101", "1000102");
+            var editor = new EVRIVOIndicatorEdit(Basis.EVRIVOBaseLang);
+            editor.Show();
+            editor.SelectedQuotaInfo.Single(q => q.quotaId == "1000102").checkState = false;
+
+            WithAnsweredBoxes(() => Call(editor, "btnOk_Click", null, EventArgs.Empty));
+
+            Assert.Equal(new[] { "1000101" }, ProXlUtils.ReadProBaseInfo(sheet).Single().quotaInfo.Where(q => q.myIndex != 0).Select(q => q.quotaId));
+        }
+
         /// <summary>Runs the action while each message box is answered Yes and other modal forms go to answer.</summary>
         internal static void WithAnsweredBoxes(Action action, Action<System.Windows.Forms.Form> answer = null) => AddinTabTests.WithDialogs(action, answer);
     }
