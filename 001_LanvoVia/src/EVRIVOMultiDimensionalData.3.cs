@@ -283,8 +283,8 @@ namespace LanvoVia
 				where ls.ParentId != LangResource.xm_wxsjjz
 				select ls).ToList();
 			// Once the search box is bound, only its data source is swapped; the column and
-			// display setup runs on the first call only, and then binds top-level groups whose
-			// ParentId is "0".
+			// display setup runs on the first call only, and then binds the groups under the
+			// root, which have a non-empty ParentId.
 			if (cbSearch.Properties.DataSource != null)
 			{
 				cbSearch.Properties.BeginUpdate();
@@ -293,7 +293,7 @@ namespace LanvoVia
 				return;
 			}
 			qryGroups = (from ls in myGroups
-				where ls.ParentId == "0"
+				where !string.IsNullOrEmpty(ls.ParentId)
 				select ls).ToList();
 			cbSearch.Properties.View.OptionsBehavior.AutoPopulateColumns = false;
 			cbSearch.Properties.DisplayMember = LangResource.xm_xt_guid_name;
@@ -376,7 +376,7 @@ namespace LanvoVia
 			};
 			myGroups.Add(rootGroup);
 			List<proMyGroupList> groupList = _proDataOperation.GetMyGroupList();
-			// With no saved groups the tree is not rebound and keeps its previous data source.
+			// With no saved groups the tree shows only the root.
 			if (groupList != null && groupList.Count > 0)
 			{
 				foreach (proMyGroupList group in groupList)
@@ -387,23 +387,23 @@ namespace LanvoVia
 					item.ParentId = rootId.ToString();
 					myGroups.Add(item);
 				}
-				TreeListColumn nameColumn = new TreeListColumn();
-				nameColumn.FieldName = LangResource.xm_xt_guid_name;
-				nameColumn.VisibleIndex = 0;
-				nameColumn.Visible = true;
-				nameColumn.OptionsColumn.AllowSort = false;
-				nameColumn.OptionsColumn.ReadOnly = true;
-				nameColumn.OptionsColumn.AllowFocus = false;
-				xtMyGroups.KeyFieldName = LangResource.xm_xt_guid_uuid;
-				xtMyGroups.ParentFieldName = LangResource.xm_xt_guid_my_fl_id;
-				xtMyGroups.Columns.Clear();
-				xtMyGroups.Columns.AddRange(new TreeListColumn[] { nameColumn });
-				xtMyGroups.DataSource = myGroups;
 			}
 			else
 			{
 				LogUtil.WriteLog(LangResource.xm_mygroup_log, LangResource.xm_mygroup_empty);
 			}
+			TreeListColumn nameColumn = new TreeListColumn();
+			nameColumn.FieldName = LangResource.xm_xt_guid_name;
+			nameColumn.VisibleIndex = 0;
+			nameColumn.Visible = true;
+			nameColumn.OptionsColumn.AllowSort = false;
+			nameColumn.OptionsColumn.ReadOnly = true;
+			nameColumn.OptionsColumn.AllowFocus = false;
+			xtMyGroups.KeyFieldName = LangResource.xm_xt_guid_uuid;
+			xtMyGroups.ParentFieldName = LangResource.xm_xt_guid_my_fl_id;
+			xtMyGroups.Columns.Clear();
+			xtMyGroups.Columns.AddRange(new TreeListColumn[] { nameColumn });
+			xtMyGroups.DataSource = myGroups;
 			if (!bInit)
 			{
 				xtMyGroups.EndUpdate();
@@ -582,8 +582,10 @@ namespace LanvoVia
 				}
 				XtraMessageBox.Show(this, text, GetLang(LangResource.Loadresinfo_prompt), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
-			catch (Exception)
+			catch (Exception e2)
 			{
+				LogUtil.WriteLog(e2.Message, ErrorLevel.Error);
+				XtraMessageBox.Show(this, e2.Message, GetLang(LangResource.Loadresinfo_prompt), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			finally
 			{
