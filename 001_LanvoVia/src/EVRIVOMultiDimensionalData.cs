@@ -204,6 +204,7 @@ namespace LanvoVia
 
             // Removing from the highest index down keeps the lower indices valid; removing in
             // ascending order would shift later rows and delete the wrong entries.
+            List<string?> selectedIds = [.. selectRow.Select(r => bsQuotas[r]?.QuotaId)];
             foreach (int row in selectRow.OrderByDescending(a => a))
             {
                 bsQuotas.RemoveAt(row);
@@ -213,7 +214,7 @@ namespace LanvoVia
             {
                 IFreeSql sql = ElveMex.ProConfig.EVRIVOData;
                 sql.Delete<quota_full_info>()
-             .Where(a => a.quota_id == quotaId).ExecuteAffrows();
+             .Where(a => selectedIds.Contains(a.quota_id)).ExecuteAffrows();
             }
 
             quatoGridView.RefreshData();
