@@ -434,8 +434,9 @@ namespace LanvoVia
                 Close();
                 return;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                result = ex.Message;
             }
 
 
