@@ -107,9 +107,8 @@ namespace LanvoVia
                 // catch block, because the sibling handlers do not catch it.
                 var errCode = Convert.ToInt16(errMsg.Substring(0, errMsg.IndexOf(Char.ConvertFromUtf32(0x000A))));
                 var showErrMsg = errMsg.Substring(errMsg.IndexOf(Char.ConvertFromUtf32(0x000A)) + 1);
-                // Only the login-required and token-expired codes get a response here. Any other
-                // unauthorized code is swallowed with no message, and the panel state from
-                // PostPanel(true) is left as it was.
+                // Only the login-required and token-expired codes reset the token and close the
+                // form. Any other unauthorized code shows its message and undoes PostPanel(true).
                 if (errCode == (short)ResponseCode.LoginFirst || errCode == (short)ResponseCode.TokenExpired)
                 {
                     tryAgainSetToken(showErrMsg);
@@ -117,6 +116,11 @@ namespace LanvoVia
                     XtraMessageBox.Show(this, showErrMsg, GetLangString(nameof(EvrivoExpressionEnum.EVRIVO_Prompt)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     PostPanel();
                     Close();
+                }
+                else
+                {
+                    XtraMessageBox.Show(this, showErrMsg, GetLangString(nameof(EvrivoExpressionEnum.EVRIVO_Prompt)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    PostPanel();
                 }
             }
             catch (ApplicationException appEx)
@@ -538,8 +542,8 @@ namespace LanvoVia
             MyGroupTree root = new MyGroupTree() { GroupId = gid.ToString(), GroupName = GetLangString(nameof(EvrivoExpressionEnum.EVRIVO_DefaultAllType)), ParentId = string.Empty };
             myGroup.Add(root);
             List<proMyGroupList> proMygroup = proQuotaData.GetMyGroupList();
-            // Columns and DataSource are bound only when the service returns groups. With none,
-            // only a warning is logged, and the tree keeps any earlier data source.
+            // Columns and DataSource are always bound. With no groups from the service, a
+            // warning is logged and the tree shows only the root.
             if (proMygroup != null && proMygroup.Count > 0)
             {
                 foreach (var item in proMygroup)
@@ -550,23 +554,23 @@ namespace LanvoVia
                     myGroupTree.ParentId = gid.ToString();
                     myGroup.Add(myGroupTree);
                 }
-                TreeListColumn treeListColumn = new TreeListColumn();
-                treeListColumn.FieldName = nameof(EvrivoExpressionEnum.GroupName);
-                treeListColumn.VisibleIndex = 0;
-                treeListColumn.Visible = true;
-                treeListColumn.OptionsColumn.AllowSort = false;
-                treeListColumn.OptionsColumn.ReadOnly = true;
-                treeListColumn.OptionsColumn.AllowFocus = false;
-                treeListItem.KeyFieldName = nameof(EvrivoExpressionEnum.GroupId);
-                treeListItem.ParentFieldName = nameof(EvrivoExpressionEnum.ParentId);
-                treeListItem.Columns.Clear();
-                treeListItem.Columns.AddRange(new TreeListColumn[] { treeListColumn });
-                treeListItem.DataSource = myGroup;
             }
             else
             {
                 LogUtil.WriteLog(LogLevelString.Warn, nameof(EvrivoExpressionEnum.NoCustomGroup));
             }
+            TreeListColumn treeListColumn = new TreeListColumn();
+            treeListColumn.FieldName = nameof(EvrivoExpressionEnum.GroupName);
+            treeListColumn.VisibleIndex = 0;
+            treeListColumn.Visible = true;
+            treeListColumn.OptionsColumn.AllowSort = false;
+            treeListColumn.OptionsColumn.ReadOnly = true;
+            treeListColumn.OptionsColumn.AllowFocus = false;
+            treeListItem.KeyFieldName = nameof(EvrivoExpressionEnum.GroupId);
+            treeListItem.ParentFieldName = nameof(EvrivoExpressionEnum.ParentId);
+            treeListItem.Columns.Clear();
+            treeListItem.Columns.AddRange(new TreeListColumn[] { treeListColumn });
+            treeListItem.DataSource = myGroup;
 
             if (!isInit)
             {
@@ -776,8 +780,9 @@ namespace LanvoVia
                     XtraMessageBox.Show(this, pmsg, GetLangString(nameof(EvrivoExpressionEnum.EVRIVO_Prompt)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(this, ex.Message, GetLangString(nameof(EvrivoExpressionEnum.Error)), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
