@@ -73,11 +73,11 @@ namespace LanvoVia
                             // each ancestor code, and stops once an ancestor has an empty
                             // ParentCode. A missing ancestor makes Find return null and the loop
                             // throws into the catch.
-                            do
+                            while (!string.IsNullOrEmpty(quotaInfo.ParentCode))
                             {
                                 quotaInfo = _quotaTypeSource.Find(key => key.TypeCode.Equals(quotaInfo.ParentCode));
                                 level1Node.Add(quotaInfo.TypeCode);
-                            } while (!string.IsNullOrEmpty(quotaInfo.ParentCode));
+                            }
 
                             // final operation.
                             level1Node.Reverse();
@@ -587,7 +587,8 @@ namespace LanvoVia
         {
             var undone = ProConstraints.STRING_BLANK;
             // get selected items.
-            var indexPlace = _quotaDataGrid.GetSelectedRows();
+            var indexPlace = _quotaDataGrid.GetSelectedRows()
+                ?.Select(handle => _quotaDataGrid.GetDataSourceRowIndex(handle)).ToArray();
             // Does nothing when no row is selected.
             if (indexPlace == null || indexPlace.Length == 0)
                 return;
