@@ -464,8 +464,8 @@ namespace LanvoVia
                 // message without the separator makes IndexOf return -1 and Substring throw.
                 short num = Convert.ToInt16(str2.Substring(0, str2.IndexOf(a.fw.켶콊())));
                 string str3 = str2.Substring(str2.IndexOf(a.fw.켶콊()) + 1);
-                // Only these two codes close the window; other auth codes are caught without any
-                // message shown.
+                // Only these two codes close the window; other auth codes show their message and
+                // leave it open.
                 if ((num == 10003) || (num == 10066))
                 {
                     this.authFailed(str3);
@@ -473,6 +473,11 @@ namespace LanvoVia
                     XtraMessageBox.Show(this, str3, this.GetLangText(a.fw.콅콒()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.ShowLoading(false);
                     base.Close();
+                }
+                else
+                {
+                    XtraMessageBox.Show(this, str3, this.GetLangText(a.fw.콅콒()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    this.ShowLoading(false);
                 }
             }
             catch (ApplicationException ex2)
