@@ -47,7 +47,7 @@ namespace LanvoVia
             // The continuation runs only when loading completes successfully; on fault or cancel
             // it is skipped, and awaiting that skipped continuation throws a cancellation instead
             // of the load error.
-            await this.LoadIndicatorsAsync().ContinueWith(this.OnIndicatorsLoaded, TaskContinuationOptions.OnlyOnRanToCompletion);
+            await this.LoadIndicatorsAsync().ContinueWith(this.OnIndicatorsLoaded, System.Threading.CancellationToken.None, TaskContinuationOptions.OnlyOnRanToCompletion, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void OnIndicatorsLoaded(Task task)
