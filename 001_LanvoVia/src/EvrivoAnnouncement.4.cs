@@ -508,12 +508,15 @@ namespace LanvoVia
 
                 // The page state is stored under the literal key "dataChangeNotices". Anything
                 // that pages this tab must use the same string.
-                proNavigatePage[nameof(dataChangeNotices)] = new ProNavigatePageInfo
+                lock (proNavigatePage)
                 {
-                    CurrentPage = 1,
-                    TotalPage   = task.Notification.PageInfo.total_page,
-                    PageSize    = task.Notification.PageInfo.page_size
-                };
+                    proNavigatePage[nameof(dataChangeNotices)] = new ProNavigatePageInfo
+                    {
+                        CurrentPage = 1,
+                        TotalPage   = task.Notification.PageInfo.total_page,
+                        PageSize    = task.Notification.PageInfo.page_size
+                    };
+                }
                 // Binding and navigator calls touch controls, so they run on the UI thread. Invoke
                 // blocks this worker until they finish, which keeps the task from completing
                 // early.
@@ -563,7 +566,10 @@ namespace LanvoVia
                 }
 
                 // Page state for this tab is stored under the key "innerNotice".
-                proNavigatePage[nameof(innerNotice)] = new ProNavigatePageInfo { CurrentPage = 1, TotalPage = task.InnerNotice.PageInfo.total_page, PageSize = task.InnerNotice.PageInfo.page_size };
+                lock (proNavigatePage)
+                {
+                    proNavigatePage[nameof(innerNotice)] = new ProNavigatePageInfo { CurrentPage = 1, TotalPage = task.InnerNotice.PageInfo.total_page, PageSize = task.InnerNotice.PageInfo.page_size };
+                }
 
                 foreach (var notice in task.InnerNotice.InnerNoticeList)
                 {
@@ -619,7 +625,10 @@ namespace LanvoVia
 
                 // Stored under "qiNoticeReceive". The key is a literal string, not a nameof, so
                 // renaming a field will not update it.
-                proNavigatePage["qiNoticeReceive"] = new ProNavigatePageInfo { CurrentPage = 1, TotalPage = task.QuotaChange.PageInfo.total_page, PageSize = task.QuotaChange.PageInfo.page_size };
+                lock (proNavigatePage)
+                {
+                    proNavigatePage["qiNoticeReceive"] = new ProNavigatePageInfo { CurrentPage = 1, TotalPage = task.QuotaChange.PageInfo.total_page, PageSize = task.QuotaChange.PageInfo.page_size };
+                }
 
                 foreach (var notice in task.QuotaChange.NoticeList)
                 {
@@ -679,7 +688,10 @@ namespace LanvoVia
                 }
 
                 // Stored under "qscNoticeReceive" for the stop tab's paging.
-                proNavigatePage["qscNoticeReceive"] = new ProNavigatePageInfo { CurrentPage = 1, TotalPage = task.QuotaChange.PageInfo.total_page, PageSize = task.QuotaChange.PageInfo.page_size };
+                lock (proNavigatePage)
+                {
+                    proNavigatePage["qscNoticeReceive"] = new ProNavigatePageInfo { CurrentPage = 1, TotalPage = task.QuotaChange.PageInfo.total_page, PageSize = task.QuotaChange.PageInfo.page_size };
+                }
 
                 foreach (var notice in task.QuotaChange.NoticeList)
                 {
