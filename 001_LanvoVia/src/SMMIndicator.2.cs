@@ -488,12 +488,7 @@ namespace LanvoVia
             // 进度框保护本请求并发去重。
             if (!ail.Add(typeCode))
             {
-                while (ail.Contains(typeCode))
-                {
-                    System.Threading.Thread.Sleep(50);
-                    Application.DoEvents();
-                }
-                return action() ?? Array.Empty<ProRespQuotaType>();
+                return Array.Empty<ProRespQuotaType>();
             }
 
             try
@@ -594,6 +589,7 @@ namespace LanvoVia
             remove.ItemClick += Remove_ItemClick;
 
             alq.AddItems(new BarItem[] { remove });
+            aob.SetFocusedNode(node);
             alq.ShowPopup(ala, Control.MousePosition);
         }
 
