@@ -345,10 +345,15 @@ namespace LanvoVia
                     var (infos, message, code) = ahe.GetQuotaInfo(quotaId, DATA_CALC_TYPE.NORMAL, false, null);
                     // FirstOrDefault runs before the status code is checked. Only the first
                     // returned item is used.
-                    ProQuotaInfoShow info = infos.FirstOrDefault();
+                    ProQuotaInfoShow info = infos?.FirstOrDefault();
                     if (code == 10066 || code == 10003)
                     {
                         throw new UnAuthException(code.ToString() + "" + message);
+                    }
+                    if (!string.IsNullOrEmpty(message))
+                    {
+                        result = message;
+                        info = null;
                     }
                     int order = 1;
                     if (ahj.Count > 0)
@@ -360,6 +365,7 @@ namespace LanvoVia
                         info.OrderValue = order;
                         info.DataType = INDICATOR_TYPE.QUOTA;
                         order++;
+                        CopyTypeAllPaths(info);
                         ahj.Add(info);
                         ahk.AddRange(info.TypeAllPaths);
                         // Stored column titles are deleted before the new request. If no header
@@ -570,7 +576,10 @@ namespace LanvoVia
             if (e.Button.Index == 1)
             {
                 DeleteSelectedIndicator();
-                SaveIndicatorCache();
+                if (!agt)
+                {
+                    SaveIndicatorCache();
+                }
             }
         }
 
@@ -655,9 +664,8 @@ namespace LanvoVia
             {
                 return;
             }
-            amr.ClearSorting();
-            // Sorting is cleared, the rows are read in their displayed order, and OrderValue is
-            // renumbered from 1 so the sorted order becomes the stored order.
+            // The rows are read in their displayed order, and OrderValue is renumbered from 1 so
+            // the sorted order becomes the stored order. Sorting is cleared afterwards.
             List<ProQuotaInfoShow> rows = GetDataRows(amr.Columns.View);
             int order = 1;
             foreach (ProQuotaInfoShow row in rows)
@@ -666,6 +674,10 @@ namespace LanvoVia
                 order++;
             }
             ahj = rows;
+            amr.EndSorting -= gridView_EndSorting;
+            amr.ClearSorting();
+            amn.DataSource = ahj;
+            amr.EndSorting += gridView_EndSorting;
             SaveIndicatorCache();
         }
 
