@@ -54,15 +54,11 @@ namespace LanvoVia
             proDefine.IndicatorType = INDICATOR_TYPE.OVERALL;
 
             var cc = new ProXlOperation(xlSheet, false);
-            // The areas and the metadata region are set up before the content, which starts at the
-            // active cell's row and column.
-            xPos.InitializationAreas();
-            xPos.GenerateMetadataRegion();
-            cc.GenerateContentRegion(proDefine, resp, xPos.Row, xPos.Column, silent);
+            // The content starts at the active cell's row and column.
+            cc.VWriteToXlMmd(proDefine, resp, (int)xPos.Row, (int)xPos.Column, false);
 
             // AutoFit runs after the content is written so the widths match the exported data.
             xlSheet.Columns.AutoFit();
-            xPos.ResetToOrigin();
             return msg;
         }
 
