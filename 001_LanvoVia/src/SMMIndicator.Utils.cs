@@ -111,7 +111,7 @@ namespace LanvoVia
         /// </summary>
         private void SetOptionFormatText(GalmeDor.DATE_FORMAT_TYPE pformat)
         {
-            string str = pformat == GalmeDor.DATE_FORMAT_TYPE.INDEX_DATE_FORMAT_WITHOUT_YEAR ? P_SHORT_DATE_TIME() : P_SHORT_DATE_TIME_WITHOUT_YEAR();
+            string str = pformat == GalmeDor.DATE_FORMAT_TYPE.INDEX_DATE_FORMAT_WITHOUT_YEAR ? P_SHORT_DATE_TIME_WITHOUT_YEAR() : P_SHORT_DATE_TIME();
             // The invariant culture keeps the sample date the same whatever the machine's locale.
             _uCSMMStatus.ViewModel.OptionFormatText = DateTime.Now.ToString(str, DateTimeFormatInfo.InvariantInfo);
         }
@@ -783,6 +783,10 @@ namespace LanvoVia
             _lblOptionDateRangeStatus.Visible = true;
             _lblOptionDatabaseTimeTitle.Visible = true;
             _lblOptionNullValueTitle.Visible = true;
+            _btnOrderView.Visibility = BarItemVisibility.Always;
+            _lblOptionOrientationTitle.Visible = true;
+            _lblOptionFormatTransferStatus.Visible = true;
+            _lblOptionOrientationName.Visible = true;
             _DataViewButtons.Buttons[0].Visible = true;
             _lblOptionWorkspacesStatus.Text = Translate(P_WORKSPACE_DATABASE_STATUS());
         }
