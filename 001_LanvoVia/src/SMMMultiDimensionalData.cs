@@ -243,14 +243,14 @@ namespace LanvoVia
                             // exists before its child is looked up.
                             List<string> typePath = new List<string>();
                             typePath.Add(parentType.TypeCode);
-                            do
+                            while (!string.IsNullOrEmpty(parentType.ParentCode))
                             {
                                 // The walk ends at a type with an empty ParentCode; a code missing
                                 // from the list makes Find return null and the loop throws into
                                 // the catch.
                                 parentType = _respQuotaTypes.Find(p => p.TypeCode == parentType.ParentCode);
                                 typePath.Add(parentType.TypeCode);
-                            } while (!string.IsNullOrEmpty(parentType.ParentCode));
+                            }
 
                             typePath.Reverse();
 
@@ -319,11 +319,11 @@ namespace LanvoVia
                     List<string> typePath = new List<string>();
                     var tem1 = mtdQuotaTypes.Find(p => p.TypeCode == parentId);
                     typePath.Add(tem1.TypeCode);
-                    do
+                    while (!string.IsNullOrEmpty(tem1.ParentCode))
                     {
                         tem1 = mtdQuotaTypes.Find(p => p.TypeCode == tem1.ParentCode);
                         typePath.Add(tem1.TypeCode);
-                    } while (!string.IsNullOrEmpty(tem1.ParentCode));
+                    }
 
                     typePath.Reverse();
 
