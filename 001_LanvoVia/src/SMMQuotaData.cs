@@ -357,7 +357,7 @@ namespace LanvoVia
                             // The walk stops at the first type whose ParentCode is null or empty;
                             // a parent code missing from quotaTypeDelay makes Find return null and
                             // throws, which the catch below logs.
-                            do
+                            while (!string.IsNullOrEmpty(quotaTypeInfo.ParentCode))
                             {
                                 quotaTypeInfo = quotaTypeDelay.Find((sc) =>
                                 {
@@ -365,7 +365,6 @@ namespace LanvoVia
                                 });
                                 pathNodes.Add(quotaTypeInfo.TypeCode);
                             }
-                            while (!string.IsNullOrEmpty(quotaTypeInfo.ParentCode));
 
                             pathNodes.Reverse();
                             // BeginUpdate and EndUpdate wrap the expansions so the tree redraws
@@ -431,7 +430,7 @@ namespace LanvoVia
                     pathNodes.Add(proTypeInfo.TypeCode);
                     // Same top-down ancestor expansion as in the quota tree, here over
                     // mtdItemsDelay.
-                    do
+                    while (!string.IsNullOrEmpty(proTypeInfo.ParentCode))
                     {
                         proTypeInfo = mtdItemsDelay.Find((sc) =>
                         {
@@ -439,7 +438,6 @@ namespace LanvoVia
                         });
                         pathNodes.Add(proTypeInfo.TypeCode);
                     }
-                    while (!string.IsNullOrEmpty(proTypeInfo.ParentCode));
 
                     pathNodes.Reverse();
                     tv_main_item.BeginUpdate();
