@@ -51,9 +51,9 @@ namespace LanvoVia
                 // This replaces the whole entry for the all-info type and resets it to page 1, so
                 // paging for the change-record grid starts over after a background refresh.
                 proNavigatePageInfo[StaticKeywordUtils.GetInstance().AllInfoType()] = new ProNavigatePageInfo() { CurrentPage = 1, TotalPage = resultInfo.PageInfo.total_page, PageSize = resultInfo.PageInfo.page_size };
-                // bgjlList is not cleared before this loop, so rows from this load are added after
-                // any rows already in the list until RefreshAllInfoType clears it. A null
-                // NoticeList throws here, and the catch only logs it.
+                // bgjlList is cleared before this loop, so the list holds only rows from this
+                // load. A null NoticeList throws here, and the catch only logs it.
+                bgjlList.Clear();
                 foreach (var item in resultInfo.NoticeList)
                 {
                     bgjlList.Add(new QuotaInfoNoticeShow
