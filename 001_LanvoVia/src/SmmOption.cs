@@ -348,8 +348,8 @@ namespace LanvoVia
         /// </summary>
         private void TxtMyText_EditValueChanged(object sender, EventArgs e)
 		{
-			// EditValue can be null when the box is cleared; ToString would then throw.
-			_optionNullText = txtMyText.EditValue.ToString();
+			// EditValue can be null when the box is cleared; the text then becomes null.
+			_optionNullText = txtMyText.EditValue?.ToString();
 		}
 
         /// <summary>
