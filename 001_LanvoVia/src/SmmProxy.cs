@@ -119,6 +119,9 @@ namespace LanvoVia
         private void SmmProxy_Load(object sender, System.EventArgs e)
         {
             this.LangMan_SetText();
+            this.txtTitle.Text = this.titleRefresh.ToString();
+            this.txtNullAs.Text = this.nullAs.ToString();
+            this.txtFillNull.Text = this.nullType == NullType.Fill ? this.nullText : this.nullType.ToString();
         }
         /// <summary>
         /// Each caption is passed through as its current text, so running this twice would
