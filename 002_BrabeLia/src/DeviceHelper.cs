@@ -13,7 +13,7 @@ namespace BrabeLia
     public class DeviceHelper
     {
         private static readonly object myLockHelper = new object();
-        private static DeviceHelper instance = null;
+        private static volatile DeviceHelper instance = null;
         private string uuid;
         private string cpuID;
         private string machineName;
@@ -33,8 +33,12 @@ namespace BrabeLia
                 {
                     lock (myLockHelper)
                     {
-                        instance = new DeviceHelper();
-                        instance.init();
+                        if (instance == null)
+                        {
+                            var created = new DeviceHelper();
+                            created.init();
+                            instance = created;
+                        }
                     }
                 }
                 return instance;
