@@ -447,7 +447,7 @@ namespace BrabeLia
         }
 
         /// <summary>
-        /// Proxied variant of the paging fetch. Unlike the direct one, it does not check Code
+        /// Proxied variant of the paging fetch. Like the direct one, it checks Code
         /// before reading PageInfo.
         /// </summary>
         private static ActionResultEVRIVOPro<ProRespMyQuota> GetXMHttpsRequest(string urlStr, IDictionary<string, string> parameter, out string reqsYpe)
@@ -482,6 +482,11 @@ namespace BrabeLia
                     .WithHeader("evrivoModel", "application/json")
                     .GetStringAsync().Result);
                 resultmodel = result;
+                if (resultmodel.Code > 0)
+                {
+                    reqsYpe = JsonConvert.SerializeObject(resultmodel);
+                    return resultmodel;
+                }
                 // PageCount is one past the last page. TotalPage 2 gives PageCount 3, so only page
                 // 2 is fetched by the loop.
                 int PageCount = resultmodel.Data.PageInfo.TotalPage + 1;
