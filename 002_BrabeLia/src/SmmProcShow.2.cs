@@ -52,7 +52,7 @@ namespace BrabeLia
                     this.lb_Info.Text = e.Error.ToString();
                     LogUtil.WriteLog(Language.BgWorkError(), e.Error);
                 }
-                if (!e.Cancelled)
+                else if (!e.Cancelled)
                 {
                     this.lb_Info.Text = this.transLang(Language.Terminated());
                     LogUtil.WriteLog(Language.BgWorkFinish(), Language.Terminated());
@@ -162,6 +162,7 @@ namespace BrabeLia
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
         }
