@@ -58,7 +58,7 @@ namespace BrabeLia
                     LogUtil.Error("ProgressShow", "处理错误" + e.Error?.ToString());
                 }
 
-                if (!e.Cancelled)
+                else if (!e.Cancelled)
                 {
                     lbWorking.Text = cttext(Lang.DONE_LOW);
                     LogUtil.Info("ProgressShow", "处理完成");
@@ -157,6 +157,7 @@ namespace BrabeLia
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
         }
