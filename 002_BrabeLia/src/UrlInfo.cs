@@ -25,7 +25,7 @@ namespace BrabeLia
         private readonly LANG_TYPE _lang;
 
         /// <summary>
-        /// A null language becomes the enum default, which GetHost and GetLoginUrl treat as the
+        /// A null language becomes the enum default, which GetHost treats as the
         /// non-English site.
         /// </summary>
         public UrlInfo(LANG_TYPE? lang)
@@ -56,7 +56,7 @@ namespace BrabeLia
         }
 
         /// <summary>
-        /// Also follows the global language; only GetHost and GetLoginUrl use the constructor's
+        /// Also follows the global language; only GetHost uses the constructor's
         /// value.
         /// </summary>
         public string GetLoginHost()
@@ -104,9 +104,8 @@ namespace BrabeLia
         }
         public string GetLoginUrl()
         {
-            // The path is chosen by the constructor's language, but the host by the global one, so
-            // the two can disagree.
-            if (_lang == LANG_TYPE.ENGLISH)
+            // The path and the host are both chosen by the global language, so they always agree.
+            if (EVRIVOBaseLang.Lang == LANG_TYPE.ENGLISH)
             {
                 return GetUrl(GetLoginHost(), Constants.pathInfo.LoginUrl_metal);
             }
