@@ -388,7 +388,7 @@ namespace JaldeRix
             this.labelControl22.Size = new Size(0x4e, 0x18);
             this.labelControl22.StyleController = this.layoutControl1;
             this.labelControl22.TabIndex = 7;
-            this.labelControl22.Text = "prot";
+            this.labelControl22.Text = "user";
             this.labelControl25.Appearance.Image = global::JaldeRix.Properties.Resources.Info_tip_24px;
             this.labelControl25.Appearance.ImageAlign = ContentAlignment.MiddleLeft;
             this.labelControl25.Appearance.Options.UseImage = true;
@@ -413,7 +413,7 @@ namespace JaldeRix
             this.labelControl45.Size = new Size(0x4e, 0x18);
             this.labelControl45.StyleController = this.layoutControl1;
             this.labelControl45.TabIndex = 7;
-            this.labelControl45.Text = "user";
+            this.labelControl45.Text = "port";
             this.labelControl32.Appearance.Font = new Font("Tahoma", 9f, FontStyle.Bold);
             this.labelControl32.Appearance.Options.UseFont = true;
             this.labelControl32.Appearance.Options.UseTextOptions = true;
@@ -425,7 +425,7 @@ namespace JaldeRix
             this.labelControl32.Size = new Size(0x4e, 0x18);
             this.labelControl32.StyleController = this.layoutControl1;
             this.labelControl32.TabIndex = 15;
-            this.labelControl32.Text = "port";
+            this.labelControl32.Text = "address";
             this.btnOk.Location = new Point(0xa9, 250);
             this.btnOk.Name = "btn_hidePanel";
             this.btnOk.Size = new Size(0x99, 0x16);
@@ -762,8 +762,9 @@ namespace JaldeRix
         private void SMMProxy_Load(object p, EventArgs t)
         {
             this.Localize();
+            bool useProxy = Basis.UseProxy;
             this.cmbMode.SelectedIndex = 0;
-            if (Basis.UseProxy)
+            if (useProxy)
             {
                 this.cmbMode.SelectedIndex = 1;
                 this.txtAddress.Text = Basis.ProxyCfg.ProxyAddress;
