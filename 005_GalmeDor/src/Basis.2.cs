@@ -65,6 +65,7 @@ namespace GalmeDor {
             _fileSystemWatcher = new FileSystemWatcher();
 
             string path = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "EvrivoBufferFile");
+            Directory.CreateDirectory(path);
             _fileSystemWatcher.Path = path;
             _fileSystemWatcher.Filter = "output.json";
             _fileSystemWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.LastWrite;
@@ -149,7 +150,7 @@ namespace GalmeDor {
 
         /// <summary>
         /// Startup load. The saved login is applied only if the backend still accepts its token.
-        /// Any failure, including a missing folder, skips the watcher with no error raised.
+        /// A failure to load the file, including a missing folder, still starts the watcher, and no error is raised.
         /// </summary>
         public static void MapConfigFile() {
             try {
@@ -159,7 +160,10 @@ namespace GalmeDor {
                     EvrivoBaseAcc = userConfig.user_name;
                     EvrivoBaseToken = userConfig.auth_token;
                 }
-
+            }
+            catch (Exception) {
+            }
+            try {
                 InitFileSystemWatcher();
             }
             catch (Exception) {
