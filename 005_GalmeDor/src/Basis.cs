@@ -428,13 +428,12 @@ namespace GalmeDor
             }
             catch (FileNotFoundException ex)
             {
-                // This logs EVRIVOBaseUsername, whose getter reads shared memory again. If a
-                // username read itself fails, this recurses through the same path.
-                LogUtil.WriteLog(String.Format(Loginfo.Except, Environment.NewLine, EVRIVOBaseUsername, flag, IsET, ex.Message), ErrorLevel.Info);
+                // This logs the cached username, so shared memory is not read again here.
+                LogUtil.WriteLog(String.Format(Loginfo.Except, Environment.NewLine, _username, flag, IsET, ex.Message), ErrorLevel.Info);
             }
             catch (Exception ex)
             {
-                LogUtil.WriteLog(String.Format(Loginfo.Except, Environment.NewLine, EVRIVOBaseUsername, flag, IsET, ex.Message), ErrorLevel.Info);
+                LogUtil.WriteLog(String.Format(Loginfo.Except, Environment.NewLine, _username, flag, IsET, ex.Message), ErrorLevel.Info);
             }
             return rStr;
         }
