@@ -229,9 +229,9 @@ namespace GalmeDor
             int sortOrder = this.ListOrder.CompareTo(other.ListOrder);
             if (sortOrder == 0)
             {
-                // String.CompareTo is culture-sensitive. It throws NullReferenceException when
-                // this TypeName is null and the ListOrder values are equal.
-                return this.TypeName.CompareTo(other.TypeName);
+                // String.Compare is culture-sensitive. A null TypeName sorts before any non-null
+                // TypeName.
+                return string.Compare(this.TypeName, other.TypeName);
             }
 
             return sortOrder;
