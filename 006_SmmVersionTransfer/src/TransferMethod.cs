@@ -49,6 +49,7 @@ namespace SmmVersionTransfer
                             // Only the first column whose IsDate equals TM_NormalVal gets the
                             // marker cell and comment.
                             HeaderDetail col = item.cols.FirstOrDefault(r => r.IsDate == TransferLanguage.TM_NormalVal);
+                            if (col == null) continue;
                             // iRow and iCol are 1-based, while NPOI row and cell indexes are
                             // 0-based, so both are shifted down by one.
                             ICell cell = sheet.CreateRow(item.iRow - 1).CreateCell(col.iCol - 1);
