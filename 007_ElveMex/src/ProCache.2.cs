@@ -475,7 +475,7 @@ namespace ElveMex
                 infoResp.ListOrder = int.Parse(infoobj.list_order.ToString());
                 infoResp.IsQuota = int.Parse(infoobj.is_quota.ToString());
                 infoResp.AuthLevel = int.Parse(infoobj.auth_level.ToString());
-                infoResp.DataOrigin = infoobj.list_order.ToString();
+                infoResp.DataOrigin = infoobj.data_origin;
                 proTypeLists.Add(infoResp);
             }
 
@@ -515,9 +515,8 @@ namespace ElveMex
 
         private bool cache_检查指标数据库是否存在()
         {
-            // The path is built by plain string concatenation with no separators added, so each
-            // part must already carry its own separators.
-            return File.Exists(AppDomain.CurrentDomain.BaseDirectory + this.db_index_src + db_encrypt_name + this.quota_dbFileName);
+            // The file name was made absolute in the constructor, so it is checked as it is.
+            return File.Exists(this.quota_dbFileName);
         }
 
 
