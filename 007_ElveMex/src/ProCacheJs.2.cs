@@ -208,6 +208,11 @@ namespace ElveMex
                 if (File.Exists(filenameDetail)) {
                     File.WriteAllText(filenameDetail, u.zs138);
                 }
+
+                var filenameDetailUndefined = GetCahcheFileJAO(cacheDetailTreeInfoUndefinedFile);
+                if (File.Exists(filenameDetailUndefined)) {
+                    File.WriteAllText(filenameDetailUndefined, u.zs138);
+                }
             }
             catch (Exception e) {
                 // Failures are logged and swallowed, so callers never see an exception.
