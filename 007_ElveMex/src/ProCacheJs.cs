@@ -178,7 +178,12 @@ namespace ElveMex
                     // with no lines and return an empty list, not null.
                     File.WriteAllText(filename, "");
                 }
-                // The detail type file is not emptied here.
+                // The detail type file is emptied here as well.
+                var filename3 = GetCacheJsVersionFile(CHDetailTypeFileName);
+                if (File.Exists(filename3))
+                {
+                    File.WriteAllText(filename3, "");
+                }
                 var filename1 = GetCacheJsVersionFile(CHTypeFileName);
                 if (File.Exists(filename1))
                 {
