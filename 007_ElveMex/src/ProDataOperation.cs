@@ -1514,8 +1514,8 @@ namespace ElveMex
 
                 EVRIVOHttpClient.SendPostRequest<ActionResultEVRIVOPro<object>>(urlInfo.AddMyCustomGroupUrl(), reqParams, (result) =>
                 {
-                    // Returns an empty string on success and also when an exception was only
-                    // logged. Only a server error code produces text.
+                    // Returns an empty string on success. A server error code or an exception
+                    // produces text.
                     if (result.Code != 0 && result.Code != 200)
                     {
                         mess = result.Msg;
@@ -1525,6 +1525,7 @@ namespace ElveMex
             }
             catch (Exception ex)
             {
+                mess = ex.Message;
                 LogUtil.Error(EVRIVOAssembly, string.Format("AddMyGroup 数据获取失败  ： {0}", errTitle), ex);
             }
 
@@ -1562,6 +1563,7 @@ namespace ElveMex
             }
             catch (Exception ex)
             {
+                mess = ex.Message;
                 LogUtil.Error(EVRIVOAssembly, string.Format("AddMyGroup 数据获取失败  ： {0}", errTitle), ex);
             }
 
@@ -1596,6 +1598,7 @@ namespace ElveMex
             }
             catch (Exception ex)
             {
+                mess = ex.Message;
                 LogUtil.Error(EVRIVOAssembly, string.Format("DeleteMyGroup 数据获取失败  ： {0}", errTitle), ex);
             }
 
@@ -1633,6 +1636,7 @@ namespace ElveMex
             }
             catch (Exception ex)
             {
+                mess = ex.Message;
                 LogUtil.Error(EVRIVOAssembly, string.Format("UpdateMyGroup 数据获取失败  ： {0}", errTitle), ex);
             }
             return mess;
@@ -1678,6 +1682,7 @@ namespace ElveMex
             }
             catch (Exception ex)
             {
+                mess = ex.Message;
                 LogUtil.Error(EVRIVOAssembly, string.Format("UpdateMyGroup 数据获取失败  ： {0}", errTitle), ex);
             }
 
