@@ -438,8 +438,10 @@ namespace ElveMex
                         }
                     });
             }
-            catch (FlurlHttpException)
+            catch (FlurlHttpException ex)
             {
+                resultObj.Msg = this.TransMsg(ex is FlurlHttpTimeoutException ? StaticConst.SVR_REQ_TIMEOUT : StaticConst.SVR_REQ_ERR);
+                LogUtil.WriteLog(urlInfo.GetUserReadUrl(), StaticConst.REQ_DATA_URLString + resultObj.Msg);
             }
             catch (Exception ex)
             {
