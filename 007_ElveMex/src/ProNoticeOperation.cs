@@ -385,11 +385,10 @@ namespace ElveMex
                 {
                     switch (result.Code)
                     {
-                        // Success leaves code at -1 and msg at the default, so the returned code
-                        // cannot tell success from failure; only a changed msg signals a
-                        // server-side failure.
+                        // Success sets code to 200 and leaves msg at the default.
                         case 0:
                         case 200:
+                            code = 200;
                             break;
                         // Every non-success server code is handled the same way here; none of the
                         // special codes used by the fetch methods are recognised.
