@@ -87,9 +87,8 @@ namespace ElveMex
                 //检测数据查询状态
                 if (checkDimensions(statcode, rmsg) == null)
                 {
-                    // Null tells the callers to stop all further refreshing: it is returned for
-                    // success codes and passed up through proSheetDataUpdate and
-                    // DataUpdateBackgroundWorker.
+                    // Null tells the callers to stop all further refreshing: it is passed up
+                    // through proSheetDataUpdate and DataUpdateBackgroundWorker.
                     return null;
                 }
 
@@ -210,9 +209,9 @@ namespace ElveMex
                 case (int)ErrorCode.APISuccess:
                 case (int)ErrorCode.OKss:
                 case (int)StatusApi.EmptyQuotaData:
-                    // Null here makes UpdateCommonData return null and stop the refresh, even
-                    // though the query succeeded.
-                    return null;
+                    // Success and empty data continue to the permission check and the sheet
+                    // write.
+                    return string.Empty;
                 //网络异常
                 case 100404:
                     // 100404 is turned into WebException so run can report it as a network error.
@@ -299,9 +298,8 @@ namespace ElveMex
                 //正常数据流程
                 case (int)ErrorCode.APISuccess:
                 case (int)ErrorCode.OKss:
-                    // As in UpdateCommonData, success codes return null and stop all further
-                    // refreshing; only other codes write to the sheet.
-                    return null;
+                    // Success codes continue to the sheet write below.
+                    goto default;
                 case (int)StatusApi.EmptyQuotaData:
                     //继续
                     return null;
