@@ -64,7 +64,7 @@ namespace ElveMex
                 }
                 else if (ex is System.Threading.Tasks.TaskCanceledException || ex is EVRIVOHttpException)
                 {
-                    string thstr = ex2.InnerException.Message;
+                    string thstr = ex.Message;
                     returnMsg = Basis.TransMsg(MessageCode.API_RETURN_CODE.ApiRepCode.ApiRepVerifyFailCode) + Rijndael.EvrivoDecrypt("m8Av0jWbMyP8k/XaA3Oybw==") + thstr + Rijndael.EvrivoDecrypt("64/O+XaH+jaQWz8x9zdUqw==");
 
                     LogUtil.Error(Rijndael.EvrivoDecrypt("QaA2YfIK7wsZEqQhz95k+Q=="), string.Format(Rijndael.EvrivoDecrypt("4t5jMvjhOukpk3GfsClhdMRj0i/A8vRwzbRMpzWsPGg="), thstr));
