@@ -489,14 +489,14 @@ namespace ElveMex
             // Repeated End jumps step over blank gaps. Example: data in rows 2-5 and 9-12,
             // starting at row 2, gives 5, then 9, then 12, then the sheet bottom; 12 is returned.
             int maxRow = getRangeMaxRow(sh.Cells[iRow, icol]);
-            int maybeRow = maxRow;
+            int maybeRow = maxRow >= 65536 ? iRow : maxRow;
             while (maxRow < 65536)
             {
                 maxRow = getRangeMaxRow(sh.Cells[maxRow, icol]);
-                // A jump that passes 65536 ends the loop without being kept, so the last row found
-                // before it is returned. If the very first jump already runs off the bottom, that
-                // first value is what comes back.
-                if (maxRow <= 65536)
+                // A jump that reaches 65536 ends the loop without being kept, so the last row found
+                // before it is returned. If the very first jump already runs off the bottom, the
+                // start row comes back.
+                if (maxRow < 65536)
                 {
                     maybeRow = maxRow;
                 }
@@ -519,11 +519,11 @@ namespace ElveMex
             // This works the same as the single-column gap skipping, but End is taken from the
             // first cell of the row span each time.
             int maxRow = getRangeMaxRow(sh.Range(sh.Cells[iRow, startCol], sh.Cells[iRow, endCol]));
-            int maybeRow = maxRow;
+            int maybeRow = maxRow >= 65536 ? iRow : maxRow;
             while (maxRow < 65536)
             {
                 maxRow = getRangeMaxRow(sh.Range(sh.Cells[maxRow, startCol], sh.Cells[maxRow, endCol]));
-                if (maxRow <= 65536)
+                if (maxRow < 65536)
                 {
                     maybeRow = maxRow;
                 }
