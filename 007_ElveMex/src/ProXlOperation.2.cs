@@ -61,9 +61,9 @@ namespace ElveMex
         /// <returns></returns>
         private ProDefineDetail GetProDefineFromProQuotaDataHead(ProQuotaDataHead qd, int inIndex)
         {
-            // A missing ReferType becomes ZeroText before Enum.Parse. Parse accepts only a name or
-            // numeric string, so the result relies on what ZeroText holds.
-            string sReferType = qd.ReferType == null ? Txt.ZeroText : qd.ReferType.Value.ToString();
+            // A missing ReferType becomes the Null member name before Enum.Parse. Parse accepts
+            // only a name or numeric string.
+            string sReferType = qd.ReferType == null ? DATA_CALC_TYPE.Null.ToString() : qd.ReferType.Value.ToString();
             ProDefineDetail df = new ProDefineDetail()
             {
                 quotaId = qd.QuotaId,
@@ -644,7 +644,6 @@ namespace ElveMex
 
                 List<ProDefineDetail> df = new List<ProDefineDetail>();
 
-                if (!bUpdateXl)
                 {
                     int atSt = 0;
                     for (int b = 0; b < tmp_maxT; b++)
@@ -657,11 +656,14 @@ namespace ElveMex
                                 tTit.titleName == iDt.columnShow
                                 )
                             {
-                                hArray[hSt, atSt] = iDt.columnShow;
+                                if (!bUpdateXl)
+                                {
+                                    hArray[hSt, atSt] = iDt.columnShow;
+                                }
                                 tmpInx.Add(a);
+                                atSt++;
                             }
                         }
-                        atSt++;
                     }
                 }
 
@@ -908,9 +910,12 @@ namespace ElveMex
                 }
                 
                 Array.Copy((object[,])ex.Heads, 0, rArray, 0, ((object[,])ex.Heads).Length);
-                // When there is no content, ex.Content is still null, so this copy throws and the
-                // catch logs it. rArray is returned with only the header part filled.
-                Array.Copy((object[,])ex.Content, 0, rArray, ((object[,])ex.Heads).Length, ((object[,])ex.Content).Length);
+                // When there is no content, ex.Content is still null and this copy is skipped.
+                // rArray is returned with only the header part filled.
+                if (ex.Content != null)
+                {
+                    Array.Copy((object[,])ex.Content, 0, rArray, ((object[,])ex.Heads).Length, ((object[,])ex.Content).Length);
+                }
             }
             catch (System.Exception ex1)
             {
@@ -1348,13 +1353,17 @@ namespace ElveMex
                         // #### 清理转置数据 ####
                         // AutoClean if required
 
-                        dynamic EndRow = this.WriteSheet.UsedRange.Rows.Count;
-                        Range startClean = this.WriteSheet.Cells[dRowL + 1, dColF];
-                        Range endClean = this.WriteSheet.Cells[EndRow, dColL];
-                        var rngClean = this.WriteSheet.Range(startClean, endClean);
+                        Range usedRng = this.WriteSheet.UsedRange;
+                        dynamic EndRow = usedRng.Row + usedRng.Rows.Count - 1;
+                        if (EndRow > dRowL)
+                        {
+                            Range startClean = this.WriteSheet.Cells[dRowL + 1, dColF];
+                            Range endClean = this.WriteSheet.Cells[EndRow, dColL];
+                            var rngClean = this.WriteSheet.Range(startClean, endClean);
 
-                        // 清空没有选中的列，维持整体数据更新
-                        rngClean.Clear();
+                            // 清空没有选中的列，维持整体数据更新
+                            rngClean.Clear();
+                        }
                     }
                 }
                 else
@@ -1788,8 +1797,7 @@ namespace ElveMex
                 int atSt = 0;
                 // Each title is matched to response columns on both id and display name. tmpInx
                 // records the source column for each match, in title order. A title with no match
-                // leaves a null header cell but still advances atSt. Its data column is not
-                // emitted, so the data can shift left of the headers.
+                // gets neither a header cell nor a data column, so headers and data stay aligned.
                 for (int b = 0; b < tmp_maxT; b++)
                 {
                     var tTit = baDefine.titles[b];
@@ -1802,10 +1810,9 @@ namespace ElveMex
                         {
                             hArray[hSt, atSt] = iDt.columnShow;
                             tmpInx.Add(a);
+                            atSt++;
                         }
                     }
-
-                    atSt++;
                 }
 
                 // 设置标题部分
