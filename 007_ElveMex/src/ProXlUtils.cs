@@ -264,14 +264,14 @@ namespace ElveMex
             }
             else
             {
-                // The branch without '$' reads only one column letter and only the first row
-                // digit, so "B7" gives column 2, row 7, while "AB12" gives column 1 and row 'B'
-                // fails to parse.
-                newaddr.AlikeCol = addr.Substring(0, 1);
+                // The branch without '$' reads the leading letters as the column and the rest as
+                // the row, so "B7" gives column 2, row 7, and "AB12" gives column 28, row 12.
+                int nLetters = 0;
+                while (nLetters < addr.Length && char.IsLetter(addr[nLetters])) nLetters++;
+                newaddr.AlikeCol = addr.Substring(0, nLetters);
                 newaddr.iCol = ProXlUtils.AlikeTCol(newaddr.AlikeCol);
-                // Substring(1, 1) throws on an address shorter than two characters. This method
-                // does not catch that.
-                if (int.TryParse(addr.Substring(1, 1), out iRow))
+                // A missing or non-numeric row part gives -1.
+                if (int.TryParse(addr.Substring(nLetters), out iRow))
                 {
                     newaddr.iRow = iRow;
                 }
@@ -603,8 +603,8 @@ namespace ElveMex
         private static readonly string _seperateStr = "&#10;";
 
         /// <summary>
-        /// Only quota and table definitions get the indicator-specific prefixes. Every other case,
-        /// or a language other than cn or en, gets the shared mutable default prefix.
+        /// Only quota and table definitions get the indicator-specific prefixes. Every other case
+        /// gets the default prefix, or the English default prefix when the language is en.
         /// </summary>
         private static string GetProDefineCommentPrefix(INDICATOR_TYPE ind, LANG_TYPE lang)
         {
@@ -634,7 +634,7 @@ namespace ElveMex
                     break;
             }
                
-            return ProDefineCommentPrefix;
+            return lang == LANG_TYPE.en ? ProDefineCommentPrefixEN : ProDefineCommentPrefix;
         }
 
         /// <summary>
@@ -696,13 +696,11 @@ namespace ElveMex
                 
                 if (writeType == 0 || writeType == 2) // write 0 or 2
                 {
+                    var defPrefix = ProDefineCommentPrefix;
                     if (lang == LANG_TYPE.en)
                     {
-                        // This changes the shared static default prefix, so after one English
-                        // write every later call that falls back to ProDefineCommentPrefix uses
-                        // the English prefix, even for Chinese. Order of calls therefore affects
-                        // the output.
-                        ProDefineCommentPrefix = ProDefineCommentPrefixEN;
+                        // English uses the English default prefix for this call only.
+                        defPrefix = ProDefineCommentPrefixEN;
                     }
                     var newCommentStr = String.Empty;
                     if (info is ProDefine)
@@ -712,7 +710,7 @@ namespace ElveMex
                     }
                     else
                     {
-                        newCommentStr = GetEncodeProfile<T>(info, ProDefineCommentPrefix);
+                        newCommentStr = GetEncodeProfile<T>(info, defPrefix);
                     }
                     if (!String.IsNullOrEmpty(newCommentStr))
                     {
@@ -742,9 +740,10 @@ namespace ElveMex
             var commInfo = String.Empty;  // ready to generater func expression  修改了expression的话， 要修改函数 
             try
             {                
+                var defPrefix = ProDefineCommentPrefix;
                 if (lang == LANG_TYPE.en)
                 {
-                    ProDefineCommentPrefix = ProDefineCommentPrefixEN;
+                    defPrefix = ProDefineCommentPrefixEN;
                 }                               
                 if (info is ProDefine)
                 {
@@ -753,7 +752,7 @@ namespace ElveMex
                 }
                 else
                 {
-                    commInfo = GetEncodeProfile<T>(info, ProDefineCommentPrefix);
+                    commInfo = GetEncodeProfile<T>(info, defPrefix);
                 }
             }
             catch (Exception ex)
