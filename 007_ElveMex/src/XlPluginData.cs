@@ -41,6 +41,18 @@ namespace ElveMex
             _proData = new ProDataOperation();
         }
 
+        private static T DeserializeOrDefault<T>(string text)
+        {
+            try
+            {
+                return JsonConvert.DeserializeObject<T>(text);
+            }
+            catch (JsonException)
+            {
+                return default(T);
+            }
+        }
+
         /// <summary>
         /// 读取含有定义（批注）的数据格式
         /// </summary>
@@ -73,7 +85,7 @@ namespace ElveMex
                                 // Only the first marker text is expected, but Replace removes
                                 // every occurrence of it in the comment, including any inside the
                                 // JSON.
-                                hdCur.def = JsonConvert.DeserializeObject<HeaderDefObjMore>(comText.Replace(Comment_Start, ""));
+                                hdCur.def = DeserializeOrDefault<HeaderDefObjMore>(comText.Replace(Comment_Start, ""));
                             if (hdCur.def == null)
                             {
                                 LogUtil.WriteLog(";定义生成错误;", ";不识别的批注格式" + comText);
@@ -96,10 +108,10 @@ namespace ElveMex
                                 }
                                 hdIhave.cols.Add(hdCur);
                                 // groupApiName is built as a comma-led list, e.g. ",A,B", so a
-                                // name is matched with its leading comma; a typeName that is a
-                                // prefix of one already added, like "A" after "AB", still counts
-                                // as present.
-                                if (!hdIhave.groupApiName.Contains("," + hdCur.def.typeName))
+                                // name is matched with its leading and a trailing comma, so a
+                                // typeName that is a prefix of one already added, like "A" after
+                                // "AB", is not counted as present.
+                                if (!(hdIhave.groupApiName + ",").Contains("," + hdCur.def.typeName + ","))
                                 {
                                     hdIhave.groupApiName += "," + hdCur.def.typeName;
                                 }
@@ -149,9 +161,9 @@ namespace ElveMex
                 foreach (Name item in sh.Names)
                 {
                     string comText = item.Comment;
-                    // item.Comment can be null for a name that has no comment, so StartsWith would
-                    // throw on it.
-                    if (comText.StartsWith(Comment_Start))
+                    // item.Comment can be null for a name that has no comment, so it is checked
+                    // before StartsWith.
+                    if (comText != null && comText.StartsWith(Comment_Start))
                     {
                         // The column and row come from the name's RefersTo value, which has to
                         // parse as a single cell address.
@@ -161,7 +173,7 @@ namespace ElveMex
                         HeaderDetail hdCur = new HeaderDetail();
                         hdCur.iCol = addrCell.iCol;
 
-                        hdCur.def = JsonConvert.DeserializeObject<HeaderDefObjMore>(comText.Replace(Comment_Start, ""));
+                        hdCur.def = DeserializeOrDefault<HeaderDefObjMore>(comText.Replace(Comment_Start, ""));
                         if (hdCur.def == null)
                         {
                             LogUtil.WriteLog(";定义生成错误;", ";不识别的批注格式" + comText);
@@ -316,7 +328,7 @@ namespace ElveMex
                 string comText = firstComment != null ? firstComment.Text() : "";
                 if (comText.StartsWith(Comment_Start))
                 {
-                    hd = JsonConvert.DeserializeObject<HeaderDefObj>(comText.Replace(Comment_Start, ""));
+                    hd = DeserializeOrDefault<HeaderDefObj>(comText.Replace(Comment_Start, ""));
                     if (hd == null)
                     {
                         LogUtil.WriteLog(";定义生成错误;", ";不识别的批注格式" + comText);
@@ -335,7 +347,7 @@ namespace ElveMex
                     {
                         // If no comment parses, hd keeps the null from the last failed attempt
                         // instead of the empty object created at the start.
-                        hd = JsonConvert.DeserializeObject<HeaderDefObj>(comText.Replace(Comment_Start, ""));
+                        hd = DeserializeOrDefault<HeaderDefObj>(comText.Replace(Comment_Start, ""));
                         if (hd != null)
                         {
                             break;
