@@ -273,11 +273,16 @@ namespace ElveMex
             }
             else
             {
-                // Without the marker, exactly one column letter and one row digit are read. A
-                // string shorter than two characters makes Substring throw.
-                cellAddress.AlikeCol = addr.Substring(0, 1);
+                // Without the marker, the leading characters up to the first digit are read as the
+                // column and the rest as the row.
+                int iSplit = addr.IndexOfAny("0123456789".ToCharArray());
+                if (iSplit < 0)
+                {
+                    iSplit = addr.Length;
+                }
+                cellAddress.AlikeCol = addr.Substring(0, iSplit);
                 cellAddress.iCol = AlikeTCol(cellAddress.AlikeCol);
-                if (int.TryParse(addr.Substring(1, 1), out iRow))
+                if (int.TryParse(addr.Substring(iSplit), out iRow))
                 {
                     cellAddress.iRow = iRow;
                 }
