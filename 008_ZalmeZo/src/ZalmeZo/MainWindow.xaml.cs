@@ -298,6 +298,8 @@ namespace ZalmeZo
             isActivated = false;
             officeInstalled = false;
             officeDetected = false;
+            isOnline = false;
+            officeOnline = false;
 
             installedExcelVersions = new List<string>();
             osSummary = OsInfo.BuildOsSummary(lang);
@@ -400,6 +402,10 @@ namespace ZalmeZo
             // The repair button stays disabled unless the add-in was detected as activated.
             startCheckButton.IsEnabled = isActivated;
             busyMask.IsBusy = false;
+            if (e.Error != null)
+            {
+                HandyControl.Controls.MessageBox.Show(this, e.Error.Message, AddLang(GetString55()), MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
     }
 }
