@@ -24,7 +24,7 @@ namespace IxmeBex
         {
             try
             {
-                FileStream inputStream = new FileStream(fileName, FileMode.Open);
+                FileStream inputStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 MD5CryptoServiceProvider mD5CryptoServiceProvider = new MD5CryptoServiceProvider();
                 byte[] array = mD5CryptoServiceProvider.ComputeHash(inputStream);
                 inputStream.Close();
