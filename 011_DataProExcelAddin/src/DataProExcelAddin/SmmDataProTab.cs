@@ -603,7 +603,14 @@ namespace DataProExcelAddin
             }
             if (canUpgrade)
             {
-                ProShowUpgrade();
+                try
+                {
+                    ProShowUpgrade();
+                }
+                catch (Exception ex)
+                {
+                    LogUtil.WriteLog(UpgradeP, ex);
+                }
             }
         }
         /// <summary>
@@ -637,8 +644,12 @@ namespace DataProExcelAddin
             }
             catch (Exception)
             {
-                // If the throw came before LangMan was created, smmDataProLang is still null here,
-                // and GetLangName throws out of the catch.
+                // If the throw came before LangMan was created, Chinese is used as the language.
+                if (smmDataProLang == null)
+                {
+                    smmDataProLang = new LangMan(LangString.Zh);
+                    Basis.SmmBaseLang = smmDataProLang;
+                }
                 LogUtil.WriteLog(LogLanguageErr, smmDataProLang.GetLangName());
             }
         }
@@ -685,10 +696,9 @@ namespace DataProExcelAddin
                         if (logInfo != null)
                         {
                             strInfo = logInfo.resMessage;
-                            // When the login fails, the server message is stored in the token
-                            // field. A non-empty message therefore makes ProFuncCtl and
-                            // ProjudgeRefreshMenu treat the user as logged in.
-                            Basis.SmmBaseToken = strInfo;
+                            // When the login fails, the token is cleared, so ProFuncCtl and
+                            // ProjudgeRefreshMenu treat the user as logged out.
+                            Basis.SmmBaseToken = Empty;
                         }
                         LogUtil.WriteLog(LoginText, strInfo);
                     }
@@ -1127,6 +1137,10 @@ namespace DataProExcelAddin
                 {
                     ProcessTaskHelper.RunMyWork(new ProSheetUpdate(SmmsSh.GetSelectSheets()), sh);
                 }
+                else
+                {
+                    exApp.ScreenUpdating = true;
+                }
             }
         }
         private void CtlBtnOption()
@@ -1221,9 +1235,9 @@ namespace DataProExcelAddin
                             continue;
                         }
                         cmt0 = cmt0.Replace(cmtFinish, Empty);
-                        // Substring(0, 13) throws when the comment text, with the finish marker
-                        // removed, is shorter than 13 characters; the catch below then stops the
-                        // scan for the rest of this sheet, so later cells keep their formulas.
+                        // Comments shorter than 13 characters, with the finish marker removed,
+                        // cannot hold a definition head and are skipped.
+                        if (cmt0.Length < 13) continue;
                         string cmt = cmt0.Substring(0, 13);
                         if (cmt.StartsWith(cmtLead) || cmt.StartsWith(cmtLead2))
                         {
