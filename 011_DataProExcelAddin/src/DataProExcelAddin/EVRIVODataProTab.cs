@@ -1020,8 +1020,18 @@ namespace DataProExcelAddin
             }
 
             // UpdateUi is called on this worker thread and calls InvalidateControl on _ribbon from
-            // there.
-            if (IsHasUpgrade) UpdateUi();
+            // there; a failure there is logged, not left to end the host.
+            if (IsHasUpgrade)
+            {
+                try
+                {
+                    UpdateUi();
+                }
+                catch (Exception ex)
+                {
+                    LogUtil.Error(StringTable.UpgradeLogTag(), ex);
+                }
+            }
         }
 
         private static string GetResourceString(string resourceName)
