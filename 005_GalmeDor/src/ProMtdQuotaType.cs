@@ -52,7 +52,7 @@ namespace GalmeDor
                 return 1;
             var tmpRes = this.listOrder.CompareTo(other.listOrder);
             if (tmpRes == 0)
-                return this.TypeName.CompareTo(other.TypeName);
+                return string.Compare(this.TypeName, other.TypeName);
             else
                 return tmpRes;
 
