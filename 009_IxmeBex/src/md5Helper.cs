@@ -28,7 +28,7 @@ namespace IxmeBex
         {
             try
             {
-                FileStream stream = new FileStream(fileName, FileMode.Open);
+                FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 MD5CryptoServiceProvider mD5CryptoServiceProvider = new MD5CryptoServiceProvider();
                 byte[] array = mD5CryptoServiceProvider.ComputeHash(stream);
                 stream.Close();
