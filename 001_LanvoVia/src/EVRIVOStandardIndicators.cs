@@ -775,12 +775,11 @@ namespace LanvoVia
                             // Walks up from the parent category, collecting TypeCodes until a node
                             // with an empty ParentCode is reached. Each step relies on the parent
                             // being present in proQuotaTypeList.
-                            do
+                            while (!string.IsNullOrEmpty(node.ParentCode))
                             {
                                 node = proQuotaTypeList.Find(current => current.TypeCode.Equals(node.ParentCode));
                                 typeCodeList.Add(node.TypeCode);
                             }
-                            while (!string.IsNullOrEmpty(node.ParentCode));
                             // Reversed so expansion goes from the root down to the indicator's own
                             // category.
                             typeCodeList.Reverse();
