@@ -32,11 +32,11 @@ namespace LanvoVia
         private Task LoadQuotaStopNoticeTask() => LoadQuotaStopNoticePageTask();
         private Task LoadInnerNoticeTask() => LoadInnerNoticePageTask();
 
-        /// <summary>Runs when every init task has ended: hides the loading panel (EVRIVOAnnouncement.3.cs).</summary>
+        /// <summary>Runs when every init task has ended: hides the loading panel (EVRIVOAnnouncement.Refresh.cs).</summary>
         private void OnAllTaskFinish(Task[] tasks) => refreshQuotaDataChange(tasks);
         private void refreshQuotaDataChange(bool flag) => WaitAnimationShow(flag);
 
-        // The reloads of EVRIVOAnnouncement.3.cs: the current page of each list again.
+        // The reloads of EVRIVOAnnouncement.Refresh.cs: the current page of each list again.
         private Task loadQuotaDataChange() => ReloadPage(NavigatePageNoticeFlag.DataChange);
         private Task loadQuotaNewChange() => ReloadPage(NavigatePageNoticeFlag.QuotaNew);
         private Task loadQuotaStopChange() => ReloadPage(NavigatePageNoticeFlag.QuotaStop);
