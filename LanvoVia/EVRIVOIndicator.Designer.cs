@@ -28,37 +28,37 @@ namespace LanvoVia
     public partial class EVRIVOIndicator
     {
         #region Field
-        private readonly Range agx;
-        private readonly ProDefine ahf;
-        private readonly LangMan ahg;
-        private readonly bool agv;
-        private DataTransferDelegate afx;
-        private ProDataOperation ahe;
-        private ProCacheCommJs ahh;
-        private ProLocalDataConfig ahn;
-        private WORKSPACE_MODE agy;
-        private List<ProQuotaInfoShow> ahj = new List<ProQuotaInfoShow>();
-        private List<TypeAllPath> ahk = new List<TypeAllPath>();
-        private List<TitleInfo> ahl;
-        private List<TitleInfo> ahm = new List<TitleInfo>();
-        private ProMyGroupBase ahi;
-        private string agm;
-        private string agn;
-        private SORT_TYPE aha;
-        private ORIENTATION_TYPE ahb;
-        private DATE_RANGE_TYPE ahc;
-        private DATE_FORMAT_TYPE ahd;
-        private string agp = "";
-        private string ago = "";
-        private EXPORT_POSITION agz;
-        private bool ait;
-        private bool agu;
-        private NULL_VALUE_FILL_TYPE aiw;
-        private NULL_VALUE_SHOW_TYPE aix;
-        private string aiv;
+        private readonly Range rangeToClear;
+        private readonly ProDefine blockDefine;
+        private readonly LangMan langMan;
+        private readonly bool isEditMode;
+        private DataTransferDelegate dataTransfer;
+        private ProDataOperation dataOperation;
+        private ProCacheCommJs latestStateCache;
+        private ProLocalDataConfig dataConfig;
+        private WORKSPACE_MODE workspaceMode;
+        private List<ProQuotaInfoShow> selectedIndicators = new List<ProQuotaInfoShow>();
+        private List<TypeAllPath> typeAllPathList = new List<TypeAllPath>();
+        private List<TitleInfo> standardTitles;
+        private List<TitleInfo> macroTitles = new List<TitleInfo>();
+        private ProMyGroupBase currentGroup;
+        private string currentGroupId;
+        private string currentGroupName;
+        private SORT_TYPE sortType;
+        private ORIENTATION_TYPE direction;
+        private DATE_RANGE_TYPE dateRangeType;
+        private DATE_FORMAT_TYPE dateFormatType;
+        private string dataStartDate = "";
+        private string dataEndDate = "";
+        private EXPORT_POSITION exportPosition;
+        private bool fillByCalendarDay;
+        private bool hasNullValueSetting;
+        private NULL_VALUE_FILL_TYPE nullValueFillType;
+        private NULL_VALUE_SHOW_TYPE nullValueShowType;
+        private string customNullContent;
         private bool ahy;
         private bool ahz;
-        private DevExpress.XtraSplashScreen.IOverlaySplashScreenHandle aht;
+        private DevExpress.XtraSplashScreen.IOverlaySplashScreenHandle overlayHandle;
         private Task[] _myGroupTask = new Task[2];
         private List<ProMtdQuotaType> mtdDataItems;
         private List<ProMtdQuotaType> mtdDataItems2;
@@ -86,18 +86,18 @@ namespace LanvoVia
         private int _searchServerLoadedCount;
 
         // The names of the pieces .cs and .2 for the same state.
-        private ProDataOperation _dataoper => ahe;
-        private ProDataOperation DataOperationInstance => ahe;
-        private LangMan LangMan => ahg;
-        private WORKSPACE_MODE currMode { get => agy; set => agy = value; }
-        private WORKSPACE_MODE workspace_mode { get => agy; set => agy = value; }
-        private List<ProQuotaInfoShow> currentQuotaList { get => ahj; set => ahj = value; }
-        private List<ProQuotaInfoShow> fProQuotaInfoShows { get => ahj; set => ahj = value; }
-        private List<TypeAllPath> typeAllPath => ahk;
+        private ProDataOperation _dataoper => dataOperation;
+        private ProDataOperation DataOperationInstance => dataOperation;
+        private LangMan LangMan => langMan;
+        private WORKSPACE_MODE currMode { get => workspaceMode; set => workspaceMode = value; }
+        private WORKSPACE_MODE workspace_mode { get => workspaceMode; set => workspaceMode = value; }
+        private List<ProQuotaInfoShow> currentQuotaList { get => selectedIndicators; set => selectedIndicators = value; }
+        private List<ProQuotaInfoShow> fProQuotaInfoShows { get => selectedIndicators; set => selectedIndicators = value; }
+        private List<TypeAllPath> typeAllPath => typeAllPathList;
         private List<ProMtdQuotaType> _allMtdList => mtdDataItems2;
         private List<ProMtdQuotaType> _targetMtdList => mtdDataItems;
-        private string groupingItem { get => agm; set => agm = value; }
-        private string groupingName { get => agn; set => agn = value; }
+        private string groupingItem { get => currentGroupId; set => currentGroupId = value; }
+        private string groupingName { get => currentGroupName; set => currentGroupName = value; }
 
         /// <summary>
         /// 指标数据-委托
@@ -108,13 +108,13 @@ namespace LanvoVia
             // CompareExchange, the loop retries with the newer value, so no subscriber is lost.
             add
             {
-                DataTransferDelegate onChange = afx;
+                DataTransferDelegate onChange = dataTransfer;
                 DataTransferDelegate newChange;
                 do
                 {
                     newChange = onChange;
                     DataTransferDelegate delegateToUse = (DataTransferDelegate) Delegate.Combine(newChange, value);
-                    onChange = System.Threading.Interlocked.CompareExchange<DataTransferDelegate>(ref afx,
+                    onChange = System.Threading.Interlocked.CompareExchange<DataTransferDelegate>(ref dataTransfer,
                         delegateToUse, newChange);
                 } while ((object) onChange != newChange);
             }
@@ -122,13 +122,13 @@ namespace LanvoVia
             // the one stored in dataTransfer.
             remove
             {
-                DataTransferDelegate onChange = afx;
+                DataTransferDelegate onChange = dataTransfer;
                 DataTransferDelegate newChange;
                 do
                 {
                     newChange = onChange;
                     DataTransferDelegate delegateToUse = (DataTransferDelegate)Delegate.Remove(newChange, value);
-                    onChange = System.Threading.Interlocked.CompareExchange(ref afx, delegateToUse, newChange);
+                    onChange = System.Threading.Interlocked.CompareExchange(ref dataTransfer, delegateToUse, newChange);
                 } while ((object) onChange != newChange);
             }
         }
@@ -197,7 +197,7 @@ namespace LanvoVia
         private GridControl _currentResultGrid => amn;
         private GridControl _prjquotaTempList => amn;
         private GridView _gridConfirmEditInput => amr;
-        private Control ahq => amn;
+        private Control overlayTarget => amn;
 
         private void InitializeComponent()
         {
@@ -376,10 +376,10 @@ namespace LanvoVia
         /// <param name="clearRange"></param>
         public EVRIVOIndicator(LangMan lang, ProDefine proDef, Range clearRange, bool isReview = false)
         {
-            agv = isReview;
-            ahf = proDef;
-            ahg = lang;
-            agx = clearRange;
+            isEditMode = isReview;
+            blockDefine = proDef;
+            langMan = lang;
+            rangeToClear = clearRange;
             InitDataConf();
             InitializeComponent();
             // Both option paths read Basis.LocalConf (null text, title refresh), so it is filled
@@ -387,7 +387,7 @@ namespace LanvoVia
             if (Basis.LocalConf == null)
                 Basis.LocalConf = ProLocalConfigService.LocalConfig.Current;
 
-            SetParaInfo(agv);
+            SetParaInfo(isEditMode);
         }
         #endregion
 

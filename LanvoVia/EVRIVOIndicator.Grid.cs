@@ -37,7 +37,7 @@ namespace LanvoVia {
                 return;
             }
 
-            if (agy != WORKSPACE_MODE.WORKSPACE_COMMON) {
+            if (workspaceMode != WORKSPACE_MODE.WORKSPACE_COMMON) {
                 e.DefaultDraw();
                 return;
             }
@@ -346,10 +346,10 @@ namespace LanvoVia {
 
         /// <summary>
         /// Builds an HTML super tooltip listing the other indicators that share this row's paths.
-        /// Each listed path is recorded in ahk, in the same order as the numbered links.
+        /// Each listed path is recorded in typeAllPathList, in the same order as the numbered links.
         /// </summary>
         private void OnAllCellToolTipGetActiveObjectInfo(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e) {
-            if (agy != WORKSPACE_MODE.WORKSPACE_COMMON) {
+            if (workspaceMode != WORKSPACE_MODE.WORKSPACE_COMMON) {
                 return;
             }
 
@@ -367,12 +367,12 @@ namespace LanvoVia {
                     var linkList = new List<string>();
                     var superTip = new SuperToolTip();
 
-                    // ahk is cleared on every tooltip request, so it only ever holds the paths of
+                    // typeAllPathList is cleared on every tooltip request, so it only ever holds the paths of
                     // the most recently shown tooltip.
-                    ahk.Clear();
+                    typeAllPathList.Clear();
 
                     // Link numbers start at 1 and go up only for the paths that are kept, so they
-                    // stay in step with the order of entries in ahk.
+                    // stay in step with the order of entries in typeAllPathList.
                     int itemIndex = 1;
                     foreach (var pathInfo in rowData.TypeAllPaths) {
                         if (rowData.QuotaId != pathInfo.QuotaId) {
@@ -387,7 +387,7 @@ namespace LanvoVia {
                             superTip.Items.Add(item);
 
                             linkList.Add(string.Format(ICO_INDICATOR_CONTEXT.TEXT_QUOTE_PATH_CLICK_A, itemIndex, pathInfo.QuotaId, pathInfo.Name));
-                            ahk.Add(pathInfo);
+                            typeAllPathList.Add(pathInfo);
                             itemIndex++;
                         }
                     }
@@ -471,13 +471,13 @@ namespace LanvoVia {
         /// </summary>
         private int CalculateReferColumnWidth(GridColumn column) {
             var bestWidth = amr.CalcColumnBestWidth(column);
-            if (ahj == null || ahj.Count == 0) {
+            if (selectedIndicators == null || selectedIndicators.Count == 0) {
                 return bestWidth;
             }
 
             var countReservedWidth = 0;
             var font = column.AppearanceCell.Font;
-            foreach (var quotaInfo in ahj) {
+            foreach (var quotaInfo in selectedIndicators) {
                 var pathCount = quotaInfo.TypeAllPaths?.Count ?? 0;
                 if (pathCount > 0) {
                     var countSize = MeasureExpandCountTextSize(ICO_INDICATOR_CONTEXT.TEXT_REF_COUNT_PREFIX + pathCount, font);
@@ -529,11 +529,11 @@ namespace LanvoVia {
             var nodeName = Ind_Context_Cont.TEXT_EMPTY;
             // Group id and name are saved only in cloud-project mode. Other modes save empty
             // values.
-            if (agy == WORKSPACE_MODE.WORKSPACE_CLOUD_PROJ && ahi != null) {
-                nodeStr = ahi.groupId;
-                nodeName = ahi.groupName;
+            if (workspaceMode == WORKSPACE_MODE.WORKSPACE_CLOUD_PROJ && currentGroup != null) {
+                nodeStr = currentGroup.groupId;
+                nodeName = currentGroup.groupName;
             }
-            SaveProQuotaLatestState(agy, nodeStr, nodeName, ahj);
+            SaveProQuotaLatestState(workspaceMode, nodeStr, nodeName, selectedIndicators);
         }
 
         private void SaveProQuotaLatestState(WORKSPACE_MODE mode, string nodeStr, string nodeName,
@@ -547,12 +547,12 @@ namespace LanvoVia {
                 };
             }
             latestByName.latestQuotaInfo = latestQuotaInfo;
-            // When ahh is null, nothing is saved and no error is raised.
-            ahh?.CachInfoWithThread<proQuotaLatest>(latestByName);
+            // When latestStateCache is null, nothing is saved and no error is raised.
+            latestStateCache?.CachInfoWithThread<proQuotaLatest>(latestByName);
         }
 
         private proQuotaLatest ReadProQuotaLatestState() {
-            return ahh?.QueryInfo<proQuotaLatest>();
+            return latestStateCache?.QueryInfo<proQuotaLatest>();
         }
 
         private void RefreshLatestContent() {
@@ -561,23 +561,23 @@ namespace LanvoVia {
                 return;
             }
 
-            // agy has to be set before each reload, because the drawing, tooltip and export code
+            // workspaceMode has to be set before each reload, because the drawing, tooltip and export code
             // all branch on it.
             switch (latestInfo.latestType) {
                 case WORKSPACE_MODE.WORKSPACE_CLOUD_PROJ:
-                    agy = WORKSPACE_MODE.WORKSPACE_CLOUD_PROJ;//全局变量，记录当前是在哪条路线
+                    workspaceMode = WORKSPACE_MODE.WORKSPACE_CLOUD_PROJ;//全局变量，记录当前是在哪条路线
                     // groupInfo is only written in cloud-project mode, so this code relies on the
                     // cached state having been saved that way.
                     Z_L_QuotaIndDf_Review(latestInfo.groupInfo.groupId, latestInfo.groupInfo.groupName,
                         latestInfo.latestQuotaInfo);
                     break;
                 case WORKSPACE_MODE.WORKSPACE_CLOUD_ENT:
-                    agy = WORKSPACE_MODE.WORKSPACE_CLOUD_ENT;//全局变量，记录当前是在哪条路线
+                    workspaceMode = WORKSPACE_MODE.WORKSPACE_CLOUD_ENT;//全局变量，记录当前是在哪条路线
                     Z_S_IndicatorCompany();
                     RefreshGridData(latestInfo.latestQuotaInfo);
                     break;
                 default:
-                    agy = WORKSPACE_MODE.WORKSPACE_COMMON;//全局变量，记录当前是在哪条路线
+                    workspaceMode = WORKSPACE_MODE.WORKSPACE_COMMON;//全局变量，记录当前是在哪条路线
                     Z_L_NoOperInfoType_Search();
                     RefreshGridData(latestInfo.latestQuotaInfo);
                     break;
@@ -586,13 +586,13 @@ namespace LanvoVia {
         private void Z_L_QuotaIndDf_Review(string nodeStr, string nodeName,
             List<ProQuotaInfoShow> allIndicators) {
             // 设置基础状态
-            ahj = allIndicators;
+            selectedIndicators = allIndicators;
             amr.OptionsView.ShowViewCaption = true;
             amr.ViewCaption = string.IsNullOrEmpty(nodeName)
                 ? FixViewCaption(ICO_INDICATOR_CONTEXT.TEXT_EVRIVO_QUOTA_MAIN_VIEW)
                 : nodeName;
-            agm = nodeStr; //全局变量，记录此节点编号(uid)
-            agn = nodeName;//全局变量，记录此节点名称(name)
+            currentGroupId = nodeStr; //全局变量，记录此节点编号(uid)
+            currentGroupName = nodeName;//全局变量，记录此节点名称(name)
 
             aoz.Visible = false;
             apa.Visible = true;
@@ -609,22 +609,22 @@ namespace LanvoVia {
             als.Buttons[0].Visible = false;
 
             // 更新设置
-            amn.DataSource = ahj;
+            amn.DataSource = selectedIndicators;
             amn.RefreshDataSource();
             AutoSizeGridColumns();
         }
 
         private void RefreshGridData(List<ProQuotaInfoShow> allIndicators) {
             // 设置基础状态
-            ahj = allIndicators;
+            selectedIndicators = allIndicators;
 
             // 更新设置
-            amn.DataSource = ahj;
+            amn.DataSource = selectedIndicators;
             amn.RefreshDataSource();
             AutoSizeGridColumns();
 
             // Export titles are only loaded for the enterprise workspace.
-            if (agy != WORKSPACE_MODE.WORKSPACE_CLOUD_ENT) {
+            if (workspaceMode != WORKSPACE_MODE.WORKSPACE_CLOUD_ENT) {
                 return;
             }
 
@@ -645,7 +645,7 @@ namespace LanvoVia {
                     tmpTitle.showOrder = wq.list_order;
                     quotaEntityTitleInfoRaws.Add(tmpTitle);
                 }
-                ahm = quotaEntityTitleInfoRaws;
+                macroTitles = quotaEntityTitleInfoRaws;
                 FilterExportTitle();
                 return;
             }
@@ -659,7 +659,7 @@ namespace LanvoVia {
             }
             // DateTime.MaxValue is passed as both the start and end date, so the request covers a
             // single day.
-            var quotaResults = ahe.RefreshMtdData(exportObj.quotaIds, DateTime.MaxValue.ToShortDateString(), DateTime.MaxValue.ToShortDateString());
+            var quotaResults = dataOperation.RefreshMtdData(exportObj.quotaIds, DateTime.MaxValue.ToShortDateString(), DateTime.MaxValue.ToShortDateString());
             var respQuota = quotaResults.Item1;
             if (respQuota?.Heads == null || respQuota.Heads.Count <= 0) {
                 return;
@@ -682,7 +682,7 @@ namespace LanvoVia {
                 indQuotaPopExportResultRaws.Add(quotaEntityTitleRow);
             }
 
-            ahm = quotaEntityTitleInfoRaws;
+            macroTitles = quotaEntityTitleInfoRaws;
             ProQuotaEntTitService.QuotaEntTit.UpsertRange(indQuotaPopExportResultRaws);
             FilterExportTitle();
         }

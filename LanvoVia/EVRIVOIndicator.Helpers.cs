@@ -93,14 +93,14 @@ public partial class EVRIVOIndicator : XtraForm
 
     private void RdsMecGrid()
     {
-        // The overlay needs a live, visible target control. The handle is kept in aht.
-        if (ahq is null || ahq.IsDisposed ||
-            !ahq.Visible || !ahy)
+        // The overlay needs a live, visible target control. The handle is kept in overlayHandle.
+        if (overlayTarget is null || overlayTarget.IsDisposed ||
+            !overlayTarget.Visible || !ahy)
         {
             return;
         }
 
-        aht = SplashScreenManager.ShowOverlayForm(ahq, CreateOverlayOptions());
+        overlayHandle = SplashScreenManager.ShowOverlayForm(overlayTarget, CreateOverlayOptions());
     }
 
     private async Task UnderTakingExpand_()

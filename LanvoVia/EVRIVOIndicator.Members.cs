@@ -39,13 +39,13 @@ namespace LanvoVia
             treeList1PrepareOrRefreshData();
             UpdateGroupTypeData();
             UpdateTypeInfoShow(true);
-            if (agv)
+            if (isEditMode)
             {
                 // Edit mode starts from the indicators of the block's definition.
                 List<ProQuotaInfoShow> defined = new List<ProQuotaInfoShow>();
-                foreach (ProDefineDetail detail in ahf?.quotaInfo ?? new List<ProDefineDetail>())
+                foreach (ProDefineDetail detail in blockDefine?.quotaInfo ?? new List<ProDefineDetail>())
                 {
-                    defined.AddRange(ahe.GetQuotaInfo(detail).Item1);
+                    defined.AddRange(dataOperation.GetQuotaInfo(detail).Item1);
                 }
                 RefreshGridData(defined);
             }
@@ -60,12 +60,12 @@ namespace LanvoVia
         {
             try
             {
-                this.ahn = ProLocalConfigService.LocalConfig.CurrentDataConf;
+                this.dataConfig = ProLocalConfigService.LocalConfig.CurrentDataConf;
             }
             catch (Exception exception)
             {
                 LogUtil.Warn("EVRIVOIndicator.Ctor.InitDataConf", "Load option conf from current conf fail. Message = " + exception.Message);
-                this.ahn = ProLocalDataConfig.CreateDefault();
+                this.dataConfig = ProLocalDataConfig.CreateDefault();
             }
         }
 
@@ -75,36 +75,36 @@ namespace LanvoVia
         /// </summary>
         private void SetParaInfo(bool isReview)
         {
-            ahe = new ProDataOperation();
-            ahh = new ProCacheCommJs(Guid.Empty.ToString());
-            agy = WORKSPACE_MODE.WORKSPACE_COMMON;
+            dataOperation = new ProDataOperation();
+            latestStateCache = new ProCacheCommJs(Guid.Empty.ToString());
+            workspaceMode = WORKSPACE_MODE.WORKSPACE_COMMON;
             if (!isReview)
             {
                 return;
             }
-            agp = ahf.startDate;
-            ago = ahf.endDate;
-            ahc = ahf.DateRangeType;
-            ahd = ahf.DateFormatType;
-            aha = ahf.dataSort;
-            ahb = ahf.Direction;
-            ait = ahf.FillByCalendarDay;
-            ahl = ahf.titles;
+            dataStartDate = blockDefine.startDate;
+            dataEndDate = blockDefine.endDate;
+            dateRangeType = blockDefine.DateRangeType;
+            dateFormatType = blockDefine.DateFormatType;
+            sortType = blockDefine.dataSort;
+            direction = blockDefine.Direction;
+            fillByCalendarDay = blockDefine.FillByCalendarDay;
+            standardTitles = blockDefine.titles;
             // A negative show type means the definition carries no null-value setting.
-            agu = ahf.NullValueShowType >= 0;
-            aix = (NULL_VALUE_SHOW_TYPE)ahf.NullValueShowType;
-            aiw = (NULL_VALUE_FILL_TYPE)ahf.FillType;
-            aiv = ahf.custContent;
-            apu.Checked = ait;
+            hasNullValueSetting = blockDefine.NullValueShowType >= 0;
+            nullValueShowType = (NULL_VALUE_SHOW_TYPE)blockDefine.NullValueShowType;
+            nullValueFillType = (NULL_VALUE_FILL_TYPE)blockDefine.FillType;
+            customNullContent = blockDefine.custContent;
+            apu.Checked = fillByCalendarDay;
         }
 
-        private string Msg(string text) => ahg.TransText(text);
+        private string Msg(string text) => langMan.TransText(text);
 
-        private string GetLangText(string text) => ahg.TransText(text);
+        private string GetLangText(string text) => langMan.TransText(text);
 
-        private string Text_(string text) => ahg.TransText(text);
+        private string Text_(string text) => langMan.TransText(text);
 
-        private string FixViewCaption(string text) => ahg.TransText(text);
+        private string FixViewCaption(string text) => langMan.TransText(text);
 
         /// <summary>The keys are hidden strings; with no decoder the key itself is returned.</summary>
         private string _requestSingleString(string key) => key;
@@ -118,7 +118,7 @@ namespace LanvoVia
 
         private List<ProRespQuotaType> _getQuotaTypeandChildrenType()
         {
-            var (tree, message, code) = ahe.GetRemoteTypeTreeList();
+            var (tree, message, code) = dataOperation.GetRemoteTypeTreeList();
             if (code == 10003 || code == 10066)
             {
                 throw new UnAuthException(code + Strings.CodeSeparator() + message);
@@ -184,12 +184,12 @@ namespace LanvoVia
         #region 选择的指标
         private bool CanShowBackTo(WORKSPACE_MODE mode, string groupId, string groupName)
         {
-            agy = mode;
+            workspaceMode = mode;
             if (mode == WORKSPACE_MODE.LOCAL)
             {
                 groupingItem = groupId;
                 groupingName = groupName;
-                ahi = new ProMyGroupBase() { groupId = groupId, groupName = groupName };
+                currentGroup = new ProMyGroupBase() { groupId = groupId, groupName = groupName };
             }
             return true;
         }
@@ -201,11 +201,11 @@ namespace LanvoVia
         /// </summary>
         private string AddQuotaColAndRows(string quotaId, int isQuota, string quotaName)
         {
-            if (isQuota != 1 || ahj.Exists(quota => quota.QuotaId == quotaId))
+            if (isQuota != 1 || selectedIndicators.Exists(quota => quota.QuotaId == quotaId))
             {
                 return string.Empty;
             }
-            var (quotaInfos, message, code) = ahe.GetQuotaInfo(quotaId, DATA_CALC_TYPE.TYPE0);
+            var (quotaInfos, message, code) = dataOperation.GetQuotaInfo(quotaId, DATA_CALC_TYPE.TYPE0);
             if (code == 10003 || code == 10066)
             {
                 throw new UnAuthException(code + Strings.CodeSeparator() + message);
@@ -214,8 +214,8 @@ namespace LanvoVia
             {
                 return message;
             }
-            ahj.AddRange(quotaInfos);
-            amn.DataSource = ahj;
+            selectedIndicators.AddRange(quotaInfos);
+            amn.DataSource = selectedIndicators;
             amn.RefreshDataSource();
             ResetTipControl();
             return string.Empty;
@@ -229,12 +229,12 @@ namespace LanvoVia
 
         private List<ProQuotaInfoShow> GetDataByKey(string groupId, string groupName)
         {
-            List<ProMyGroupInfo> items = ahe.GetMyGroupinfo(groupId) ?? new List<ProMyGroupInfo>();
+            List<ProMyGroupInfo> items = dataOperation.GetMyGroupinfo(groupId) ?? new List<ProMyGroupInfo>();
             if (items.Count == 0)
             {
                 return new List<ProQuotaInfoShow>();
             }
-            return ahe.GetQuotaInfo(string.Join(",", items.Select(item => item.QuotaId)), DATA_CALC_TYPE.TYPE0).Item1;
+            return dataOperation.GetQuotaInfo(string.Join(",", items.Select(item => item.QuotaId)), DATA_CALC_TYPE.TYPE0).Item1;
         }
 
         private void showIndiListCaption()
@@ -263,11 +263,11 @@ namespace LanvoVia
             amr.OptionsView.ShowViewCaption = false;
         }
 
-        private void FilterExportTitle() => ahm = ahm.Where(title => title.checkState).ToList();
+        private void FilterExportTitle() => macroTitles = macroTitles.Where(title => title.checkState).ToList();
 
         private proReqExportQuotaData ReadProReqExportQuotaData() => GetRequestData();
 
-        private void DefaultExportType(bool currentSheet) => agz = currentSheet ? EXPORT_POSITION.CurrentSheet : EXPORT_POSITION.NewSheet;
+        private void DefaultExportType(bool currentSheet) => exportPosition = currentSheet ? EXPORT_POSITION.CurrentSheet : EXPORT_POSITION.NewSheet;
 
         private void Export_Excel_Indicator() => Invoke(new Action(() => InsertDataButton_ItemClick(this, null)));
         #endregion
@@ -299,7 +299,7 @@ namespace LanvoVia
         private string WriteMacroData(proReqExportQuotaData request, bool onlyData)
         {
             NetOffice.ExcelApi.Application val = Basis.ExcelApp;
-            var (resp, message, code) = ahe.RefreshMtdData(request.quotaIds, request.startDt, request.endDt);
+            var (resp, message, code) = dataOperation.RefreshMtdData(request.quotaIds, request.startDt, request.endDt);
             if (code == 100024001)
             {
                 return message;
@@ -324,7 +324,7 @@ namespace LanvoVia
                 DateFormatType = request.timeFmt,
                 DateRangeType = request.timeType,
                 requestParam = request.quotaMores,
-                titles = ahm,
+                titles = macroTitles,
                 IndicatorType = INDICATOR_TYPE.TYPE_MACRO_INDICATOR,
                 uniqueName = Guid.NewGuid().ToString(Strings.GuidFormat())
             };

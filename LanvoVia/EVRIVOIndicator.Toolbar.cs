@@ -16,19 +16,19 @@ namespace LanvoVia
 		/// <summary>
 		/// Checks run in order: an optional reminder dialog, then an empty-request check, then the
 		/// 100-indicator cap, and only then the write. Every exit after LastTimeUpdate(true) calls
-		/// LastTimeUpdate(false) again, except when ahe is null (nothing was started) and when an
+		/// LastTimeUpdate(false) again, except when dataOperation is null (nothing was started) and when an
 		/// UnAuthException carries another code.
 		/// </summary>
 		private void InsertDataButton_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			bool isChecked = ako.Checked;
-			// Read here, before GetRequestData, because the request copies ait into
+			// Read here, before GetRequestData, because the request copies fillByCalendarDay into
 			// FillByCalendarDay.
-			ait = apu.Checked;
+			fillByCalendarDay = apu.Checked;
 			// Cancelling the reminder returns before anything is fetched or written.
 			if (isChecked && Basis.LocalConf.ReminderOnlyData)
 			{
-				EVRIVOReminder evriVoReminder = new EVRIVOReminder(ahg);
+				EVRIVOReminder evriVoReminder = new EVRIVOReminder(langMan);
 				if (evriVoReminder.ShowDialog() != DialogResult.OK)
 				{
 					return;
@@ -36,7 +36,7 @@ namespace LanvoVia
 			}
 			try
 			{
-				if (ahe != null)
+				if (dataOperation != null)
 				{
 					// Paired with LastTimeUpdate(false) on every branch below.
 					LastTimeUpdate(true);
@@ -54,11 +54,11 @@ namespace LanvoVia
 					else
 					{
 						string text = Strings.Blank();
-						// When agv is set, the write always goes through the standard path with
-						// agx as the range to clear, whatever srcType holds.
-						if (agv)
+						// When isEditMode is set, the write always goes through the standard path with
+						// rangeToClear as the range to clear, whatever srcType holds.
+						if (isEditMode)
 						{
-							text = WriteStandardData(proReqExportQuotaData, agx, isChecked);
+							text = WriteStandardData(proReqExportQuotaData, rangeToClear, isChecked);
 						}
 						else
 						{
@@ -101,7 +101,7 @@ namespace LanvoVia
 				// the window stays open.
 				if (num3 == 10003 || num3 == 10066)
 				{
-					afx(text2);
+					dataTransfer(text2);
 					EvroRel.LogUtil.Warn(Strings.AuthLogSource(), Strings.AuthLogMessage());
 					XtraMessageBox.Show(this, text2, Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					LastTimeUpdate(false);
@@ -123,42 +123,42 @@ namespace LanvoVia
 		}
 
 		/// <summary>
-		/// Adds a frequency-converted indicator to ahj and its paths to ahk. This is not allowed in
+		/// Adds a frequency-converted indicator to selectedIndicators and its paths to typeAllPathList. This is not allowed in
 		/// research workspace mode.
 		/// </summary>
 		private void FreqConversionButton_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			if (agy == WORKSPACE_MODE.PRO_WORKSPACE_RESEARCH)
+			if (workspaceMode == WORKSPACE_MODE.PRO_WORKSPACE_RESEARCH)
 			{
 				XtraMessageBox.Show(this, Msg(Strings.ResearchModeMessage()), Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
-			if (ahj.Count <= 0)
+			if (selectedIndicators.Count <= 0)
 			{
 				return;
 			}
 			List<ProQuotaInfoShow> list = new List<ProQuotaInfoShow>();
 			// Only indicators that pass CanConvertFrequency are offered to the dialog.
-			list.AddRange(ahj.Where(IndicatorFilters.Instance.CanConvertFrequency));
+			list.AddRange(selectedIndicators.Where(IndicatorFilters.Instance.CanConvertFrequency));
 			if (list.Count < 1)
 			{
 				XtraMessageBox.Show(this, Msg(Strings.NoConvertibleIndicatorMessage()), Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
-			EVRIVOFrequencyConversion evriVoFreqConversion = new EVRIVOFrequencyConversion(ahg, list);
+			EVRIVOFrequencyConversion evriVoFreqConversion = new EVRIVOFrequencyConversion(langMan, list);
 			if (evriVoFreqConversion.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
 			ProQuotaInfoShow selectQuotaInfo = evriVoFreqConversion.SelectQuotaInfo;
 			// The derived indicator is appended, so it is not checked against entries already in
-			// ahj.
-			ahj.Add(selectQuotaInfo);
+			// selectedIndicators.
+			selectedIndicators.Add(selectQuotaInfo);
 			if (selectQuotaInfo.TypeAllPaths != null)
 			{
-				ahk.AddRange(selectQuotaInfo.TypeAllPaths);
+				typeAllPathList.AddRange(selectQuotaInfo.TypeAllPaths);
 			}
-			// The grid is refreshed after ahj changes so the new row shows.
+			// The grid is refreshed after selectedIndicators changes so the new row shows.
 			amn.RefreshDataSource();
 			ResetTipControl();
 		}
@@ -168,32 +168,32 @@ namespace LanvoVia
 		/// </summary>
 		private void IndicatorComputationButton_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			if (agy == WORKSPACE_MODE.PRO_WORKSPACE_RESEARCH)
+			if (workspaceMode == WORKSPACE_MODE.PRO_WORKSPACE_RESEARCH)
 			{
 				XtraMessageBox.Show(this, Msg(Strings.ResearchModeMessage()), Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
-			if (ahj.Count <= 0)
+			if (selectedIndicators.Count <= 0)
 			{
 				return;
 			}
 			List<ProQuotaInfoShow> list = new List<ProQuotaInfoShow>();
-			list.AddRange(ahj.Where(IndicatorFilters.Instance.CanCompute));
+			list.AddRange(selectedIndicators.Where(IndicatorFilters.Instance.CanCompute));
 			if (list.Count < 1)
 			{
 				XtraMessageBox.Show(this, Msg(Strings.ResearchModeMessage()), Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
-			SMMQuotaComputation evriVoIndicatorComputation = new SMMQuotaComputation(ahg, list);
+			SMMQuotaComputation evriVoIndicatorComputation = new SMMQuotaComputation(langMan, list);
 			if (evriVoIndicatorComputation.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
 			ProQuotaInfoShow selectQuotaInfo = evriVoIndicatorComputation.SelectQuotaInfo;
-			ahj.Add(selectQuotaInfo);
+			selectedIndicators.Add(selectQuotaInfo);
 			if (selectQuotaInfo.TypeAllPaths != null)
 			{
-				ahk.AddRange(new List<TypeAllPath>(selectQuotaInfo.TypeAllPaths));
+				typeAllPathList.AddRange(new List<TypeAllPath>(selectQuotaInfo.TypeAllPaths));
 			}
 			amn.RefreshDataSource();
 			ResetTipControl();
@@ -204,34 +204,34 @@ namespace LanvoVia
 		/// </summary>
 		private void XOverXButton_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			if (agy == WORKSPACE_MODE.PRO_WORKSPACE_RESEARCH)
+			if (workspaceMode == WORKSPACE_MODE.PRO_WORKSPACE_RESEARCH)
 			{
 				XtraMessageBox.Show(this, Msg(Strings.ResearchModeMessage()), Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			else
 			{
-				if (ahj.Count <= 0)
+				if (selectedIndicators.Count <= 0)
 				{
 					return;
 				}
 				List<ProQuotaInfoShow> list = new List<ProQuotaInfoShow>();
-				list.AddRange(ahj.Where(IndicatorFilters.Instance.CanCompareOverPeriod));
+				list.AddRange(selectedIndicators.Where(IndicatorFilters.Instance.CanCompareOverPeriod));
 				if (list.Count < 1)
 				{
 					XtraMessageBox.Show(this, Msg(Strings.ResearchModeMessage()), Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				else
 				{
-					SMMXOverX sMMXOverX = new SMMXOverX(ahg, list);
+					SMMXOverX sMMXOverX = new SMMXOverX(langMan, list);
 					if (sMMXOverX.ShowDialog() != DialogResult.OK)
 					{
 						return;
 					}
 					ProQuotaInfoShow selectQuotaInfo = sMMXOverX.SelectQuotaInfo;
-					ahj.Add(selectQuotaInfo);
+					selectedIndicators.Add(selectQuotaInfo);
 					if (selectQuotaInfo.TypeAllPaths != null)
 					{
-						ahk.AddRange(new List<TypeAllPath>(selectQuotaInfo.TypeAllPaths));
+						typeAllPathList.AddRange(new List<TypeAllPath>(selectQuotaInfo.TypeAllPaths));
 					}
 					amn.RefreshDataSource();
 					ResetTipControl();
@@ -240,13 +240,13 @@ namespace LanvoVia
 		}
 
 		/// <summary>
-		/// Never returns null. If ahj is null or empty it returns a request whose quotaIds is
+		/// Never returns null. If selectedIndicators is null or empty it returns a request whose quotaIds is
 		/// unset, and callers treat that as "no indicator".
 		/// </summary>
 		private proReqExportQuotaData GetRequestData()
 		{
 			proReqExportQuotaData proReqExportQuotaData = new proReqExportQuotaData();
-			if (ahj == null || ahj.Count() <= 0)
+			if (selectedIndicators == null || selectedIndicators.Count() <= 0)
 			{
 				return proReqExportQuotaData;
 			}
@@ -257,7 +257,7 @@ namespace LanvoVia
 			DateTime t = DateTime.MinValue;
 			DateTime t2 = DateTime.MinValue;
 			List<proReqQuotaIdMore> list = new List<proReqQuotaIdMore>();
-			foreach (ProQuotaInfoShow item in ahj.Where(IndicatorFilters.Instance.CanExport))
+			foreach (ProQuotaInfoShow item in selectedIndicators.Where(IndicatorFilters.Instance.CanExport))
 			{
 				// Builds ",id1,id2". Substring(1) later removes the leading comma, giving
 				// "id1,id2".
@@ -283,64 +283,64 @@ namespace LanvoVia
 			if (text.Length > 1)
 			{
 				proReqExportQuotaData.quotaIds = text.Substring(1);
-				// The source type comes from the first entry in ahj, even if that entry was
+				// The source type comes from the first entry in selectedIndicators, even if that entry was
 				// dropped by CanExport.
-				proReqExportQuotaData.srcType = ahj[0].DataType;
+				proReqExportQuotaData.srcType = selectedIndicators[0].DataType;
 			}
-			// When agv is set, the fields already on the form are used. Otherwise the saved data
+			// When isEditMode is set, the fields already on the form are used. Otherwise the saved data
 			// options are reloaded first.
-			if (agv)
+			if (isEditMode)
 			{
-				proReqExportQuotaData.dataSort = aha;
+				proReqExportQuotaData.dataSort = sortType;
 				proReqExportQuotaData.quotaMores = list;
-				proReqExportQuotaData.dataExportTo = agz;
-				proReqExportQuotaData.lang = ahg.Lang;
-				proReqExportQuotaData.timeType = ahc;
-				proReqExportQuotaData.startDt = agp;
-				proReqExportQuotaData.endDt = ago;
-				proReqExportQuotaData.timeFmt = ahd;
-				proReqExportQuotaData.FillByCalendarDay = ait;
-				proReqExportQuotaData.Direction = ahb;
-				if (agu)
+				proReqExportQuotaData.dataExportTo = exportPosition;
+				proReqExportQuotaData.lang = langMan.Lang;
+				proReqExportQuotaData.timeType = dateRangeType;
+				proReqExportQuotaData.startDt = dataStartDate;
+				proReqExportQuotaData.endDt = dataEndDate;
+				proReqExportQuotaData.timeFmt = dateFormatType;
+				proReqExportQuotaData.FillByCalendarDay = fillByCalendarDay;
+				proReqExportQuotaData.Direction = direction;
+				if (hasNullValueSetting)
 				{
-					// Fill and null-display options are sent only when agu is set.
-					proReqExportQuotaData.FillType = Convert.ToInt32(aiw);
-					proReqExportQuotaData.NullShowType = Convert.ToInt32(aix);
-					proReqExportQuotaData.custContent = aiv;
+					// Fill and null-display options are sent only when hasNullValueSetting is set.
+					proReqExportQuotaData.FillType = Convert.ToInt32(nullValueFillType);
+					proReqExportQuotaData.NullShowType = Convert.ToInt32(nullValueShowType);
+					proReqExportQuotaData.custContent = customNullContent;
 				}
 			}
 			else
 			{
 				try
 				{
-					ahn = ProLocalConfigService.LocalConfig.CurrentDataConf;
-					agp = ahn.OptionStartDate;
-					ago = ahn.OptionEndDate;
+					dataConfig = ProLocalConfigService.LocalConfig.CurrentDataConf;
+					dataStartDate = dataConfig.OptionStartDate;
+					dataEndDate = dataConfig.OptionEndDate;
 					// Enum casts come from the stored config values. If reading them fails, the
 					// error is logged and the previous field values are kept.
-					ahc = (DATE_RANGE_TYPE)Convert.ToInt32(ahn.OptionDateRange);
-					ahd = (DATE_FORMAT_TYPE)Convert.ToInt32(ahn.OptionDateFormatType);
-					aha = (SORT_TYPE)Convert.ToInt32(ahn.OptionSort);
+					dateRangeType = (DATE_RANGE_TYPE)Convert.ToInt32(dataConfig.OptionDateRange);
+					dateFormatType = (DATE_FORMAT_TYPE)Convert.ToInt32(dataConfig.OptionDateFormatType);
+					sortType = (SORT_TYPE)Convert.ToInt32(dataConfig.OptionSort);
 				}
 				catch (Exception ex)
 				{
 					EvroRel.LogUtil.Error(Strings.ConfigLogSource(), Strings.ConfigLogMessage() + ex.Message);
 				}
-				proReqExportQuotaData.dataSort = aha;
+				proReqExportQuotaData.dataSort = sortType;
 				proReqExportQuotaData.quotaMores = list;
-				proReqExportQuotaData.dataExportTo = agz;
-				proReqExportQuotaData.lang = ahg.Lang;
-				proReqExportQuotaData.timeType = ahc;
-				proReqExportQuotaData.startDt = agp;
-				proReqExportQuotaData.endDt = ago;
-				proReqExportQuotaData.timeFmt = ahd;
-				proReqExportQuotaData.FillByCalendarDay = ait;
-				proReqExportQuotaData.Direction = ahb;
-				if (agu)
+				proReqExportQuotaData.dataExportTo = exportPosition;
+				proReqExportQuotaData.lang = langMan.Lang;
+				proReqExportQuotaData.timeType = dateRangeType;
+				proReqExportQuotaData.startDt = dataStartDate;
+				proReqExportQuotaData.endDt = dataEndDate;
+				proReqExportQuotaData.timeFmt = dateFormatType;
+				proReqExportQuotaData.FillByCalendarDay = fillByCalendarDay;
+				proReqExportQuotaData.Direction = direction;
+				if (hasNullValueSetting)
 				{
-					proReqExportQuotaData.FillType = Convert.ToInt32(aiw);
-					proReqExportQuotaData.NullShowType = Convert.ToInt32(aix);
-					proReqExportQuotaData.custContent = aiv;
+					proReqExportQuotaData.FillType = Convert.ToInt32(nullValueFillType);
+					proReqExportQuotaData.NullShowType = Convert.ToInt32(nullValueShowType);
+					proReqExportQuotaData.custContent = customNullContent;
 				}
 			}
 			return proReqExportQuotaData;
@@ -370,7 +370,7 @@ namespace LanvoVia
 				INDICATOR_TYPE srcType = requestData.srcType;
 				if (srcType == INDICATOR_TYPE.TYPE_STANDARD_INDICATOR)
 				{
-					var (proRespIndicatorData, requestString2, num3) = ahe.GetStandardData(requestData);
+					var (proRespIndicatorData, requestString2, num3) = dataOperation.GetStandardData(requestData);
 					context.Message = requestString2;
 					// 100024001 is a service error code. The returned string is then shown as the
 					// message.
@@ -388,7 +388,7 @@ namespace LanvoVia
 							Invoke(new Action(context.ShowNoAuth));
 							return;
 						}
-						standardContext.Result = ahe.TransStdDataTable(proRespIndicatorData, aha, ahb, ait);
+						standardContext.Result = dataOperation.TransStdDataTable(proRespIndicatorData, sortType, direction, fillByCalendarDay);
 						Invoke(new Action(standardContext.Bind));
 					}
 				}
@@ -396,7 +396,7 @@ namespace LanvoVia
 				{
 					// Macro data is refreshed from only the ids and the date range. The other
 					// options are not sent.
-					var (proRespEntQuotaData, requestString3, num8) = ahe.RefreshMtdData(requestData.quotaIds, requestData.startDt, requestData.endDt);
+					var (proRespEntQuotaData, requestString3, num8) = dataOperation.RefreshMtdData(requestData.quotaIds, requestData.startDt, requestData.endDt);
 					context.Message = requestString3;
 					if (num8 == 100024001)
 					{
@@ -406,7 +406,7 @@ namespace LanvoVia
 					{
 						MacroDataContext macroContext = new MacroDataContext();
 						macroContext.Context = context;
-						macroContext.Result = ahe.TransMtdDataTable(proRespEntQuotaData, ahm);
+						macroContext.Result = dataOperation.TransMtdDataTable(proRespEntQuotaData, macroTitles);
 						Invoke(new Action(macroContext.Bind));
 					}
 				}
@@ -422,7 +422,7 @@ namespace LanvoVia
 				unAuthContext.Message = message.Substring(message.IndexOf(Strings.CodeSeparator()) + 1);
 				if (num9 == 10003 || num9 == 10066)
 				{
-					afx(unAuthContext.Message);
+					dataTransfer(unAuthContext.Message);
 					EvroRel.LogUtil.Warn(Strings.AuthLogSource(), Strings.AuthLogMessage());
 					Invoke(new Action(unAuthContext.Show));
 				}
@@ -469,7 +469,7 @@ namespace LanvoVia
 		{
 			NetOffice.ExcelApi.Application val = Basis.ExcelApp;
 			string text = Strings.Blank();
-			var (proRespIndicatorData, text2, num) = ahe.GetStandardData(request);
+			var (proRespIndicatorData, text2, num) = dataOperation.GetStandardData(request);
 			// On the service error code, the returned string is passed back as the message.
 			if (num == 100024001)
 			{
@@ -495,10 +495,10 @@ namespace LanvoVia
 			}
 			Worksheet sheet = val.ActiveSheet as Worksheet;
 			Range activeCell = val.ActiveCell;
-			if (ahl == null)
+			if (standardTitles == null)
 			{
-				// Titles are fetched once and cached in ahl for later writes.
-				ahl = ahe.GetTitles();
+				// Titles are fetched once and cached in standardTitles for later writes.
+				standardTitles = dataOperation.GetTitles();
 			}
 			ProDefine data = new ProDefine
 			{
@@ -513,7 +513,7 @@ namespace LanvoVia
 				startDate = request.startDt,
 				DateFormatType = request.timeFmt,
 				DateRangeType = request.timeType,
-				titles = ahl,
+				titles = standardTitles,
 				IndicatorType = INDICATOR_TYPE.TYPE_STANDARD_INDICATOR,
 				uniqueName = Guid.NewGuid().ToString(Strings.GuidFormat()),
 				FillByCalendarDay = request.FillByCalendarDay,

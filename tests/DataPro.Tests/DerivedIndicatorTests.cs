@@ -62,7 +62,7 @@ namespace DataPro.Tests
             if (failed != null) throw failed;
             Assert.Equal(title, shownTitle);
 
-            var made = Get<List<ProQuotaInfoShow>>(picker, "ahj").Last();
+            var made = Get<List<ProQuotaInfoShow>>(picker, "selectedIndicators").Last();
             Call(picker, "InsertDataButton_ItemClick", null, null);
             int column = Enumerable.Range(3, ids.Length + 1).Single(c => (string)sheet.Cells[2, c].Value2 == made.QuotaName);
             var values = Enumerable.Range(6, 6).Select(r => sheet.Cells[r, column].Value2).Where(v => v != null).Select(v => Math.Round(Convert.ToDouble(v), 4)).ToArray();

@@ -88,7 +88,7 @@ namespace DataPro.Tests
             sheet.Cells[2, 2].Select();
 
             var form = Open(define, sheet.Range("B2:C9"));
-            Assert.Equal("1000101", Assert.Single(Get<List<ProQuotaInfoShow>>(form, "ahj")).QuotaId);
+            Assert.Equal("1000101", Assert.Single(Get<List<ProQuotaInfoShow>>(form, "selectedIndicators")).QuotaId);
             Call(form, "InsertDataButton_ItemClick", null, null);
 
             Assert.Equal(new[] { new DateTime(2022, 4, 30), new DateTime(2022, 3, 31), new DateTime(2022, 2, 28), new DateTime(2022, 1, 31) }, Dates(sheet));
@@ -123,8 +123,8 @@ namespace DataPro.Tests
             groups.FocusedNode = groups.FindNodeByFieldValue("GroupId", groupId);
             Call(form, "treeList2_Click", null, EventArgs.Empty);
 
-            Assert.Equal("1000201", Assert.Single(Get<List<ProQuotaInfoShow>>(form, "ahj")).QuotaId);
-            Assert.Equal(groupId, Get<string>(form, "agm"));
+            Assert.Equal("1000201", Assert.Single(Get<List<ProQuotaInfoShow>>(form, "selectedIndicators")).QuotaId);
+            Assert.Equal(groupId, Get<string>(form, "currentGroupId"));
             Assert.True(string.IsNullOrEmpty(op.DeleteMyGroup(groupId)));
             form.Close();
         }
