@@ -47,7 +47,7 @@ namespace LanvoVia {
                 return;
             }
 
-            var quotaInfo = amr.GetRow(e.RowHandle) as ProQuotaInfoShow;
+            var quotaInfo = selectedGridView.GetRow(e.RowHandle) as ProQuotaInfoShow;
             if (quotaInfo == null) {
                 e.DefaultDraw();
                 return;
@@ -187,7 +187,7 @@ namespace LanvoVia {
         /// because a row can meet more than one condition and only the first is drawn.
         /// </summary>
         private void OnQuotaRowCellCustomDrawTypePath(RowCellCustomDrawEventArgs e) {
-            var quotaInfo = amr.GetRow(e.RowHandle) as ProQuotaInfoShow;
+            var quotaInfo = selectedGridView.GetRow(e.RowHandle) as ProQuotaInfoShow;
             if (quotaInfo == null) {
                 e.DefaultDraw();
                 return;
@@ -353,13 +353,13 @@ namespace LanvoVia {
                 return;
             }
 
-            if (e.SelectedControl == amn) {
-                var view = amn.FocusedView as GridView;
+            if (e.SelectedControl == selectedGrid) {
+                var view = selectedGrid.FocusedView as GridView;
                 // This assumes the focused view is a GridView. Any other view type would make view
                 // null at this point.
                 var hitInfo = view.CalcHitInfo(e.ControlMousePosition);
                 if (hitInfo.InRowCell && hitInfo.Column.FieldName == ICO_INDICATOR_CONTEXT.TEXT_QUOTE_SHOW_NAME) {
-                    var rowData = amr.GetRow(hitInfo.RowHandle) as ProQuotaInfoShow;
+                    var rowData = selectedGridView.GetRow(hitInfo.RowHandle) as ProQuotaInfoShow;
                     if (rowData == null) return;
 
                     if (rowData.TypeAllPaths == null || rowData.TypeAllPaths.Count == 0) return;
@@ -411,9 +411,9 @@ namespace LanvoVia {
             var link = e.Link;
             Reammend_load_node_second_window(link);
             // The view is refreshed only when the first tab is selected, and the call goes through
-            // aob.Invoke so it runs on that control's thread.
-            if (anm.SelectedTabPageIndex != 0) return;
-            aob.Invoke(new Action(Fresh));
+            // indicatorTree.Invoke so it runs on that control's thread.
+            if (tabControl.SelectedTabPageIndex != 0) return;
+            indicatorTree.Invoke(new Action(Fresh));
         }
         #region 自动列宽处理（排除“序号”列；保留默认最小宽度，且画布会占用的区域也会分配更多列宽）
         /// <summary>
@@ -422,8 +422,8 @@ namespace LanvoVia {
         /// padding added to the other columns.
         /// </summary>
         private void AutoSizeGridColumns() {
-            foreach (GridColumn col in amr.Columns) {
-                if (col == ame) {
+            foreach (GridColumn col in selectedGridView.Columns) {
+                if (col == serialNumberColumn) {
                     UpdateSerialNumberColumnWidth();
                 }
                 else if (col.FieldName == ICO_INDICATOR_CONTEXT.TEXT_QUOTE_SHOW_NAME) {
@@ -437,8 +437,8 @@ namespace LanvoVia {
         }
 
         private void BestFitGridColumns() {
-            foreach (GridColumn col in amr.Columns) {
-                if (col == ame) {
+            foreach (GridColumn col in selectedGridView.Columns) {
+                if (col == serialNumberColumn) {
                     UpdateSerialNumberColumnWidth();
                 }
                 else {
@@ -448,14 +448,14 @@ namespace LanvoVia {
         }
 
         private void UpdateSerialNumberColumnWidth() {
-            ame.Width = CalculateSerialNumberColumnWidth();
+            serialNumberColumn.Width = CalculateSerialNumberColumnWidth();
         }
 
         private int CalculateSerialNumberColumnWidth() {
             // At least one button's width is always reserved, even when there are no buttons. At
             // 100% scaling, 2 buttons give 2*22+4 = 48.
-            var buttonsWidth = Math.Max(als.Buttons.Count, 1) * ScaleByDpi(22) + ScaleByDpi(4);
-            var headerWidth = ame.AppearanceHeader.CalcDefaultTextSize().Width + ScaleByDpi(8);
+            var buttonsWidth = Math.Max(serialNumberButtonEdit.Buttons.Count, 1) * ScaleByDpi(22) + ScaleByDpi(4);
+            var headerWidth = serialNumberColumn.AppearanceHeader.CalcDefaultTextSize().Width + ScaleByDpi(8);
             return Math.Max(buttonsWidth, headerWidth);
         }
 
@@ -470,7 +470,7 @@ namespace LanvoVia {
         /// drawn badge leaves out the row's own path; so the extra width is a safe upper bound.
         /// </summary>
         private int CalculateReferColumnWidth(GridColumn column) {
-            var bestWidth = amr.CalcColumnBestWidth(column);
+            var bestWidth = selectedGridView.CalcColumnBestWidth(column);
             if (selectedIndicators == null || selectedIndicators.Count == 0) {
                 return bestWidth;
             }
@@ -587,8 +587,8 @@ namespace LanvoVia {
             List<ProQuotaInfoShow> allIndicators) {
             // 设置基础状态
             selectedIndicators = allIndicators;
-            amr.OptionsView.ShowViewCaption = true;
-            amr.ViewCaption = string.IsNullOrEmpty(nodeName)
+            selectedGridView.OptionsView.ShowViewCaption = true;
+            selectedGridView.ViewCaption = string.IsNullOrEmpty(nodeName)
                 ? FixViewCaption(ICO_INDICATOR_CONTEXT.TEXT_EVRIVO_QUOTA_MAIN_VIEW)
                 : nodeName;
             currentGroupId = nodeStr; //全局变量，记录此节点编号(uid)
@@ -603,14 +603,14 @@ namespace LanvoVia {
             aot.Visible = false;
             aov.Visible = true;
             aoy.Visible = true;
-            apu.Checked = false;
-            apu.Visibility = BarItemVisibility.Always;
+            fillByCalendarDayItem.Checked = false;
+            fillByCalendarDayItem.Visibility = BarItemVisibility.Always;
             // The first serial-column button is hidden in this view.
-            als.Buttons[0].Visible = false;
+            serialNumberButtonEdit.Buttons[0].Visible = false;
 
             // 更新设置
-            amn.DataSource = selectedIndicators;
-            amn.RefreshDataSource();
+            selectedGrid.DataSource = selectedIndicators;
+            selectedGrid.RefreshDataSource();
             AutoSizeGridColumns();
         }
 
@@ -619,8 +619,8 @@ namespace LanvoVia {
             selectedIndicators = allIndicators;
 
             // 更新设置
-            amn.DataSource = selectedIndicators;
-            amn.RefreshDataSource();
+            selectedGrid.DataSource = selectedIndicators;
+            selectedGrid.RefreshDataSource();
             AutoSizeGridColumns();
 
             // Export titles are only loaded for the enterprise workspace.

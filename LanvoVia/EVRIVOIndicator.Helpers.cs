@@ -118,7 +118,7 @@ public partial class EVRIVOIndicator : XtraForm
 
     private void Scr()
     {
-        aoa.DataSource = new object();
+        subjectTree.DataSource = new object();
     }
 
     private void vuar()
@@ -134,7 +134,7 @@ public partial class EVRIVOIndicator : XtraForm
 
     private void bdfrte()
     {
-        aoa.DataSource = new object();
+        subjectTree.DataSource = new object();
     }
 
     private void setByValExpand()

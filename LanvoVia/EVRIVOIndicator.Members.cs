@@ -95,7 +95,7 @@ namespace LanvoVia
             nullValueShowType = (NULL_VALUE_SHOW_TYPE)blockDefine.NullValueShowType;
             nullValueFillType = (NULL_VALUE_FILL_TYPE)blockDefine.FillType;
             customNullContent = blockDefine.custContent;
-            apu.Checked = fillByCalendarDay;
+            fillByCalendarDayItem.Checked = fillByCalendarDay;
         }
 
         private string Msg(string text) => langMan.TransText(text);
@@ -215,8 +215,8 @@ namespace LanvoVia
                 return message;
             }
             selectedIndicators.AddRange(quotaInfos);
-            amn.DataSource = selectedIndicators;
-            amn.RefreshDataSource();
+            selectedGrid.DataSource = selectedIndicators;
+            selectedGrid.RefreshDataSource();
             ResetTipControl();
             return string.Empty;
         }
@@ -239,8 +239,8 @@ namespace LanvoVia
 
         private void showIndiListCaption()
         {
-            amr.OptionsView.ShowViewCaption = true;
-            amr.ViewCaption = groupingName;
+            selectedGridView.OptionsView.ShowViewCaption = true;
+            selectedGridView.ViewCaption = groupingName;
         }
 
         private void showButtonSaveList() => toolStripButton2.Visible = !string.IsNullOrEmpty(groupingItem);
@@ -249,18 +249,18 @@ namespace LanvoVia
 
         private void _RefreshResultGrid()
         {
-            amn.RefreshDataSource();
+            selectedGrid.RefreshDataSource();
             AutoSizeGridColumns();
         }
 
         private void _RefreshResultStatus() => ResetTipControl();
 
-        private void Z_S_IndicatorCompany() => anm.SelectedTabPageIndex = 2;
+        private void Z_S_IndicatorCompany() => tabControl.SelectedTabPageIndex = 2;
 
         private void Z_L_NoOperInfoType_Search()
         {
-            anm.SelectedTabPageIndex = 0;
-            amr.OptionsView.ShowViewCaption = false;
+            tabControl.SelectedTabPageIndex = 0;
+            selectedGridView.OptionsView.ShowViewCaption = false;
         }
 
         private void FilterExportTitle() => macroTitles = macroTitles.Where(title => title.checkState).ToList();
@@ -348,9 +348,9 @@ namespace LanvoVia
             public void Bind(DataTable table)
             {
                 Owner.Clear();
-                Owner.amm.DataSource = table;
-                Owner.amp.PopulateColumns();
-                Owner.amm.RefreshDataSource();
+                Owner.previewGrid.DataSource = table;
+                Owner.previewGridView.PopulateColumns();
+                Owner.previewGrid.RefreshDataSource();
             }
         }
 

@@ -21,10 +21,10 @@ namespace LanvoVia
 		/// </summary>
 		private void InsertDataButton_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			bool isChecked = ako.Checked;
+			bool isChecked = onlyDataItem.Checked;
 			// Read here, before GetRequestData, because the request copies fillByCalendarDay into
 			// FillByCalendarDay.
-			fillByCalendarDay = apu.Checked;
+			fillByCalendarDay = fillByCalendarDayItem.Checked;
 			// Cancelling the reminder returns before anything is fetched or written.
 			if (isChecked && Basis.LocalConf.ReminderOnlyData)
 			{
@@ -159,7 +159,7 @@ namespace LanvoVia
 				typeAllPathList.AddRange(selectQuotaInfo.TypeAllPaths);
 			}
 			// The grid is refreshed after selectedIndicators changes so the new row shows.
-			amn.RefreshDataSource();
+			selectedGrid.RefreshDataSource();
 			ResetTipControl();
 		}
 
@@ -195,7 +195,7 @@ namespace LanvoVia
 			{
 				typeAllPathList.AddRange(new List<TypeAllPath>(selectQuotaInfo.TypeAllPaths));
 			}
-			amn.RefreshDataSource();
+			selectedGrid.RefreshDataSource();
 			ResetTipControl();
 		}
 
@@ -233,7 +233,7 @@ namespace LanvoVia
 					{
 						typeAllPathList.AddRange(new List<TypeAllPath>(selectQuotaInfo.TypeAllPaths));
 					}
-					amn.RefreshDataSource();
+					selectedGrid.RefreshDataSource();
 					ResetTipControl();
 				}
 			}
@@ -455,10 +455,10 @@ namespace LanvoVia
 		/// </summary>
 		private void Clear()
 		{
-			amp.Columns.Clear();
-			amm.DataSource = new DataTable();
-			amp.RefreshData();
-			amm.RefreshDataSource();
+			previewGridView.Columns.Clear();
+			previewGrid.DataSource = new DataTable();
+			previewGridView.RefreshData();
+			previewGrid.RefreshDataSource();
 		}
 
 		/// <summary>
