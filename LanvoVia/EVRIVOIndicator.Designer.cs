@@ -363,7 +363,7 @@ namespace LanvoVia
             StartPosition = FormStartPosition.CenterScreen;
             Text = "指标";
             Load += EVRIVOIndicator_Load;
-            FormClosing += (s, e) => aset();
+            FormClosing += (s, e) => SaveLatestSelectionOnClose();
             barManager1.EndInit();
             ResumeLayout(false);
         }

@@ -524,7 +524,7 @@ namespace LanvoVia {
             return new Size(width, height);
         }
 
-        private void Add_Title() {
+        private void SaveLatestSelection() {
             var nodeStr = Ind_Context_Cont.TEXT_EMPTY;
             var nodeName = Ind_Context_Cont.TEXT_EMPTY;
             // Group id and name are saved only in cloud-project mode. Other modes save empty

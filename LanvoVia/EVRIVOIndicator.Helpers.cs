@@ -38,7 +38,7 @@ public partial class EVRIVOIndicator : XtraForm
 
     private static readonly Size 单位下拉按钮样式大小 = new Size(36, 36);
 
-    private void rdsClearSelectedMtdQutoaAfterSwitching(Task[] tasks)
+    private void RefreshGridAfterTasks(Task[] tasks)
     {
         // BeginInvoke on a disposed form throws, so a late continuation returns here instead.
         if (IsDisposed)
@@ -46,21 +46,21 @@ public partial class EVRIVOIndicator : XtraForm
             return;
         }
 
-        // Marshals va onto the UI thread, because the continuation may run on a pool thread.
-        BeginInvoke(new Action(va));
+        // Marshals RefreshGridOnUiThread onto the UI thread, because the continuation may run on a pool thread.
+        BeginInvoke(new Action(RefreshGridOnUiThread));
     }
 
-    private bool _readonlyfunc(Form @this)
+    private bool IsOtherModalForm(Form @this)
     {
         // True only for a modal form other than this window.
         return @this.Modal && @this != this;
     }
 
-    private void aset()
+    private void SaveLatestSelectionOnClose()
     {
         try
         {
-            wdrPersistGrids();
+            PersistLatestSelection();
         }
         catch (Exception ex)
         {
@@ -82,16 +82,16 @@ public partial class EVRIVOIndicator : XtraForm
             return;
         }
 
-        if (VerifyExcelExpander())
+        if (IsNotLoaded())
         {
             return;
         }
 
-        sdrm();
-        wru();
+        HideSearchPanel();
+        RefreshGridOnChange();
     }
 
-    private void RdsMecGrid()
+    private void ShowGridLoadingOverlay()
     {
         // The overlay needs a live, visible target control. The handle is kept in overlayHandle.
         if (overlayTarget is null || overlayTarget.IsDisposed ||
@@ -103,25 +103,25 @@ public partial class EVRIVOIndicator : XtraForm
         overlayHandle = SplashScreenManager.ShowOverlayForm(overlayTarget, CreateOverlayOptions());
     }
 
-    private async Task UnderTakingExpand_()
+    private async Task ReloadCacheAndRefreshGridAsync()
     {
-        // With OnlyOnRanToCompletion, a faulted or canceled wrd() task skips the continuation, and
+        // With OnlyOnRanToCompletion, a faulted or canceled ReloadTreeFromCache() task skips the continuation, and
         // this await then throws TaskCanceledException.
-        await wrd().ContinueWith(rdsClearSelectedMtdQutoaAfterSwitching,
+        await ReloadTreeFromCache().ContinueWith(RefreshGridAfterTasks,
             TaskContinuationOptions.OnlyOnRanToCompletion);
     }
 
-    private void rdsClearSelectedMtdQutoaAfterSwitching(Task ts)
+    private void RefreshGridAfterTasks(Task ts)
     {
-        Wsx();
+        RefreshGridAfterCacheUpdate();
     }
 
-    private void Scr()
+    private void ResetSubjectTreeSource()
     {
         subjectTree.DataSource = new object();
     }
 
-    private void vuar()
+    private void ShowSavedMessage()
     {
         // Owned by this form, so the warning stays above it.
         XtraMessageBox.Show(
@@ -132,13 +132,13 @@ public partial class EVRIVOIndicator : XtraForm
             MessageBoxIcon.Exclamation);
     }
 
-    private void bdfrte()
+    private void ClearSubjectTreeSource()
     {
         subjectTree.DataSource = new object();
     }
 
     private void setByValExpand()
     {
-        trrt();
+        ExpandAllPaths();
     }
 }

@@ -395,23 +395,23 @@ namespace LanvoVia
         #endregion
 
         #region .5
-        private void va() => _RefreshResultGrid();
+        private void RefreshGridOnUiThread() => _RefreshResultGrid();
 
-        private void wdrPersistGrids() => Add_Title();
+        private void PersistLatestSelection() => SaveLatestSelection();
 
-        private bool VerifyExcelExpander() => !isLoaded;
+        private bool IsNotLoaded() => !isLoaded;
 
-        private void sdrm() => _HideSearchResultPanel();
+        private void HideSearchPanel() => _HideSearchResultPanel();
 
-        private void wru() => _RefreshResultGrid();
+        private void RefreshGridOnChange() => _RefreshResultGrid();
 
         private DevExpress.XtraSplashScreen.OverlayWindowOptions CreateOverlayOptions() => GetCacheLoadingOption();
 
-        private Task wrd() => UpdateCache();
+        private Task ReloadTreeFromCache() => UpdateCache();
 
-        private void Wsx() => _RefreshResultGrid();
+        private void RefreshGridAfterCacheUpdate() => _RefreshResultGrid();
 
-        private void trrt() => tvPathList.ExpandAll();
+        private void ExpandAllPaths() => tvPathList.ExpandAll();
         #endregion
     }
 }
