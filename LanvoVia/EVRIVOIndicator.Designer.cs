@@ -292,7 +292,7 @@ namespace LanvoVia
             // my groups (page 1)
             treeList2.Dock = DockStyle.Fill;
             treeList2.Click += treeList2_Click;
-            treeList2.MouseUp += treeList1_MouseUp;
+            treeList2.MouseUp += treeList2_MouseUp;
             xtraTabPage2.Text = "我的分组";
             xtraTabPage2.Controls.Add(treeList2);
             // subject tree (page 2): the point-in-time indicators, read through the virtual-tree events

@@ -409,7 +409,7 @@ namespace LanvoVia {
 
         private void HyperlinkClick(object sender, DevExpress.Utils.HyperlinkClickEventArgs e) {
             var link = e.Link;
-            Reammend_load_node_second_window(link);
+            LocateQuotaInTree(link);
             // The view is refreshed only when the first tab is selected, and the call goes through
             // indicatorTree.Invoke so it runs on that control's thread.
             if (tabControl.SelectedTabPageIndex != 0) return;
@@ -568,22 +568,22 @@ namespace LanvoVia {
                     workspaceMode = WORKSPACE_MODE.WORKSPACE_CLOUD_PROJ;//全局变量，记录当前是在哪条路线
                     // groupInfo is only written in cloud-project mode, so this code relies on the
                     // cached state having been saved that way.
-                    Z_L_QuotaIndDf_Review(latestInfo.groupInfo.groupId, latestInfo.groupInfo.groupName,
+                    RestoreCloudProjectGroup(latestInfo.groupInfo.groupId, latestInfo.groupInfo.groupName,
                         latestInfo.latestQuotaInfo);
                     break;
                 case WORKSPACE_MODE.WORKSPACE_CLOUD_ENT:
                     workspaceMode = WORKSPACE_MODE.WORKSPACE_CLOUD_ENT;//全局变量，记录当前是在哪条路线
-                    Z_S_IndicatorCompany();
+                    ShowSubjectTreeTab();
                     RefreshGridData(latestInfo.latestQuotaInfo);
                     break;
                 default:
                     workspaceMode = WORKSPACE_MODE.WORKSPACE_COMMON;//全局变量，记录当前是在哪条路线
-                    Z_L_NoOperInfoType_Search();
+                    ShowIndicatorTreeTab();
                     RefreshGridData(latestInfo.latestQuotaInfo);
                     break;
             }
         }
-        private void Z_L_QuotaIndDf_Review(string nodeStr, string nodeName,
+        private void RestoreCloudProjectGroup(string nodeStr, string nodeName,
             List<ProQuotaInfoShow> allIndicators) {
             // 设置基础状态
             selectedIndicators = allIndicators;

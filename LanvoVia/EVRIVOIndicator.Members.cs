@@ -36,7 +36,7 @@ namespace LanvoVia
                 Close();
                 return;
             }
-            treeList1PrepareOrRefreshData();
+            PrepareOrRefreshGroupTree();
             UpdateGroupTypeData();
             UpdateTypeInfoShow(true);
             if (isEditMode)
@@ -109,7 +109,7 @@ namespace LanvoVia
         /// <summary>The keys are hidden strings; with no decoder the key itself is returned.</summary>
         private string _requestSingleString(string key) => key;
 
-        private void LastTimeUpdate(bool busy) => SetWaitFormState(busy);
+        private void SetBusyState(bool busy) => SetWaitFormState(busy);
 
         #region 指标树
         private static int _GetPathStateImageWidth() => 2 + 28 + 2;
@@ -178,11 +178,11 @@ namespace LanvoVia
 
         private void Fresh() => tvPathList.RefreshDataSource();
 
-        private void Reammend_load_node_second_window(string quotaId) => _MatchTypeAll(quotaId);
+        private void LocateQuotaInTree(string quotaId) => _MatchTypeAll(quotaId);
         #endregion
 
         #region 选择的指标
-        private bool CanShowBackTo(WORKSPACE_MODE mode, string groupId, string groupName)
+        private bool TrySwitchWorkspaceMode(WORKSPACE_MODE mode, string groupId, string groupName)
         {
             workspaceMode = mode;
             if (mode == WORKSPACE_MODE.LOCAL)
@@ -194,7 +194,7 @@ namespace LanvoVia
             return true;
         }
 
-        private bool _Navigate(WORKSPACE_MODE mode, string groupId, string groupName) => CanShowBackTo(mode, groupId, groupName);
+        private bool _Navigate(WORKSPACE_MODE mode, string groupId, string groupName) => TrySwitchWorkspaceMode(mode, groupId, groupName);
 
         /// <summary>
         /// Adds the indicator to the list; returns a message to show, or an empty string.
@@ -255,9 +255,9 @@ namespace LanvoVia
 
         private void _RefreshResultStatus() => ResetTipControl();
 
-        private void Z_S_IndicatorCompany() => tabControl.SelectedTabPageIndex = 2;
+        private void ShowSubjectTreeTab() => tabControl.SelectedTabPageIndex = 2;
 
-        private void Z_L_NoOperInfoType_Search()
+        private void ShowIndicatorTreeTab()
         {
             tabControl.SelectedTabPageIndex = 0;
             selectedGridView.OptionsView.ShowViewCaption = false;

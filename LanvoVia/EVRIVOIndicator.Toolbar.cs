@@ -15,8 +15,8 @@ namespace LanvoVia
 	{
 		/// <summary>
 		/// Checks run in order: an optional reminder dialog, then an empty-request check, then the
-		/// 100-indicator cap, and only then the write. Every exit after LastTimeUpdate(true) calls
-		/// LastTimeUpdate(false) again, except when dataOperation is null (nothing was started) and when an
+		/// 100-indicator cap, and only then the write. Every exit after SetBusyState(true) calls
+		/// SetBusyState(false) again, except when dataOperation is null (nothing was started) and when an
 		/// UnAuthException carries another code.
 		/// </summary>
 		private void InsertDataButton_ItemClick(object sender, ItemClickEventArgs e)
@@ -38,18 +38,18 @@ namespace LanvoVia
 			{
 				if (dataOperation != null)
 				{
-					// Paired with LastTimeUpdate(false) on every branch below.
-					LastTimeUpdate(true);
+					// Paired with SetBusyState(false) on every branch below.
+					SetBusyState(true);
 					proReqExportQuotaData proReqExportQuotaData = GetRequestData();
 					if (proReqExportQuotaData == null || string.IsNullOrEmpty(proReqExportQuotaData.quotaIds))
 					{
 						XtraMessageBox.Show(this, Msg(Strings.NoIndicatorMessage()), Msg(Strings.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-						LastTimeUpdate(false);
+						SetBusyState(false);
 					}
 					else if (proReqExportQuotaData.quotaMores.Count > 100)
 					{
 						XtraMessageBox.Show(this, Msg(Strings.TooManyIndicatorsMessage()), Msg(Strings.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-						LastTimeUpdate(false);
+						SetBusyState(false);
 					}
 					else
 					{
@@ -77,11 +77,11 @@ namespace LanvoVia
 						if (!string.IsNullOrEmpty(text))
 						{
 							XtraMessageBox.Show(this, text, Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-							LastTimeUpdate(false);
+							SetBusyState(false);
 						}
 						else
 						{
-							LastTimeUpdate(false);
+							SetBusyState(false);
 							Close();
 						}
 					}
@@ -104,20 +104,20 @@ namespace LanvoVia
 					dataTransfer(text2);
 					EvroRel.LogUtil.Warn(Strings.AuthLogSource(), Strings.AuthLogMessage());
 					XtraMessageBox.Show(this, text2, Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-					LastTimeUpdate(false);
+					SetBusyState(false);
 					Close();
 				}
 			}
 			catch (ApplicationException ex2)
 			{
 				XtraMessageBox.Show(this, ex2.Message, Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				LastTimeUpdate(false);
+				SetBusyState(false);
 				Close();
 			}
 			catch (Exception ex3)
 			{
 				XtraMessageBox.Show(this, ex3.Message, Msg(Strings.ErrorTitle()), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-				LastTimeUpdate(false);
+				SetBusyState(false);
 				Close();
 			}
 		}
@@ -348,7 +348,7 @@ namespace LanvoVia
 
 		/// <summary>
 		/// Invoke calls show that this method runs off the UI thread, so every UI update is
-		/// marshalled back. LastTimeUpdate(false) always runs in the finally block.
+		/// marshalled back. SetBusyState(false) always runs in the finally block.
 		/// </summary>
 		private void RefreshDataFromServer()
 		{
@@ -445,7 +445,7 @@ namespace LanvoVia
 			}
 			finally
 			{
-				LastTimeUpdate(false);
+				SetBusyState(false);
 			}
 		}
 

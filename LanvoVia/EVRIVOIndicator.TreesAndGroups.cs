@@ -274,7 +274,7 @@ namespace LanvoVia
             // switching back to remote mode is allowed.
             if (workspace_mode != WORKSPACE_MODE.REMOTE)
             {
-                if (changeCheckState != 1 || CanShowBackTo(WORKSPACE_MODE.REMOTE, BasisName.EVRIVO_EMPTY, BasisName.EVRIVO_EMPTY) == false)
+                if (changeCheckState != 1 || TrySwitchWorkspaceMode(WORKSPACE_MODE.REMOTE, BasisName.EVRIVO_EMPTY, BasisName.EVRIVO_EMPTY) == false)
                 {
                     return;
                 }
@@ -379,7 +379,7 @@ namespace LanvoVia
             }
 
             // 检查是否需要切换模式
-            bool isWorkspaceModeChange = CanShowBackTo(WORKSPACE_MODE.REMOTE, BasisName.EVRIVO_EMPTY, BasisName.EVRIVO_EMPTY);
+            bool isWorkspaceModeChange = TrySwitchWorkspaceMode(WORKSPACE_MODE.REMOTE, BasisName.EVRIVO_EMPTY, BasisName.EVRIVO_EMPTY);
 
             if (!isWorkspaceModeChange)
             {
@@ -496,7 +496,7 @@ namespace LanvoVia
             string groupName = focusedNode.GetValue(BasisName.EVRIVO_TreeList_4) as string;
 
             // The group is shown only if switching to local mode for it is allowed.
-            if (CanShowBackTo(WORKSPACE_MODE.LOCAL, groupId, groupName))
+            if (TrySwitchWorkspaceMode(WORKSPACE_MODE.LOCAL, groupId, groupName))
             {
                 GetMyChoicesTableAndShow(groupId, groupName);
             }
@@ -505,7 +505,7 @@ namespace LanvoVia
         /// <summary>
         /// 初始化或刷新群组树
         /// </summary>
-        private void treeList1PrepareOrRefreshData()
+        private void PrepareOrRefreshGroupTree()
         {
             // The first build uses BeginInit/EndInit and later refreshes use
             // BeginUpdate/EndUpdate. The block flag keeps each pair matched.
@@ -591,7 +591,7 @@ namespace LanvoVia
         /// <summary>
         /// 群组树节点的右键菜单
         /// </summary>
-        private void treeList1_MouseUp(object sender, MouseEventArgs e)
+        private void treeList2_MouseUp(object sender, MouseEventArgs e)
         {
             // Only right clicks open the menu. The clicked node is focused first, so the menu
             // actions use it.
@@ -683,7 +683,7 @@ namespace LanvoVia
 
             }
             // The group tree and lookup are reloaded after a successful delete.
-            treeList1PrepareOrRefreshData();
+            PrepareOrRefreshGroupTree();
 
             UpdateGroupTypeData();
 
@@ -730,7 +730,7 @@ namespace LanvoVia
                     }
                 }
             }
-            treeList1PrepareOrRefreshData();
+            PrepareOrRefreshGroupTree();
             UpdateGroupTypeData();
         }
 
@@ -761,7 +761,7 @@ namespace LanvoVia
 
                 XtraMessageBox.Show(this, GetLangText(BasisName.EVRIVO_INDICATOR_ADD_GROUP_SUCCESS), GetLangText(BasisName.EVRIVO_INDICATOR_NOTICE), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            treeList1PrepareOrRefreshData();
+            PrepareOrRefreshGroupTree();
             UpdateGroupTypeData();
         }
 
@@ -794,7 +794,7 @@ namespace LanvoVia
                 if (string.IsNullOrWhiteSpace(updateRet))
                 {
                     XtraMessageBox.Show(this, GetLangText(BasisName.EVRIVO_SUCCESSFUL_CONFIGURATION), GetLangText(BasisName.EVRIVO_INDICATOR_NOTICE), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    treeList1PrepareOrRefreshData();
+                    PrepareOrRefreshGroupTree();
                     UpdateGroupTypeData();
                     showButtonSaveList();
                 }
