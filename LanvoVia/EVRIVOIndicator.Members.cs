@@ -298,7 +298,7 @@ namespace LanvoVia
         /// </summary>
         private string WriteMacroData(proReqExportQuotaData request, bool onlyData)
         {
-            NetOffice.ExcelApi.Application val = Basis.ExcelApp;
+            NetOffice.ExcelApi.Application excelApp = Basis.ExcelApp;
             var (resp, message, code) = dataOperation.RefreshMtdData(request.quotaIds, request.startDt, request.endDt);
             if (code == 100024001)
             {
@@ -310,10 +310,10 @@ namespace LanvoVia
             }
             if (request.dataExportTo == EXPORT_POSITION.PRO_EXPORT_NEWEXCEL)
             {
-                val.ActiveWorkbook.Sheets.Add();
+                excelApp.ActiveWorkbook.Sheets.Add();
             }
-            Worksheet sheet = val.ActiveSheet as Worksheet;
-            Range activeCell = val.ActiveCell;
+            Worksheet sheet = excelApp.ActiveSheet as Worksheet;
+            Range activeCell = excelApp.ActiveCell;
             ProDefine data = new ProDefine
             {
                 dataSort = request.dataSort,

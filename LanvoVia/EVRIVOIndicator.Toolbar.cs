@@ -95,15 +95,15 @@ namespace LanvoVia
 				// throws if the separator is missing. Either exception escapes this handler,
 				// because exceptions thrown inside a catch are not caught by the sibling catch
 				// blocks below.
-				short num3 = Convert.ToInt16(message.Substring(0, message.IndexOf(Strings.CodeSeparator())));
-				string text2 = message.Substring(message.IndexOf(Strings.CodeSeparator()) + 1);
+				short errorCode = Convert.ToInt16(message.Substring(0, message.IndexOf(Strings.CodeSeparator())));
+				string errorText = message.Substring(message.IndexOf(Strings.CodeSeparator()) + 1);
 				// Only codes 10003 and 10066 are handled. Any other code is swallowed silently and
 				// the window stays open.
-				if (num3 == 10003 || num3 == 10066)
+				if (errorCode == 10003 || errorCode == 10066)
 				{
-					dataTransfer(text2);
+					dataTransfer(errorText);
 					EvroRel.LogUtil.Warn(Strings.AuthLogSource(), Strings.AuthLogMessage());
-					XtraMessageBox.Show(this, text2, Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					XtraMessageBox.Show(this, errorText, Msg(Strings.WarningTitle()), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					SetBusyState(false);
 					Close();
 				}
@@ -193,7 +193,7 @@ namespace LanvoVia
 			selectedIndicators.Add(selectQuotaInfo);
 			if (selectQuotaInfo.TypeAllPaths != null)
 			{
-				typeAllPathList.AddRange(new List<TypeAllPath>(selectQuotaInfo.TypeAllPaths));
+				typeAllPathList.AddRange(selectQuotaInfo.TypeAllPaths);
 			}
 			selectedGrid.RefreshDataSource();
 			ResetTipControl();
@@ -231,7 +231,7 @@ namespace LanvoVia
 					selectedIndicators.Add(selectQuotaInfo);
 					if (selectQuotaInfo.TypeAllPaths != null)
 					{
-						typeAllPathList.AddRange(new List<TypeAllPath>(selectQuotaInfo.TypeAllPaths));
+						typeAllPathList.AddRange(selectQuotaInfo.TypeAllPaths);
 					}
 					selectedGrid.RefreshDataSource();
 					ResetTipControl();
@@ -250,18 +250,18 @@ namespace LanvoVia
 			{
 				return proReqExportQuotaData;
 			}
-			string text = Strings.Blank();
+			string joinedIds = Strings.Blank();
 			// Both dates start at DateTime.MinValue. Because nothing parses to a value below
-			// MinValue, "t > result" is never true, so t stays at MinValue. t2 takes the latest
+			// MinValue, "earliestStart > start" is never true, so earliestStart stays at MinValue. latestEnd takes the latest
 			// parseable DataEnd. Neither is used further below.
-			DateTime t = DateTime.MinValue;
-			DateTime t2 = DateTime.MinValue;
+			DateTime earliestStart = DateTime.MinValue;
+			DateTime latestEnd = DateTime.MinValue;
 			List<proReqQuotaIdMore> list = new List<proReqQuotaIdMore>();
 			foreach (ProQuotaInfoShow item in selectedIndicators.Where(IndicatorFilters.Instance.CanExport))
 			{
 				// Builds ",id1,id2". Substring(1) later removes the leading comma, giving
 				// "id1,id2".
-				text = text + "," + item.QuotaId;
+				joinedIds = joinedIds + "," + item.QuotaId;
 				list.Add(new proReqQuotaIdMore
 				{
 					IndicatorId = item.QuotaId,
@@ -271,18 +271,18 @@ namespace LanvoVia
 					ReferInfo = item.ReferInfo,
 					precision = item.Precision
 				});
-				if (DateTime.TryParse(item.DataStart, out var result) && t > result)
+				if (DateTime.TryParse(item.DataStart, out var start) && earliestStart > start)
 				{
-					t = result;
+					earliestStart = start;
 				}
-				if (DateTime.TryParse(item.DataEnd, out var result2) && t2 < result2)
+				if (DateTime.TryParse(item.DataEnd, out var end) && latestEnd < end)
 				{
-					t2 = result2;
+					latestEnd = end;
 				}
 			}
-			if (text.Length > 1)
+			if (joinedIds.Length > 1)
 			{
-				proReqExportQuotaData.quotaIds = text.Substring(1);
+				proReqExportQuotaData.quotaIds = joinedIds.Substring(1);
 				// The source type comes from the first entry in selectedIndicators, even if that entry was
 				// dropped by CanExport.
 				proReqExportQuotaData.srcType = selectedIndicators[0].DataType;
@@ -370,11 +370,11 @@ namespace LanvoVia
 				INDICATOR_TYPE srcType = requestData.srcType;
 				if (srcType == INDICATOR_TYPE.TYPE_STANDARD_INDICATOR)
 				{
-					var (proRespIndicatorData, requestString2, num3) = dataOperation.GetStandardData(requestData);
-					context.Message = requestString2;
+					var (proRespIndicatorData, standardMessage, standardCode) = dataOperation.GetStandardData(requestData);
+					context.Message = standardMessage;
 					// 100024001 is a service error code. The returned string is then shown as the
 					// message.
-					if (num3 == 100024001)
+					if (standardCode == 100024001)
 					{
 						Invoke(new Action(context.ShowStandardDataError));
 					}
@@ -396,9 +396,9 @@ namespace LanvoVia
 				{
 					// Macro data is refreshed from only the ids and the date range. The other
 					// options are not sent.
-					var (proRespEntQuotaData, requestString3, num8) = dataOperation.RefreshMtdData(requestData.quotaIds, requestData.startDt, requestData.endDt);
-					context.Message = requestString3;
-					if (num8 == 100024001)
+					var (proRespEntQuotaData, macroMessage, macroCode) = dataOperation.RefreshMtdData(requestData.quotaIds, requestData.startDt, requestData.endDt);
+					context.Message = macroMessage;
+					if (macroCode == 100024001)
 					{
 						Invoke(new Action(context.ShowMacroDataError));
 					}
@@ -418,9 +418,9 @@ namespace LanvoVia
 				string message = ex.Message;
 				// This parsing can throw in the same way as the parse in
 				// InsertDataButton_ItemClick.
-				short num9 = Convert.ToInt16(message.Substring(0, message.IndexOf(Strings.CodeSeparator())));
+				short errorCode = Convert.ToInt16(message.Substring(0, message.IndexOf(Strings.CodeSeparator())));
 				unAuthContext.Message = message.Substring(message.IndexOf(Strings.CodeSeparator()) + 1);
-				if (num9 == 10003 || num9 == 10066)
+				if (errorCode == 10003 || errorCode == 10066)
 				{
 					dataTransfer(unAuthContext.Message);
 					EvroRel.LogUtil.Warn(Strings.AuthLogSource(), Strings.AuthLogMessage());
@@ -467,13 +467,12 @@ namespace LanvoVia
 		/// </summary>
 		private string WriteStandardData(proReqExportQuotaData request, Range targetRange, bool onlyData = false)
 		{
-			NetOffice.ExcelApi.Application val = Basis.ExcelApp;
-			string text = Strings.Blank();
-			var (proRespIndicatorData, text2, num) = dataOperation.GetStandardData(request);
+			NetOffice.ExcelApi.Application excelApp = Basis.ExcelApp;
+			var (proRespIndicatorData, message, code) = dataOperation.GetStandardData(request);
 			// On the service error code, the returned string is passed back as the message.
-			if (num == 100024001)
+			if (code == 100024001)
 			{
-				return text2;
+				return message;
 			}
 			if (proRespIndicatorData == null || proRespIndicatorData.Heads == null || proRespIndicatorData.Heads.Count <= 0)
 			{
@@ -491,10 +490,10 @@ namespace LanvoVia
 			// refer to it.
 			if (request.dataExportTo == EXPORT_POSITION.PRO_EXPORT_NEWEXCEL)
 			{
-				val.ActiveWorkbook.Sheets.Add();
+				excelApp.ActiveWorkbook.Sheets.Add();
 			}
-			Worksheet sheet = val.ActiveSheet as Worksheet;
-			Range activeCell = val.ActiveCell;
+			Worksheet sheet = excelApp.ActiveSheet as Worksheet;
+			Range activeCell = excelApp.ActiveCell;
 			if (standardTitles == null)
 			{
 				// Titles are fetched once and cached in standardTitles for later writes.
@@ -529,7 +528,7 @@ namespace LanvoVia
 			proXlOperation.WriteStandardDataToXl(data, proRespIndicatorData, activeCell.Row, activeCell.Column, onlyData, false);
 			sheet.Columns.AutoFit();
 			activeCell?.Select();
-			return text;
+			return Strings.Blank();
 		}
 	}
 }

@@ -693,7 +693,7 @@ namespace LanvoVia
         private void UpdateGroup(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             DevExpress.XtraTreeList.Nodes.TreeListNode treeNode = treeList2.FocusedNode;
-            string item1 = treeNode.GetValue(BasisName.EVRIVO_TreeList_3) as string;
+            string groupId = treeNode.GetValue(BasisName.EVRIVO_TreeList_3) as string;
             EVRIVOSingleInput singleInput = new EVRIVOSingleInput(
                 BasisName.EVRIVO_TreeNodeInfo_Replace,
                 BasisName.EVRIVO_SingleNewName,
@@ -706,8 +706,8 @@ namespace LanvoVia
             if (singleInput.ShowDialog(this) == DialogResult.Yes)
             {
                 string new_groupName = singleInput.InputInfo;
-                DataOperationInstance.GetMyGroupinfo(item1);
-                string ret = DataOperationInstance.UpdateMyGroup(item1, singleInput.InputInfo);
+                DataOperationInstance.GetMyGroupinfo(groupId);
+                string ret = DataOperationInstance.UpdateMyGroup(groupId, singleInput.InputInfo);
                 if (!string.IsNullOrWhiteSpace(ret))
                 {
                     XtraMessageBox.Show(this, ret);
@@ -719,13 +719,13 @@ namespace LanvoVia
                     XtraMessageBox.Show(this, GetLangText(BasisName.EVRIVO_INDICATOR_SUCCESS_ALTER), GetLangText(BasisName.EVRIVO_INDICATOR_NOTICE), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // If the renamed group is on display, the caption, the current name and the
                     // cached group info take the new name.
-                    if (groupingItem == item1
+                    if (groupingItem == groupId
                         && groupingName == (_gridConfirmEditInput.GetViewCaption() as string)
                         && _gridConfirmEditInput.OptionsView.ShowViewCaption)
                     {
                         _gridConfirmEditInput.ViewCaption = new_groupName;
                         groupingName = new_groupName;
-                        _cachedGroupInfo = new ProMyGroupBase() { groupId = item1, groupName = new_groupName };
+                        _cachedGroupInfo = new ProMyGroupBase() { groupId = groupId, groupName = new_groupName };
                         showButtonSaveList();
                     }
                 }
