@@ -21,9 +21,9 @@ using Task = System.Threading.Tasks.Task;
 namespace LanvoVia
 {
     /// <summary>
-    /// Constructor, event, fields, designer and Dispose of the indicator picker. The pieces .cs, .2 and .3-.5
-    /// name the same controls and state in three schemes; the names of .cs and .2 are kept as aliases of the
-    /// .3-.5 ones, so each control and each piece of state exists once.
+    /// Constructor, event, fields, designer and Dispose of the indicator picker. EVRIVOIndicator.cs, TreesAndGroups
+    /// and the other partial files name the same controls and state in three schemes; the names of the first two
+    /// are kept as aliases of the others, so each control and each piece of state exists once.
     /// </summary>
     public partial class EVRIVOIndicator
     {
@@ -85,7 +85,7 @@ namespace LanvoVia
         private int _searchServerRequestCount;
         private int _searchServerLoadedCount;
 
-        // The names of the pieces .cs and .2 for the same state.
+        // The names that EVRIVOIndicator.cs and TreesAndGroups use for the same state.
         private ProDataOperation _dataoper => dataOperation;
         private ProDataOperation DataOperationInstance => dataOperation;
         private LangMan LangMan => langMan;
@@ -188,7 +188,7 @@ namespace LanvoVia
         private ToolTipController toolTipController1;
         private DevExpress.XtraWaitForm.ProgressPanel progressPanel1;
 
-        // The names of the pieces .cs, .2 and .3-.5 for the same controls.
+        // The names that the partial files use for the same controls.
         private TreeList tvPathList => treeList1;
         private TreeList indicatorTree => treeList1;
         private TreeList subjectTree => tvSubjList;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace LanvoVia
 {
-    /// <summary>Texts of the indicator picker's group and tree code (EVRIVOIndicator.2); keys are translated by LangMan.</summary>
+    /// <summary>Texts of the indicator picker's group and tree code (EVRIVOIndicator.TreesAndGroups); keys are translated by LangMan.</summary>
     internal static class BasisName
     {
         public const string EVRIVO_EMPTY = "";
@@ -49,7 +49,7 @@ namespace LanvoVia
         public const string EVRIVO_TreeList_8 = "TypeName";
     }
 
-    /// <summary>Texts of the insert code (EVRIVOIndicator.4).</summary>
+    /// <summary>Texts of the insert code (EVRIVOIndicator.Toolbar).</summary>
     internal static class Strings
     {
         public static string Blank() => "";
@@ -100,7 +100,7 @@ namespace LanvoVia
         public const string CH = "zh-CN";
     }
 
-    /// <summary>Column names, texts and icons of the selected-indicator grid (EVRIVOIndicator.3).</summary>
+    /// <summary>Column names, texts and icons of the selected-indicator grid (EVRIVOIndicator.Grid).</summary>
     internal static class ICO_INDICATOR_CONTEXT
     {
         public const string TEXT_QUOTE_SHOW_NAME = "QuotaName";

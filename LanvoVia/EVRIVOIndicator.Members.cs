@@ -15,7 +15,7 @@ using System.Windows.Forms;
 namespace LanvoVia
 {
     /// <summary>
-    /// The members that the pieces .cs-.5 call and none of them holds, written from their callers.
+    /// The members that the other partial files call and none of them holds, written from their callers.
     /// </summary>
     public partial class EVRIVOIndicator
     {
@@ -394,7 +394,7 @@ namespace LanvoVia
         }
         #endregion
 
-        #region .5
+        #region Helpers
         private void RefreshGridOnUiThread() => _RefreshResultGrid();
 
         private void PersistLatestSelection() => SaveLatestSelection();
