@@ -15,7 +15,7 @@ using static DataPro.Tests.IndicatorEditTests;
 
 namespace DataPro.Tests
 {
-    /// <summary>001 derived-indicator dialogs (frequency conversion, computation, X-over-X) opened by the indicator picker:
+    /// <summary>Derived-indicator dialogs (frequency conversion, computation, X-over-X) opened by the indicator picker:
     /// the indicator each makes joins the picker's list and 插入数据 writes the values the server computes for it.</summary>
     [Collection(ServerCollection.Name)]
     public class DerivedIndicatorTests

@@ -14,7 +14,7 @@ using static DataPro.Tests.IndicatorEditTests;
 
 namespace DataPro.Tests
 {
-    /// <summary>001 indicator picker (IdIndicator, IdEditSelected) against the server stand-in and the in-memory Excel.</summary>
+    /// <summary>Indicator picker (IdIndicator, IdEditSelected) against the server stand-in and the in-memory Excel.</summary>
     [Collection(ServerCollection.Name)]
     public class EVRIVOIndicatorTests
     {
