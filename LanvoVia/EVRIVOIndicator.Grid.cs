@@ -636,13 +636,13 @@ namespace LanvoVia {
             // is stored, and its result is then saved with UpsertRange so later loads use the
             // stored copy.
             if (quotaEntityTitleRows.Count > 0) {
-                foreach (var wq in quotaEntityTitleRows) {
+                foreach (var storedTitle in quotaEntityTitleRows) {
                     //如果协议状态的属性对应上，添加对应的标题栏表头
                     TitleInfo tmpTitle = new TitleInfo();
                     tmpTitle.checkState = true;
-                    tmpTitle.titleId = wq.col_id;
-                    tmpTitle.titleName = wq.col_name;
-                    tmpTitle.showOrder = wq.list_order;
+                    tmpTitle.titleId = storedTitle.col_id;
+                    tmpTitle.titleName = storedTitle.col_name;
+                    tmpTitle.showOrder = storedTitle.list_order;
                     quotaEntityTitleInfoRaws.Add(tmpTitle);
                 }
                 macroTitles = quotaEntityTitleInfoRaws;
