@@ -672,21 +672,21 @@ namespace LanvoVia
 			{
 				return;
 			}
-			AppearanceObject ao = (AppearanceObject) e.Appearance.Clone();
+			AppearanceObject textAppearance = (AppearanceObject) e.Appearance.Clone();
 			try
 			{
 				if (font != null)
 				{
-					ao.Font = font;
+					textAppearance.Font = font;
 				}
-				ao.TextOptions.HAlignment = HorzAlignment.Near;
-				ao.TextOptions.VAlignment = VertAlignment.Center;
-				ao.Options.UseTextOptions = true;
-				ao.DrawString(e.Cache, text, bounds);
+				textAppearance.TextOptions.HAlignment = HorzAlignment.Near;
+				textAppearance.TextOptions.VAlignment = VertAlignment.Center;
+				textAppearance.Options.UseTextOptions = true;
+				textAppearance.DrawString(e.Cache, text, bounds);
 			}
 			finally
 			{
-				ao.Dispose();
+				textAppearance.Dispose();
 			}
 		}
 
