@@ -26,7 +26,7 @@ namespace LanvoVia
 
 		private static List<ProQuotaInfoShow> QuotaInfoList = null;
 
-		private bool Quota_CLick;
+		private bool quotaRowClicked;
 
 		private LangMan mLang;
 
@@ -62,12 +62,12 @@ namespace LanvoVia
 
 		public ProQuotaInfoShow SelectQuotaInfo { get; private set; }
 
-		public EVRIVOFrequencyConversion(LangMan lang, List<ProQuotaInfoShow> slctIndex)
+		public EVRIVOFrequencyConversion(LangMan lang, List<ProQuotaInfoShow> quotaInfos)
 		{
 			mLang = lang;
 			// The list is held in a static field, so it is shared by all instances of this dialog,
 			// and a later dialog replaces it.
-			QuotaInfoList = slctIndex;
+			QuotaInfoList = quotaInfos;
 			InitializeComponent();
 		}
 
@@ -99,44 +99,44 @@ namespace LanvoVia
 			quotaSearch.Properties.NullValuePrompt = getStrTran(quotaSearch.Properties.NullValuePrompt);
 			frequencyEdit.Properties.NullValuePrompt = getStrTran(frequencyEdit.Properties.NullValuePrompt);
 			btnQuota.Text = getStrTran(btnQuota.Text);
-			RadioGroupItem value = new RadioGroupItem
+			RadioGroupItem yearItem = new RadioGroupItem
 			{
 				Description = getStrTran(EVRIVOParamValue.YEAR_FREQ_CN),
 				Tag = EVRIVOParamValue.YEAR_FREQ_EN,
 				Value = EVRIVOParamValue.YEAR_FREQ_CN
 			};
-			RadioGroupItem value2 = new RadioGroupItem
+			RadioGroupItem monthItem = new RadioGroupItem
 			{
 				Description = getStrTran(EVRIVOParamValue.MONTH_FREQ_CN),
 				Tag = EVRIVOParamValue.MONTH_FREQ_EN,
 				Value = EVRIVOParamValue.MONTH_FREQ_CN
 			};
-			RadioGroupItem value3 = new RadioGroupItem
+			RadioGroupItem seasonItem = new RadioGroupItem
 			{
 				Description = getStrTran(EVRIVOParamValue.SEASON_FREQ_CN),
 				Tag = EVRIVOParamValue.SEASON_FREQ_EN,
 				Value = EVRIVOParamValue.SEASON_FREQ_CN
 			};
 			radioFrequency.Properties.Items.Clear();
-			radioFrequency.Properties.Items.AddRange(new RadioGroupItem[3] { value, value2, value3 });
+			radioFrequency.Properties.Items.AddRange(new RadioGroupItem[3] { yearItem, monthItem, seasonItem });
 			// Ten-day and half-year options are offered only for non-English languages.
 			// Index-based code in btnQuota_Click relies on these being the fourth and fifth items.
 			if (!mLang.Lang.IsEnglish())
 			{
-				RadioGroupItem value4 = new RadioGroupItem
+				RadioGroupItem tenDayItem = new RadioGroupItem
 				{
 					Description = getStrTran(EVRIVOParamValue.TEN_FREQ_CN),
 					Tag = EVRIVOParamValue.TEN_FREQ_EN,
 					Value = EVRIVOParamValue.TEN_FREQ_CN
 				};
-				RadioGroupItem value5 = new RadioGroupItem
+				RadioGroupItem halfYearItem = new RadioGroupItem
 				{
 					Description = getStrTran(EVRIVOParamValue.HALFYEAR_FREQ_CN),
 					Tag = EVRIVOParamValue.HALFYEAR_FREQ_EN,
 					Value = EVRIVOParamValue.HALFYEAR_FREQ_CN
 				};
-				radioFrequency.Properties.Items.Add(value4);
-				radioFrequency.Properties.Items.Add(value5);
+				radioFrequency.Properties.Items.Add(tenDayItem);
+				radioFrequency.Properties.Items.Add(halfYearItem);
 			}
 			// Ensures an option is always selected, so radioFrequency.EditValue is not null when
 			// the create button is clicked.
@@ -149,24 +149,24 @@ namespace LanvoVia
 			// The text box shows the id, while the edit value holds the name, because ValueMember
 			// is QuotaName.
 			quotaSearch.Properties.DisplayMember = "QuotaId";
-			GridColumn gridColumn2 = quotaSearch.Properties.View.Columns.AddField("QuotaId");
-			gridColumn2.Caption = getStrTran("指标编号");
-			gridColumn2.VisibleIndex = 0;
-			gridColumn2.SortMode = ColumnSortMode.DisplayText;
-			gridColumn2.SortOrder = ColumnSortOrder.Ascending;
-			gridColumn2.OptionsColumn.AllowEdit = false;
-			gridColumn2.OptionsFilter.AllowFilter = false;
-			GridColumn gridColumn4 = quotaSearch.Properties.View.Columns.AddField("QuotaName");
-			gridColumn4.Caption = getStrTran("指标名称");
-			gridColumn4.VisibleIndex = 1;
-			gridColumn4.OptionsColumn.AllowEdit = false;
-			gridColumn4.OptionsFilter.AllowFilter = false;
-			gridColumn4.Width = 30;
-			GridColumn gridColumn6 = quotaSearch.Properties.View.Columns.AddField("RealId");
-			gridColumn6.Caption = getStrTran("指标名称");
-			gridColumn6.Visible = false;
-			gridColumn6.OptionsColumn.AllowEdit = false;
-			gridColumn6.OptionsFilter.AllowFilter = false;
+			GridColumn quotaIdColumn = quotaSearch.Properties.View.Columns.AddField("QuotaId");
+			quotaIdColumn.Caption = getStrTran("指标编号");
+			quotaIdColumn.VisibleIndex = 0;
+			quotaIdColumn.SortMode = ColumnSortMode.DisplayText;
+			quotaIdColumn.SortOrder = ColumnSortOrder.Ascending;
+			quotaIdColumn.OptionsColumn.AllowEdit = false;
+			quotaIdColumn.OptionsFilter.AllowFilter = false;
+			GridColumn quotaNameColumn = quotaSearch.Properties.View.Columns.AddField("QuotaName");
+			quotaNameColumn.Caption = getStrTran("指标名称");
+			quotaNameColumn.VisibleIndex = 1;
+			quotaNameColumn.OptionsColumn.AllowEdit = false;
+			quotaNameColumn.OptionsFilter.AllowFilter = false;
+			quotaNameColumn.Width = 30;
+			GridColumn realIdColumn = quotaSearch.Properties.View.Columns.AddField("RealId");
+			realIdColumn.Caption = getStrTran("指标名称");
+			realIdColumn.Visible = false;
+			realIdColumn.OptionsColumn.AllowEdit = false;
+			realIdColumn.OptionsFilter.AllowFilter = false;
 			quotaSearch.Properties.ValueMember = "QuotaName";
 			quotaSearch.Properties.View.BestFitColumns();
 			quotaSearch.Properties.ShowClearButton = false;
@@ -195,7 +195,7 @@ namespace LanvoVia
 				}
 				// Marks the change as coming from a real row click, so
 				// quotaSearch_EditValueChanged keeps the value instead of clearing it.
-				Quota_CLick = true;
+				quotaRowClicked = true;
 				searchControl.Text = proQuotaInfoShow.Frequency;
 				frequencyEdit.Properties.Items.Clear();
 				string frequency = proQuotaInfoShow.Frequency;
@@ -286,27 +286,27 @@ namespace LanvoVia
 			while (exists);
 			// EditValue of the radio group is the untranslated option value; only the Tag carries
 			// the English option code, which is re-derived from SelectedIndex below instead.
-			string text = getStrTran(radioFrequency.EditValue.ToString());
-			string text2 = "";
+			string optionText = getStrTran(radioFrequency.EditValue.ToString());
+			string optionCode = "";
 			// Index order must match the item order built in translateLang: year, month, season,
 			// then ten-day and half-year only when the language is not English. Indexes 3 and 4
-			// exist only in that case; otherwise text2 stays empty.
+			// exist only in that case; otherwise optionCode stays empty.
 			switch (radioFrequency.SelectedIndex)
 			{
 			case 0:
-				text2 = EVRIVOParamValue.YEAR_FREQ_EN;
+				optionCode = EVRIVOParamValue.YEAR_FREQ_EN;
 				break;
 			case 1:
-				text2 = EVRIVOParamValue.MONTH_FREQ_EN;
+				optionCode = EVRIVOParamValue.MONTH_FREQ_EN;
 				break;
 			case 2:
-				text2 = EVRIVOParamValue.SEASON_FREQ_EN;
+				optionCode = EVRIVOParamValue.SEASON_FREQ_EN;
 				break;
 			case 3:
-				text2 = EVRIVOParamValue.TEN_FREQ_EN;
+				optionCode = EVRIVOParamValue.TEN_FREQ_EN;
 				break;
 			case 4:
-				text2 = EVRIVOParamValue.HALFYEAR_FREQ_EN;
+				optionCode = EVRIVOParamValue.HALFYEAR_FREQ_EN;
 				break;
 			}
 			ProQuotaInfoShow proQuotaInfoShow = new ProQuotaInfoShow();
@@ -316,11 +316,11 @@ namespace LanvoVia
 			proQuotaInfoShow.Source = "";
 			// The format has two placeholders, so the translated option text passed as the third
 			// argument never appears in the name.
-			proQuotaInfoShow.QuotaName = string.Format("转换频度-{0}-{1}", SelectQuota.QuotaName, frequencyEdit.EditValue.ToString(), text);
+			proQuotaInfoShow.QuotaName = string.Format("转换频度-{0}-{1}", SelectQuota.QuotaName, frequencyEdit.EditValue.ToString(), optionText);
 			proQuotaInfoShow.ReferType = DATA_CALC_TYPE.DATA_CALCTYPE_FREQCHANGE;
 			// ReferInfo has the form BASIC_DATA_TRANS(sourceId["targetFrequency"]);"optionCode",
 			// e.g. BASIC_DATA_TRANS(123["Month"]);"Year" for source id 123.
-			proQuotaInfoShow.ReferInfo = string.Format("BASIC_DATA_TRANS({0}[\"{1}\"]);\"{2}\"", SelectQuota.QuotaId, frequencyEdit.EditValue.ToString(), text2);
+			proQuotaInfoShow.ReferInfo = string.Format("BASIC_DATA_TRANS({0}[\"{1}\"]);\"{2}\"", SelectQuota.QuotaId, frequencyEdit.EditValue.ToString(), optionCode);
 			proQuotaInfoShow.CheckState = true;
 			proQuotaInfoShow.AuthDesc = "自制指标";
 			proQuotaInfoShow.Unit = "";
@@ -339,7 +339,7 @@ namespace LanvoVia
 			// Any edit value that does not come from a row click after the popup opened, such as
 			// text typed into the search box, is rejected. All dependent controls are disabled
 			// until a row is clicked again.
-			if (!Quota_CLick && quotaSearch.EditValue != null)
+			if (!quotaRowClicked && quotaSearch.EditValue != null)
 			{
 				quotaSearch.EditValue = null;
 				searchControl.Text = EVRIVOParamValue.EMPTY;
@@ -354,7 +354,7 @@ namespace LanvoVia
 		{
 			// Opening the popup resets the click flag, so a value is accepted only if a row click
 			// follows this popup.
-			Quota_CLick = false;
+			quotaRowClicked = false;
 		}
 
 		/// <summary>
