@@ -20,14 +20,14 @@ using DevExpress.XtraEditors.Mask;
 
 namespace LanvoVia {
     public class SMMQuotaComputation : XtraForm {
-        private string UseFormula;
+        private string formula;
         private LangMan langMan;
         private List<ProQuotaInfoShow> quotaInfoList;
         /// <summary>
         /// This field is static, so every instance shares the list from the last constructor call.
         /// Both the lookup and the tree bind to it on load.
         /// </summary>
-        private static List<ProQuotaInfoShow> selectIndexes;
+        private static List<ProQuotaInfoShow> chosenQuotas;
         private ProQuotaInfoShow selectQuotaInfo;
 
         private System.ComponentModel.IContainer components = null;
@@ -87,17 +87,17 @@ namespace LanvoVia {
 
         private double dpiScale = 1;
 
-        public SMMQuotaComputation(LangMan lang, List<ProQuotaInfoShow> slctIndex) {
+        public SMMQuotaComputation(LangMan lang, List<ProQuotaInfoShow> quotaInfos) {
             langMan = lang;
             // The list is stored as given, not copied, and is used as the data source of both
             // pickers.
-            selectIndexes = slctIndex;
+            chosenQuotas = quotaInfos;
             InitializeComponent();
 
             // DPI is read once here, so moving the form to another monitor does not resize later
             // tokens.
-            var g = this.CreateGraphics();
-            dpiScale = this.GetDpiScale((int)g.DpiX);
+            var graphics = this.CreateGraphics();
+            dpiScale = this.GetDpiScale((int)graphics.DpiX);
         }
         /// <summary>
         /// Maps the common Windows DPI settings to a scale factor. Any other DPI gives 1. The
@@ -119,7 +119,7 @@ namespace LanvoVia {
             TranslateTexts();
             LogUtil.WriteLog(Texts.SMMQuotationComputation, Texts.SMMQuotationComputationLoad);  //form load log
             InitQuotaLookUp();
-            TreeListQuotaSlt.DataSource = selectIndexes;
+            TreeListQuotaSlt.DataSource = chosenQuotas;
         }
 
         /// <summary>
@@ -130,27 +130,27 @@ namespace LanvoVia {
             GridSource.Columns.Clear();
             RepositoryQuotaName.Properties.DisplayMember = typeof(ProQuotaInfoShow).PropertyFullName(Index.QuotaName);
 
-            GridColumn column2 = this.RepositoryQuotaName.Properties.View.Columns.AddField(typeof(ProQuotaInfoShow).PropertyFullName(Index.QuotaName));
-            column2.Caption = this.TransText(Texts.QuotaName);
-            column2.VisibleIndex = 0;
-            column2.SortMode = ColumnSortMode.DisplayText;
-            column2.SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
-            column2.OptionsColumn.AllowEdit = false;
-            column2.OptionsFilter.AllowFilter = false;
+            GridColumn quotaNameColumn = this.RepositoryQuotaName.Properties.View.Columns.AddField(typeof(ProQuotaInfoShow).PropertyFullName(Index.QuotaName));
+            quotaNameColumn.Caption = this.TransText(Texts.QuotaName);
+            quotaNameColumn.VisibleIndex = 0;
+            quotaNameColumn.SortMode = ColumnSortMode.DisplayText;
+            quotaNameColumn.SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+            quotaNameColumn.OptionsColumn.AllowEdit = false;
+            quotaNameColumn.OptionsFilter.AllowFilter = false;
 
-            GridColumn column1 = this.RepositoryQuotaName.Properties.View.Columns.AddField(typeof(ProQuotaInfoShow).PropertyFullName(Index.ShowName));
-            column1.Caption = this.TransText(Texts.QuotaShowName);
-            column1.VisibleIndex = 1;
-            column1.OptionsColumn.AllowEdit = false;
-            column1.OptionsFilter.AllowFilter = false;
-            column1.Width = 30;
+            GridColumn showNameColumn = this.RepositoryQuotaName.Properties.View.Columns.AddField(typeof(ProQuotaInfoShow).PropertyFullName(Index.ShowName));
+            showNameColumn.Caption = this.TransText(Texts.QuotaShowName);
+            showNameColumn.VisibleIndex = 1;
+            showNameColumn.OptionsColumn.AllowEdit = false;
+            showNameColumn.OptionsFilter.AllowFilter = false;
+            showNameColumn.Width = 30;
 
-            GridColumn column = this.RepositoryQuotaName.Properties.View.Columns.AddField(typeof(ProQuotaInfoShow).PropertyFullName(Index.QuotaId));
+            GridColumn quotaIdColumn = this.RepositoryQuotaName.Properties.View.Columns.AddField(typeof(ProQuotaInfoShow).PropertyFullName(Index.QuotaId));
             // The hidden id column reuses the show-name caption; it is never displayed.
-            column.Caption = this.TransText(Texts.QuotaShowName);
-            column.Visible = false;
-            column.OptionsColumn.AllowEdit = false;
-            column.OptionsFilter.AllowFilter = false;
+            quotaIdColumn.Caption = this.TransText(Texts.QuotaShowName);
+            quotaIdColumn.Visible = false;
+            quotaIdColumn.OptionsColumn.AllowEdit = false;
+            quotaIdColumn.OptionsFilter.AllowFilter = false;
 
             RepositoryQuotaName.Properties.ValueMember = typeof(ProQuotaInfoShow).PropertyFullName(Index.ShowName);
             RepositoryQuotaName.Properties.View.BestFitColumns();
@@ -158,7 +158,7 @@ namespace LanvoVia {
             RepositoryQuotaName.Properties.View.OptionsView.ShowColumnHeaders = true;
             RepositoryQuotaName.Properties.View.OptionsView.ShowAutoFilterRow = false;
 
-            RepositoryQuotaName.Properties.DataSource = selectIndexes;
+            RepositoryQuotaName.Properties.DataSource = chosenQuotas;
         }
 
         private void TranslateTexts() {
@@ -197,10 +197,10 @@ namespace LanvoVia {
         /// used.
         /// </summary>
         private void GridSource_RowCellClick(object sender, DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e) {
-            var focusRowIndex = ((DevExpress.XtraGrid.Views.Base.ColumnView)this.GridSource).GetSelectedRows();
+            var selectedRows = ((DevExpress.XtraGrid.Views.Base.ColumnView)this.GridSource).GetSelectedRows();
 
-            if (focusRowIndex != null) {
-                var item = ((DevExpress.XtraGrid.Views.Base.BaseView)this.GridSource).GetRow(focusRowIndex[0]) as ProQuotaInfoShow;
+            if (selectedRows != null) {
+                var item = ((DevExpress.XtraGrid.Views.Base.BaseView)this.GridSource).GetRow(selectedRows[0]) as ProQuotaInfoShow;
 
                 if (item != null) {
                     string typeName = item.QuotaName;
@@ -208,28 +208,28 @@ namespace LanvoVia {
                     if (typeName == null) return;
                     string typeCode = item.QuotaId;
 
-                    ButtonEdit find = new ButtonEdit();
-                    find.Text = typeName;
-                    find.Properties.Buttons.Clear();
-                    find.Properties.Appearance.BackColor = Color.Transparent;
-                    find.Properties.Appearance.Options.UseBackColor = true;
-                    find.Properties.Buttons.AddRange(new EditorButton[] {
+                    ButtonEdit token = new ButtonEdit();
+                    token.Text = typeName;
+                    token.Properties.Buttons.Clear();
+                    token.Properties.Appearance.BackColor = Color.Transparent;
+                    token.Properties.Appearance.Options.UseBackColor = true;
+                    token.Properties.Buttons.AddRange(new EditorButton[] {
                         new EditorButton(ButtonPredefines.Combo)
                     });
 
-                    find.Properties.ButtonsStyle = BorderStyles.NoBorder;
-                    find.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-                    find.Size = new Size(Convert.ToInt32(160 * dpiScale), 20);
+                    token.Properties.ButtonsStyle = BorderStyles.NoBorder;
+                    token.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+                    token.Size = new Size(Convert.ToInt32(160 * dpiScale), 20);
 
-                    find.AutoSizeInLayoutControl = true;
-                    find.ToolTip = typeName;
+                    token.AutoSizeInLayoutControl = true;
+                    token.ToolTip = typeName;
                     // An indicator token's Tag is its id between two fixed Texts markers. That
                     // string is what goes into the formula, while the visible text is only the
                     // name.
-                    find.Tag = Texts.SMMQuotationComputationSearch + typeCode + Texts.SMMQuotationComputationStartWith;
+                    token.Tag = Texts.SMMQuotationComputationSearch + typeCode + Texts.SMMQuotationComputationStartWith;
 
-                    find.ButtonClick += find_ButtonClick;
-                    this.flowLayoutPanel1.Controls.Add(find);
+                    token.ButtonClick += token_ButtonClick;
+                    this.flowLayoutPanel1.Controls.Add(token);
                 }
             }
         }
@@ -238,92 +238,92 @@ namespace LanvoVia {
         /// goes into the formula.
         /// </summary>
         private void AbsoluteValue_Click(object sender, EventArgs e) {
-            ButtonEdit find = new ButtonEdit();
-            find.Properties.Buttons.Clear();
-            find.Properties.Appearance.BackColor = Color.Transparent;
-            find.Properties.Appearance.Options.UseBackColor = true;
-            find.Properties.Buttons.AddRange(new EditorButton[] {
+            ButtonEdit token = new ButtonEdit();
+            token.Properties.Buttons.Clear();
+            token.Properties.Appearance.BackColor = Color.Transparent;
+            token.Properties.Appearance.Options.UseBackColor = true;
+            token.Properties.Buttons.AddRange(new EditorButton[] {
                         new EditorButton(ButtonPredefines.Combo)
                     });
-            find.Properties.ButtonsStyle = BorderStyles.NoBorder;
+            token.Properties.ButtonsStyle = BorderStyles.NoBorder;
 
-            find.Properties.ContextImageOptions.SvgImage = global::LanvoVia.Properties.Resources.absolute;
-            find.Properties.ContextImageOptions.SvgImageSize = new Size(16, 16);
-            find.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            find.Size = new Size(Convert.ToInt32(43 * dpiScale), 20);
+            token.Properties.ContextImageOptions.SvgImage = global::LanvoVia.Properties.Resources.absolute;
+            token.Properties.ContextImageOptions.SvgImageSize = new Size(16, 16);
+            token.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            token.Size = new Size(Convert.ToInt32(43 * dpiScale), 20);
 
-            find.Tag = Texts.Abs;
-            find.ButtonClick += find_ButtonClick;
-            this.flowLayoutPanel1.Controls.Add(find);
+            token.Tag = Texts.Abs;
+            token.ButtonClick += token_ButtonClick;
+            this.flowLayoutPanel1.Controls.Add(token);
         }
 
         /// <summary>
         /// Every token is built with exactly one Combo button, used as its delete button. Pressing
         /// it removes the token from the panel, and so from the formula.
         /// </summary>
-        void find_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e) {
+        void token_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e) {
             DevExpress.XtraEditors.ButtonEdit senderButton = sender as DevExpress.XtraEditors.ButtonEdit;
             if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) {
                 this.flowLayoutPanel1.Controls.Remove(senderButton);
             }
         }
         private void Square_Click(object sender, EventArgs e) {
-            ButtonEdit find = new ButtonEdit();
-            find.Properties.Buttons.Clear();
-            find.Properties.Appearance.BackColor = Color.Transparent;
-            find.Properties.Appearance.Options.UseBackColor = true;
-            find.Properties.Buttons.AddRange(new EditorButton[] {
+            ButtonEdit token = new ButtonEdit();
+            token.Properties.Buttons.Clear();
+            token.Properties.Appearance.BackColor = Color.Transparent;
+            token.Properties.Appearance.Options.UseBackColor = true;
+            token.Properties.Buttons.AddRange(new EditorButton[] {
                         new EditorButton(ButtonPredefines.Combo)
                     });
-            find.Properties.ButtonsStyle = BorderStyles.NoBorder;
+            token.Properties.ButtonsStyle = BorderStyles.NoBorder;
 
-            find.Properties.ContextImageOptions.SvgImage = global::LanvoVia.Properties.Resources.x22;
-            find.Properties.ContextImageOptions.SvgImageSize = new Size(16, 16);
-            find.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            find.Size = new Size(Convert.ToInt32(43 * dpiScale), 20);
+            token.Properties.ContextImageOptions.SvgImage = global::LanvoVia.Properties.Resources.x22;
+            token.Properties.ContextImageOptions.SvgImageSize = new Size(16, 16);
+            token.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            token.Size = new Size(Convert.ToInt32(43 * dpiScale), 20);
 
             // The square token uses Texts.Null as its Tag.
-            find.Tag = Texts.Null;
-            find.ButtonClick += find_ButtonClick;
-            this.flowLayoutPanel1.Controls.Add(find);
+            token.Tag = Texts.Null;
+            token.ButtonClick += token_ButtonClick;
+            this.flowLayoutPanel1.Controls.Add(token);
         }
         private void OpenBracket_Click(object sender, EventArgs e) {
-            ButtonEdit find = new ButtonEdit();
-            find.Properties.Buttons.Clear();
-            find.Properties.Appearance.BackColor = Color.Transparent;
-            find.Properties.Appearance.Options.UseBackColor = true;
-            find.Properties.Buttons.AddRange(new EditorButton[] {
+            ButtonEdit token = new ButtonEdit();
+            token.Properties.Buttons.Clear();
+            token.Properties.Appearance.BackColor = Color.Transparent;
+            token.Properties.Appearance.Options.UseBackColor = true;
+            token.Properties.Buttons.AddRange(new EditorButton[] {
                         new EditorButton(ButtonPredefines.Combo)
                     });
-            find.Properties.ButtonsStyle = BorderStyles.NoBorder;
+            token.Properties.ButtonsStyle = BorderStyles.NoBorder;
 
-            find.Properties.ContextImageOptions.SvgImage = global::LanvoVia.Properties.Resources.g1;
-            find.Properties.ContextImageOptions.SvgImageSize = new Size(16, 16);
-            find.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            find.Size = new Size(Convert.ToInt32(43 * dpiScale), 20);
+            token.Properties.ContextImageOptions.SvgImage = global::LanvoVia.Properties.Resources.g1;
+            token.Properties.ContextImageOptions.SvgImageSize = new Size(16, 16);
+            token.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            token.Size = new Size(Convert.ToInt32(43 * dpiScale), 20);
 
-            find.Tag = Texts.G1;
-            find.ButtonClick += find_ButtonClick;
-            this.flowLayoutPanel1.Controls.Add(find);
+            token.Tag = Texts.G1;
+            token.ButtonClick += token_ButtonClick;
+            this.flowLayoutPanel1.Controls.Add(token);
         }
         private void CloseBracket_Click(object sender, EventArgs e) {
-            ButtonEdit find = new ButtonEdit();
-            find.Properties.Buttons.Clear();
-            find.Properties.Appearance.BackColor = Color.Transparent;
-            find.Properties.Appearance.Options.UseBackColor = true;
-            find.Properties.Buttons.AddRange(new EditorButton[] {
+            ButtonEdit token = new ButtonEdit();
+            token.Properties.Buttons.Clear();
+            token.Properties.Appearance.BackColor = Color.Transparent;
+            token.Properties.Appearance.Options.UseBackColor = true;
+            token.Properties.Buttons.AddRange(new EditorButton[] {
                         new EditorButton(ButtonPredefines.Combo)
                     });
-            find.Properties.ButtonsStyle = BorderStyles.NoBorder;
+            token.Properties.ButtonsStyle = BorderStyles.NoBorder;
 
-            find.Properties.ContextImageOptions.SvgImage = global::LanvoVia.Properties.Resources.x1;
-            find.Properties.ContextImageOptions.SvgImageSize = new Size(16, 16);
-            find.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            find.Size = new Size(Convert.ToInt32(43 * dpiScale), 20);
+            token.Properties.ContextImageOptions.SvgImage = global::LanvoVia.Properties.Resources.x1;
+            token.Properties.ContextImageOptions.SvgImageSize = new Size(16, 16);
+            token.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            token.Size = new Size(Convert.ToInt32(43 * dpiScale), 20);
 
-            find.Tag = Texts.X1;
-            find.ButtonClick += find_ButtonClick;
-            this.flowLayoutPanel1.Controls.Add(find);
+            token.Tag = Texts.X1;
+            token.ButtonClick += token_ButtonClick;
+            this.flowLayoutPanel1.Controls.Add(token);
         }
         private void CalcSymbol_Click(object sender, EventArgs e) {
             ButtonEdit calcSymbol = new ButtonEdit();
@@ -342,28 +342,28 @@ namespace LanvoVia {
             calcSymbol.Size = new Size(Convert.ToInt32(43 * dpiScale), 20);
 
             calcSymbol.Tag = Texts.CalcSymbol;
-            calcSymbol.ButtonClick += find_ButtonClick;
+            calcSymbol.ButtonClick += token_ButtonClick;
             this.flowLayoutPanel1.Controls.Add(calcSymbol);
         }
 
         private void Division_Click(object sender, EventArgs e) {
-            ButtonEdit find = new ButtonEdit();
-            find.Properties.Buttons.Clear();
-            find.Properties.Appearance.BackColor = Color.Transparent;
-            find.Properties.Appearance.Options.UseBackColor = true;
-            find.Properties.Buttons.AddRange(new EditorButton[] {
+            ButtonEdit token = new ButtonEdit();
+            token.Properties.Buttons.Clear();
+            token.Properties.Appearance.BackColor = Color.Transparent;
+            token.Properties.Appearance.Options.UseBackColor = true;
+            token.Properties.Buttons.AddRange(new EditorButton[] {
                         new EditorButton(ButtonPredefines.Combo)
                     });
-            find.Properties.ButtonsStyle = BorderStyles.NoBorder;
+            token.Properties.ButtonsStyle = BorderStyles.NoBorder;
 
-            find.Properties.ContextImageOptions.SvgImage = global::LanvoVia.Properties.Resources.x3;
-            find.Properties.ContextImageOptions.SvgImageSize = new Size(16, 16);
-            find.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            find.Size = new Size(Convert.ToInt32(43 * dpiScale), 20);
+            token.Properties.ContextImageOptions.SvgImage = global::LanvoVia.Properties.Resources.x3;
+            token.Properties.ContextImageOptions.SvgImageSize = new Size(16, 16);
+            token.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            token.Size = new Size(Convert.ToInt32(43 * dpiScale), 20);
 
-            find.Tag = Texts.X3;
-            find.ButtonClick += find_ButtonClick;
-            this.flowLayoutPanel1.Controls.Add(find);
+            token.Tag = Texts.X3;
+            token.ButtonClick += token_ButtonClick;
+            this.flowLayoutPanel1.Controls.Add(token);
         }
         private void Constant_Click(object sender, EventArgs e) {
             ButtonEdit constant = new ButtonEdit();
@@ -385,7 +385,7 @@ namespace LanvoVia {
             constant.Properties.Mask.ShowPlaceHolders = false;
             constant.ImeMode = System.Windows.Forms.ImeMode.Disable;
             constant.EditValueChanged += Constant_EditValueChanged;
-            constant.ButtonClick += find_ButtonClick;
+            constant.ButtonClick += token_ButtonClick;
             this.flowLayoutPanel1.Controls.Add(constant);
         }
 
@@ -404,30 +404,30 @@ namespace LanvoVia {
         /// </summary>
         private void TreeListQuotaSlt_DoubleClick(object sender, EventArgs e) {
 
-            var celstr = TreeListQuotaSlt.FocusedNode;
-            if (celstr == null) return;
-            var curName = (string)celstr.GetValue(typeof(ProQuotaInfoShow).PropertyFullName(Index.QuotaName));
+            var focusedNode = TreeListQuotaSlt.FocusedNode;
+            if (focusedNode == null) return;
+            var curName = (string)focusedNode.GetValue(typeof(ProQuotaInfoShow).PropertyFullName(Index.QuotaName));
             if (curName == null)
                 return;
-            var curId = (string)celstr.GetValue(typeof(ProQuotaInfoShow).PropertyFullName(Index.QuotaId));
+            var curId = (string)focusedNode.GetValue(typeof(ProQuotaInfoShow).PropertyFullName(Index.QuotaId));
 
             {
-                ButtonEdit find = new ButtonEdit();
-                find.Text = curName;
-                find.Properties.Buttons.Clear();
-                find.Properties.Appearance.BackColor = Color.Transparent;
-                find.Properties.Appearance.Options.UseBackColor = true;
-                find.Properties.Buttons.AddRange(new EditorButton[] {
+                ButtonEdit token = new ButtonEdit();
+                token.Text = curName;
+                token.Properties.Buttons.Clear();
+                token.Properties.Appearance.BackColor = Color.Transparent;
+                token.Properties.Appearance.Options.UseBackColor = true;
+                token.Properties.Buttons.AddRange(new EditorButton[] {
                             new EditorButton(ButtonPredefines.Combo)
                         });
-                find.Properties.ButtonsStyle = BorderStyles.NoBorder;
-                find.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-                find.Size = new Size(Convert.ToInt32(160 * dpiScale), 20);
-                find.ToolTip = curName;
-                find.Tag = Texts.SMMQuotationComputationSearch + curId + Texts.SMMQuotationComputationStartWith;
+                token.Properties.ButtonsStyle = BorderStyles.NoBorder;
+                token.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+                token.Size = new Size(Convert.ToInt32(160 * dpiScale), 20);
+                token.ToolTip = curName;
+                token.Tag = Texts.SMMQuotationComputationSearch + curId + Texts.SMMQuotationComputationStartWith;
 
-                find.ButtonClick += find_ButtonClick;
-                this.flowLayoutPanel1.Controls.Add(find);
+                token.ButtonClick += token_ButtonClick;
+                this.flowLayoutPanel1.Controls.Add(token);
             }
         }
 
@@ -453,8 +453,7 @@ namespace LanvoVia {
             // 0 to 99,999,999, and Texts.QuotaIdFormat turns that number into the id. Each pass
             // makes a new Random, so every draw costs one more count query.
             do {
-                var random = new Random();
-                int next = random.Next(100000000);
+                int next = new Random().Next(100000000);
                 quotaId = string.Format(Texts.QuotaIdFormat, next);
                 existCount = ProQuotaFullInfoService.QuotaFullInfo.Count(quotaId);
             }
@@ -469,15 +468,15 @@ namespace LanvoVia {
                 // null Tag and adds "##".
                 builder.AppendFormat("#{0}#", c.Tag);
             }
-            UseFormula = builder.ToString();
-            ProQuotaInfoShow q1 = new ProQuotaInfoShow
+            formula = builder.ToString();
+            ProQuotaInfoShow quotaInfo = new ProQuotaInfoShow
             {
                 QuotaId = quotaId,
                 RealId = quotaId,
                 Source = Texts.SMMQuotationComputationSource,
                 QuotaName = string.Format("#{0}#", this.TextEditIndName.EditValue.ToString()),
                 ReferType = DATA_CALC_TYPE.DataComputed,
-                ReferInfo = UseFormula,
+                ReferInfo = formula,
                 CheckState = true,
                 AuthDesc = Texts.SelfDefine,
                 Precision = Convert.ToInt32(this.SpinEditDecPrecision.Text),
@@ -491,52 +490,52 @@ namespace LanvoVia {
 
             // SelectQuotaInfo is set before saving so the caller gets the built indicator whatever
             // happens in SaveQuotaInfo.
-            SelectQuotaInfo = q1;
+            SelectQuotaInfo = quotaInfo;
             SaveQuotaInfo(SelectQuotaInfo);
             this.DialogResult = DialogResult.OK;
             Close();
         }
-        private void SaveQuotaInfo(ProQuotaInfoShow q) {
+        private void SaveQuotaInfo(ProQuotaInfoShow quotaInfo) {
 
             try {
                 // Any row with this id is deleted before the insert, so a save always replaces
                 // rather than duplicates. The id comes from the loop above, so this normally
                 // deletes nothing.
-                ProQuotaFullInfoService.QuotaFullInfo.Delete(q.QuotaId);
-                if (q != null) {
+                ProQuotaFullInfoService.QuotaFullInfo.Delete(quotaInfo.QuotaId);
+                if (quotaInfo != null) {
                     var quota = new quota_full_info();
 
-                    quota.quota_id = q.QuotaId;
-                    quota.real_id = q.RealId;
-                    quota.quota_name = q.QuotaName;
+                    quota.quota_id = quotaInfo.QuotaId;
+                    quota.real_id = quotaInfo.RealId;
+                    quota.quota_name = quotaInfo.QuotaName;
                     // The language is taken from langMan here, so SaveQuotaInfo relies on langMan
                     // being set even though TransText allows it to be null.
                     quota.quota_lang = langMan.GetLangName();
-                    quota.unit = q.Unit;
-                    quota.data_source = q.Source;
+                    quota.unit = quotaInfo.Unit;
+                    quota.data_source = quotaInfo.Source;
                     quota.country = "";
-                    quota.frequency = q.Frequency;
+                    quota.frequency = quotaInfo.Frequency;
                     quota.currency = "";
-                    quota.list_order = q.ListOrder;
-                    quota.value_type = q.ValueType;
+                    quota.list_order = quotaInfo.ListOrder;
+                    quota.value_type = quotaInfo.ValueType;
                     quota.spec = "";
                     quota.area = "";
-                    quota.refer_type = Convert.ToInt32(q.ReferType);
-                    quota.refer_info = q.ReferInfo;
-                    quota.tags = q.Tags;
-                    quota.type_code = q.TypeCode;
+                    quota.refer_type = Convert.ToInt32(quotaInfo.ReferType);
+                    quota.refer_info = quotaInfo.ReferInfo;
+                    quota.tags = quotaInfo.Tags;
+                    quota.type_code = quotaInfo.TypeCode;
                     quota.type_all_code = "";
-                    quota.type_all = q.TypeAllName;
-                    quota.auth_level = q.AuthLevel;
-                    quota.data_start = q.DataStart;
-                    quota.data_end = q.DataEnd;
+                    quota.type_all = quotaInfo.TypeAllName;
+                    quota.auth_level = quotaInfo.AuthLevel;
+                    quota.data_start = quotaInfo.DataStart;
+                    quota.data_end = quotaInfo.DataEnd;
                     // data_origin is the first character of the id, but only for ids longer than
                     // one character; a one-character id stores an empty string.
-                    quota.data_origin = q.QuotaId.Length > 1 ? q.QuotaId.Substring(0, 1) : "";
-                    quota.dec_precision = q.Precision;
-                    quota.data_state = q.DataState;
-                    quota.latest_update = q.LatestUpdate;
-                    quota.mark = q.Mark;
+                    quota.data_origin = quotaInfo.QuotaId.Length > 1 ? quotaInfo.QuotaId.Substring(0, 1) : "";
+                    quota.dec_precision = quotaInfo.Precision;
+                    quota.data_state = quotaInfo.DataState;
+                    quota.latest_update = quotaInfo.LatestUpdate;
+                    quota.mark = quotaInfo.Mark;
                     // Both timestamps are local time as text in the same format, so a new row has
                     // equal create and update times.
                     quota.create_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
