@@ -86,13 +86,13 @@ namespace LanvoVia
         private EmptySpaceItem emptySpace;
 
         /// <summary>
-        /// slctIndex becomes the lookup's data source and the set against which clicked rows are
+        /// quotaInfos becomes the lookup's data source and the set against which clicked rows are
         /// resolved.
         /// </summary>
-        public SMMXOverX(LangMan lang, List<ProQuotaInfoShow> slctIndex)
+        public SMMXOverX(LangMan lang, List<ProQuotaInfoShow> quotaInfos)
         {
             langMan = lang;
-            SMMXOverX.quotaList = slctIndex;
+            SMMXOverX.quotaList = quotaInfos;
             InitializeComponent();
         }
 
@@ -153,24 +153,24 @@ namespace LanvoVia
         {
             gridViewQuota.Columns.Clear();
             searchLookUpQuota.Properties.DisplayMember = StringPool.DisplayField();
-            GridColumn gridColumn = searchLookUpQuota.Properties.View.Columns.AddField(StringPool.DisplayField());
-            gridColumn.Caption = Trans(StringPool.DisplayCaption());
-            gridColumn.VisibleIndex = 0;
-            gridColumn.SortMode = ColumnSortMode.DisplayText;
-            gridColumn.SortOrder = ColumnSortOrder.Ascending;
-            gridColumn.OptionsColumn.AllowEdit = false;
-            gridColumn.OptionsFilter.AllowFilter = false;
-            GridColumn gridColumn2 = searchLookUpQuota.Properties.View.Columns.AddField(StringPool.ValueField());
-            gridColumn2.Caption = Trans(StringPool.ValueCaption());
-            gridColumn2.VisibleIndex = 1;
-            gridColumn2.OptionsColumn.AllowEdit = false;
-            gridColumn2.OptionsFilter.AllowFilter = false;
-            gridColumn2.Width = 30;
-            GridColumn gridColumn3 = searchLookUpQuota.Properties.View.Columns.AddField(StringPool.HiddenField());
-            gridColumn3.Caption = Trans(StringPool.ValueCaption());
-            gridColumn3.Visible = false;
-            gridColumn3.OptionsColumn.AllowEdit = false;
-            gridColumn3.OptionsFilter.AllowFilter = false;
+            GridColumn displayColumn = searchLookUpQuota.Properties.View.Columns.AddField(StringPool.DisplayField());
+            displayColumn.Caption = Trans(StringPool.DisplayCaption());
+            displayColumn.VisibleIndex = 0;
+            displayColumn.SortMode = ColumnSortMode.DisplayText;
+            displayColumn.SortOrder = ColumnSortOrder.Ascending;
+            displayColumn.OptionsColumn.AllowEdit = false;
+            displayColumn.OptionsFilter.AllowFilter = false;
+            GridColumn valueColumn = searchLookUpQuota.Properties.View.Columns.AddField(StringPool.ValueField());
+            valueColumn.Caption = Trans(StringPool.ValueCaption());
+            valueColumn.VisibleIndex = 1;
+            valueColumn.OptionsColumn.AllowEdit = false;
+            valueColumn.OptionsFilter.AllowFilter = false;
+            valueColumn.Width = 30;
+            GridColumn hiddenColumn = searchLookUpQuota.Properties.View.Columns.AddField(StringPool.HiddenField());
+            hiddenColumn.Caption = Trans(StringPool.ValueCaption());
+            hiddenColumn.Visible = false;
+            hiddenColumn.OptionsColumn.AllowEdit = false;
+            hiddenColumn.OptionsFilter.AllowFilter = false;
             searchLookUpQuota.Properties.ValueMember = StringPool.ValueField();
             searchLookUpQuota.Properties.View.BestFitColumns();
             searchLookUpQuota.Properties.ShowClearButton = false;
@@ -181,22 +181,22 @@ namespace LanvoVia
 
         private void ButtonOk_Click(object sender, EventArgs e)
         {
-            long num = 0L;
-            string text = StringPool.Empty();
+            long existCount = 0L;
+            string quotaId = StringPool.Empty();
             do
             {
                 // The loop repeats until the formatted id is absent from the catalogue; each pass
                 // draws a value in 0..99,999,999 from a freshly constructed Random, so the number
                 // of attempts is unbounded.
-                int seed = new Random().Next(100000000);
-                text = string.Format(StringPool.QuotaIdFormat(), seed);
-                num = (ProQuotaFullInfoService.QuotaFullInfo.Exists(text) ? 1 : 0);
+                int number = new Random().Next(100000000);
+                quotaId = string.Format(StringPool.QuotaIdFormat(), number);
+                existCount = (ProQuotaFullInfoService.QuotaFullInfo.Exists(quotaId) ? 1 : 0);
             }
-            while (num != 0);
+            while (existCount != 0);
             // Row 1 and row 2 each form a radio group, so "not left" is read as "right" for both.
-            string arg = (checkRow1Left.Checked ? StringPool.Row1LeftText() : StringPool.Row1RightText());
-            string arg2 = (checkRow1Left.Checked ? StringPool.Row1LeftCode() : StringPool.Row1RightCode());
-            string arg3 = (checkRow2Left.Checked ? StringPool.Row2LeftText() : StringPool.Row2RightText());
+            string row1Text = (checkRow1Left.Checked ? StringPool.Row1LeftText() : StringPool.Row1RightText());
+            string row1Code = (checkRow1Left.Checked ? StringPool.Row1LeftCode() : StringPool.Row1RightCode());
+            string row2Text = (checkRow2Left.Checked ? StringPool.Row2LeftText() : StringPool.Row2RightText());
             ProQuotaInfoShow quotaInfo = new ProQuotaInfoShow();
             // EditValue is dereferenced here, so it must be non-null when OK is pressed;
             // selectedQuota is also required to be set by a row click.
@@ -204,16 +204,16 @@ namespace LanvoVia
             // Frequency is written here from the selected indicator so the derived name below can
             // use it, and is then overwritten with the unset value before saving.
             quotaInfo.Frequency = this.selectedQuota.Frequency;
-            quotaInfo.QuotaId = text;
-            quotaInfo.RealId = text;
+            quotaInfo.QuotaId = quotaId;
+            quotaInfo.RealId = quotaId;
             quotaInfo.Source = StringPool.DerivedSource();
-            quotaInfo.QuotaName = string.Format(StringPool.DerivedNameFormat(), this.selectedQuota.QuotaName, this.selectedQuota.Frequency, arg3, arg);
+            quotaInfo.QuotaName = string.Format(StringPool.DerivedNameFormat(), this.selectedQuota.QuotaName, this.selectedQuota.Frequency, row2Text, row1Text);
             // Row 2 picks the calculation type: the left option gives a child-unfold total, the
             // right one a child-unfold average.
             quotaInfo.ReferType = (checkRow2Left.Checked ? DATA_CALC_TYPE.CHILD_UNFOLD_TOTAL : DATA_CALC_TYPE.CHILD_UNFOLD_AVERAGE);
             // ReferInfo ties the derived indicator to its source by the selected id plus the row 2
             // text and the row 1 code, in that order.
-            quotaInfo.ReferInfo = string.Format(StringPool.ReferInfoFormat(), new object[3] { this.selectedQuota.QuotaId, arg3, arg2 });
+            quotaInfo.ReferInfo = string.Format(StringPool.ReferInfoFormat(), new object[3] { this.selectedQuota.QuotaId, row2Text, row1Code });
             quotaInfo.CheckState = true;
             quotaInfo.AuthDesc = StringPool.AuthDesc();
             quotaInfo.Unit = StringPool.UnsetValue();
@@ -268,7 +268,7 @@ namespace LanvoVia
                 ProQuotaFullInfoService.QuotaFullInfo.Delete(info.QuotaId);
                 // create_time and update_time are read from the clock separately and can differ
                 // slightly.
-                quota_full_info value = new quota_full_info
+                quota_full_info record = new quota_full_info
                 {
                     quota_id = info.QuotaId,
                     real_id = info.RealId,
@@ -300,7 +300,7 @@ namespace LanvoVia
                     create_time = DateTime.Now.ToString(StringPool.DateTimeFormat()),
                     update_time = DateTime.Now.ToString(StringPool.DateTimeFormat())
                 };
-                ProQuotaFullInfoService.QuotaFullInfo.Insert(value);
+                ProQuotaFullInfoService.QuotaFullInfo.Insert(record);
             }
             catch (Exception ex)
             {
