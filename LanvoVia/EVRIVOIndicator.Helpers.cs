@@ -50,10 +50,10 @@ public partial class EVRIVOIndicator : XtraForm
         BeginInvoke(new Action(RefreshGridOnUiThread));
     }
 
-    private bool IsOtherModalForm(Form @this)
+    private bool IsOtherModalForm(Form form)
     {
         // True only for a modal form other than this window.
-        return @this.Modal && @this != this;
+        return form.Modal && form != this;
     }
 
     private void SaveLatestSelectionOnClose()

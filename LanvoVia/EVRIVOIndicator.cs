@@ -718,7 +718,7 @@ namespace LanvoVia
             // spaces are trimmed, so a keyword of only spaces counts as empty.
             return Convert.ToString(editValue ?? txbKeyWord.Text ?? "").Trim();
         }
-        private bool _IsCurrentSearchTask(CancellationTokenSource cancellationSource, int generation, string keyword)
+        private bool _IsSearchTaskCancelled(CancellationTokenSource cancellationSource, int generation, string keyword)
         {
             if (cancellationSource == null)
             {
@@ -950,7 +950,7 @@ namespace LanvoVia
                     // The check returns true when the request was cancelled, its source was
                     // already disposed, or no source was given. In every such case the result is
                     // thrown away and only the request bookkeeping is closed.
-                    if (_IsCurrentSearchTask(currentSearchSource, currentGeneration, normalizedKeyWord))
+                    if (_IsSearchTaskCancelled(currentSearchSource, currentGeneration, normalizedKeyWord))
                     {
                         _FinishSearchRequest(currentGeneration, currentSearchSource);
                         return;
