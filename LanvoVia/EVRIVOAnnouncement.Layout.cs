@@ -164,7 +164,7 @@ namespace LanvoVia
             navigator.TextStringFormat = PageTextFormat;
             foreach (NavigatorButton button in new[] { navigator.Buttons.Prev, navigator.Buttons.Next, navigator.Buttons.Append, navigator.Buttons.Remove, navigator.Buttons.Edit, navigator.Buttons.EndEdit, navigator.Buttons.CancelEdit })
                 button.Visible = false;
-            navigator.ButtonClick += this.dn_ButtonClick;
+            navigator.ButtonClick += this.Navigator_ButtonClick;
             bottom.Dock = DockStyle.Bottom;
             bottom.Height = 32;
             bottom.Controls.AddRange(new Control[] { navigator, markButton, markAllButton });

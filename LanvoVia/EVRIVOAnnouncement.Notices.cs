@@ -15,9 +15,8 @@ using AntMessage = AntdUI.Message;
 namespace LanvoVia
 {
     /// <summary>
-    /// The loaders and binders EVRIVOAnnouncement.cs calls, and its paging, search and mark-read. The page fills,
-    /// binding and navigator paging are EVRIVOAnnouncement.2.cs's; search, reset and mark-read are
-    /// EvrivoAnnouncement.2.2.cs's; both on this form's fields.
+    /// The loaders and binders EVRIVOAnnouncement.cs calls, and its paging, search and mark-read, all on this
+    /// form's fields.
     /// </summary>
     public partial class EVRIVOAnnouncement
     {
@@ -28,13 +27,13 @@ namespace LanvoVia
         private const string ReadTypeInner = "0", ReadTypeDataChange = "1", ReadTypeQuota = "2";
 
         private Task LoadDataChangeNoticeTask() => LoadDataChangeNoticePageTask();
-        private Task LoadQuotaNewLabelTask() => LoadQuotaNewNoticePageTask();
+        private Task LoadQuotaNewNoticeTask() => LoadQuotaNewNoticePageTask();
         private Task LoadQuotaStopNoticeTask() => LoadQuotaStopNoticePageTask();
         private Task LoadInnerNoticeTask() => LoadInnerNoticePageTask();
 
         /// <summary>Runs when every init task has ended: hides the loading panel (EVRIVOAnnouncement.Refresh.cs).</summary>
-        private void OnAllTaskFinish(Task[] tasks) => refreshQuotaDataChange(tasks);
-        private void refreshQuotaDataChange(bool flag) => WaitAnimationShow(flag);
+        private void OnAllTaskFinish(Task[] tasks) => HideWaitAnimation(tasks);
+        private void SetWaitAnimation(bool flag) => WaitAnimationShow(flag);
 
         // The reloads of EVRIVOAnnouncement.Refresh.cs: the current page of each list again.
         private Task loadQuotaDataChange() => ReloadPage(NavigatePageNoticeFlag.DataChange);
@@ -48,7 +47,7 @@ namespace LanvoVia
             return Task.CompletedTask;
         }
 
-        private XtraScrollableControl gd => xtraScrollableControl1;
+        private XtraScrollableControl noticePaneHost => xtraScrollableControl1;
 
         private void CloseBox() => Close();
 
@@ -65,7 +64,7 @@ namespace LanvoVia
             try
             {
                 var quotaChangeNoticeList = this._proNoticeOperation.GetQuotaChangeNoticeList(1, 20,
-                    PlanCommon.LeftTypeNew, new string[0], INDICATOR_CHANGE_NOTICE_TYPE.INFO);
+                    PlanCommon.NoNameFilter, new string[0], INDICATOR_CHANGE_NOTICE_TYPE.INFO);
                 var DataNoticeInfo = quotaChangeNoticeList.Item1;
                 var errorMsg = quotaChangeNoticeList.Item2;
                 if (!string.IsNullOrEmpty(errorMsg))
@@ -165,8 +164,7 @@ namespace LanvoVia
             int index = 0;
             foreach (DataChangeNoticeShow dataChangeNoticeShow in this._dataChangeNoticeList)
             {
-                string dataChangeNoticePaneName = string.Format("notice1_{0}", index);
-                DataChangeNoticePane dataChangeNoticePane = this.gd.Controls[dataChangeNoticePaneName] as DataChangeNoticePane;
+                DataChangeNoticePane dataChangeNoticePane = this.noticePaneHost.Controls[string.Format("notice1_{0}", index)] as DataChangeNoticePane;
                 dataChangeNoticePane.Visible = true;
                 dataChangeNoticePane.TypeText = this.GetChangeTypeText(dataChangeNoticeShow.ChangeType);
                 dataChangeNoticePane.DescriptionText = dataChangeNoticeShow.ChangeDescription;
@@ -181,9 +179,7 @@ namespace LanvoVia
             //需要隐藏掉剩余的dataChangeNoticePane
             for (int i = index; i < _navigatePageInfo[NavigatePageNoticeFlag.DataChange].PageSize; i++)
             {
-                string dataChangeNoticePaneName = string.Format("notice1_{0}", i);
-                DataChangeNoticePane dataChangeNoticePane = this.gd.Controls[dataChangeNoticePaneName] as DataChangeNoticePane;
-                dataChangeNoticePane.Visible = false;
+                (this.noticePaneHost.Controls[string.Format("notice1_{0}", i)] as DataChangeNoticePane).Visible = false;
             }
             this.dataNavigator_dataChange.TextStringFormat = PageText(NavigatePageNoticeFlag.DataChange);
         }
@@ -192,7 +188,7 @@ namespace LanvoVia
 
         #endregion
 
-        #region page fills (EVRIVOAnnouncement.2.cs): fetch a page, refill its list, bind it; the error text or ""
+        #region page fills: fetch a page, refill its list, bind it; the error text or ""
 
         private string GetDateNoticeDataFillErrorMsg(int current, int pageSize, string type)
         {
@@ -297,7 +293,7 @@ namespace LanvoVia
             EvroRel.LogUtil.Info("EVRIVOAnnouncement", "执行 按页刷新指标新增公告内容");
             try
             {
-                (QuotaChangeNotice data, string ErrorMsg, int code) value = this._proNoticeOperation.GetQuotaChangeNoticeList(current, pageSize, this._DefaultNewLabel, Array.Empty<string>(), INDICATOR_CHANGE_NOTICE_TYPE.FOCUS_NEW);
+                (QuotaChangeNotice data, string ErrorMsg, int code) value = this._proNoticeOperation.GetQuotaChangeNoticeList(current, pageSize, this._quotaNewSearchText, Array.Empty<string>(), INDICATOR_CHANGE_NOTICE_TYPE.FOCUS_NEW);
                 QuotaChangeNotice DataNoticeInfo = value.data;
                 string ErrorMsg = value.ErrorMsg;
                 if (!string.IsNullOrEmpty(ErrorMsg))
@@ -338,7 +334,7 @@ namespace LanvoVia
             EvroRel.LogUtil.Info("EVRIVOAnnouncement", "执行 按页刷新指标停用公告内容");
             try
             {
-                (QuotaChangeNotice data, string ErrorMsg, int code) value = this._proNoticeOperation.GetQuotaChangeNoticeList(current, pageSize, this._DefaultStopLabel, Array.Empty<string>(), INDICATOR_CHANGE_NOTICE_TYPE.FOCUS_STOP);
+                (QuotaChangeNotice data, string ErrorMsg, int code) value = this._proNoticeOperation.GetQuotaChangeNoticeList(current, pageSize, this._quotaStopSearchText, Array.Empty<string>(), INDICATOR_CHANGE_NOTICE_TYPE.FOCUS_STOP);
                 QuotaChangeNotice DataNoticeInfo = value.data;
                 string ErrorMsg = value.ErrorMsg;
                 if (!string.IsNullOrEmpty(ErrorMsg))
@@ -383,7 +379,7 @@ namespace LanvoVia
             EvroRel.LogUtil.Info("EVRIVOAnnouncement", "执行 按页刷新指标信息变更公告内容");
             try
             {
-                (QuotaChangeNotice data, string ErrorMsg, int code) value = this._proNoticeOperation.GetQuotaChangeNoticeList(current, pageSize, this._DefaultInfoLabel, Array.Empty<string>(), INDICATOR_CHANGE_NOTICE_TYPE.INFO);
+                (QuotaChangeNotice data, string ErrorMsg, int code) value = this._proNoticeOperation.GetQuotaChangeNoticeList(current, pageSize, this._quotaInfoSearchText, Array.Empty<string>(), INDICATOR_CHANGE_NOTICE_TYPE.INFO);
                 QuotaChangeNotice DataNoticeInfo = value.data;
                 string ErrorMsg = value.ErrorMsg;
                 if (!string.IsNullOrEmpty(ErrorMsg))
@@ -424,16 +420,16 @@ namespace LanvoVia
 
         #endregion
 
-        #region paging (EVRIVOAnnouncement.2.cs): each navigator's Tag names its list
+        #region paging: each navigator's Tag names its list
 
         /// <summary>
         /// 点击左右按钮切换页面
         /// </summary>
-        private void dn_ButtonClick(object sender, NavigatorButtonClickEventArgs e)
+        private void Navigator_ButtonClick(object sender, NavigatorButtonClickEventArgs e)
         {
             DataNavigator navigator = sender as DataNavigator;
             string type = navigator.Tag.ToString();
-            string ErrorMsg = this.GetTriggerDNNavigaorProperty(e.Button, type).ErrorMsg;
+            string ErrorMsg = this.TurnPage(e.Button, type).ErrorMsg;
             navigator.TextStringFormat = PageText(type);
             if (!string.IsNullOrEmpty(ErrorMsg))
             {
@@ -444,7 +440,7 @@ namespace LanvoVia
         /// <summary>
         /// 返回 当前页、总页数 和 错误信息
         /// </summary>
-        private (int CurrentPage, int TotalPage, string ErrorMsg) GetTriggerDNNavigaorProperty(NavigatorButton buttonSource, string type)
+        private (int CurrentPage, int TotalPage, string ErrorMsg) TurnPage(NavigatorButton buttonSource, string type)
         {
             string ButtonStr = buttonSource.ButtonType.ToString();
             int currentNum = this._navigatePageInfo[type].CurrentPage;
@@ -474,70 +470,70 @@ namespace LanvoVia
 
         #endregion
 
-        #region mark read, search, reset (EvrivoAnnouncement.2.2.cs): each button's Tag names its list
+        #region mark read, search, reset: each button's Tag names its list
 
         private void MarkSelectedButton_Click(object sender, EventArgs e)
         {
             string text = ((SimpleButton)sender).Tag.ToString();
             if (text == NavigatePageNoticeFlag.QuotaNew)
             {
-                List<string> list = (from x in _quotaNewNoticeList
+                List<string> unreadIds = (from x in _quotaNewNoticeList
                 where !x.HasRead
                 select x).Select((QuotaNewNoticeShow x) => x.UniqueId).ToList<string>();
-                if (list.Count == 0)
+                if (unreadIds.Count == 0)
                 {
                     return;
                 }
-                MarkNoticesAsRead(ReadTypeQuota, NavigatePageNoticeFlag.QuotaNew, list);
+                MarkNoticesAsRead(ReadTypeQuota, NavigatePageNoticeFlag.QuotaNew, unreadIds);
             }
             else if (text == NavigatePageNoticeFlag.QuotaStop)
             {
-                List<string> list2 = (from x in _quotaStopNoticeList
+                List<string> unreadIds = (from x in _quotaStopNoticeList
                 where !x.HasRead
                 select x).Select((QuotaStopNoticeShow x) => x.UniqueId).ToList<string>();
-                if (list2.Count == 0)
+                if (unreadIds.Count == 0)
                 {
                     return;
                 }
-                MarkNoticesAsRead(ReadTypeQuota, NavigatePageNoticeFlag.QuotaStop, list2);
+                MarkNoticesAsRead(ReadTypeQuota, NavigatePageNoticeFlag.QuotaStop, unreadIds);
             }
             else if (text == NavigatePageNoticeFlag.QuotaInfo)
             {
-                List<string> list3 = (from x in _quotaInfoNoticeList
+                List<string> unreadIds = (from x in _quotaInfoNoticeList
                 where !x.HasRead
                 select x).Select((QuotaInfoNoticeShow x) => x.UniqueId).ToList<string>();
-                if (list3.Count == 0)
+                if (unreadIds.Count == 0)
                 {
                     return;
                 }
-                MarkNoticesAsRead(ReadTypeQuota, NavigatePageNoticeFlag.QuotaInfo, list3);
+                MarkNoticesAsRead(ReadTypeQuota, NavigatePageNoticeFlag.QuotaInfo, unreadIds);
             }
             else if (text == NavigatePageNoticeFlag.DataChange)
             {
-                List<string> list4 = new List<string>();
-                foreach (DataChangeNoticePane dataChangeNoticePane in this.gd.Controls)
+                List<string> checkedIds = new List<string>();
+                foreach (DataChangeNoticePane dataChangeNoticePane in this.noticePaneHost.Controls)
                 {
                     if (dataChangeNoticePane.Checked)
                     {
-                        list4.Add(dataChangeNoticePane.Tag.ToString());
+                        checkedIds.Add(dataChangeNoticePane.Tag.ToString());
                     }
                 }
-                if (list4.Count == 0)
+                if (checkedIds.Count == 0)
                 {
                     return;
                 }
-                MarkNoticesAsRead(ReadTypeDataChange, NavigatePageNoticeFlag.DataChange, list4);
+                MarkNoticesAsRead(ReadTypeDataChange, NavigatePageNoticeFlag.DataChange, checkedIds);
             }
             else if (text == NavigatePageNoticeFlag.Inner)
             {
-                List<string> list5 = (from x in _innerNoticeList
+                List<string> unreadIds = (from x in _innerNoticeList
                 where !x.HasRead
                 select x).Select((InnerNoticeShow x) => x.UniqueId.ToString()).ToList<string>();
-                if (list5.Count == 0)
+                if (unreadIds.Count == 0)
                 {
                     return;
                 }
-                MarkNoticesAsRead(ReadTypeInner, NavigatePageNoticeFlag.Inner, list5);
+                MarkNoticesAsRead(ReadTypeInner, NavigatePageNoticeFlag.Inner, unreadIds);
             }
         }
 
@@ -562,19 +558,19 @@ namespace LanvoVia
         {
             try
             {
-                (string defaultResult, int _) = _proNoticeOperation.MarkNoticeAsRead(noticeMark, noticeGuidList, false);
-                if (!string.IsNullOrEmpty(defaultResult))
+                (string errorMsg, int _) = _proNoticeOperation.MarkNoticeAsRead(noticeMark, noticeGuidList, false);
+                if (!string.IsNullOrEmpty(errorMsg))
                 {
-                    XtraMessageBox.Show(this, Basis.TransMsg(defaultResult), Basis.TransMsg("提示"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    XtraMessageBox.Show(this, Basis.TransMsg(errorMsg), Basis.TransMsg("提示"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 else
                 {
                     int currentPage = this._navigatePageInfo[panelName].CurrentPage;
                     int pageSize = this._navigatePageInfo[panelName].PageSize;
-                    defaultResult = this.GetDateNoticeDataFillErrorMsg(currentPage, pageSize, panelName);
-                    if (!string.IsNullOrEmpty(defaultResult))
+                    errorMsg = this.GetDateNoticeDataFillErrorMsg(currentPage, pageSize, panelName);
+                    if (!string.IsNullOrEmpty(errorMsg))
                     {
-                        XtraMessageBox.Show(this, Basis.TransMsg(defaultResult), Basis.TransMsg("提示"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        XtraMessageBox.Show(this, Basis.TransMsg(errorMsg), Basis.TransMsg("提示"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                     else
                     {
@@ -592,19 +588,19 @@ namespace LanvoVia
         {
             try
             {
-                (string text, int _) = _proNoticeOperation.MarkNoticeAsRead(noticeMark, new List<string>(), true);
-                if (!string.IsNullOrEmpty(text))
+                (string errorMsg, int _) = _proNoticeOperation.MarkNoticeAsRead(noticeMark, new List<string>(), true);
+                if (!string.IsNullOrEmpty(errorMsg))
                 {
-                    XtraMessageBox.Show(this, Basis.TransMsg(text), Basis.TransMsg("提示"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    XtraMessageBox.Show(this, Basis.TransMsg(errorMsg), Basis.TransMsg("提示"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 else
                 {
                     int currentPage = this._navigatePageInfo[panelName].CurrentPage;
                     int pageSize = this._navigatePageInfo[panelName].PageSize;
-                    text = this.GetDateNoticeDataFillErrorMsg(currentPage, pageSize, panelName);
-                    if (!string.IsNullOrEmpty(text))
+                    errorMsg = this.GetDateNoticeDataFillErrorMsg(currentPage, pageSize, panelName);
+                    if (!string.IsNullOrEmpty(errorMsg))
                     {
-                        XtraMessageBox.Show(this, Basis.TransMsg(text), Basis.TransMsg("提示"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        XtraMessageBox.Show(this, Basis.TransMsg(errorMsg), Basis.TransMsg("提示"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                     else
                     {
@@ -623,17 +619,17 @@ namespace LanvoVia
             string text = ((SimpleButton)sender).Tag.ToString();
             if (text == NavigatePageNoticeFlag.QuotaNew)
             {
-                this._DefaultNewLabel = this.textEdit_quotaNewSearch.Text;
+                this._quotaNewSearchText = this.textEdit_quotaNewSearch.Text;
                 this.GetDateNoticeDataFillErrorMsg(1, 20, NavigatePageNoticeFlag.QuotaNew);
             }
             else if (text == NavigatePageNoticeFlag.QuotaStop)
             {
-                this._DefaultStopLabel = this.textEdit_quotaStopSearch.Text;
+                this._quotaStopSearchText = this.textEdit_quotaStopSearch.Text;
                 this.GetDateNoticeDataFillErrorMsg(1, 20, NavigatePageNoticeFlag.QuotaStop);
             }
             else if (text == NavigatePageNoticeFlag.QuotaInfo)
             {
-                this._DefaultInfoLabel = this.textEdit_dataChangeSearch.Text;
+                this._quotaInfoSearchText = this.textEdit_dataChangeSearch.Text;
                 this.GetDateNoticeDataFillErrorMsg(1, 20, NavigatePageNoticeFlag.QuotaInfo);
             }
         }
@@ -643,20 +639,20 @@ namespace LanvoVia
             string text = ((SimpleButton)sender).Tag.ToString();
             if (text == NavigatePageNoticeFlag.QuotaNew)
             {
-                this.textEdit_quotaNewSearch.Text = PlanCommon.LeftTypeNew;
-                this._DefaultNewLabel = PlanCommon.LeftTypeNew;
+                this.textEdit_quotaNewSearch.Text = PlanCommon.NoNameFilter;
+                this._quotaNewSearchText = PlanCommon.NoNameFilter;
                 this.GetDateNoticeDataFillErrorMsg(1, 20, NavigatePageNoticeFlag.QuotaNew);
             }
             else if (text == NavigatePageNoticeFlag.QuotaStop)
             {
-                this.textEdit_quotaStopSearch.Text = PlanCommon.LeftTypeNew;
-                this._DefaultStopLabel = PlanCommon.LeftTypeNew;
+                this.textEdit_quotaStopSearch.Text = PlanCommon.NoNameFilter;
+                this._quotaStopSearchText = PlanCommon.NoNameFilter;
                 this.GetDateNoticeDataFillErrorMsg(1, 20, NavigatePageNoticeFlag.QuotaStop);
             }
             else if (text == NavigatePageNoticeFlag.QuotaInfo)
             {
-                this.textEdit_dataChangeSearch.Text = PlanCommon.LeftTypeNew;
-                this._DefaultInfoLabel = PlanCommon.LeftTypeNew;
+                this.textEdit_dataChangeSearch.Text = PlanCommon.NoNameFilter;
+                this._quotaInfoSearchText = PlanCommon.NoNameFilter;
                 this.GetDateNoticeDataFillErrorMsg(1, 20, NavigatePageNoticeFlag.QuotaInfo);
             }
         }
@@ -738,7 +734,7 @@ namespace LanvoVia.UI
     internal static class PlanCommon
     {
         /// <summary>The indicator-name filter of a notice list before any search: none.</summary>
-        public const string LeftTypeNew = "";
+        public const string NoNameFilter = "";
         /// <summary>Date format of internal notices.</summary>
         public const string 振中格式 = "yyyy-MM-dd";
     }

@@ -13,11 +13,11 @@ namespace LanvoVia
         private static Brush panel_back_Brush = new SolidBrush(Color.FromArgb(96, 196, 71));
 
         /// <summary>
-        /// The tasks argument is not read; this passes false to the bool overload.
+        /// The tasks argument is not read; this passes false to SetWaitAnimation.
         /// </summary>
-        private void refreshQuotaDataChange(Task[] tasks)
+        private void HideWaitAnimation(Task[] tasks)
         {
-            refreshQuotaDataChange(false);
+            SetWaitAnimation(false);
         }
         /// <summary>
         /// Awaiting the load lets callers continue only after the list has finished loading.
@@ -48,12 +48,11 @@ namespace LanvoVia
 
         private void hideDataChangePanes()
         {
-            // Expects four panes named notice1_0 to notice1_3 directly in gd's controls, each a
+            // Expects four panes named notice1_0 to notice1_3 directly in noticePaneHost's controls, each a
             // DataChangeNoticePane; a missing or differently typed one gives a null and throws.
             for (int i = 0; i < 4; i++)
             {
-                string s = string.Format("notice1_{0}", i);
-                (this.gd.Controls[s] as DataChangeNoticePane).Visible = false;
+                (this.noticePaneHost.Controls[string.Format("notice1_{0}", i)] as DataChangeNoticePane).Visible = false;
             }
         }
 

@@ -205,9 +205,9 @@ public partial class EVRIVOAnnouncement : XtraForm
     // 数据上新公告list
     private List<DataChangeNoticeShow> _dataChangeNoticeList = new List<DataChangeNoticeShow>();
 
-    private string _DefaultNewLabel = PlanCommon.LeftTypeNew;
-    private string _DefaultStopLabel = PlanCommon.LeftTypeNew;
-    private string _DefaultInfoLabel = PlanCommon.LeftTypeNew;
+    private string _quotaNewSearchText = PlanCommon.NoNameFilter;
+    private string _quotaStopSearchText = PlanCommon.NoNameFilter;
+    private string _quotaInfoSearchText = PlanCommon.NoNameFilter;
 
     #endregion
 
@@ -237,9 +237,9 @@ public partial class EVRIVOAnnouncement : XtraForm
     #region 初始化
 
     /// <summary>
-    /// Closes the window once the user has no name or token, or is logged out or offline.
+    /// Closes the window once the user has no name or token, or the user or token has changed.
     /// </summary>
-    private void UserChanged(bool isLogin, bool isOnline)
+    private void UserChanged(bool isSameUser, bool isSameToken)
     {
         // A missing username or token counts as logged out whatever the flags say.
         if (string.IsNullOrEmpty(Basis.EVRIVOBaseUsername) || string.IsNullOrEmpty(Basis.EVRIVOBaseToken))
@@ -249,7 +249,7 @@ public partial class EVRIVOAnnouncement : XtraForm
         }
 
         // Both flags must be true to keep the window open.
-        if (!isLogin || !isOnline)
+        if (!isSameUser || !isSameToken)
         {
             this.CloseBox();
         }
@@ -457,7 +457,7 @@ public partial class EVRIVOAnnouncement : XtraForm
             // Page 1, size 20, with no category filter (an empty array), for indicator enable
             // notices.
             var quotaChangeNoticeList = this._proNoticeOperation.GetQuotaChangeNoticeList(1, 20,
-                PlanCommon.LeftTypeNew, new string[0], INDICATOR_CHANGE_NOTICE_TYPE.FOCUS_NEW);
+                PlanCommon.NoNameFilter, new string[0], INDICATOR_CHANGE_NOTICE_TYPE.FOCUS_NEW);
             var quotaChangeNotice = quotaChangeNoticeList.Item1;
             var errorMsg = quotaChangeNoticeList.Item2;
             // Any error text from the service closes the whole window instead of showing a partial
@@ -644,7 +644,7 @@ public partial class EVRIVOAnnouncement : XtraForm
         try
         {
             var quotaChangeNoticeList = this._proNoticeOperation.GetQuotaChangeNoticeList(1, 20,
-                PlanCommon.LeftTypeNew, new string[0], INDICATOR_CHANGE_NOTICE_TYPE.FOCUS_STOP);
+                PlanCommon.NoNameFilter, new string[0], INDICATOR_CHANGE_NOTICE_TYPE.FOCUS_STOP);
             var quotaChangeNotice = quotaChangeNoticeList.Item1;
             var errorMsg = quotaChangeNoticeList.Item2;
             if (!string.IsNullOrEmpty(errorMsg))
@@ -704,7 +704,7 @@ public partial class EVRIVOAnnouncement : XtraForm
     private void Init()
     {
         _initTasks[0] = Task.Run(LoadDataChangeNoticeTask);
-        _initTasks[1] = Task.Run(LoadQuotaNewLabelTask);
+        _initTasks[1] = Task.Run(LoadQuotaNewNoticeTask);
         _initTasks[2] = Task.Run(LoadQuotaStopNoticeTask);
         _initTasks[3] = Task.Run(LoadInnerNoticeTask);
         if (Basis.EVRIVOBaseLang.Lang.IsChinese())
