@@ -37,7 +37,7 @@ namespace LanvoVia
         private int startRow { get; set; }
         private int startCol { get; set; }
         private List<TitleInfo> titles;
-        private Range myMerged;
+        private Range highlightedRange;
         private NetOffice.ExcelApi.Worksheet ThisWorkSheet;
         public Dictionary<Guid, NetOffice.ExcelApi.Worksheet>? WorkSheets { get; set; }
         public List<ProDefineDetail>? SelectedQuotaInfo { get; set; }
@@ -58,7 +58,7 @@ namespace LanvoVia
         /// Static, so the library lists are shared by every instance of this form in the process
         /// and outlive any one window.
         /// </summary>
-        private static List<ProRespQuotaType> proQuotaInfoHasFiler;
+        private static List<ProRespQuotaType> lookupQuotaInfo;
         private static List<ProRespQuotaType> proQuotaInfo;
         private string key = Guid.Empty.ToString();
         private bool sortRebinding;
@@ -77,20 +77,20 @@ namespace LanvoVia
             gridControl1.DataSource = SelectedQuotaInfo;
             // Subscribes to a static event. IndicatorEdit_Closing unsubscribes, and without that
             // the closed form would stay reachable and keep reacting to login changes.
-            Basis.UserChanged += JudgeEle;
+            Basis.UserChanged += OnUserChanged;
         }
         /// <summary>
         /// Runs the login form when the stored user name or token is empty, or when the change
         /// reports either flag as false. It does nothing only when both flags are true and
         /// credentials exist.
         /// </summary>
-        void JudgeEle(bool isLogin, bool disableBtn)
+        void OnUserChanged(bool isSameUser, bool isSameToken)
         {
             if (string.IsNullOrEmpty(Basis.EVRIVOBaseUsername) || string.IsNullOrEmpty(Basis.EVRIVOBaseToken))
             {
                 EVRIVOXtraUtils.FormLogin(this);
             }
-            else if (!isLogin || !disableBtn)
+            else if (!isSameUser || !isSameToken)
             {
                 EVRIVOXtraUtils.FormLogin(this);
             }
@@ -98,14 +98,14 @@ namespace LanvoVia
         private void EVRIVOIndicatorEdit_Load(object sender, EventArgs e)
         {
             LoadLang();
-            FilterLeftTree();
+            BuildBlockTree();
         }
         /// <summary>
         /// Rebuilds the block tree from every worksheet. Each sheet is a root, and each QUOTA block
         /// read from the sheet becomes a child. The block's node is then selected: the active
         /// sheet's first one if it has any.
         /// </summary>
-        private void FilterLeftTree()
+        private void BuildBlockTree()
         {
             List<MyGroupTree> list = new List<MyGroupTree>();
             Sheets sheets = Basis.ExcelApp.Worksheets;
@@ -116,10 +116,10 @@ namespace LanvoVia
                 // A fresh Guid is made on every rebuild, so tree keys are not stable across calls.
                 // Callers reset ProDefines and WorkSheets before calling again, and only current
                 // keys are kept.
-                Guid tempKey = Guid.NewGuid();
+                Guid sheetKey = Guid.NewGuid();
                 MyGroupTree root = new MyGroupTree()
                 {
-                    GroupId = tempKey.ToString(),
+                    GroupId = sheetKey.ToString(),
                     GroupName = sheet.Name,
                     ParentId = "",
                 };
@@ -130,8 +130,8 @@ namespace LanvoVia
                 {
                     selectKey = root.GroupId;
                 }
-                List<ProDefine> tempPros = ProXlUtils.ReadProBaseInfo(sheet);
-                foreach (ProDefine pro in tempPros)
+                List<ProDefine> blocks = ProXlUtils.ReadProBaseInfo(sheet);
+                foreach (ProDefine pro in blocks)
                 {
                     if (pro.IndicatorType == INDICATOR_TYPE.QUOTA)
                     {
@@ -144,26 +144,26 @@ namespace LanvoVia
                         // one of the loading placeholder texts. With no such indicator, firstName
                         // is null and the label is the suffix alone.
                         string firstName = pro.quotaInfo.Where(i => i.quotaName != GlobalStringKey_Common.LANG_WAIT_PLEASE && i.quotaName?.ToLower() != GlobalStringKey_Common.LANG_LOADING).Select(t => t.quotaName).FirstOrDefault();
-                        child.GroupName = firstName + GlobalStringKey_Common.LANG_AND_WAIT;
-                        child.ParentId = tempKey.ToString();
+                        child.GroupName = firstName + GlobalStringKey_Common.LANG_AND_OTHERS;
+                        child.ParentId = sheetKey.ToString();
                         list.Add(child);
                         ProDefines.Add(pro.uniqueKey.Value, pro);
                         WorkSheets.Add(pro.uniqueKey.Value, sheet);
                     }
                 }
             }
-            TreeListColumn tempColumn = new TreeListColumn();
-            tempColumn.FieldName = "GroupName";
-            tempColumn.VisibleIndex = 0;
-            tempColumn.Visible = true;
-            tempColumn.OptionsColumn.AllowSort = false;
-            tempColumn.OptionsColumn.ReadOnly = true;
-            tempColumn.OptionsColumn.AllowFocus = false;
+            TreeListColumn nameColumn = new TreeListColumn();
+            nameColumn.FieldName = "GroupName";
+            nameColumn.VisibleIndex = 0;
+            nameColumn.Visible = true;
+            nameColumn.OptionsColumn.AllowSort = false;
+            nameColumn.OptionsColumn.ReadOnly = true;
+            nameColumn.OptionsColumn.AllowFocus = false;
 
             treeList1.KeyFieldName = "GroupId";
             treeList1.ParentFieldName = "ParentId";
             treeList1.Columns.Clear();
-            treeList1.Columns.AddRange(new TreeListColumn[] { tempColumn });
+            treeList1.Columns.AddRange(new TreeListColumn[] { nameColumn });
             treeList1.DataSource = list;
             treeList1.ExpandAll();
             SelectTreeNode(selectKey);
@@ -217,7 +217,7 @@ namespace LanvoVia
             // Assigning any new object as DataSource makes the virtual tree ask for its nodes
             // again through VirtualTreeGetChildNodes.
             treeListType.DataSource = new Object();
-            selectedInfo.Invoke(new MethodInvoker(LoadG));
+            selectedInfo.Invoke(new MethodInvoker(BindSearchLookup));
             ShowLoading(false);
         }
         /// <summary>
@@ -234,7 +234,7 @@ namespace LanvoVia
             {
                 proQuotaInfo = localQuotaInfo.Where(s => s.IsQuota == 1).ToList();
             }
-            selectedInfo.Invoke(new MethodInvoker(LoadG));
+            selectedInfo.Invoke(new MethodInvoker(BindSearchLookup));
             LogUtil.Info("LoadIndicatorEditingForm", "load question info has finished");
         }
         /// <summary>
@@ -355,49 +355,49 @@ namespace LanvoVia
         }
         /// <summary>
         /// Binds the search lookup to the full indicator list and sets its captions.
-        /// proQuotaInfoHasFiler keeps the last non-null list, so a failed load leaves the previous
+        /// lookupQuotaInfo keeps the last non-null list, so a failed load leaves the previous
         /// list in place.
         /// </summary>
-        void LoadG()
+        void BindSearchLookup()
         {
             if (proQuotaInfo != null)
             {
-                proQuotaInfoHasFiler = proQuotaInfo;
+                lookupQuotaInfo = proQuotaInfo;
             }
             if (LangExtensions.IsChinese(lang.Lang))
             {
-                var gridCql = repositoryItemSearchLookUpEdit1View.Columns.ColumnByName("colQuotaID");
-                gridCql.FieldName = "QuotaName";
-                gridCql.Caption = this.TransText(GlobalStringKey_Common.LANG_INDICATOR);
-                gridCql.SortMode = DevExpress.XtraGrid.ColumnSortMode.DisplayText;
-                gridCql.SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
-                gridCql.OptionsColumn.AllowEdit = false;
-                gridCql.OptionsFilter.AllowFilter = false;
+                var nameColumn = repositoryItemSearchLookUpEdit1View.Columns.ColumnByName("colQuotaID");
+                nameColumn.FieldName = "QuotaName";
+                nameColumn.Caption = this.TransText(GlobalStringKey_Common.LANG_INDICATOR);
+                nameColumn.SortMode = DevExpress.XtraGrid.ColumnSortMode.DisplayText;
+                nameColumn.SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+                nameColumn.OptionsColumn.AllowEdit = false;
+                nameColumn.OptionsFilter.AllowFilter = false;
                 selectedInfo.Properties.DisplayMember = "QuotaName";
             }
             else
             {
-                var gridCql = repositoryItemSearchLookUpEdit1View.Columns.ColumnByName("colQuotaID");
-                gridCql.FieldName = "QuotaNameEn";
-                gridCql.Caption = this.TransText(GlobalStringKey_Common.LANG_INDICATOR);
-                gridCql.SortMode = DevExpress.XtraGrid.ColumnSortMode.DisplayText;
-                gridCql.SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
-                gridCql.OptionsColumn.AllowEdit = false;
-                gridCql.OptionsFilter.AllowFilter = false;
+                var nameColumn = repositoryItemSearchLookUpEdit1View.Columns.ColumnByName("colQuotaID");
+                nameColumn.FieldName = "QuotaNameEn";
+                nameColumn.Caption = this.TransText(GlobalStringKey_Common.LANG_INDICATOR);
+                nameColumn.SortMode = DevExpress.XtraGrid.ColumnSortMode.DisplayText;
+                nameColumn.SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+                nameColumn.OptionsColumn.AllowEdit = false;
+                nameColumn.OptionsFilter.AllowFilter = false;
                 selectedInfo.Properties.DisplayMember = "QuotaNameEn";
             }
             // The designer gave the code column (field TypeCode) the Name "QuotaName", so the
             // column is looked up by that name.
-            var gridCql1 = repositoryItemSearchLookUpEdit1View.Columns.ColumnByName("QuotaName");
-            gridCql1.Caption = this.TransText(GlobalStringKey_Common.LANG_CODE);
-            gridCql1.OptionsColumn.AllowEdit = false;
-            gridCql1.OptionsFilter.AllowFilter = false;
+            var codeColumn = repositoryItemSearchLookUpEdit1View.Columns.ColumnByName("QuotaName");
+            codeColumn.Caption = this.TransText(GlobalStringKey_Common.LANG_CODE);
+            codeColumn.OptionsColumn.AllowEdit = false;
+            codeColumn.OptionsFilter.AllowFilter = false;
 
             // This line runs after both branches, so DisplayMember ends up as QuotaNameEn whatever
             // the language. ValueMember TypeCode is the key the click handler uses.
             selectedInfo.Properties.DisplayMember = "QuotaNameEn";
             selectedInfo.Properties.ValueMember = "TypeCode";
-            selectedInfo.Properties.DataSource = proQuotaInfoHasFiler;
+            selectedInfo.Properties.DataSource = lookupQuotaInfo;
             selectedInfo.Properties.NullText = "";
 
         }
@@ -408,14 +408,13 @@ namespace LanvoVia
         private void repositoryItemSearchLookUpEdit1View_RowCellClick(object sender, RowCellClickEventArgs e)
         {
             int[] rows = repositoryItemSearchLookUpEdit1View.GetSelectedRows();
-            var what = repositoryItemSearchLookUpEdit1View.FocusedValue;
             if (rows != null)
             {
                 var curRow = repositoryItemSearchLookUpEdit1View.GetRow(rows[0]);
                 if (curRow is ProRespQuotaType rowVal)
                 {
-                    var myChosen = proQuotaInfoHasFiler.Find(s => s.TypeCode == rowVal.TypeCode);
-                    if (myChosen == null)
+                    var chosenIndicator = lookupQuotaInfo.Find(s => s.TypeCode == rowVal.TypeCode);
+                    if (chosenIndicator == null)
                     {
                         return;
                     }
@@ -432,7 +431,7 @@ namespace LanvoVia
                     string tipMessage = "";
                     try
                     {
-                        tipMessage = addWithCascadeBdcInfoTable(myChosen.TypeCode, myChosen.IsQuota, LangExtensions.Pick(lang.Lang, myChosen.TypeName, myChosen.TypeNameEn));
+                        tipMessage = AddIndicators(chosenIndicator.TypeCode, chosenIndicator.IsQuota, LangExtensions.Pick(lang.Lang, chosenIndicator.TypeName, chosenIndicator.TypeNameEn));
                     }
                     catch (UnAuthException ue)
                     {
@@ -460,7 +459,7 @@ namespace LanvoVia
         /// and an empty string otherwise. Error codes 10066 and 10003 from GetQuotaInfo are raised
         /// as UnAuthException with the message "code + separator + text", which DoOk parses again.
         /// </summary>
-        private string addWithCascadeBdcInfoTable(string id, int isQuota, string quotaName)
+        private string AddIndicators(string id, int isQuota, string quotaName)
         {
             string tipMessage = "";
             if (isQuota == 1)
@@ -699,23 +698,23 @@ namespace LanvoVia
             TreeListNodes tempNodes = treeList1.Nodes;
             if (tempNodes != null)
             {
-                TreeListNode computeNode = tempNodes.FirstNode;
+                TreeListNode nodeToSelect = tempNodes.FirstNode;
                 foreach (TreeListNode node in tempNodes)
                 {
                     string grpId = node.GetValue("GroupId").ToString();
                     string grpName = node.GetValue("GroupName").ToString();
                     if (grpId == selectKey)
                     {
-                        computeNode = node;
+                        nodeToSelect = node;
                         break;
                     }
                 }
-                while (computeNode.HasChildren)
+                while (nodeToSelect.HasChildren)
                 {
-                    computeNode = computeNode.Nodes.FirstNode;
+                    nodeToSelect = nodeToSelect.Nodes.FirstNode;
                 }
-                treeList1.FocusedNode = computeNode;
-                SelectNode(computeNode);
+                treeList1.FocusedNode = nodeToSelect;
+                SelectNode(nodeToSelect);
             }
         }
         private void treeList1_Click(object sender, EventArgs e)
@@ -734,15 +733,15 @@ namespace LanvoVia
                 {
                     // Removes the highlight from the previous block's columns before the next
                     // block is highlighted.
-                    if (myMerged != null)
+                    if (highlightedRange != null)
                     {
                         ChangeRangeColor(0);
                     }
                     // The GroupId of a child node is the block's uniqueKey, which is the key into
                     // ProDefines and WorkSheets.
-                    selectedKey = Guid.Parse(((object)node.GetValue("GroupId")).ToString());
-                    ExcepAction2(selectedKey);
-                    GetNewestExcel();
+                    selectedKey = Guid.Parse(node.GetValue("GroupId").ToString());
+                    ShowBlock(selectedKey);
+                    ShowBlockSettings();
                 }
                 else
                 {
@@ -780,30 +779,29 @@ namespace LanvoVia
         /// Activates the block's sheet, highlights its columns and puts its indicators into the
         /// grid. Rows with myIndex 0 are left out of the grid but still appear in the left text.
         /// </summary>
-        private void ExcepAction2(Guid key)
+        private void ShowBlock(Guid key)
         {
-            ProDefine tempInfo = ProDefines[key];
-            List<ProDefineDetail> tempListOfChecked = tempInfo.quotaInfo.Where(s => s.myIndex != 0).ToList();
+            ProDefine block = ProDefines[key];
+            List<ProDefineDetail> shownRows = block.quotaInfo.Where(s => s.myIndex != 0).ToList();
             ThisWorkSheet = WorkSheets[key];
             ThisWorkSheet.Activate();
             // Whole columns from startCol to startCol + count - 1 are covered. For example,
             // startCol 3 and 4 indicators give columns 3 to 6.
-            Range temp1 = ThisWorkSheet.Range(ProXlUtils.OneExcelColumnAlike(tempInfo.startPos.startCol), ProXlUtils.OneExcelColumnAlike(tempInfo.startPos.startCol + tempInfo.quotaInfo.Count - 1));
-            myMerged = temp1;
+            highlightedRange = ThisWorkSheet.Range(ProXlUtils.OneExcelColumnAlike(block.startPos.startCol), ProXlUtils.OneExcelColumnAlike(block.startPos.startCol + block.quotaInfo.Count - 1));
             ChangeRangeColor(16243671);
-            foreach (ProDefineDetail pdd in tempListOfChecked)
+            foreach (ProDefineDetail pdd in shownRows)
             {
                 pdd.checkState = true;
             }
             // SelectedQuotaInfo becomes a new list, so edits in the grid do not change
-            // tempInfo.quotaInfo. The rows are the same objects, though, so the checkState set
+            // block.quotaInfo. The rows are the same objects, though, so the checkState set
             // above is visible in both.
-            SelectedQuotaInfo = tempListOfChecked;
+            SelectedQuotaInfo = shownRows;
             gridControl1.DataSource = SelectedQuotaInfo;
             gridControl1.RefreshDataSource();
-            if (tempInfo != null)
+            if (block != null)
             {
-                richTextBoxLeft.Text = string.Join(Environment.NewLine, tempInfo.quotaInfo.Where(s => s.quotaName != GlobalStringKey_Common.LANG_WAIT_PLEASE && s.quotaName?.ToLower() != GlobalStringKey_Common.LANG_LOADING).Select(i => i.quotaName));
+                richTextBoxLeft.Text = string.Join(Environment.NewLine, block.quotaInfo.Where(s => s.quotaName != GlobalStringKey_Common.LANG_WAIT_PLEASE && s.quotaName?.ToLower() != GlobalStringKey_Common.LANG_LOADING).Select(i => i.quotaName));
             }
         }
         #endregion
@@ -870,9 +868,9 @@ namespace LanvoVia
                 {
                     // An unboxing cast: the IsQuota cell must hold an int, as
                     // VirtualTreeGetCellValue supplies it.
-                    var pint = (int)info.GetValue("IsQuota");
-                    var pstr = (string)info.GetValue("QuotaName");
-                    if (pint != 1)
+                    var isQuota = (int)info.GetValue("IsQuota");
+                    var quotaName = (string)info.GetValue("QuotaName");
+                    if (isQuota != 1)
                     {
                         if (proQuotaInfo != null)
                         {
@@ -896,7 +894,7 @@ namespace LanvoVia
                     string tipMessage = "";
                     try
                     {
-                        tipMessage = addWithCascadeBdcInfoTable(id, pint, pstr);
+                        tipMessage = AddIndicators(id, isQuota, quotaName);
                     }
                     catch (UnAuthException ue)
                     {
@@ -939,7 +937,7 @@ namespace LanvoVia
         private void btnClean_Click(object sender, EventArgs e)
         {
             DeleteIndicators(true);
-            GetNewestExcel();
+            ShowBlockSettings();
         }
         private void SetCheckState(bool checkState)
         {
@@ -949,11 +947,11 @@ namespace LanvoVia
         }
         private void btnIndicatorUp_Click(object sender, EventArgs e)
         {
-            ResortOrderQuestion(-1);
+            MoveSelectedRow(-1);
         }
         private void btnIndicatorDown_Click(object sender, EventArgs e)
         {
-            ResortOrderQuestion(1);
+            MoveSelectedRow(1);
         }
         /// <summary>
         /// Removes the checked rows after confirmation, then renumbers myIndex from 1 in the grid's
@@ -985,9 +983,9 @@ namespace LanvoVia
                     if (gridView1.DataSource != null)
                     {
                         int n = 1;
-                        foreach (ProDefineDetail t1 in gridView1.DataSource as List<ProDefineDetail>)
+                        foreach (ProDefineDetail detail in gridView1.DataSource as List<ProDefineDetail>)
                         {
-                            t1.myIndex = n;
+                            detail.myIndex = n;
                             n += 1;
                         }
                     }
@@ -996,14 +994,14 @@ namespace LanvoVia
             }
         }
         //排序
-        private void ResortOrderQuestion(int mode)
+        private void MoveSelectedRow(int offset)
         {
             if (SelectedQuotaInfo == null)
             {
                 return;
             }
-            var itemCout = SelectedQuotaInfo.Count;
-            if (itemCout > 0)
+            var itemCount = SelectedQuotaInfo.Count;
+            if (itemCount > 0)
             {
                 var selectedRows = gridView1.GetSelectedRows();
                 int selectedRowIndex = 0;
@@ -1011,8 +1009,8 @@ namespace LanvoVia
                 if (selectedRows.Length != 0)
                 {
                     selectedRowIndex = selectedRows[0];
-                    targetRowIndex = selectedRowIndex + mode;
-                    if (targetRowIndex < 0 || targetRowIndex >= itemCout)
+                    targetRowIndex = selectedRowIndex + offset;
+                    if (targetRowIndex < 0 || targetRowIndex >= itemCount)
                     {
                         return;
                     }
@@ -1190,7 +1188,7 @@ namespace LanvoVia
                 gridControl1.DataSource = null;
                 ProDefines = new Dictionary<Guid, ProDefine>();
                 WorkSheets = new Dictionary<Guid, Worksheet>();
-                FilterLeftTree();
+                BuildBlockTree();
             }
             catch (Exception ex)
             {
@@ -1229,13 +1227,13 @@ namespace LanvoVia
                     }
                     return;
                 }
-                List<ProDefineDetail> temp4 = GetDataRows(gridView1.Columns.View);
-                if (temp4.Count <= 0)
+                List<ProDefineDetail> rows = GetDataRows(gridView1.Columns.View);
+                if (rows.Count <= 0)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, this.TransText(GlobalStringKey_Common.LANG_NO_DATA_BE_FOUND), this.TransText(GlobalStringKey_Common.LANG_PROMPT), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                int checkedCount = temp4.Where(s => s.checkState == true).ToList().Count();
+                int checkedCount = rows.Where(s => s.checkState == true).ToList().Count();
                 if (checkedCount <= 0)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, this.TransText(GlobalStringKey_Common.LANG_NO_DATA_BE_CHECKED), this.TransText(GlobalStringKey_Common.LANG_PROMPT), MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1249,23 +1247,23 @@ namespace LanvoVia
 
                 var startDate = ProDefines[selectedKey].startDate;
                 var endDate = ProDefines[selectedKey].endDate;
-                var message2 = this.TransText(GlobalStringKey_Common.LANG_YES_OR_NO_WITH_ALL_WARNING) + "?";
+                var confirmMessage = this.TransText(GlobalStringKey_Common.LANG_YES_OR_NO_WITH_ALL_WARNING) + "?";
                 // With an end date set, the confirmation also names that end date before the
                 // general question.
                 if (!string.IsNullOrEmpty(endDate))
                 {
-                    message2 = this.TransText(GlobalStringKey_Common.LANG_CURRENT_TIME_INTERVAL) + GlobalStringKey_Common.LANG_TO + endDate + "，" + System.Environment.NewLine + this.TransText(GlobalStringKey_Common.LANG_IF_IS_NOT_INTERVAL_TIME) + Environment.NewLine + message2;
+                    confirmMessage = this.TransText(GlobalStringKey_Common.LANG_CURRENT_TIME_INTERVAL) + GlobalStringKey_Common.LANG_TO + endDate + "，" + System.Environment.NewLine + this.TransText(GlobalStringKey_Common.LANG_IF_IS_NOT_INTERVAL_TIME) + Environment.NewLine + confirmMessage;
                 }
-                if (DevExpress.XtraEditors.XtraMessageBox.Show(this, message2, this.TransText(GlobalStringKey_Common.LANG_PROMPT), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(this, confirmMessage, this.TransText(GlobalStringKey_Common.LANG_PROMPT), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                 {
                     return;
                 }
-                ExportIndicators(temp4.Where(s => s.checkState == true).ToList());
+                ExportIndicators(rows.Where(s => s.checkState == true).ToList());
                 selectedKey = Guid.Empty;
                 gridControl1.DataSource = null;
                 ProDefines = new Dictionary<Guid, ProDefine>();
                 WorkSheets = new Dictionary<Guid, Worksheet>();
-                FilterLeftTree();
+                BuildBlockTree();
                 ChangeRangeColor(0);
                 this.Close();
             }
@@ -1308,21 +1306,21 @@ namespace LanvoVia
         /// Shows the selected block's source, date range, checked titles and sort order in the
         /// right-hand box. It clears the box when no block is selected.
         /// </summary>
-        public void GetNewestExcel()
+        public void ShowBlockSettings()
         {
             if (!ProDefines.ContainsKey(selectedKey))
             {
                 richTextBoxRight.Text = "";
                 return;
             }
-            ProDefine tempDefine = ProDefines[selectedKey];
-            string firstName = this.TransText(GlobalStringKey_Common.LANG_READ_FOR_LOCAL);
-            string secondName = this.TransText(GlobalStringKey_Common.LANG_STARTTIME);
-            string thirdName = this.TransText(GlobalStringKey_Common.LANG_DEADLINE);
-            string timeShow = ProUtils.GetTimeShow(tempDefine.DateRangeType, tempDefine.startDate, tempDefine.endDate);
+            ProDefine block = ProDefines[selectedKey];
+            string timeLabel = this.TransText(GlobalStringKey_Common.LANG_TIME_LABEL);
+            string titlesLabel = this.TransText(GlobalStringKey_Common.LANG_TITLES);
+            string sortLabel = this.TransText(GlobalStringKey_Common.LANG_SORT);
+            string timeShow = ProUtils.GetTimeShow(block.DateRangeType, block.startDate, block.endDate);
             string titleNames = "";
-            string sortName = ProUtils.GetSortName(tempDefine.dataSort, lang.Lang);
-            foreach (TitleInfo title in tempDefine.titles)
+            string sortName = ProUtils.GetSortName(block.dataSort, lang.Lang);
+            foreach (TitleInfo title in block.titles)
             {
                 if (title.checkState)
                 {
@@ -1337,17 +1335,17 @@ namespace LanvoVia
             }
             // The translated heading is put in front of the format string, so it must not contain
             // its own {n} placeholders.
-            string message2 = string.Format(this.TransText(GlobalStringKey_Common.LANG_PROBLEMS_INFO_IS) + "\r\n{0}\r\n{1}{2}\r\n{3}：{4}\r\n{5}：{6}", new object[]
+            string settingsText = string.Format(this.TransText(GlobalStringKey_Common.LANG_BLOCK_SETTINGS) + "\r\n{0}\r\n{1}{2}\r\n{3}：{4}\r\n{5}：{6}", new object[]
             {
                 Environment.NewLine,
-                firstName,
+                timeLabel,
                 timeShow,
-                secondName,
+                titlesLabel,
                 titleNames,
-                thirdName,
+                sortLabel,
                 sortName
             });
-            richTextBoxRight.Text = message2;
+            richTextBoxRight.Text = settingsText;
         }
         /// <summary>
         /// Opening the library panel starts loading on a new thread, with the loading panel shown
@@ -1388,8 +1386,8 @@ namespace LanvoVia
             }
             foreach (Worksheet wst in Basis.ExcelApp.Worksheets)
             {
-                List<ProDefine> tempPros = ProXlUtils.ReadProBaseInfo(wst);
-                foreach (ProDefine pro in tempPros)
+                List<ProDefine> blocks = ProXlUtils.ReadProBaseInfo(wst);
+                foreach (ProDefine pro in blocks)
                 {
                     foreach (ProDefineDetail t in pro.quotaInfo)
                     {
@@ -1398,7 +1396,7 @@ namespace LanvoVia
                     ProXlUtils.WriteProBaseInfo(wst, pro.startPos.startRow, pro.startPos.startCol, 0, pro, pro.lang, true);
                 }
             }
-            MessageBox.Show(this.TransText(GlobalStringKey_Common.LANG_SHEET_CHECK_IS_NOT_USABLE));
+            MessageBox.Show(this.TransText(GlobalStringKey_Common.LANG_ALL_SHEETS_CHECKED));
         }
         /// <summary>
         /// 0 removes the highlight through ColorIndex. Any other value is used as an RGB colour
@@ -1408,14 +1406,14 @@ namespace LanvoVia
         {
             if (colorIndex == 0)
             {
-                if (myMerged != null)
+                if (highlightedRange != null)
                 {
-                    myMerged.Interior.ColorIndex = colorIndex;
+                    highlightedRange.Interior.ColorIndex = colorIndex;
                 }
             }
             else
             {
-                myMerged.Interior.Color = colorIndex;
+                highlightedRange.Interior.Color = colorIndex;
 
             }
         }
@@ -1432,19 +1430,19 @@ namespace LanvoVia
             base.WndProc(ref msg);
 
         }
-        private void btnRecalculate_Click(object sender, EventArgs e)
+        private void toolStripbtnTitles_Click(object sender, EventArgs e)
         {
             if (Guid.Empty == selectedKey)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, this.TransText(GlobalStringKey_Common.LANG_PLEASE_CHOOSE_SHEET), this.TransText(GlobalStringKey_Common.LANG_PROMPT), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            EVRIVOChooseTitle chooseTitiles = new EVRIVOChooseTitle(ProDefines[selectedKey].titles, lang, false);
-            if (chooseTitiles.ShowDialog() == DialogResult.OK)
+            EVRIVOChooseTitle chooseTitles = new EVRIVOChooseTitle(ProDefines[selectedKey].titles, lang, false);
+            if (chooseTitles.ShowDialog() == DialogResult.OK)
             {
-                ProDefines[selectedKey].titles = chooseTitiles.SelectTitles;
+                ProDefines[selectedKey].titles = chooseTitles.SelectTitles;
             }
-            GetNewestExcel();
+            ShowBlockSettings();
         }
         private void toolStripbtnDateRange_Click(object sender, EventArgs e)
         {
@@ -1461,7 +1459,7 @@ namespace LanvoVia
                 ProDefines[selectedKey].startDate = dateRange._DateStart;
                 ProDefines[selectedKey].endDate = dateRange._DateFinish;
             }
-            GetNewestExcel();
+            ShowBlockSettings();
         }
         private void toolStripbtnSort_Click(object sender, EventArgs e)
         {
@@ -1481,7 +1479,7 @@ namespace LanvoVia
             {
                 ProDefines[selectedKey].dataSort = sortSelect.SortValue == GlobalStringKey_Common.LANG_SORT_ASC ? SORT_TYPE.ASC : SORT_TYPE.DES;
             }
-            GetNewestExcel();
+            ShowBlockSettings();
         }
         /// <summary>
         /// Commits an open cell editor when the grid loses focus, so that a checkbox just clicked
@@ -1678,7 +1676,7 @@ namespace LanvoVia
             {
                 List<ProDefineDetail> selected = new List<ProDefineDetail>();
                 List<ProQuotaInfoShow> proQuotaInfoShow = new List<ProQuotaInfoShow>();
-                selected.AddRange(temp.Where(s => s.ReferType == DATA_CALC_TYPE.SOURCE && s.frequency != GlobalStringKey_Common.LANG_YUN_FREQUENCY));
+                selected.AddRange(temp.Where(s => s.ReferType == DATA_CALC_TYPE.SOURCE && s.frequency != GlobalStringKey_Common.LANG_YEAR_FREQUENCY));
                 if (selected.Count < 1)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, this.TransText(GlobalStringKey_Common.LANG_NO_CQL_BE_FOUND), this.TransText(GlobalStringKey_Common.LANG_PROMPT), MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1696,13 +1694,13 @@ namespace LanvoVia
                 if (conversion.ShowDialog() == DialogResult.OK)
                 {
                     ProQuotaInfoShow selectedQ = conversion.SelectQuotaInfo;
-                    ProDefineDetail temp1 = new ProDefineDetail();
-                    temp1.quotaName = selectedQ.QuotaName;
-                    temp1.quotaId = selectedQ.QuotaId;
-                    temp1.referInfo = selectedQ.ReferInfo;
-                    temp1.ReferType = selectedQ.ReferType;
-                    temp1.checkState = true;
-                    SelectedQuotaInfo.Add(temp1);
+                    ProDefineDetail newRow = new ProDefineDetail();
+                    newRow.quotaName = selectedQ.QuotaName;
+                    newRow.quotaId = selectedQ.QuotaId;
+                    newRow.referInfo = selectedQ.ReferInfo;
+                    newRow.ReferType = selectedQ.ReferType;
+                    newRow.checkState = true;
+                    SelectedQuotaInfo.Add(newRow);
                     gridControl1.RefreshDataSource();
                 }
             }
@@ -1738,13 +1736,13 @@ namespace LanvoVia
             if (conversion.ShowDialog() == DialogResult.OK)
             {
                 ProQuotaInfoShow selectedQ = conversion.SelectQuotaInfo;
-                ProDefineDetail temp1 = new ProDefineDetail();
-                temp1.quotaName = selectedQ.QuotaName;
-                temp1.quotaId = selectedQ.QuotaId;
-                temp1.referInfo = selectedQ.ReferInfo;
-                temp1.ReferType = selectedQ.ReferType;
-                temp1.checkState = true;
-                SelectedQuotaInfo.Add(temp1);
+                ProDefineDetail newRow = new ProDefineDetail();
+                newRow.quotaName = selectedQ.QuotaName;
+                newRow.quotaId = selectedQ.QuotaId;
+                newRow.referInfo = selectedQ.ReferInfo;
+                newRow.ReferType = selectedQ.ReferType;
+                newRow.checkState = true;
+                SelectedQuotaInfo.Add(newRow);
                 gridControl1.RefreshDataSource();
             }
         }
@@ -1760,7 +1758,7 @@ namespace LanvoVia
                 form.DialogResult = DialogResult.Cancel;
                 form.Close();
             }
-            Basis.UserChanged -= JudgeEle;
+            Basis.UserChanged -= OnUserChanged;
         }
         //非根模态窗体
         private bool CompareModalWindow(Form frm)
@@ -2218,7 +2216,7 @@ namespace LanvoVia
             this.toolStripbtnTitles.Name = "toolStripbtnTitles";
             this.toolStripbtnTitles.Size = new System.Drawing.Size(60, 29);
             this.toolStripbtnTitles.Text = "Titles";
-            this.toolStripbtnTitles.Click += new System.EventHandler(this.btnRecalculate_Click);
+            this.toolStripbtnTitles.Click += new System.EventHandler(this.toolStripbtnTitles_Click);
             // 
             // toolStripbtnDateRange
             // 

@@ -5,12 +5,12 @@ namespace LanvoVia
     /// </summary>
     public static class GlobalStringKey_Common
     {
-        public const string LANG_AND_WAIT = "等";
+        public const string LANG_AND_OTHERS = "等";
         public const string LANG_AVAILABLE_PERIOD = "有效期";
         public const string LANG_CLEAN_ALL_INDICATOR_ALERT = "是否按当前设置重新导出所选数据块";
         public const string LANG_CODE = "编码";
         public const string LANG_CURRENT_TIME_INTERVAL = "当前时间区间";
-        public const string LANG_DEADLINE = "排序";
+        public const string LANG_SORT = "排序";
         public const string LANG_DELETE = "删除";
         public const string LANG_DELETE_WARNING = "确定删除";
         public const string LANG_EXIT_WARNING = "未选择数据块";
@@ -27,23 +27,23 @@ namespace LanvoVia
         public const string LANG_NO_DATA_BE_CHECKED = "请勾选指标";
         public const string LANG_NO_DATA_BE_FOUND = "没有指标";
         public const string LANG_PLEASE_CHOOSE_SHEET = "请先选择数据块";
-        public const string LANG_PROBLEMS_INFO_IS = "数据块设置：";
+        public const string LANG_BLOCK_SETTINGS = "数据块设置：";
         public const string LANG_PROMPT = "提示";
-        public const string LANG_READ_FOR_LOCAL = "时间：";
+        public const string LANG_TIME_LABEL = "时间：";
         public const string LANG_ROW_DATA = "行数据";
         public const string LANG_SERIAL_NUMBER = "序号";
-        public const string LANG_SHEET_CHECK_IS_NOT_USABLE = "已勾选所有工作表中的指标";
+        public const string LANG_ALL_SHEETS_CHECKED = "已勾选所有工作表中的指标";
         /// <summary>EVRIVOSortSelect 选择"按编码排序"时返回的值</summary>
         public const string LANG_SORT_ASC = "SN";
         public const string LANG_SPLIT_SYMBOL = ",";
         public const string LANG_SPLIT_SYMBOL_SCOPE = "～";
-        public const string LANG_STARTTIME = "标题";
+        public const string LANG_TITLES = "标题";
         public const string LANG_START_DATE = "开始日期";
         public const string LANG_TO = "～";
         public const string LANG_UNIT = "单位";
         public const string LANG_WAIT_PLEASE = "请稍候";
         public const string LANG_YES_OR_NO = "是否关闭";
         public const string LANG_YES_OR_NO_WITH_ALL_WARNING = "是否按当前设置重新导出数据块";
-        public const string LANG_YUN_FREQUENCY = "年";
+        public const string LANG_YEAR_FREQUENCY = "年";
     }
 }

@@ -141,7 +141,7 @@ namespace DataPro.Tests
             editor.Show();
 
             // the user unticks the third title (单位) in the chooser and presses OK
-            WithAnsweredBoxes(() => Call(editor, "btnRecalculate_Click", null, EventArgs.Empty), chooser =>
+            WithAnsweredBoxes(() => Call(editor, "toolStripbtnTitles_Click", null, EventArgs.Empty), chooser =>
             {
                 Get<DevExpress.XtraGrid.Views.Grid.GridView>(chooser, "gvTitle").SetRowCellValue(2, Get<DevExpress.XtraGrid.Columns.GridColumn>(chooser, "colCheck"), false);
                 Call(chooser, "BtnOk_Click", null, EventArgs.Empty);
