@@ -91,7 +91,7 @@ namespace LanvoVia
         }
 
 
-        private void Basis_UserChanged(bool canRef, bool fromHis)
+        private void Basis_UserChanged(bool isSameUser, bool isSameToken)
         {
             // Without a username or token, the buttons are disabled whatever the flags say.
             if (string.IsNullOrEmpty(Basis.EVRIVOBaseUsername) || string.IsNullOrEmpty(Basis.EVRIVOBaseToken))
@@ -100,8 +100,8 @@ namespace LanvoVia
             }
             else
             {
-                // The buttons stay enabled only when both canRef and fromHis are true.
-                if (!canRef || !fromHis)
+                // The buttons stay enabled only when both isSameUser and isSameToken are true.
+                if (!isSameUser || !isSameToken)
                 {
                     Ultimate.CloseButtons(this);//改变指令授权状态，可再刷新，标记灰显
                 }
@@ -225,11 +225,9 @@ namespace LanvoVia
 
             // This spans whole worksheet columns from startCol across every quota, not only the
             // filtered ones. For example, startCol 3 with 4 quotas gives columns 3 to 6.
-            Range currRange =
+            this.currentPositionRange =
                 PositionSheet.Range(ProXlUtils.OneExcelColumnAlike(proDefine.startPos.startCol),
                     ProXlUtils.OneExcelColumnAlike(proDefine.startPos.startCol + proDefine.quotaInfo.Count - 1));
-
-            this.currentPositionRange = currRange;
 
             // This is an RGB Color value, not a ColorIndex; any nonzero value takes the Color
             // branch of ChangeRangeColor.
@@ -247,7 +245,7 @@ namespace LanvoVia
             gridControl.RefreshDataSource();
         }
 
-        void DrawTitle(List<ProDefineDetail> proDefineDetails)
+        void RedrawBlock(List<ProDefineDetail> proDefineDetails)
         {
             DrawQuota(null, proDefine.startPos.startRow, proDefine.startPos.startCol);
         }
@@ -326,14 +324,14 @@ namespace LanvoVia
             }
         }
 
-        void DeleteStyle()
+        void RestoreBlock()
         {
             try
             {
                 // Steps run in order: rewrite, drop the guid, unbind the grid, rebuild the
                 // selection, clear the highlight, then close. If the rewrite throws, none of the
                 // later steps run.
-                DrawTitle(this.SelectedQuotaInfo);
+                RedrawBlock(this.SelectedQuotaInfo);
 
                 this.proGuid = Guid.Empty;
 
@@ -399,7 +397,7 @@ namespace LanvoVia
             // window.
             ChangeLoadState(true);
 
-            DeleteStyle();
+            RestoreBlock();
         }
 
         private void DrawConfig()
@@ -417,13 +415,13 @@ namespace LanvoVia
             string upAttrDesc = string.Empty;
             string upSortDesc = ProUtils.GetSortName(proDef.dataSort, Basis.EVRIVOBaseLang.Lang);
             //填补方式
-            string dataPad = proDef.FillByCalendarDay ? TransLang("按造历法填补") : TransLang("按缺省值填补");
+            string fillModeText = proDef.FillByCalendarDay ? TransLang("按造历法填补") : TransLang("按缺省值填补");
 
-            foreach (TitleInfo infop in proDef.titles)
+            foreach (TitleInfo title in proDef.titles)
             {
-                if (infop.checkState)
+                if (title.checkState)
                 {
-                    upAttrDesc = upAttrDesc + "," + TransLang(infop.titleName);
+                    upAttrDesc = upAttrDesc + "," + TransLang(title.titleName);
                 }
             }
 
@@ -443,7 +441,7 @@ namespace LanvoVia
                 System.Environment.NewLine,
                 strSortConfig, upSortDesc,
                 System.Environment.NewLine,
-                strFillByForecastConfig, dataPad);
+                strFillByForecastConfig, fillModeText);
         }
 
 
