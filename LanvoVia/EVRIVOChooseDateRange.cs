@@ -155,12 +155,12 @@ public class EVRIVOChooseDateRange : XtraForm
 	private void TranslateTexts()
 	{
 		base.Text = Translate(base.Text);
-		((Control)okButton).Text = Translate(((Control)okButton).Text);
-		((Control)allDatesCheck).Text = Translate(((Control)allDatesCheck).Text);
-		((Control)dateRangeCheck).Text = Translate(((Control)dateRangeCheck).Text);
-		((BaseLayoutItem)startDateItem).Text = Translate(((BaseLayoutItem)startDateItem).Text);
-		((BaseLayoutItem)endDateItem).Text = Translate(((BaseLayoutItem)endDateItem).Text);
-		((BaseLayoutItem)formatItem).Text = Translate(((BaseLayoutItem)formatItem).Text);
+		okButton.Text = Translate(okButton.Text);
+		allDatesCheck.Text = Translate(allDatesCheck.Text);
+		dateRangeCheck.Text = Translate(dateRangeCheck.Text);
+		startDateItem.Text = Translate(startDateItem.Text);
+		endDateItem.Text = Translate(endDateItem.Text);
+		formatItem.Text = Translate(formatItem.Text);
 	}
 
 	/// <summary>
@@ -171,10 +171,10 @@ public class EVRIVOChooseDateRange : XtraForm
 	{
 		// The short sample follows the current culture, while the long sample and the view-model
 		// text use the invariant culture.
-		string item = DateTime.Now.ToString(StringTable.ShortDateFormat());
-		string item2 = DateTime.Now.ToString(StringTable.LongDateFormat(), DateTimeFormatInfo.InvariantInfo);
-		formatCombo.Properties.Items.Add(item);
-		formatCombo.Properties.Items.Add(item2);
+		string shortSample = DateTime.Now.ToString(StringTable.ShortDateFormat());
+		string longSample = DateTime.Now.ToString(StringTable.LongDateFormat(), DateTimeFormatInfo.InvariantInfo);
+		formatCombo.Properties.Items.Add(shortSample);
+		formatCombo.Properties.Items.Add(longSample);
 		formatCombo.SelectedIndex = ((_DateFormatType == DATE_FORMAT_TYPE.DATE_FORMAT_LONG) ? 1 : 0);
 	}
 
@@ -205,12 +205,12 @@ public class EVRIVOChooseDateRange : XtraForm
 			allDatesCheck.Checked = false;
 			dateRangeCheck.Checked = true;
 			periodCheck.Checked = false;
-			((Control)startDateEdit).Enabled = true;
-			((Control)periodCheck).Enabled = true;
-			((Control)endDateEdit).Enabled = false;
-			if (!string.IsNullOrEmpty(start) && DateTime.TryParse(start, out var result))
+			startDateEdit.Enabled = true;
+			periodCheck.Enabled = true;
+			endDateEdit.Enabled = false;
+			if (!string.IsNullOrEmpty(start) && DateTime.TryParse(start, out var startDate))
 			{
-				startDateEdit.DateTime = result;
+				startDateEdit.DateTime = startDate;
 			}
 			break;
 		}
@@ -219,15 +219,15 @@ public class EVRIVOChooseDateRange : XtraForm
 			allDatesCheck.Checked = false;
 			dateRangeCheck.Checked = true;
 			periodCheck.Checked = true;
-			((Control)endDateEdit).Enabled = true;
-			((Control)startDateEdit).Enabled = true;
-			if (!string.IsNullOrEmpty(start) && DateTime.TryParse(start, out var result2))
+			endDateEdit.Enabled = true;
+			startDateEdit.Enabled = true;
+			if (!string.IsNullOrEmpty(start) && DateTime.TryParse(start, out var startDate))
 			{
-				startDateEdit.DateTime = result2;
+				startDateEdit.DateTime = startDate;
 			}
-			if (!string.IsNullOrEmpty(end) && DateTime.TryParse(end, out var result3))
+			if (!string.IsNullOrEmpty(end) && DateTime.TryParse(end, out var endDate))
 			{
-				endDateEdit.DateTime = result3;
+				endDateEdit.DateTime = endDate;
 				// periodCheck was already checked above, so a parsed end date keeps the period
 				// mode shown.
 				periodCheck.Checked = true;
@@ -238,10 +238,10 @@ public class EVRIVOChooseDateRange : XtraForm
 		default:
 			allDatesCheck.Checked = true;
 			dateRangeCheck.Checked = false;
-			((Control)startDateEdit).Enabled = false;
+			startDateEdit.Enabled = false;
 			periodCheck.Checked = false;
-			((Control)periodCheck).Enabled = false;
-			((Control)endDateEdit).Enabled = false;
+			periodCheck.Enabled = false;
+			endDateEdit.Enabled = false;
 			break;
 		}
 	}
@@ -284,31 +284,31 @@ public class EVRIVOChooseDateRange : XtraForm
 		// This runs only after validation has passed, so a rejected click never changes the stored
 		// format.
 		_DateFormatType = ((formatCombo.SelectedIndex == 1) ? DATE_FORMAT_TYPE.DATE_FORMAT_LONG : DATE_FORMAT_TYPE.DATE_FORMAT_SHORT);
-		string item = StringTable.Empty();
-		string text = StringTable.Empty();
+		string rangeText = StringTable.Empty();
+		string formatText = StringTable.Empty();
 		// For example, a period gives "start + separator + end", and a single date gives "start +
 		// separator + translated open-end text".
 		switch (_DateRangeType)
 		{
 		case DATE_RANGE_TYPE.DATE_RANGE_PERIOD:
-			item = _DateStart + StringTable.RangeSeparator() + _DateFinish;
+			rangeText = _DateStart + StringTable.RangeSeparator() + _DateFinish;
 			break;
 		case DATE_RANGE_TYPE.DATE_RANGE_SINGLE:
-			item = _DateStart + StringTable.RangeSeparator() + Translate(StringTable.OpenEndText());
+			rangeText = _DateStart + StringTable.RangeSeparator() + Translate(StringTable.OpenEndText());
 			break;
 		case DATE_RANGE_TYPE.DATE_RANGE_ALL:
 		default:
-			item = Translate(StringTable.AllDatesText());
+			rangeText = Translate(StringTable.AllDatesText());
 			break;
 		}
 		switch (_DateFormatType)
 		{
 		case DATE_FORMAT_TYPE.DATE_FORMAT_LONG:
-			text = StringTable.LongDateFormat();
+			formatText = StringTable.LongDateFormat();
 			break;
 		case DATE_FORMAT_TYPE.DATE_FORMAT_SHORT:
 		default:
-			text = StringTable.ShortDateFormat();
+			formatText = StringTable.ShortDateFormat();
 			break;
 		}
 		// Saving happens only when the second constructor was called with isNeedCache true.
@@ -318,17 +318,17 @@ public class EVRIVOChooseDateRange : XtraForm
 			currentDataConf.OptionStartDate = _DateStart;
 			currentDataConf.OptionEndDate = _DateFinish;
 			currentDataConf.OptionDateRange = _DateRangeType;
-			currentDataConf.OptionDateRangeText = item;
+			currentDataConf.OptionDateRangeText = rangeText;
 			currentDataConf.OptionDateFormatType = _DateFormatType;
-			currentDataConf.OptionDateFormatText = text;
+			currentDataConf.OptionDateFormatText = formatText;
 			ProLocalConfigService.LocalConfig.Save(currentDataConf);
 		}
 		// QuotaDataContext is null when the first constructor is used, so the view model is then
 		// left untouched.
 		if (QuotaDataContext != null)
 		{
-			QuotaDataContext.ViewModel.OptionFormatText = DateTime.Now.ToString(text, DateTimeFormatInfo.InvariantInfo);
-			QuotaDataContext.ViewModel.OptionTimeText = item;
+			QuotaDataContext.ViewModel.OptionFormatText = DateTime.Now.ToString(formatText, DateTimeFormatInfo.InvariantInfo);
+			QuotaDataContext.ViewModel.OptionTimeText = rangeText;
 		}
 		base.DialogResult = DialogResult.OK;
 		Close();
