@@ -97,31 +97,31 @@ namespace LanvoVia
         {
             // The check passes when no row carries the title column id, and blocks only when that
             // row exists and is unticked.
-            TitleInfo unchecked_title = SelectTitles.FirstOrDefault(t => t.titleId == Config.FixedColumn);
-            if (unchecked_title != null && !unchecked_title.checkState)
+            TitleInfo fixedTitle = SelectTitles.FirstOrDefault(t => t.titleId == Config.FixedColumn);
+            if (fixedTitle != null && !fixedTitle.checkState)
             {
                 XtraMessageBox.Show(this, TransText(Config.Msg_FixedColumn_Must_Show), TransText(Config.Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             // The result always starts with SPanelTitle, then each ticked id followed by StartID
             // in grid list order. Ticked ids "0" and "2" give "0,0,2,"; the trim makes it "0,0,2".
-            string filter_title = Config.SPanelTitle;
+            string titleSetting = Config.SPanelTitle;
             foreach (TitleInfo item in SelectTitles)
             {
                 if (item.checkState)
                 {
-                    filter_title += item.titleId + Config.StartID;
+                    titleSetting += item.titleId + Config.StartID;
                 }
             }
 
             // TrimEnd removes every trailing comma, so with nothing ticked the result is just "0".
-            filter_title = filter_title.TrimEnd(',');
+            titleSetting = titleSetting.TrimEnd(',');
             // The setting is saved before DialogResult is set, so a failing save leaves the dialog
             // open.
             if (isNeedCache)
             {
                 var conf = ProLocalConfigService.LocalConfig.CurrentDataConf;
-                conf.OptionTitle = filter_title;
+                conf.OptionTitle = titleSetting;
 
                 ProLocalConfigService.LocalConfig.Save(conf);
             }
