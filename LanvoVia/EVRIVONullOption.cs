@@ -61,7 +61,7 @@ namespace LanvoVia
         /// Translation runs on Load, after the constructor, using the designer captions as lookup
         /// keys.
         /// </summary>
-        void MemberOption_Load(object sender, EventArgs e)
+        void EVRIVONullOption_Load(object sender, EventArgs e)
         {
             TransLang();
         }
@@ -98,7 +98,7 @@ namespace LanvoVia
         void InitUI()
         {
             // Any show type other than zero or hyphen, including unknown values, is shown as
-            // custom text. Setting EditValue also raises txtDropdown_EditValueChanged, which
+            // custom text. Setting EditValue also raises txtCustomValue_EditValueChanged, which
             // copies the text back into CustomValue.
             switch (NullValueType)
             {
@@ -130,7 +130,7 @@ namespace LanvoVia
             // dialog still closes with OK.
             if (IsCstEmpty)
             {
-                String custNulStr = "";
+                String nullText = "";
                 if (NullValueType == NULL_VALUE_SHOW_TYPE.NVST_CUSTOM)
                 {
                     // An empty custom text shows a message and returns without setting
@@ -141,15 +141,15 @@ namespace LanvoVia
                         return;
                     }
 
-                    custNulStr = CustomValue;
+                    nullText = CustomValue;
                 }
                 else
                 {
                     // For zero or hyphen, the caption is the translated name of the enum value.
-                    custNulStr = TransText(NullValueType.EnumToStr());
+                    nullText = TransText(NullValueType.EnumToStr());
                 }
 
-                NullValueTypeStr = custNulStr;
+                NullValueTypeStr = nullText;
             }
 
             DialogResult = DialogResult.OK;
@@ -188,11 +188,11 @@ namespace LanvoVia
 
             NullValueType = NULL_VALUE_SHOW_TYPE.NVST_CUSTOM;
         }
-        void txtDropdown_EditValueChanged(object sender, EventArgs e)
+        void txtCustomValue_EditValueChanged(object sender, EventArgs e)
         {
             CustomValue = this.txtCustomValue.EditValue.ToString();
         }
-        void NullAsValue_CheckedChanged(object sender, EventArgs e)
+        void NotFill_CheckedChanged(object sender, EventArgs e)
         {
             if (!grOption1_notFill.Checked)
             {
@@ -201,7 +201,7 @@ namespace LanvoVia
 
             NulAs = NULL_VALUE_FILL_TYPE.NVFT_NULL;
         }
-        void notFill_CheckedChanged(object sender, EventArgs e)
+        void Fill_CheckedChanged(object sender, EventArgs e)
         {
             if (!grOption1_fill.Checked)
             {
@@ -354,7 +354,7 @@ namespace LanvoVia
             txtCustomValue.Size = new Size(210, 20);
             txtCustomValue.StyleController = layoutControlGroupOption2;
             txtCustomValue.TabIndex = 14;
-            txtCustomValue.EditValueChanged += new EventHandler(txtDropdown_EditValueChanged);
+            txtCustomValue.EditValueChanged += new EventHandler(txtCustomValue_EditValueChanged);
             // 
             // lblOption1Title
             // 
@@ -425,7 +425,7 @@ namespace LanvoVia
             grOption1_notFill.Size = new Size(284, 19);
             grOption1_notFill.StyleController = layoutControlGroupOption2;
             grOption1_notFill.TabIndex = 4;
-            grOption1_notFill.CheckedChanged += new EventHandler(NullAsValue_CheckedChanged);
+            grOption1_notFill.CheckedChanged += new EventHandler(NotFill_CheckedChanged);
             // 
             // grOption2_displayAsZero
             // 
@@ -451,7 +451,7 @@ namespace LanvoVia
             grOption1_fill.StyleController = layoutControlGroupOption2;
             grOption1_fill.TabIndex = 6;
             grOption1_fill.TabStop = false;
-            grOption1_fill.CheckedChanged += new EventHandler(notFill_CheckedChanged);
+            grOption1_fill.CheckedChanged += new EventHandler(Fill_CheckedChanged);
             // 
             // layoutControlGroup1
             // 
@@ -728,7 +728,7 @@ namespace LanvoVia
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
             Text = "Empty Value Options";
-            Load += new EventHandler(MemberOption_Load);
+            Load += new EventHandler(EVRIVONullOption_Load);
             ((ISupportInitialize)layoutControl1).EndInit();
             layoutControl1.ResumeLayout(false);
             ((ISupportInitialize)layoutControlGroupOption2).EndInit();
