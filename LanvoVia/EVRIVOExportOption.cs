@@ -27,12 +27,12 @@ public class EVRIVOExportOption : XtraForm
     /// <summary>
     ///     空值填充方式
     /// </summary>
-    private NULL_VALUE_FILL_TYPE _intFillType;
+    private NULL_VALUE_FILL_TYPE _fillType;
 
     /// <summary>
     ///     空值显示方式
     /// </summary>
-    private NULL_VALUE_SHOW_TYPE _intNullType;
+    private NULL_VALUE_SHOW_TYPE _nullType;
 
     /// <summary>
     ///     自定义空值显示内容
@@ -62,7 +62,7 @@ public class EVRIVOExportOption : XtraForm
     /// <summary>
     ///     传入的请求参数
     /// </summary>
-    private proReqExportQuotaData _lstOrg;
+    private proReqExportQuotaData _originalRequest;
 
     // 语言初始化控件
     private LangMan _evrivoLang;
@@ -213,17 +213,17 @@ public class EVRIVOExportOption : XtraForm
     /// <summary>
     ///     排序方式，默认升序
     /// </summary>
-    private SORT_TYPE _lstOrderBy = SORT_TYPE.Asc;
+    private SORT_TYPE _orderBy = SORT_TYPE.Asc;
 
     /// <summary>
     ///     时间范围startDt
     /// </summary>
-    private string _lstOrgStartDt = string.Empty;
+    private string _originalStartDt = string.Empty;
 
     /// <summary>
     ///     时间范围endDt
     /// </summary>
-    private string _lstOrgEndDt = string.Empty;
+    private string _originalEndDt = string.Empty;
 
 
     public EVRIVOExportOption()
@@ -231,12 +231,12 @@ public class EVRIVOExportOption : XtraForm
         // 本地化
         _evrivoLang = Basis.EVRIVOBaseLang;
 
-        _intNullType = Basis.LocalConf.OptionNullType;
+        _nullType = Basis.LocalConf.OptionNullType;
         // The custom null text is only restored when custom display was the saved choice. For
         // other types the text box starts empty.
-        if (_intNullType == NULL_VALUE_SHOW_TYPE.DefContent) _strCustCaption = Basis.LocalConf.OptionNullText;
+        if (_nullType == NULL_VALUE_SHOW_TYPE.DefContent) _strCustCaption = Basis.LocalConf.OptionNullText;
 
-        _intFillType = Basis.LocalConf.OptionNullAs;
+        _fillType = Basis.LocalConf.OptionNullAs;
         _blnRefreshTitle = Basis.LocalConf.OptionTitleRefresh;
         _isAutoClean = Basis.LocalConf.OptionAutoClean;
         _isFullUpdate = Basis.LocalConf.OptionFullUpdate;
@@ -254,25 +254,25 @@ public class EVRIVOExportOption : XtraForm
     {
         if (req == null) return;
 
-        _lstOrg = req;
+        _originalRequest = req;
         _remDateRangeType = req.timeType;
         _remDateType = req.timeFmt;
-        _lstOrderBy = req.dataSort;
-        _lstOrgStartDt = req.startDt;
-        _lstOrgEndDt = req.endDt;
+        _orderBy = req.dataSort;
+        _originalStartDt = req.startDt;
+        _originalEndDt = req.endDt;
     }
 
-    private void OnUserChanged(bool isLogin, bool isUserChanged)
+    private void OnUserChanged(bool isSameUser, bool isSameToken)
     {
-        // Without a user name or token the form state is updated immediately. With a login it is
-        // updated only when this is not a login that changes the user.
+        // Without a user name or token the form state is updated immediately. Otherwise it is
+        // updated only when the user or the token has changed.
         if (string.IsNullOrEmpty(Basis.EVRIVOBaseUsername) || string.IsNullOrEmpty(Basis.EVRIVOBaseToken))
         {
             Common.SetFormEnabled(this);
             return;
         }
 
-        if (!isLogin || !isUserChanged)
+        if (!isSameUser || !isSameToken)
             Common.SetFormEnabled(this);
     }
 
@@ -322,19 +322,19 @@ public class EVRIVOExportOption : XtraForm
     /// </summary>
     private void OnLoadDatas()
     {
-        var strDSTime = DateTime.Now.ToString(Basis.LocalConf.SEL_DMY_TAG);
-        var strYYYYMMM = DateTime.Now.ToString(Basis.LocalConf.SEL_YM_TAG);
+        var daySample = DateTime.Now.ToString(Basis.LocalConf.SEL_DMY_TAG);
+        var monthSample = DateTime.Now.ToString(Basis.LocalConf.SEL_YM_TAG);
 
         cboTimeSelMode.Properties.Items.Clear();
-        cboTimeSelMode.Properties.Items.Add(strDSTime);
-        cboTimeSelMode.Properties.Items.Add(strYYYYMMM);
+        cboTimeSelMode.Properties.Items.Add(daySample);
+        cboTimeSelMode.Properties.Items.Add(monthSample);
 
         // Index 0 is day format and index 1 is year-month, matching the item order added above and
         // the mapping in CboTimeSelModeSelectedIndexChanged.
         cboTimeSelMode.SelectedIndex = _remDateType == DATE_FORMAT_TYPE.YM ? 1 : 0;
 
-        SetGetDateMask();
-        SetDtVal();
+        ApplyDateMask();
+        ConstrainEndDate();
 
         chkTimeDesc.Checked = _remDateRangeType == DATE_RANGE_TYPE.ALL;
         chkTimeRange.Checked = _remDateRangeType != DATE_RANGE_TYPE.ALL;
@@ -343,16 +343,16 @@ public class EVRIVOExportOption : XtraForm
         chkTimeRow.Checked = _remDateRangeType == DATE_RANGE_TYPE.Range;
 
         // 显示控件
-        if (DateTime.TryParse(_lstOrgStartDt, out var dtDesc)) dtEditEnd.EditValue = dtDesc;
+        if (DateTime.TryParse(_originalStartDt, out var startDate)) dtEditEnd.EditValue = startDate;
 
-        if (DateTime.TryParse(_lstOrgEndDt, out var dtAsc)) dtEditStart.EditValue = dtAsc;
+        if (DateTime.TryParse(_originalEndDt, out var endDate)) dtEditStart.EditValue = endDate;
 
-        chkOrderBYAsc.Checked = _lstOrderBy == SORT_TYPE.Asc;
-        chkOrderBYDesc.Checked = _lstOrderBy != SORT_TYPE.Asc;
+        chkOrderBYAsc.Checked = _orderBy == SORT_TYPE.Asc;
+        chkOrderBYDesc.Checked = _orderBy != SORT_TYPE.Asc;
 
-        if (_lstOrg != null && _lstOrg.Direction == ORIENTATION_TYPE.Vert) chkDirectionV.Checked = true;
+        if (_originalRequest != null && _originalRequest.Direction == ORIENTATION_TYPE.Vert) chkDirectionV.Checked = true;
 
-        switch (_intNullType)
+        switch (_nullType)
         {
             case NULL_VALUE_SHOW_TYPE.HLine:
                 chkNullHLine.Checked = true;
@@ -371,8 +371,8 @@ public class EVRIVOExportOption : XtraForm
         }
 
         // No default branch: an unknown fill type keeps the designer default, where "空" is
-        // checked, while _intFillType keeps the loaded value.
-        switch (_intFillType)
+        // checked, while _fillType keeps the loaded value.
+        switch (_fillType)
         {
             case NULL_VALUE_FILL_TYPE.NO:
                 chkFillNone.Checked = true;
@@ -401,7 +401,7 @@ public class EVRIVOExportOption : XtraForm
         else
             chkOptionIncUpdate.Checked = true;
         // The time handlers are attached only after the initial state is set. Otherwise setting
-        // Checked above would run QueryControlStatus and overwrite the loaded dates.
+        // Checked above would run ApplyDateRangeControls and overwrite the loaded dates.
         chkTimeDesc.CheckStateChanged += ChkTimeDesc_CheckStateChanged;
         chkTimeRange.CheckStateChanged += ChkTimeRange_CheckStateChanged;
         chkTimeRow.CheckStateChanged += ChkTimeRow_CheckStateChanged;
@@ -429,8 +429,8 @@ public class EVRIVOExportOption : XtraForm
 
         #endregion
 
-        var strTxt = string.Empty;
-        if (_intNullType == NULL_VALUE_SHOW_TYPE.DefContent)
+        var nullText = string.Empty;
+        if (_nullType == NULL_VALUE_SHOW_TYPE.DefContent)
         {
             // Custom display with empty text is rejected before anything is saved, and the dialog
             // stays open.
@@ -442,24 +442,24 @@ public class EVRIVOExportOption : XtraForm
                 return;
             }
 
-            strTxt = _strCustCaption;
+            nullText = _strCustCaption;
         }
         else
         {
             // For built-in display types the stored null text is the enum's string form, not the
             // user's custom text.
-            strTxt = _intNullType.EnumToStr();
+            nullText = _nullType.EnumToStr();
         }
 
         // 记录
-        Basis.LocalConf.OptionNullType = _intNullType;
-        Basis.LocalConf.OptionNullText = strTxt;
-        Basis.LocalConf.OptionNullAs = _intFillType;
+        Basis.LocalConf.OptionNullType = _nullType;
+        Basis.LocalConf.OptionNullText = nullText;
+        Basis.LocalConf.OptionNullAs = _fillType;
         Basis.LocalConf.OptionTitleRefresh = _blnRefreshTitle;
         Basis.LocalConf.OptionAutoClean = _isAutoClean;
         Basis.LocalConf.OptionFullUpdate = _isFullUpdate;
 
-        NewReq = GetReqVal();
+        NewReq = BuildRequest();
         NewTitles = GetTitles();
         ExportOption = new ProExportDataWithOption
         {
@@ -485,7 +485,7 @@ public class EVRIVOExportOption : XtraForm
     {
         if (!chkNullVaa.Checked) return;
 
-        _intNullType = NULL_VALUE_SHOW_TYPE.VAA;
+        _nullType = NULL_VALUE_SHOW_TYPE.VAA;
     }
 
     /// <summary>
@@ -495,7 +495,7 @@ public class EVRIVOExportOption : XtraForm
     {
         if (!chkNullHLine.Checked) return;
 
-        _intNullType = NULL_VALUE_SHOW_TYPE.HLine;
+        _nullType = NULL_VALUE_SHOW_TYPE.HLine;
     }
 
     /// <summary>
@@ -508,7 +508,7 @@ public class EVRIVOExportOption : XtraForm
         txtCustContent.Enabled = chkNullCustom.Checked;
         if (!chkNullCustom.Checked) return;
 
-        _intNullType = NULL_VALUE_SHOW_TYPE.DefContent;
+        _nullType = NULL_VALUE_SHOW_TYPE.DefContent;
     }
 
     #endregion
@@ -529,7 +529,7 @@ public class EVRIVOExportOption : XtraForm
     {
         if (!chkFillNone.Checked) return;
 
-        _intFillType = NULL_VALUE_FILL_TYPE.NO;
+        _fillType = NULL_VALUE_FILL_TYPE.NO;
     }
 
     /// <summary>
@@ -539,7 +539,7 @@ public class EVRIVOExportOption : XtraForm
     {
         if (!chkFillLast.Checked) return;
 
-        _intFillType = NULL_VALUE_FILL_TYPE.Last;
+        _fillType = NULL_VALUE_FILL_TYPE.Last;
     }
 
     /// <summary>
@@ -615,7 +615,7 @@ public class EVRIVOExportOption : XtraForm
 
         _remDateRangeType = chkTimeDesc.Checked ? DATE_RANGE_TYPE.ALL : DATE_RANGE_TYPE.Desc;
 
-        QueryControlStatus(string.Empty, string.Empty, false);
+        ApplyDateRangeControls(string.Empty, string.Empty, false);
     }
 
     /// <summary>
@@ -628,7 +628,7 @@ public class EVRIVOExportOption : XtraForm
         _remDateRangeType = chkTimeRange.Checked ? DATE_RANGE_TYPE.Desc : DATE_RANGE_TYPE.ALL;
 
 
-        QueryControlStatus(string.Empty, string.Empty, false);
+        ApplyDateRangeControls(string.Empty, string.Empty, false);
     }
 
     /// <summary>
@@ -643,15 +643,15 @@ public class EVRIVOExportOption : XtraForm
         _remDateRangeType = chkTimeRow.Checked ? DATE_RANGE_TYPE.Range : DATE_RANGE_TYPE.Desc;
 
 
-        QueryControlStatus(string.Empty, string.Empty, false);
+        ApplyDateRangeControls(string.Empty, string.Empty, false);
     }
 
     /// <summary>
     ///     初始化控件状态
     /// </summary>
-    private void QueryControlStatus(string strStartDt, string strEndDt, bool canRefresh = false)
+    private void ApplyDateRangeControls(string strStartDt, string strEndDt, bool canRefresh = false)
     {
-        SetGetDateMask();
+        ApplyDateMask();
 
         switch (_remDateRangeType)
         {
@@ -700,7 +700,7 @@ public class EVRIVOExportOption : XtraForm
                 break;
         }
 
-        SetDtVal();
+        ConstrainEndDate();
     }
 
     /// <summary>
@@ -711,13 +711,13 @@ public class EVRIVOExportOption : XtraForm
         // Any index other than 1, including -1 when nothing is selected, counts as day format.
         _remDateType = cboTimeSelMode.SelectedIndex == 1 ? DATE_FORMAT_TYPE.YM : DATE_FORMAT_TYPE.YD;
 
-        SetGetDateMask();
+        ApplyDateMask();
     }
 
     /// <summary>
     ///     设置时间选择控件
     /// </summary>
-    private void SetGetDateMask()
+    private void ApplyDateMask()
     {
         // Both editors always share one mask, so start and end display in the same format.
         var strMask = _remDateType == DATE_FORMAT_TYPE.YM ? Basis.LocalConf.SEL_YM_TAG : Basis.LocalConf.SEL_DMY_TAG;
@@ -742,10 +742,10 @@ public class EVRIVOExportOption : XtraForm
     /// </summary>
     private void DTEditEnd_EditValueChanged(object sender, EventArgs e)
     {
-        SetDtVal();
+        ConstrainEndDate();
     }
 
-    private void SetDtVal()
+    private void ConstrainEndDate()
     {
         // The lower limit of dtEditStart always follows dtEditEnd plus one day. A start on the
         // 10th makes the 11th the earliest end the calendar accepts.
@@ -761,59 +761,59 @@ public class EVRIVOExportOption : XtraForm
     /// <summary>
     ///     获取返回值，空值，时间，补偿，排序
     /// </summary>
-    private proReqExportQuotaData GetReqVal()
+    private proReqExportQuotaData BuildRequest()
     {
         // The request given to the constructor is filled in place and returned, so the caller's
         // object carries the new settings too. Without one, a fresh request is built.
-        var objReqResult = _lstOrg ?? new proReqExportQuotaData();
+        var request = _originalRequest ?? new proReqExportQuotaData();
 
-        objReqResult.timeType = _remDateRangeType;
-        objReqResult.timeFmt = _remDateType;
-        // Sort and direction are read straight from the radio boxes, not from _lstOrderBy. There
+        request.timeType = _remDateRangeType;
+        request.timeFmt = _remDateType;
+        // Sort and direction are read straight from the radio boxes, not from _orderBy. There
         // are no handlers on these boxes.
-        objReqResult.dataSort = chkOrderBYAsc.Checked ? SORT_TYPE.Asc : SORT_TYPE.Desc;
-        objReqResult.Direction = chkDirectionH.Checked
+        request.dataSort = chkOrderBYAsc.Checked ? SORT_TYPE.Asc : SORT_TYPE.Desc;
+        request.Direction = chkDirectionH.Checked
             ? ORIENTATION_TYPE.Horizy
             : ORIENTATION_TYPE.Vert;
 
         switch (_remDateRangeType)
         {
             case DATE_RANGE_TYPE.ALL:
-                objReqResult.startDt = string.Empty;
-                objReqResult.endDt = string.Empty;
+                request.startDt = string.Empty;
+                request.endDt = string.Empty;
                 break;
 
             case DATE_RANGE_TYPE.Desc:
                 // Single-date mode sends only startDt, taken from dtEditEnd, and leaves endDt
                 // empty.
-                objReqResult.startDt =
+                request.startDt =
                     dtEditEnd.DateTime.ToString(Basis.LocalConf.SEL_DMY_TAG,
                         DateTimeFormatInfo.InvariantInfo);
-                objReqResult.endDt = string.Empty;
+                request.endDt = string.Empty;
                 break;
 
             // dtEditEnd (labelled start) becomes startDt and dtEditStart (labelled end) becomes
-            // endDt. OnLoadDatas and QueryControlStatus read them back the same crossed way, so
+            // endDt. OnLoadDatas and ApplyDateRangeControls read them back the same crossed way, so
             // swap all of these places together or none.
             case DATE_RANGE_TYPE.Range:
-                objReqResult.startDt =
+                request.startDt =
                     dtEditEnd.DateTime.ToString(Basis.LocalConf.SEL_DMY_TAG,
                         DateTimeFormatInfo.InvariantInfo);
-                objReqResult.endDt = dtEditStart.DateTime.ToString(Basis.LocalConf.SEL_DMY_TAG,
+                request.endDt = dtEditStart.DateTime.ToString(Basis.LocalConf.SEL_DMY_TAG,
                     DateTimeFormatInfo.InvariantInfo);
                 break;
         }
 
         // Null display and fill types are sent as their integer enum values. Reordering those
         // enums changes what the receiver gets.
-        objReqResult.NullShowType = Convert.ToInt32(_intNullType);
-        objReqResult.FillType = Convert.ToInt32(_intFillType);
+        request.NullShowType = Convert.ToInt32(_nullType);
+        request.FillType = Convert.ToInt32(_fillType);
         // Custom text is sent only for custom display, otherwise it is empty. This differs from
         // the saved NullText, which holds the enum string instead.
-        objReqResult.custContent =
-            _intNullType == NULL_VALUE_SHOW_TYPE.DefContent ? _strCustCaption : string.Empty;
+        request.custContent =
+            _nullType == NULL_VALUE_SHOW_TYPE.DefContent ? _strCustCaption : string.Empty;
 
-        return objReqResult;
+        return request;
     }
 
     /// <summary>
@@ -823,7 +823,7 @@ public class EVRIVOExportOption : XtraForm
     {
         // The showOrder values step by 10 (10 to 70), leaving room to insert titles between them.
         // The final sort fixes the output order whatever the list order is.
-        var objListScr = new List<TitleInfo>
+        var titles = new List<TitleInfo>
         {
             new()
             {
@@ -877,7 +877,7 @@ public class EVRIVOExportOption : XtraForm
                 titleName = TransLANG(chkTitlePrimal.Properties.Caption)
             }
         };
-        return objListScr.OrderBy(c => c.showOrder).ToList();
+        return titles.OrderBy(c => c.showOrder).ToList();
     }
 
 
