@@ -19,7 +19,7 @@ namespace LanvoVia
     /// </summary>
     public class SMMDateOption : XtraForm
     {
-        private bool strTitleRefresh;
+        private bool boolTitleRefresh;
 
         private NULL_VALUE_FILL_TYPE enumNullAs;
 
@@ -147,7 +147,7 @@ namespace LanvoVia
             }
 
             enumNullAs = Basis.LocalConf.OptionNullAs;
-            strTitleRefresh = Basis.LocalConf.OptionTitleRefresh;
+            boolTitleRefresh = Basis.LocalConf.OptionTitleRefresh;
             boolAutoClean = Basis.LocalConf.OptionAutoClean;
             boolFullUpdate = Basis.LocalConf.OptionFullUpdate;
             InitializeComponent();
@@ -156,7 +156,7 @@ namespace LanvoVia
             Basis.UserChanged += new UserChangedEventHandler(this.OnUserChanged);
         }
 
-        private void OnUserChanged(bool isLoggedIn, bool isValid)
+        private void OnUserChanged(bool isSameUser, bool isSameToken)
         {
             if (string.IsNullOrEmpty(Basis.EVRIVOBaseUsername) || string.IsNullOrEmpty(Basis.EVRIVOBaseToken))
             {
@@ -164,7 +164,7 @@ namespace LanvoVia
                 // arguments say.
                 global::꽊.꽊.bu(this);
             }
-            else if (!isLoggedIn || !isValid)
+            else if (!isSameUser || !isSameToken)
             {
                 global::꽊.꽊.bu(this);
             }
@@ -233,7 +233,7 @@ namespace LanvoVia
                     break;
             }
 
-            if (strTitleRefresh)
+            if (boolTitleRefresh)
             {
                 radioButton3.Checked = true;
             }
@@ -281,7 +281,7 @@ namespace LanvoVia
             Basis.LocalConf.OptionNullText = nullText;
             // enumNullAs and boolAutoClean are written back as loaded; no handler here changes them.
             Basis.LocalConf.OptionNullAs = enumNullAs;
-            Basis.LocalConf.OptionTitleRefresh = strTitleRefresh;
+            Basis.LocalConf.OptionTitleRefresh = boolTitleRefresh;
             Basis.LocalConf.OptionAutoClean = boolAutoClean;
             Basis.LocalConf.OptionFullUpdate = boolFullUpdate;
             ElveMex.ProLocalConfigService.LocalConfig.Save(Basis.LocalConf);
@@ -328,13 +328,13 @@ namespace LanvoVia
 
         /// <summary>
         /// radioButton10 and radioButton3 share radio group 2; only the checked one updates
-        /// strTitleRefresh.
+        /// boolTitleRefresh.
         /// </summary>
         private void radioButton10_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButton10.Checked)
             {
-                strTitleRefresh = false;
+                boolTitleRefresh = false;
             }
         }
 
@@ -350,7 +350,7 @@ namespace LanvoVia
         {
             if (radioButton3.Checked)
             {
-                strTitleRefresh = true;
+                boolTitleRefresh = true;
             }
         }
 
