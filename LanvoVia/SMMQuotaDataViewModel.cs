@@ -64,7 +64,6 @@ namespace LanvoVia
         {
             get
             {
-                string znOptionTarget = OptionTarget;
                 return ProUtils.GetTargetName((EXPORT_POSITION)(Convert.ToInt32(OptionTarget)), Basis.EVRIVOBaseLang.Lang);
             }
             // The getter never reads the backing field, so a value assigned here is not returned.
@@ -76,7 +75,6 @@ namespace LanvoVia
         {
             get
             {
-                string znOptionTarget = OptionTarget;
                 EXPORT_POSITION position = (EXPORT_POSITION)Convert.ToInt32(OptionTarget);
 
                 _optionTargetCationText = ProUtils.GetTargetCation(position, Basis.EVRIVOBaseLang.Lang);
@@ -116,7 +114,6 @@ namespace LanvoVia
         {
             get
             {
-                string znOptionSortCheck = OptionSortCheck;
                 return ProUtils.GetSortName((SORT_TYPE)(Convert.ToInt32(OptionSortCheck)), Basis.EVRIVOBaseLang.Lang);
             }
             set => _optionSortText = value;
@@ -139,7 +136,6 @@ namespace LanvoVia
         {
             get
             {
-                string znOptionSortCheck = OptionSortCheck;
                 SORT_TYPE sortType = (SORT_TYPE)Convert.ToInt32(OptionSortCheck);
                 _optionSortCaptionText = ProUtils.GetSortCation(sortType, Basis.EVRIVOBaseLang.Lang, false);
                 return _optionSortCaptionText;
