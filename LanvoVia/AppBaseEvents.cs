@@ -13,10 +13,10 @@ namespace LanvoVia
         {
             // Subscribes on each call; calling Register twice would run the handler twice for
             // every opened workbook.
-            Basis.ExcelApp.WorkbookOpenEvent += OnWorkbookChanged;
+            Basis.ExcelApp.WorkbookOpenEvent += OnWorkbookOpen;
         }
 
-        private static void OnWorkbookChanged(Workbook sheets)
+        private static void OnWorkbookOpen(Workbook workbook)
         {
             // OptionAutoClean chooses between rewriting marked cells to the standard formula and
             // clearing their formulas into fixed values.
@@ -27,17 +27,17 @@ namespace LanvoVia
                 // Calculation is turned off on every sheet before any cell is touched and back on
                 // only after all sheets are done, so edits do not trigger recalculation one cell
                 // at a time.
-                foreach (Worksheet sheet1 in sheets.Sheets)
+                foreach (Worksheet sheet1 in workbook.Sheets)
                 {
                     sheet1.EnableCalculation = false;
                 }
 
-                foreach (Worksheet sheet in sheets.Sheets)
+                foreach (Worksheet sheet in workbook.Sheets)
                 {
                     ApplySheetFormula(sheet);
                 }
 
-                foreach (Worksheet sheet1 in sheets.Sheets)
+                foreach (Worksheet sheet1 in workbook.Sheets)
                 {
                     sheet1.EnableCalculation = true;
                 }
@@ -48,35 +48,35 @@ namespace LanvoVia
 
                 // If a sheet throws during the clearing loop, the loop that turns calculation back
                 // on is never reached.
-                Sheets ss = sheets.Sheets;
+                Sheets sheets = workbook.Sheets;
 
-                foreach (Worksheet sheet1 in ss)
+                foreach (Worksheet sheet1 in sheets)
                 {
                     sheet1.EnableCalculation = false;
                 }
 
-                foreach (Worksheet sheet in ss)
+                foreach (Worksheet sheet in sheets)
                 {
                     ClearSheetFormulas(sheet);
                 }
 
-                foreach (Worksheet sheet1 in ss)
+                foreach (Worksheet sheet1 in sheets)
                 {
                     sheet1.EnableCalculation = true;
                 }
             }
         }
-        private static void ClearSheetFormulas(Worksheet wb)
+        private static void ClearSheetFormulas(Worksheet sheet)
         {
-            var cmnts = wb.Comments.Count;
+            var commentCount = sheet.Comments.Count;
 
-            string pfKey = a.bs.껪();
-            string pfKey_NoSM = a.bs.꼩();
-            string replaceStrSM = a.bs.껭();
+            string commentPrefix = a.bs.껪();
+            string commentPrefix2 = a.bs.꼩();
+            string lineBreakMark = a.bs.껭();
 
 
             // Returns early because SpecialCells throws when a sheet has no comments.
-            if (cmnts < 1)
+            if (commentCount < 1)
             {
                 return;
             }
@@ -89,7 +89,7 @@ namespace LanvoVia
             {
                 try
                 {
-                    cells = wb.Cells.SpecialCells(XlCellType.xlCellTypeComments);
+                    cells = sheet.Cells.SpecialCells(XlCellType.xlCellTypeComments);
                     retryCount = 0;
                 }
                 catch (Exception)
@@ -105,47 +105,47 @@ namespace LanvoVia
 
             try
             {
-                foreach (Range cmny in cells)
+                foreach (Range cell in cells)
                 {
-                    var cc = cmny.Comment?.Text();
-                    if (string.IsNullOrEmpty(cc))
+                    var comment = cell.Comment?.Text();
+                    if (string.IsNullOrEmpty(comment))
                     {
                         continue;
                     }
 
                     // The marker is stripped from the comment text before the prefix check, so
                     // either prefix may follow it.
-                    cc = cc.Replace(replaceStrSM, a.bs.꽡());
-                    if (!cc.StartsWith(pfKey) && !cc.StartsWith(pfKey_NoSM))
+                    comment = comment.Replace(lineBreakMark, a.bs.꽡());
+                    if (!comment.StartsWith(commentPrefix) && !comment.StartsWith(commentPrefix2))
                     {
                         continue;
                     }
 
                     // Assumes a matched comment has at least 13 characters; a shorter one throws
                     // here, and the catch below stops the rest of the sheet's cells.
-                    var spKey = cc.Substring(0, 13);
+                    var commentKey = comment.Substring(0, 13);
 
                     // Cells that already hold no formula are left as they are.
-                    if (string.IsNullOrEmpty(cmny.Formula.ToString()))
+                    if (string.IsNullOrEmpty(cell.Formula.ToString()))
                     {
                         continue;
                     }
 
                     // The formula is cleared before a value is written, so the cell keeps only the
                     // fixed value chosen from the key's ending.
-                    cmny.Formula = a.bs.꽡();
+                    cell.Formula = a.bs.꽡();
 
-                    if (spKey.EndsWith(a.bs.꼲()))
+                    if (commentKey.EndsWith(a.bs.꼲()))
                     {
-                        cmny.Value = a.bs.꼿();
+                        cell.Value = a.bs.꼿();
                     }
-                    else if (spKey.EndsWith(a.bs.껬()))
+                    else if (commentKey.EndsWith(a.bs.껬()))
                     {
-                        cmny.Value = a.bs.꼄();
+                        cell.Value = a.bs.꼄();
                     }
                     else
                     {
-                        cmny.Value = a.bs.꼿();
+                        cell.Value = a.bs.꼿();
                     }
                 }
             }
@@ -155,15 +155,15 @@ namespace LanvoVia
             }
         }
 
-        private static void ApplySheetFormula(Worksheet wb)
+        private static void ApplySheetFormula(Worksheet sheet)
         {
-            var cmnts = wb.Comments.Count;
+            var commentCount = sheet.Comments.Count;
 
-            string pfKey = a.bs.껪();
-            string pfKey_NoSM = a.bs.꼩();
-            string replaceStrSM = a.bs.껭();
+            string commentPrefix = a.bs.껪();
+            string commentPrefix2 = a.bs.꼩();
+            string lineBreakMark = a.bs.껭();
 
-            if (cmnts < 1)
+            if (commentCount < 1)
             {
                 return;
             }
@@ -174,7 +174,7 @@ namespace LanvoVia
             {
                 try
                 {
-                    cells = wb.Cells.SpecialCells(XlCellType.xlCellTypeComments);
+                    cells = sheet.Cells.SpecialCells(XlCellType.xlCellTypeComments);
                     retryCount = 0;
                 }
                 catch (Exception)
@@ -190,28 +190,28 @@ namespace LanvoVia
 
             try
             {
-                foreach (Range cmny in cells)
+                foreach (Range cell in cells)
                 {
-                    var cc = cmny.Comment?.Text();
-                    if (string.IsNullOrEmpty(cc))
+                    var comment = cell.Comment?.Text();
+                    if (string.IsNullOrEmpty(comment))
                     {
                         continue;
                     }
 
-                    cc = cc.Replace(replaceStrSM, a.bs.꽡());
-                    if (!cc.StartsWith(pfKey) && !cc.StartsWith(pfKey_NoSM))
+                    comment = comment.Replace(lineBreakMark, a.bs.꽡());
+                    if (!comment.StartsWith(commentPrefix) && !comment.StartsWith(commentPrefix2))
                     {
                         continue;
                     }
 
                     // Skips cells that already hold the standard formula, avoiding a needless
                     // write.
-                    if (a.bs.꼀() == cmny.Formula.ToString())
+                    if (a.bs.꼀() == cell.Formula.ToString())
                     {
                         continue;
                     }
 
-                    cmny.Formula = a.bs.꼀();
+                    cell.Formula = a.bs.꼀();
                 }
             }
             catch (Exception exception)
