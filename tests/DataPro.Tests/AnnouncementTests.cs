@@ -14,7 +14,7 @@ using Xunit;
 
 namespace DataPro.Tests
 {
-    /// <summary>001 EVRIVOAnnouncement (the notice centre) against the server stand-in, shown non-modally.</summary>
+    /// <summary>EVRIVOAnnouncement (the notice centre) against the server stand-in, shown non-modally.</summary>
     [Collection(ServerCollection.Name)]
     public class AnnouncementTests
     {

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace DataPro.Tests
 {
-    /// <summary>001 block editor (IdIndicatorEdit) and data restoration (IdRestoreData) on blocks written from the server stand-in.</summary>
+    /// <summary>Block editor (IdIndicatorEdit) and data restoration (IdRestoreData) on blocks written from the server stand-in.</summary>
     [Collection(ServerCollection.Name)]
     public class IndicatorEditTests
     {

@@ -11,7 +11,7 @@ using static DataPro.Tests.IndicatorEditTests;
 
 namespace DataPro.Tests
 {
-    /// <summary>001 options dialog (IdOptions): saved through ProLocalConfigService and followed by the next block written.</summary>
+    /// <summary>Options dialog (IdOptions): saved through ProLocalConfigService and followed by the next block written.</summary>
     [Collection(ServerCollection.Name)]
     public class OptionsTests
     {
