@@ -1753,7 +1753,7 @@ namespace LanvoVia
             // Closes any other modal dialog first, with Cancel, so that no dialog opened from this
             // editor stays open after it. The list is copied before the loop, because closing
             // forms changes OpenForms.
-            foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(form => CompareModalWindow(form)).ToList())
+            foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(form => IsOtherModalForm(form)).ToList())
             {
                 form.DialogResult = DialogResult.Cancel;
                 form.Close();
@@ -1761,7 +1761,7 @@ namespace LanvoVia
             Basis.UserChanged -= OnUserChanged;
         }
         //非根模态窗体
-        private bool CompareModalWindow(Form frm)
+        private bool IsOtherModalForm(Form frm)
         {
             return frm.Modal && frm != this;
         }
