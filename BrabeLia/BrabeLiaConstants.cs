@@ -42,20 +42,20 @@ namespace BrabeLia
         public const string OSREG = "ProductName";
         public const string BOXREG = @"SOFTWARE\Microsoft\Cryptography";
         public const string GUIDVAL = "MachineGuid";
-        public const string GetOSVEx = "os-read-failed";
-        public const string BXGetEx = "guid-read-failed";
+        public const string OsReadFailed = "os-read-failed";
+        public const string GuidReadFailed = "guid-read-failed";
         public const string Unknown = "unknown";
         public const string UA = "AddIn";
-        public const string MARC = "Device:{0}machine={1} os={2} cpu={3} product={4} guid={5}";
-        public const string LOGIG = "DeviceHelper";
-        public const string SIRR = "Device information read";
+        public const string DeviceInfoFormat = "Device:{0}machine={1} os={2} cpu={3} product={4} guid={5}";
+        public const string LogTag = "DeviceHelper";
+        public const string DeviceInfoRead = "Device information read";
         public const string BOARD = "Win32_BaseBoard";
-        public const string SRN = "SerialNumber";
-        public const string SUA = "Device:{0}uuid={1} product={2} guid={3}";
+        public const string SerialNumber = "SerialNumber";
+        public const string SentryUaFormat = "Device:{0}uuid={1} product={2} guid={3}";
         public const string PUIDSRC = "select UUID from Win32_ComputerSystemProduct";
         public const string UUID = "UUID";
-        public const string UNSPR = "UUID-";
-        public const string UNKLAB = "Unknown-{0}";
+        public const string UuidPrefix = "UUID-";
+        public const string UnknownDeviceFormat = "Unknown-{0}";
     }
 
     /// <summary>
@@ -72,8 +72,8 @@ namespace BrabeLia
         public const string NOTHING = "";
         public const string LOGINTAG = "Login";
         public const string LOGINAUTO = "Auto login saved for {0}";
-        public const string LOGINSIXB = "Auto login cleared for {0}, state {1}";
-        public const string LOGSIONAME = "Login";
+        public const string LOGINCLEARED = "Auto login cleared for {0}, state {1}";
+        public const string LOGINLOGTAG = "Login";
         public const string UTF8 = "UTF-8";
     }
 

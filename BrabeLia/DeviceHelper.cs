@@ -49,7 +49,7 @@ namespace BrabeLia
         {
             var deviceDict = new Dictionary<string, string>();
             machineName = Environment.MachineName;
-            osVer = GetMachineGuid();
+            osVer = GetProductUuid();
             deviceDict.Add(DeviceMsg.MACHINETAG, machineName);
             deviceDict.Add(DeviceMsg.OSTAG, osVer);
             //获取cpu id
@@ -93,7 +93,7 @@ namespace BrabeLia
             }
             catch (Exception)
             {
-                osVersion = DeviceMsg.GetOSVEx;
+                osVersion = DeviceMsg.OsReadFailed;
             }
             finally
             {
@@ -109,7 +109,7 @@ namespace BrabeLia
             }
             catch (Exception)
             {
-                machineGuid = DeviceMsg.BXGetEx;
+                machineGuid = DeviceMsg.GuidReadFailed;
             }
             finally
             {
@@ -121,8 +121,8 @@ namespace BrabeLia
             view?.Close();
             ua = DeviceMsg.UA;
             var jsonOS = JsonConvert.SerializeObject(deviceDict);
-            var Msg = string.Format(DeviceMsg.MARC, Environment.NewLine, machineName, osVer, cpuID, osVersion, machineGuid);
-            LogUtil.Info(DeviceMsg.LOGIG, DeviceMsg.SIRR);
+            var Msg = string.Format(DeviceMsg.DeviceInfoFormat, Environment.NewLine, machineName, osVer, cpuID, osVersion, machineGuid);
+            LogUtil.Info(DeviceMsg.LogTag, DeviceMsg.DeviceInfoRead);
 
             try
             {
@@ -132,8 +132,8 @@ namespace BrabeLia
                     {
                         foreach (var prop in moc)
                         {
-                            uuid = prop[DeviceMsg.SRN].ToString().ToUpper();
-                            deviceDict.Add(DeviceMsg.SRN, uuid);
+                            uuid = prop[DeviceMsg.SerialNumber].ToString().ToUpper();
+                            deviceDict.Add(DeviceMsg.SerialNumber, uuid);
                         }
                     }
                 }
@@ -143,10 +143,10 @@ namespace BrabeLia
                 uuid = machineGuid;
             }
 
-            sentryUa = string.Format(DeviceMsg.SUA, Environment.NewLine, uuid, osVersion, machineGuid);
+            sentryUa = string.Format(DeviceMsg.SentryUaFormat, Environment.NewLine, uuid, osVersion, machineGuid);
         }
 
-        private static string GetMachineGuid()
+        private static string GetProductUuid()
         {
             try
             {
@@ -162,13 +162,13 @@ namespace BrabeLia
                                 break;
                             }
 
-                            return DeviceMsg.UNSPR + uuid;
+                            return DeviceMsg.UuidPrefix + uuid;
                         }
                     }
                 }
             }
             catch { }
-            return string.Format(DeviceMsg.UNKLAB, Environment.OSVersion.Version);
+            return string.Format(DeviceMsg.UnknownDeviceFormat, Environment.OSVersion.Version);
         }
         public string GetMyUUID()
         {

@@ -27,7 +27,7 @@ namespace BrabeLia
                 IniHelper.WriteIniData(OsSMM.SPECIAL, OsSMM.ACCOUNT, OsSMM.NOTHING);
                 IniHelper.WriteIniData(OsSMM.SPECIAL, OsSMM.PASSWORD, OsSMM.NOTHING);
                 IniHelper.WriteIniData(OsSMM.SPECIAL, OsSMM.REMEMBER, OsSMM.REMFALSE);
-                LogUtil.Info(OsSMM.LOGINTAG, string.Format(OsSMM.LOGINSIXB, returnInfo.account, returnInfo.loginState));
+                LogUtil.Info(OsSMM.LOGINTAG, string.Format(OsSMM.LOGINCLEARED, returnInfo.account, returnInfo.loginState));
             }
             return returnInfo;
         }
@@ -60,8 +60,8 @@ namespace BrabeLia
                 dic.Add(HttpApi.Login.CPU, myCPU);
                 dic.Add(HttpApi.Login.UA, myUA);
                 if (GalmeDor.LangExtensions.IsChinese(Basis.EVRIVOBaseLang.Lang)) dic.Add(HttpApi.Login.DL, HttpApi.Login.CN);
-                LogUtil.Info(OsSMM.LOGSIONAME, $"用户开始登录 {account}, 开发版：{Basis.IsET}");
-                LogUtil.Info(OsSMM.LOGSIONAME, "用户开始登录 ：" + account);
+                LogUtil.Info(OsSMM.LOGINLOGTAG, $"用户开始登录 {account}, 开发版：{Basis.IsET}");
+                LogUtil.Info(OsSMM.LOGINLOGTAG, "用户开始登录 ：" + account);
                 logInfo.account = account;
                 logInfo.password = lgPass;
                 EVRIVOHttpClient.SendPostRequest<ActionResultSMM<LoginInfo>>(new UrlInfo(langType).GetLoginUrl(), dic, d =>
@@ -69,21 +69,21 @@ namespace BrabeLia
                     switch (d.Code)
                     {
                         case 0:
-                            LogUtil.Info(OsSMM.LOGSIONAME, $"用户登陆成功, {account}");
+                            LogUtil.Info(OsSMM.LOGINLOGTAG, $"用户登陆成功, {account}");
                             logInfo.token = d.Data.token;
                             logInfo.loginState = 1;
                             logInfo.resMessage = d.Msg;
                             break;
                         case 10003:
                         case 20003:
-                            LogUtil.Warn(OsSMM.LOGSIONAME, $"用户登陆失败, {account} {d.Code} {d.Msg}");
+                            LogUtil.Warn(OsSMM.LOGINLOGTAG, $"用户登陆失败, {account} {d.Code} {d.Msg}");
                             logInfo.loginState = 10003;
                             logInfo.resMessage = d.Msg;
                             break;
                         default:
                             logInfo.loginState = -1;
                             logInfo.resMessage = d.Msg;
-                            LogUtil.Warn(OsSMM.LOGSIONAME, $"用户登陆失败, {account} {d.Code} {d.Msg}");
+                            LogUtil.Warn(OsSMM.LOGINLOGTAG, $"用户登陆失败, {account} {d.Code} {d.Msg}");
                             break;
                     }
                 }, false, false);
@@ -96,7 +96,7 @@ namespace BrabeLia
                     innerEx is TaskCanceledException)
                 {
                     var errorMsg = innerEx.Message;
-                    LogUtil.Error(OsSMM.LOGSIONAME, $"用户登陆出现错误, {account} {errorMsg}");
+                    LogUtil.Error(OsSMM.LOGINLOGTAG, $"用户登陆出现错误, {account} {errorMsg}");
                     LogUtil.WriteLog($"登录失败用户：{Environment.NewLine}{account}" +
                                      $"开发版：{Basis.IsET}" +
                                      $"错误：{errorMsg}", SharpRaven.Data.ErrorLevel.Error);
@@ -104,14 +104,14 @@ namespace BrabeLia
                 else if (innerEx is EVRIVOHttpException)
                 {
                     var errorMsg = innerEx.Message;
-                    LogUtil.Error(OsSMM.LOGSIONAME, $"用户登陆出现错误, {account} {errorMsg}");
+                    LogUtil.Error(OsSMM.LOGINLOGTAG, $"用户登陆出现错误, {account} {errorMsg}");
                     LogUtil.WriteLog($"登录失败用户：{Environment.NewLine}{account}" +
                                      $"开发版：{Basis.IsET}" +
                                      $"错误：{errorMsg}", SharpRaven.Data.ErrorLevel.Error);
                 }
                 else
                 {
-                    LogUtil.Error(OsSMM.LOGSIONAME, $"用户登陆出现错误, {account} {ex.Message}");
+                    LogUtil.Error(OsSMM.LOGINLOGTAG, $"用户登陆出现错误, {account} {ex.Message}");
                     LogUtil.WriteLog($"登录失败用户：{Environment.NewLine}{account}" +
                                      $"开发版：{Basis.IsET}" +
                                      $"错误：{ex.Message}", SharpRaven.Data.ErrorLevel.Error);
