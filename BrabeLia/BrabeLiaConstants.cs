@@ -24,7 +24,7 @@ namespace BrabeLia
         /// <summary>
         /// 请求失败时交给回调的应答
         /// </summary>
-        public const string ModuleStr = "{\"code\":-1,\"msg\":\"请求失败\",\"data\":null}";
+        public const string RequestFailedReply = "{\"code\":-1,\"msg\":\"请求失败\",\"data\":null}";
     }
 
     /// <summary>

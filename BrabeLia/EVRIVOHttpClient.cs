@@ -72,7 +72,7 @@ namespace BrabeLia
         /// </summary>
         public static void PostQueryRequest<TResult>(string urlStr, IDictionary<string, object> parameter, Action<TResult> callback, bool isService = false, bool hasHeaher = false)
         {
-            var strResult = EvrivoHttpPost(urlStr, (IDictionary<string, string>)ConvertToStringParameter(parameter), 30);
+            var strResult = EvrivoHttpPost(urlStr, ConvertToStringParameter(parameter), 30);
             if (string.IsNullOrEmpty(strResult))
             {
                 return;
@@ -115,30 +115,30 @@ namespace BrabeLia
         public static void GetHttpsReqNew<TResult>(string urlStr, IDictionary<string, string> parameter,
             Action<ActionResultEVRIVOPro<ProRespMyQuota>> callback)
         {
-            var strResult = GetConcurrentQuota(urlStr, parameter, out var logMsg);
-            if (strResult != null)
+            var quotaResult = GetConcurrentQuota(urlStr, parameter, out var fallbackReply);
+            if (quotaResult != null)
             {
-                callback(strResult);
+                callback(quotaResult);
                 return;
             }
-            if (!string.IsNullOrEmpty(logMsg))
+            if (!string.IsNullOrEmpty(fallbackReply))
             {
-                callback(JsonConvert.DeserializeObject<ActionResultEVRIVOPro<ProRespMyQuota>>(logMsg));
+                callback(JsonConvert.DeserializeObject<ActionResultEVRIVOPro<ProRespMyQuota>>(fallbackReply));
             }
         }
 
         public static void GetHttpsReqNew<TResult>(string urlStr, IDictionary<string, string> parameter,
             Action<TResult> callback)
         {
-            var strResult = GetConcurrentQuota(urlStr, parameter, out var logMsg);
-            if (strResult != null)
+            var quotaResult = GetConcurrentQuota(urlStr, parameter, out var fallbackReply);
+            if (quotaResult != null)
             {
-                callback((TResult)(object)strResult);
+                callback((TResult)(object)quotaResult);
                 return;
             }
-            if (!string.IsNullOrEmpty(logMsg))
+            if (!string.IsNullOrEmpty(fallbackReply))
             {
-                callback(JsonConvert.DeserializeObject<TResult>(logMsg));
+                callback(JsonConvert.DeserializeObject<TResult>(fallbackReply));
             }
         }
 
@@ -149,37 +149,35 @@ namespace BrabeLia
         /// place.
         /// </summary>
         private static ActionResultEVRIVOPro<ProRespMyQuota>? GetConcurrentQuota(string urlStr,
-            IDictionary<string, string> parameter, out string log)
+            IDictionary<string, string> parameter, out string fallbackReply)
         {
-            var extraParams = parameter;
-            var apiUrl = urlStr;
             ActionResultEVRIVOPro<ProRespMyQuota>? actionResultEvrivoPro = null;
-            log = ConstLogInfo.ModuleStr;
+            fallbackReply = ConstLogInfo.RequestFailedReply;
             try
             {
                 // The page size is always forced to the configured value, so a caller's own page
                 // size is overwritten. This keeps TotalPage consistent with the pages requested
                 // later.
-                if (!extraParams.ContainsKey(ConstStrInfo.PageSize))
+                if (!parameter.ContainsKey(ConstStrInfo.PageSize))
                 {
-                    extraParams.Add(ConstStrInfo.PageSize, ConstStrInfo.PageSizeValue);
+                    parameter.Add(ConstStrInfo.PageSize, ConstStrInfo.PageSizeValue);
                 }
                 else
                 {
-                    extraParams[ConstStrInfo.PageSize] = ConstStrInfo.PageSizeValue;
+                    parameter[ConstStrInfo.PageSize] = ConstStrInfo.PageSizeValue;
                 }
 
 
                 var tmpResult = JsonConvert.DeserializeObject<ActionResultEVRIVOPro<ProRespMyQuota>>(EvrivoHttpGet(
-                    apiUrl, extraParams,
+                    urlStr, parameter,
                     DefaultHeaders,
                     60));
                 actionResultEvrivoPro = tmpResult;
                 // A positive Code is treated as a service error. It is returned as is, without
-                // fetching more pages, and its serialized form goes into log.
+                // fetching more pages, and its serialized form goes into fallbackReply.
                 if (actionResultEvrivoPro.Code > 0)
                 {
-                    log = JsonConvert.SerializeObject(actionResultEvrivoPro);
+                    fallbackReply = JsonConvert.SerializeObject(actionResultEvrivoPro);
                     return actionResultEvrivoPro;
                 }
 
@@ -199,15 +197,15 @@ namespace BrabeLia
                     // its own slot, so no lock is needed and the page order survives the parallel
                     // run.
                     var pageResult = new List<ProRespQuotaType>?[pageValue.Length];
-                    var paraParallelOptions = new ParallelOptions
+                    var parallelOptions = new ParallelOptions
                     {
                         MaxDegreeOfParallelism = MaxParallelPages // 限制并发页数(推荐2-4)
                     };
-                    Parallel.For(0, pageValue.Length, paraParallelOptions, i =>
+                    Parallel.For(0, pageValue.Length, parallelOptions, i =>
                     {
                         var currentPage = pageValue[i];
-                        var currentExtraParams = BuildPageParameter(extraParams, currentPage);
-                        var strResult = EvrivoHttpGet(apiUrl, currentExtraParams,
+                        var currentExtraParams = BuildPageParameter(parameter, currentPage);
+                        var strResult = EvrivoHttpGet(urlStr, currentExtraParams,
                             DefaultHeaders,
                             60);
                         if (string.IsNullOrEmpty(strResult))
@@ -247,11 +245,11 @@ namespace BrabeLia
                     {
                         allQuotaList
                     };
-                    for (var pr = 0; pr < pageResult.Length; pr++)
+                    for (var slot = 0; slot < pageResult.Length; slot++)
                     {
-                        if (pageResult[pr] != null)
+                        if (pageResult[slot] != null)
                         {
-                            lists.Add(pageResult[pr]);
+                            lists.Add(pageResult[slot]);
                         }
                     }
 
@@ -266,7 +264,7 @@ namespace BrabeLia
                 throw;
             }
 
-            log = ConstLogInfo.ModuleStr;
+            fallbackReply = ConstLogInfo.RequestFailedReply;
             return actionResultEvrivoPro;
         }
 
@@ -318,12 +316,10 @@ namespace BrabeLia
         private static Dictionary<string, string> BuildPageParameter(
             IDictionary<string, string> baseline, int pageNumber)
         {
-            var parameterInstance = new Dictionary<string, string>(baseline)
+            return new Dictionary<string, string>(baseline)
             {
                 [ConstStrInfo.Page] = pageNumber.ToString()
             };
-
-            return parameterInstance;
         }
 
         /// <summary>
@@ -478,8 +474,8 @@ namespace BrabeLia
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
             if (Basis.UseProxy)
             {
-                var proxyST = Basis.ProxyCfg.ProxyAddress + ":" + Basis.ProxyCfg.ProxyPort;
-                var proxy = new WebProxy(proxyST);
+                var proxyAddress = Basis.ProxyCfg.ProxyAddress + ":" + Basis.ProxyCfg.ProxyPort;
+                var proxy = new WebProxy(proxyAddress);
                 proxy.Credentials = new NetworkCredential(Basis.ProxyCfg.ProxyUser, Basis.ProxyCfg.ProxyPsd, Basis.ProxyCfg.ProxyDomain);
                 httpClientHandler.Proxy = proxy;
                 httpClientHandler.UseProxy = true;
