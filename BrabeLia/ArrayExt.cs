@@ -9,17 +9,17 @@ namespace BrabeLia
 
             var result = new T[rows, columns];
             var outerRowIndex = rows - 1;
-            var outerRowIndex_1 = 0;
+            var resultRowIndex = 0;
 
             for (; outerRowIndex > -1; outerRowIndex--)
             {
                 for (int colIndex = 0, outerColIndex = 0; colIndex < array.GetLength(1); colIndex++)
                 {
-                    result[outerRowIndex_1, outerColIndex] = array[outerRowIndex, colIndex];
+                    result[resultRowIndex, outerColIndex] = array[outerRowIndex, colIndex];
                     outerColIndex++;
                 }
 
-                outerRowIndex_1++;
+                resultRowIndex++;
             }
 
             return result;

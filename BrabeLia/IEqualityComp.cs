@@ -16,17 +16,17 @@ namespace BrabeLia
     /// <typeparam name="T"></typeparam>
     public class ObCompare<T> : IEqualityComparer<T>
     {
-        private CompareDelegate<T>? Deles;
+        private CompareDelegate<T>? compare;
 
         public ObCompare(CompareDelegate<T> d)
-        => Deles = d;
+        => compare = d;
 
         /// <summary>
         /// Returns false whenever no delegate is set.
         /// </summary>
         public bool Equals(T? x, T? y)
         {
-            return Deles != null && Deles(x, y);
+            return compare != null && compare(x, y);
         }
 
         /// <summary>
@@ -53,18 +53,18 @@ namespace BrabeLia
     /// <typeparam name="T"></typeparam>
     public class ObCompareComm<T> : IComparer<T>
     {
-        private CompareCommDelegate<T>? Deles;
+        private CompareCommDelegate<T>? compare;
 
         public ObCompareComm(CompareCommDelegate<T> d)
-        => Deles = d;
+        => compare = d;
 
         /// <summary>
         /// When no delegate is set, every pair compares equal (0).
         /// </summary>
         public int Compare(T? x, T? y)
         {
-            if (Deles != null)
-                return Deles(x, y);
+            if (compare != null)
+                return compare(x, y);
             else
                 return 0;
         }

@@ -150,9 +150,9 @@ namespace BrabeLia
         {
             if (File.Exists(path))
             {
-                long OpStation = IniExternal.WritePrivateProfileString(Section, Key, Value, path);
+                long written = IniExternal.WritePrivateProfileString(Section, Key, Value, path);
                 // WritePrivateProfileString returns zero on failure, which becomes false here.
-                if (OpStation == 0)
+                if (written == 0)
                 {
                     return false;
                 }

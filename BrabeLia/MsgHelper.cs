@@ -18,16 +18,16 @@ namespace BrabeLia
             // Centres the pop-up on the parent in screen coordinates. For example, a parent at
             // (100,100) sized 800x600 and a 200x50 pop-up gives (100+400-100, 100+300-25) =
             // (400,375).
-            int fm_width = parentForm.Width;
-            int fn_hight = parentForm.Height;
-            int fm_Center_X = parentForm.Location.X;
-            int fm_Center_Y = parentForm.Location.Y;
-            EvrivoMessage sm = new EvrivoMessage(mess);
-            sm.StartPosition = FormStartPosition.Manual;
-            sm.Location = new System.Drawing.Point(fm_Center_X + fm_width / 2 - sm.Width / 2, fm_Center_Y + fn_hight / 2 - sm.Height / 2);
+            int parentWidth = parentForm.Width;
+            int parentHeight = parentForm.Height;
+            int parentLeft = parentForm.Location.X;
+            int parentTop = parentForm.Location.Y;
+            EvrivoMessage popup = new EvrivoMessage(mess);
+            popup.StartPosition = FormStartPosition.Manual;
+            popup.Location = new System.Drawing.Point(parentLeft + parentWidth / 2 - popup.Width / 2, parentTop + parentHeight / 2 - popup.Height / 2);
             // Showing it owned by the parent keeps it above that form and lets it be minimized and
             // closed together with it.
-            sm.Show(parentForm);
+            popup.Show(parentForm);
         }
 
         /// <summary>
@@ -48,11 +48,11 @@ namespace BrabeLia
         {
             // hwid, left, top and width are not used; the pop-up is placed at the mouse pointer
             // with its top-left corner on the cursor.
-            EvrivoMessage sm = new EvrivoMessage(1, mess);
-            sm.StartPosition = FormStartPosition.Manual;
+            EvrivoMessage popup = new EvrivoMessage(1, mess);
+            popup.StartPosition = FormStartPosition.Manual;
             System.Drawing.Point p = System.Windows.Forms.Control.MousePosition;
-            sm.Location = p;
-            sm.Show();
+            popup.Location = p;
+            popup.Show();
         }
     }
 }

@@ -33,10 +33,10 @@ namespace BrabeLia
 
         private void OnLoad(object sender, EventArgs e)
         {
-            this.Initialkd();
+            this.StartBackgroundWorker();
         }
 
-        private void Initialkd()
+        private void StartBackgroundWorker()
         {
             backgroundWorker = new BackgroundWorker();
             backgroundWorker.WorkerReportsProgress = true;
@@ -60,12 +60,12 @@ namespace BrabeLia
 
                 else if (!e.Cancelled)
                 {
-                    lbWorking.Text = cttext(Lang.DONE_LOW);
+                    lbWorking.Text = TranslateStatusText(Lang.DONE_LOW);
                     LogUtil.Info("ProgressShow", "处理完成");
                 }
                 else
                 {
-                    lbWorking.Text = cttext(Lang.CANCEL_LOW);
+                    lbWorking.Text = TranslateStatusText(Lang.CANCEL_LOW);
                     LogUtil.Info("ProgressShow", "处理被取消");
                 }
             }
@@ -84,12 +84,12 @@ namespace BrabeLia
 
         }
 
-        private string cttext(string str)
+        private string TranslateStatusText(string str)
         {
             if (Basis.EVRIVOBaseLang.Lang.IsChinese())
             {
-                var enlow = str.ToLower();
-                switch (enlow)
+                var lowered = str.ToLower();
+                switch (lowered)
                 {
                     case Lang.DONE_LOW:
                         return Lang.DONE_CN;
@@ -111,7 +111,7 @@ namespace BrabeLia
                 this.Close();
                 return;
             }
-            lbWorking.Text = $"{cttext(Lang.CLOSE_LOW)} ({second})";
+            lbWorking.Text = $"{TranslateStatusText(Lang.CLOSE_LOW)} ({second})";
             second--;
         }
 
@@ -140,9 +140,9 @@ namespace BrabeLia
                         var jsonData = JsonConvert.SerializeObject(backList);
                         this.Invoke(new Action(() =>
                         {
-                            var SUM = new SMMMessageBox(Basis.EVRIVOBaseLang);
-                            SUM.ShowUnAuthList(backList);
-                            SUM.ShowDialog(this);
+                            var unAuthBox = new SMMMessageBox(Basis.EVRIVOBaseLang);
+                            unAuthBox.ShowUnAuthList(backList);
+                            unAuthBox.ShowDialog(this);
                         }));
                     }
 

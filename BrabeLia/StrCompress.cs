@@ -43,22 +43,22 @@ namespace BrabeLia
             {
                 var ms = new MemoryStream(data);
                 var zip = new GZipStream(ms, CompressionMode.Decompress, true);
-                var msreader = new MemoryStream();
+                var decompressed = new MemoryStream();
                 var buffer = new byte[0x1000];
                 while (true)
                 {
-                    var reader = zip.Read(buffer, 0, buffer.Length);
-                    if (reader <= 0)
+                    var bytesRead = zip.Read(buffer, 0, buffer.Length);
+                    if (bytesRead <= 0)
                     {
                         break;
                     }
-                    msreader.Write(buffer, 0, reader);
+                    decompressed.Write(buffer, 0, bytesRead);
                 }
                 zip.Close();
                 ms.Close();
-                msreader.Position = 0;
-                buffer = msreader.ToArray();
-                msreader.Close();
+                decompressed.Position = 0;
+                buffer = decompressed.ToArray();
+                decompressed.Close();
                 return buffer;
             }
             catch (Exception ex)
