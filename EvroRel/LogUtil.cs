@@ -172,9 +172,9 @@ namespace EvroRel
 			{
 				RavenClient raven = new RavenClient(@"https://sentry-public-key@sentry.example/1");
 				raven.Environment = "Prod";
-				SentryEvent log = new SentryEvent(sentryMsg);
-				log.Level = errLevel;
-				raven.Capture(log);
+				SentryEvent sentryEvent = new SentryEvent(sentryMsg);
+				sentryEvent.Level = errLevel;
+				raven.Capture(sentryEvent);
 			}
 			catch (Exception ex)
 			{
@@ -214,13 +214,13 @@ namespace EvroRel
 				// One file per local calendar day, e.g. "log2024-01-05.log"; the date uses the
 				// current culture while the line timestamp uses invariant culture.
 				string strFileName = "log" + DateTime.Now.ToString("yyyy-MM-dd") + ".log";
-				using (StreamWriter log = new StreamWriter(Path.Combine(_logPath, strFileName), true))
+				using (StreamWriter writer = new StreamWriter(Path.Combine(_logPath, strFileName), true))
 				{
 					// One line per entry: "timestamp [LEVEL] [category] message", timestamp in
 					// invariant culture with zone offset, e.g. "2024-01-05 09:30:00.123 +08:00
 					// [WARN] [Network.Upload] ...". Multi-line messages from Error(category,
 					// message, ex) span several physical lines.
-					log.WriteLine(string.Format("{0} [{1}] [{2}] {3}", FormatLogTimestamp(), level.ToString().ToUpperInvariant(), category, message));
+					writer.WriteLine(string.Format("{0} [{1}] [{2}] {3}", FormatLogTimestamp(), level.ToString().ToUpperInvariant(), category, message));
 				}
 			}
 			catch (Exception)
@@ -243,8 +243,7 @@ namespace EvroRel
 		/// <returns>错误说明，成功时为空字符串</returns>
 		public static string CreateLogZipArchive(out string zipPath)
 		{
-			string errorMessage = CreateZip(out zipPath);
-			return errorMessage;
+			return CreateZip(out zipPath);
 		}
 
 		/// <summary>
