@@ -52,59 +52,59 @@ namespace SMMAddinAssembly
 
         private static string CallNative(string text, string version, CodecFunction codec, FreeFunction free)
         {
-            byte[] bytes = Encoding.UTF8.GetBytes(text);
-            byte[] bytes2 = Encoding.UTF8.GetBytes(version);
-            IntPtr intPtr = Marshal.AllocHGlobal(bytes.Length + 1);
-            IntPtr intPtr2 = Marshal.AllocHGlobal(bytes2.Length + 1);
+            byte[] textBytes = Encoding.UTF8.GetBytes(text);
+            byte[] versionBytes = Encoding.UTF8.GetBytes(version);
+            IntPtr textBuffer = Marshal.AllocHGlobal(textBytes.Length + 1);
+            IntPtr versionBuffer = Marshal.AllocHGlobal(versionBytes.Length + 1);
             string result;
             try
             {
-                Marshal.Copy(bytes, 0, intPtr, bytes.Length);
+                Marshal.Copy(textBytes, 0, textBuffer, textBytes.Length);
                 // Native side receives C strings, so each buffer is allocated one byte longer and
                 // ends with a NUL; e.g. "abc" becomes 4 bytes.
-                Marshal.WriteByte(intPtr, bytes.Length, 0);
-                Marshal.Copy(bytes2, 0, intPtr2, bytes2.Length);
-                Marshal.WriteByte(intPtr2, bytes2.Length, 0);
-                IntPtr intPtr3 = codec(intPtr, intPtr2);
+                Marshal.WriteByte(textBuffer, textBytes.Length, 0);
+                Marshal.Copy(versionBytes, 0, versionBuffer, versionBytes.Length);
+                Marshal.WriteByte(versionBuffer, versionBytes.Length, 0);
+                IntPtr resultBuffer = codec(textBuffer, versionBuffer);
                 // A null pointer from the codec is treated as failure and reported as an empty
                 // string.
-                if (intPtr3 == IntPtr.Zero) result = string.Empty;
+                if (resultBuffer == IntPtr.Zero) result = string.Empty;
                 else
                 {
                     try
                     {
-                        result = ReadUtf8String(intPtr3);
+                        result = ReadUtf8String(resultBuffer);
                     }
                     finally
                     {
                         // The returned buffer is owned by the native library and must go back
                         // through its own free function, not FreeHGlobal, even if decoding throws.
-                        free(intPtr3);
+                        free(resultBuffer);
                     }
                 }
             }
             finally
             {
                 // Input buffers are released on every path, including when the codec call throws.
-                Marshal.FreeHGlobal(intPtr);
-                Marshal.FreeHGlobal(intPtr2);
+                Marshal.FreeHGlobal(textBuffer);
+                Marshal.FreeHGlobal(versionBuffer);
             }
             return result;
         }
 
         private static string ReadUtf8String(IntPtr pointer)
         {
-            int num = 0;
+            int length = 0;
             // The native result is read as a NUL-terminated byte run; without the terminator this
             // scan keeps reading past the buffer.
-            while (Marshal.ReadByte(pointer, num) != 0)
+            while (Marshal.ReadByte(pointer, length) != 0)
             {
-                num++;
+                length++;
             }
             // An empty native result returns early instead of decoding a zero-length array.
-            if (num == 0) return string.Empty;
-            byte[] array = new byte[num];
-            Marshal.Copy(pointer, array, 0, num);
+            if (length == 0) return string.Empty;
+            byte[] array = new byte[length];
+            Marshal.Copy(pointer, array, 0, length);
             return Encoding.UTF8.GetString(array);
         }
 
