@@ -33,18 +33,18 @@ namespace SmmVersionTransfer
         public void ToDataPro(Dictionary<string, List<HeaderInfo>> oldStdDataInfo)
         {
             // FileMode.Create overwrites any existing file at this path.
-            using (var workBook = new FileStream(this.path, FileMode.Create, FileAccess.Write))
+            using (var stream = new FileStream(this.path, FileMode.Create, FileAccess.Write))
             {
                 ProXlOperation proXlOp = new ProXlOperation();
                 IWorkbook wb = new XSSFWorkbook();
 
-                foreach (var key in oldStdDataInfo)
+                foreach (var sheetEntry in oldStdDataInfo)
                 {
                     // Entries with no header rows get no sheet.
-                    if (key.Value.Count >= 1)
+                    if (sheetEntry.Value.Count >= 1)
                     {
-                        ISheet sheet = wb.CreateSheet(key.Key);
-                        foreach (var item in key.Value)
+                        ISheet sheet = wb.CreateSheet(sheetEntry.Key);
+                        foreach (var item in sheetEntry.Value)
                         {
                             // Only the first column whose IsDate equals TM_NormalVal gets the
                             // marker cell and comment.
@@ -53,7 +53,7 @@ namespace SmmVersionTransfer
                             // iRow and iCol are 1-based, while NPOI row and cell indexes are
                             // 0-based, so both are shifted down by one.
                             ICell cell = sheet.CreateRow(item.iRow - 1).CreateCell(col.iCol - 1);
-                            IDrawing pat = sheet.CreateDrawingPatriarch();
+                            IDrawing patriarch = sheet.CreateDrawingPatriarch();
                             string commentStr = TransferLanguage.TM_EmptyStr;
                             // Each header row makes its own remote call.
                             var quotaMores = ProXlUtils.quotaIdToCalc(GetRemoteQuotaData(item).quotaMores);
@@ -61,7 +61,7 @@ namespace SmmVersionTransfer
                             commentStr = proXlOp.GenerateStdComment(quotaMores, item.iRow, col.iCol,false);
                             // The anchor is fixed at columns 4 to 6 and rows 2 to 5, so every
                             // comment box opens at the same spot, not next to its own cell.
-                            IComment comment = pat.CreateCellComment(new XSSFClientAnchor(0, 0, 0, 0, 4, 2, 6, 5));
+                            IComment comment = patriarch.CreateCellComment(new XSSFClientAnchor(0, 0, 0, 0, 4, 2, 6, 5));
                             comment.String = new XSSFRichTextString(commentStr);
                             cell.SetCellValue(TransferLanguage.TM_SDataProMark);
                             cell.CellComment = comment;
@@ -70,8 +70,8 @@ namespace SmmVersionTransfer
                 }
 
                 // Passing false leaves the stream open. The using block disposes it afterwards.
-                wb.Write(workBook, false);
-                workBook.Close();
+                wb.Write(stream, false);
+                stream.Close();
             }
         }
 
@@ -81,7 +81,7 @@ namespace SmmVersionTransfer
         /// </summary>
         public proReqExportQuotaData GetRemoteQuotaData(HeaderInfo oldStdDataInfo)
         {
-            Dictionary<string, object> parm = new Dictionary<string, object>();
+            Dictionary<string, object> reqParams = new Dictionary<string, object>();
             List<TransferQuotaInfo> transQuotaInfo = new List<TransferQuotaInfo>();
             string accStr = oldStdDataInfo.baseDef.typeAccStr;
             string logCate = TransferLanguage.TM_LogCate;
@@ -90,30 +90,30 @@ namespace SmmVersionTransfer
             try
             {
                 LogUtil.WriteLog(logCate, TransferLanguage.TM_TransferLog);
-                parm.Add(TransferLanguage.TM_Transfer_Param_Token, Basis.EVRIVOBaseToken);
-                parm.Add(TransferLanguage.TM_Transfer_Param_Acc, accStr);
-                parm.Add(TransferLanguage.TM_Transfer_Param_UILang, _lang.GetLangName());
+                reqParams.Add(TransferLanguage.TM_Transfer_Param_Token, Basis.EVRIVOBaseToken);
+                reqParams.Add(TransferLanguage.TM_Transfer_Param_Acc, accStr);
+                reqParams.Add(TransferLanguage.TM_Transfer_Param_UILang, _lang.GetLangName());
                 string api = new UrlInfo(_lang.GetLang()).GetApiTransferUrl();
-                EVRIVOHttpClient.GetHttpsReq<ActionResultEVRIVOPro<List<TransferQuotaInfo>>>(api, parm, reData =>
+                EVRIVOHttpClient.GetHttpsReq<ActionResultEVRIVOPro<List<TransferQuotaInfo>>>(api, reqParams, reply =>
                 {
-                    int code = reData.Code;
+                    int code = reply.Code;
                     // Both 0 and 200 count as success. A successful reply with null Data leaves
                     // the list empty.
                     if (code != 0 && code != 200)
                     {
-                        LogUtil.WriteLog(logCate, TransferLanguage.TM_GetTransferQuotaError + reData.Msg);
-                        transfMsg = reData.Msg;
+                        LogUtil.WriteLog(logCate, TransferLanguage.TM_GetTransferQuotaError + reply.Msg);
+                        transfMsg = reply.Msg;
                     }
-                    else if (reData.Data != null)
+                    else if (reply.Data != null)
                     {
                         transfCode = 200;
-                        transQuotaInfo = reData.Data;
+                        transQuotaInfo = reply.Data;
                     }
                 });
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                LogUtil.WriteLog(logCate, TransferLanguage.TM_TransferException + ex2.Message.ToString());
+                LogUtil.WriteLog(logCate, TransferLanguage.TM_TransferException + ex.Message);
             }
             // After an error or an empty reply, transQuotaInfo is still empty, so this returns a
             // request whose fields are left at their defaults.
@@ -125,7 +125,7 @@ namespace SmmVersionTransfer
             // If dataSort does not parse, stdSort stays 0, and the sort becomes the SortType with
             // value 0.
             int.TryParse(stdData.dataSort, out int stdSort);
-            SORT_TYPE sign = (SORT_TYPE)stdSort;
+            SORT_TYPE sortType = (SORT_TYPE)stdSort;
             string startDt = stdData.baseDef.sdatetime;
             string endDt = stdData.baseDef.edatetime;
             proReqExportQuotaData reqData = new proReqExportQuotaData();
@@ -138,21 +138,21 @@ namespace SmmVersionTransfer
                 //老标准数据项“期初期末”单独处理，不作转换映射查询
                 if (item.def.def_colName != TransferLanguage.TM_PeriodEndBeginStr)
                 {
-                    var oldsq = quotaData.Find(r => r.ColumnName == item.def.def_db_colName);
-                    if (oldsq != null) sameQuotaData.Add(oldsq);
+                    var match = quotaData.Find(r => r.ColumnName == item.def.def_db_colName);
+                    if (match != null) sameQuotaData.Add(match);
                 }
             }
 
             if (sameQuotaData.Count() > 0)
             {
-                string arryQuotaId = TransferLanguage.TM_EmptyStr;
+                string joinedQuotaIds = TransferLanguage.TM_EmptyStr;
                 DateTime dtMin = DateTime.MinValue;
                 DateTime dtMax = DateTime.MinValue;
                 List<proReqQuotaIdMore> quotaIdMores = new List<proReqQuotaIdMore>();
                 foreach (var item in sameQuotaData)
                 {
                     // Every id is added after a separator, so the joined string starts with one.
-                    arryQuotaId += TransferLanguage.TM_JoinConcatStr + item.QuotaId;
+                    joinedQuotaIds += TransferLanguage.TM_JoinConcatStr + item.QuotaId;
                     quotaIdMores.Add(new proReqQuotaIdMore()
                     {
                         IndicatorId = item.QuotaId,
@@ -172,12 +172,12 @@ namespace SmmVersionTransfer
                 }
                 // This holds only when at least one id was added. Substring(1) then drops the
                 // leading character before the first id.
-                if (arryQuotaId.Length > 1)
+                if (joinedQuotaIds.Length > 1)
                 {
-                    reqData.quotaIds = arryQuotaId.Substring(1);
+                    reqData.quotaIds = joinedQuotaIds.Substring(1);
                     reqData.srcType = default(INDICATOR_TYPE);
                 }
-                reqData.dataSort = sign;
+                reqData.dataSort = sortType;
                 reqData.quotaMores = quotaIdMores;
                 reqData.dataExportTo = default(EXPORT_POSITION);
                 reqData.lang = _lang.Lang;
