@@ -266,9 +266,9 @@ namespace GalmeDor
                 // counts as equal when it matches the cached one.
                 var isEq = _evrivoBaseLang == value;
                 _evrivoBaseLang = value;
-				var va = value.ApiCode;
-                lock (_writeLock) WriteToMemoryMappedFile(Sharing.Lang, va, isEq);
-                WriteMemoryMappedFileString(Award.Lang, va, isEq);
+				var apiCode = value.ApiCode;
+                lock (_writeLock) WriteToMemoryMappedFile(Sharing.Lang, apiCode, isEq);
+                WriteMemoryMappedFileString(Award.Lang, apiCode, isEq);
             }
         }
         /// <summary>

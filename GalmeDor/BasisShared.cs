@@ -2,7 +2,7 @@ namespace GalmeDor
 {
     public static partial class Basis
     {
-        // Names of the shared maps; the DataProService (010 SharedMemoryManager) creates and reads the same ones.
+        // Names of the shared maps; the DataProService (SharedMemoryManager) creates and reads the same ones.
         private const string USERNAME_MAP = MessageAward.UserName;
         private const string LANG_MAP = MessageAward.Lang;
         private const string TOKEN_MAP = MessageAward.Token;

@@ -86,12 +86,12 @@ namespace GalmeDor
         /// </summary>
         public static TValue TryGetValueOrDefault<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, TValue defaultValue)
         {
-            if (!dictionary.TryGetValue(key, out TValue latest))
+            if (!dictionary.TryGetValue(key, out TValue value))
             {
                 return defaultValue;
             }
 
-            return latest;
+            return value;
         }
         /// <summary>
         /// Unknown change codes, including null, are passed to TransMsg unchanged rather than

@@ -69,9 +69,9 @@ namespace GalmeDor
         /// and ACCUMULATE share the 20s (20 and 21). Unknown values give 0, the same code as
         /// NORMAL.
         /// </summary>
-        public static int GetEnumCalcType(DATA_CALC_TYPE d1)
+        public static int GetEnumCalcType(DATA_CALC_TYPE calcType)
         {
-            switch (d1)
+            switch (calcType)
             {
                 case DATA_CALC_TYPE.NORMAL:
                     return 0;
@@ -196,7 +196,7 @@ namespace GalmeDor
                 _initMemMap(value);
             }
         }
-        private static void _initMemMap(string item)
+        private static void _initMemMap(string langCode)
         {
             // CreateOrOpen reuses a map of this name if one already exists, so writers share one
             // map.
@@ -205,8 +205,8 @@ namespace GalmeDor
             {
                 // Null is written as "zh-CN", but the field keeps null, so the getter and the
                 // shared copy can differ.
-                var x = item ?? "zh-CN";
-                var bytes = Encoding.UTF8.GetBytes(x);
+                var text = langCode ?? "zh-CN";
+                var bytes = Encoding.UTF8.GetBytes(text);
                 // The int length goes at offset 0 and the bytes start at offset 4, so readers must
                 // read the length first. Old bytes past the new length are left in place.
                 accessor.Write(0, bytes.Length); // 先写长度

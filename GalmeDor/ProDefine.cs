@@ -53,11 +53,11 @@ namespace GalmeDor
         /// <summary>
         /// Same -1 default as FillType when the JSON has no value for it.
         /// </summary>
-        private int _nvt = -1;
+        private int _nullValueShowType = -1;
         public virtual int NullValueShowType 
         {
-            get { return _nvt; }
-            set { _nvt = value; }
+            get { return _nullValueShowType; }
+            set { _nullValueShowType = value; }
         }
 
         /// <summary>
