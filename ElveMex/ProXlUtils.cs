@@ -54,7 +54,7 @@ namespace ElveMex
             {
                 // The value is kept in the Name's comment and not in what it refers to, so the
                 // refersTo cell is only a valid placeholder.
-                sh.Names.Add(name, refersto).Comment = value;   // No(0012) 由于添加的Name老是显示 =REFERS#NAME?, 所以这里加 Comment,以后所有地方不再使用 Name
+                sh.Names.Add(name, refersto).Comment = value;   // 由于添加的Name老是显示 =REFERS#NAME?, 所以这里加 Comment,以后所有地方不再使用 Name
             }
             catch (Exception ex)
             {
@@ -304,21 +304,21 @@ namespace ElveMex
         /// 生成一个数据库表的参数说明
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="pf"></param>
+        /// <param name="profile"></param>
         /// <param name="prefix"></param>
         /// <returns></returns>
-        public static string GetEncodeProfile<T>(T pf,string prefix)
+        public static string GetEncodeProfile<T>(T profile,string prefix)
         {
-            string newpfsring = String.Empty;
+            string encoded = String.Empty;
             // If the serialized JSON is empty, the result is empty and carries no prefix.
-            string jsonstr = JsonConvert.SerializeObject(pf);
+            string jsonstr = JsonConvert.SerializeObject(profile);
             if (!String.IsNullOrEmpty(jsonstr))
             {
                 var profilebytes = System.Text.Encoding.UTF8.GetBytes(jsonstr);
                 var base64Str = Convert.ToBase64String(profilebytes);
-                newpfsring = prefix + base64Str;
+                encoded = prefix + base64Str;
             }
-            return newpfsring;
+            return encoded;
         }
 
         /// <summary>
@@ -349,7 +349,7 @@ namespace ElveMex
         {
             ProDefine oldDef = null;
             // generate new titles
-            oldDef = Simlify(GetDecodeProfile<ProDefineSimplify>(oldComment, prefix));            
+            oldDef = Restore(GetDecodeProfile<ProDefineSimplify>(oldComment, prefix));            
             List<TitleInfo> newtitles = ProUtils.GetAndFixTitles(oldDef.lang, oldDef.titles);
             //update titles in oldDef
             oldDef.titles = newtitles;
@@ -362,7 +362,7 @@ namespace ElveMex
         public static string FixIncrementInComment(string oldComment, string prefix)
         {
             ProDefine oldDef = null;
-            oldDef = Simlify(GetDecodeProfile<ProDefineSimplify>(oldComment, prefix));
+            oldDef = Restore(GetDecodeProfile<ProDefineSimplify>(oldComment, prefix));
             // Only the recorded final row and column is cleared, so the next fetch recomputes
             // where the data ends. All other settings are kept.
             oldDef.FinalRowAndCol = String.Empty;//只有这个位置需要清空
@@ -377,35 +377,35 @@ namespace ElveMex
         /// <returns></returns>
         public static T GetDecodeProfile<T>(string jsEncodeVal,string prefix)
         {
-            var xx= default(T); 
+            var result= default(T); 
             
             // Removes the prefix wherever it occurs in the string, not only at the start.
             // FromBase64String throws on text that is not Base64, and this method does not catch
             // that.
             jsEncodeVal = jsEncodeVal.Replace(prefix, String.Empty);
-            var enbytes = Convert.FromBase64String(jsEncodeVal);
+            var bytes = Convert.FromBase64String(jsEncodeVal);
 
             // Falls back to the system default code page for bytes that are not valid UTF-8, so
             // older comments written with Encoding.Default can still be decoded.
-            if (EncodeCheck.IsTextUTF8(ref enbytes))
+            if (EncodeCheck.IsTextUTF8(ref bytes))
             {                
-                string newpf = System.Text.Encoding.UTF8.GetString(enbytes);
+                string json = System.Text.Encoding.UTF8.GetString(bytes);
 
-                if (!String.IsNullOrEmpty(newpf))
+                if (!String.IsNullOrEmpty(json))
                 {
-                    xx = JsonConvert.DeserializeObject<T>(newpf);
+                    result = JsonConvert.DeserializeObject<T>(json);
                 }
             }
             else
             {
-                var newpf = System.Text.Encoding.Default.GetString(enbytes);
-                if (!String.IsNullOrEmpty(newpf))
+                var json = System.Text.Encoding.Default.GetString(bytes);
+                if (!String.IsNullOrEmpty(json))
                 {
-                    xx = JsonConvert.DeserializeObject<T>(newpf);
+                    result = JsonConvert.DeserializeObject<T>(json);
                 }
             }
             
-            return xx;
+            return result;
         }
 
 
@@ -419,55 +419,55 @@ namespace ElveMex
         /// <summary>
         /// 生成一个调用提交库信息参数的函数
         /// </summary>
-        /// <param name="pf"></param>
+        /// <param name="funcParam"></param>
         /// <returns></returns>
-        public static string getEncodeProfileFunc(FuncParam pf)
+        public static string getEncodeProfileFunc(FuncParam funcParam)
         {
-            return getFuncInitParam(pf);
+            return getFuncInitParam(funcParam);
         }
 
         /// <summary>
         /// 解析一个调用提交库信息参数的函数返回的格式化后的
         /// </summary>
-        /// <param name="pf"></param>
+        /// <param name="formula"></param>
         /// <returns></returns>
-        public static FuncParam getDecodeProfileFunc(string pf)
+        public static FuncParam getDecodeProfileFunc(string formula)
         {
 
-            if (pf.IndexOf(funcheadprefix) < 0)
+            if (formula.IndexOf(funcheadprefix) < 0)
             {
                 return null;
             }
             // The +1 is applied before the range check, so a missing connector gives 0 instead of
-            // -1 and still passes the check at qidpos >= 0. A found connector skips only its first
+            // -1 and still passes the check at paramStart >= 0. A found connector skips only its first
             // character, the ';'.
-            int qidpos = (pf.IndexOf(funcconectprefix) + 1);
-            int enddpos = pf.IndexOf("#END");
-            FuncParam decfunc = null;
-            if (qidpos >= 0 && enddpos >= 0)
+            int paramStart = (formula.IndexOf(funcconectprefix) + 1);
+            int paramEnd = formula.IndexOf("#END");
+            FuncParam funcParam = null;
+            if (paramStart >= 0 && paramEnd >= 0)
             {
                 // Takes the text between the connector and "#END". If "#END" comes before the
                 // connector, the length is negative and Substring throws, and this method does not
                 // catch that.
-                var spos = pf.Substring(qidpos, enddpos - qidpos);
+                var paramText = formula.Substring(paramStart, paramEnd - paramStart);
                 // Removes this literal entity text before splitting on ',', so the quote markers
                 // around the arguments do not end up inside the fields.
-                var spf = spos.Replace("&quto;", String.Empty);
-                string[] tparam = spf.Split(',');
-                if (tparam.Length >= fixParamNum)
+                var unquoted = paramText.Replace("&quto;", String.Empty);
+                string[] fields = unquoted.Split(',');
+                if (fields.Length >= fixParamNum)
                 {
                     // Field 0 is the display name and field specialParamNum-1 (that is, 1) is the
                     // ';'-joined parameter string. Both constants are 2, so at least two comma
                     // fields must be present.
-                    decfunc = funcStringToParam(tparam[specialParamNum -1]);
-                    decfunc.quotaName = tparam[0];
+                    funcParam = funcStringToParam(fields[specialParamNum -1]);
+                    funcParam.quotaName = fields[0];
                 }
             }
             else
             {
                 return null;
             }
-            return decfunc;
+            return funcParam;
         }
 
         /// <summary>
@@ -479,20 +479,20 @@ namespace ElveMex
             var retVal = new FuncParam();
             if (!String.IsNullOrEmpty(param))
             {
-                string[] pfun = param.Split(';');
-                if (pfun.Length >= 1)
+                string[] fields = param.Split(';');
+                if (fields.Length >= 1)
                 {
-                    retVal.quotaId = pfun[0];
+                    retVal.quotaId = fields[0];
                 }
-                if (pfun.Length >= 2)
+                if (fields.Length >= 2)
                 {
-                    retVal.groupName = pfun[1];
+                    retVal.groupName = fields[1];
                 }
-                if (pfun.Length >= 3)
+                if (fields.Length >= 3)
                 {
                     // "short" is the token for descending order, as written by getFuncInitParam.
                     // Any other present value, including "long", means ascending.
-                    if (pfun[2] == "short")
+                    if (fields[2] == "short")
                     {
                         retVal.sort = SORT_TYPE.desc;
                     }
@@ -502,10 +502,10 @@ namespace ElveMex
                     }
 
                 }
-                if (pfun.Length >= 4)
+                if (fields.Length >= 4)
                 {
                     // Any language token other than "cn" decodes as English.
-                    if (pfun[3] == "cn")
+                    if (fields[3] == "cn")
                     {
                         retVal.lang = LANG_TYPE.cn;
                     }
@@ -514,21 +514,21 @@ namespace ElveMex
                         retVal.lang = LANG_TYPE.en;
                     }
                 }
-                if (pfun.Length >= 5)
+                if (fields.Length >= 5)
                 {
-                    retVal.start = pfun[4];
+                    retVal.start = fields[4];
                 }
-                if (pfun.Length >= 6)
+                if (fields.Length >= 6)
                 {
-                    retVal.latestData = pfun[5];
+                    retVal.latestData = fields[5];
                 }
-                if (pfun.Length >= 7)
+                if (fields.Length >= 7)
                 {
-                    retVal.latestOper = pfun[6];
+                    retVal.latestOper = fields[6];
                 }
-                if (pfun.Length >= 8)
+                if (fields.Length >= 8)
                 {
-                    retVal.ver = pfun[7];
+                    retVal.ver = fields[7];
                 }
             }
             return retVal;
@@ -541,53 +541,53 @@ namespace ElveMex
             string lang = param.lang.ToIniValue();
             string sort = param.sort == SORT_TYPE.desc ? "short":"long";
 
-            string sVal = String.Empty;
+            string startValue = String.Empty;
             if (!string.IsNullOrEmpty(param.start))
             {
                 // A start equal to DEF_NULL_STR is written as empty. Otherwise SPC_SEPARATOR is
                 // removed so it cannot be mistaken for a field boundary.
-                sVal = param.start == ProConstants.DEF_NULL_STR ? String.Empty : param.start.Replace(ProConstants.SPC_SEPARATOR, String.Empty);
+                startValue = param.start == ProConstants.DEF_NULL_STR ? String.Empty : param.start.Replace(ProConstants.SPC_SEPARATOR, String.Empty);
             }
-            string lVal = String.Empty;
-            string lOper = String.Empty;
+            string latestValue = String.Empty;
+            string quotaId = String.Empty;
             if (!string.IsNullOrEmpty(param.latestData))
             {
-                lVal = param.latestData == ProConstants.DEF_NULL_STR ? String.Empty : param.latestData.Replace(ProConstants.SPC_SEPARATOR, String.Empty);
+                latestValue = param.latestData == ProConstants.DEF_NULL_STR ? String.Empty : param.latestData.Replace(ProConstants.SPC_SEPARATOR, String.Empty);
             }
             // The first field is the quotaId, not the latestOper text. latestOper is written
             // separately in field 7.
-            lOper = param.quotaId;
-            return (lOper + ProConstants.EVRIVO_PARAM_SEPARATOR + param.groupName + ProConstants.EVRIVO_PARAM_SEPARATOR + sort + ProConstants.EVRIVO_PARAM_SEPARATOR + lang+ ProConstants.EVRIVO_PARAM_SEPARATOR + sVal + ProConstants.EVRIVO_PARAM_SEPARATOR + lVal + ProConstants.EVRIVO_PARAM_SEPARATOR + param.latestOper + ProConstants.EVRIVO_PARAM_SEPARATOR + param.ver);
+            quotaId = param.quotaId;
+            return (quotaId + ProConstants.EVRIVO_PARAM_SEPARATOR + param.groupName + ProConstants.EVRIVO_PARAM_SEPARATOR + sort + ProConstants.EVRIVO_PARAM_SEPARATOR + lang+ ProConstants.EVRIVO_PARAM_SEPARATOR + startValue + ProConstants.EVRIVO_PARAM_SEPARATOR + latestValue + ProConstants.EVRIVO_PARAM_SEPARATOR + param.latestOper + ProConstants.EVRIVO_PARAM_SEPARATOR + param.ver);
         }
 
         /// <summary>
         /// 取得一个程序的配置参数
         /// </summary>
-        /// <param name="pfVal"></param>
+        /// <param name="comment"></param>
         /// <returns></returns>
-        public static ProDefine getDecodeProfile(string pfVal)
+        public static ProDefine getDecodeProfile(string comment)
         {
             // This is the oldest head format. The payload is decoded with Encoding.Default only,
             // and any decode failure is logged and returns null.
-            if (string.IsNullOrEmpty(pfVal) || !pfVal.StartsWith(_headPrefix))
+            if (string.IsNullOrEmpty(comment) || !comment.StartsWith(_headPrefix))
             {
                 return null;
             }
-            ProDefine newpf = null;
+            ProDefine define = null;
             try
             {
-                pfVal = pfVal.Substring(_headPrefix.Length);
-                if (!string.IsNullOrEmpty(pfVal))
+                comment = comment.Substring(_headPrefix.Length);
+                if (!string.IsNullOrEmpty(comment))
                 {
-                    var pfbytes = Convert.FromBase64String(pfVal);
-                    newpf = JsonConvert.DeserializeObject<ProDefine>(System.Text.Encoding.Default.GetString(pfbytes));
+                    var bytes = Convert.FromBase64String(comment);
+                    define = JsonConvert.DeserializeObject<ProDefine>(System.Text.Encoding.Default.GetString(bytes));
                 }
             }
             catch (Exception ex)
             {
                 LogUtil.Error("GET DECODE PROFILE", ex);
             }
-            return newpf;
+            return define;
         }
 
         private static readonly string _headPrefix = "#AA;VR;1;head://";
@@ -646,44 +646,44 @@ namespace ElveMex
         {
             try
             {
-                var c = sh.Cells[iTitleRow, iCol];                // get the cell in the row with index i
+                var cell = sh.Cells[iTitleRow, iCol];                // get the cell in the row with index i
                 if (writeType == 0 || writeType == 1)  // write 0 or 1
                 {
                     // old implemention   write function
                     if (info is FuncParam)
                     {
-                        FuncParam pf = info as FuncParam;
-                        var newFun = getEncodeProfileFunc(pf);
+                        FuncParam funcParam = info as FuncParam;
+                        var encodedParams = getEncodeProfileFunc(funcParam);
                         // Caps the custom name so that the name plus the encoded parameters stay
                         // near a 256 + 50 character budget. A long parameter string can make this
                         // value zero or negative.
-                        var maxlen = 256 - newFun.Length + 50;
-                        var custname = pf.quotaName;
+                        var maxlen = 256 - encodedParams.Length + 50;
+                        var displayName = funcParam.quotaName;
 
                         // When the cell already holds one of these formulas for the same quotaId,
                         // the user's edited display name is kept instead of the default quotaName.
-                        if ((bool)c.HasFormula) //存在公式
+                        if ((bool)cell.HasFormula) //存在公式
                         {
-                            var decval = ProXlUtils.getDecodeProfileFunc(c.FormulaR1C1 as string);
-                            if (decval != null && !string.IsNullOrEmpty(decval.quotaName)) //需要保留原始名称
+                            var existing = ProXlUtils.getDecodeProfileFunc(cell.FormulaR1C1 as string);
+                            if (existing != null && !string.IsNullOrEmpty(existing.quotaName)) //需要保留原始名称
                             {
-                                if (decval.quotaId == pf.quotaId) //quotaId 相同保留
+                                if (existing.quotaId == funcParam.quotaId) //quotaId 相同保留
                                 {
-                                    custname = decval.quotaName;
+                                    displayName = existing.quotaName;
                                 }
                             }
                         }
 
-                        if (custname.Length > maxlen)  // 恒定字符小于 base64Str.Length 
+                        if (displayName.Length > maxlen)  // 恒定字符小于 base64Str.Length 
                         {
                             // Substring throws if maxlen is negative. The surrounding catch then
                             // logs the error and nothing is written.
-                            custname = custname.Substring(0, maxlen);
+                            displayName = displayName.Substring(0, maxlen);
                         }
                         if (hasFunc)
                         {
-                            string fx = $"{funcheadprefix}(\"{custname}\",\"{newFun}\")";// get func string
-                            c.FormulaR1C1 = fx;   // 保存函数
+                            string formula = $"{funcheadprefix}(\"{displayName}\",\"{encodedParams}\")";// get func string
+                            cell.FormulaR1C1 = formula;   // 保存函数
                         }                   
                     }
                     else if (!(info is ProDefine))
@@ -705,8 +705,8 @@ namespace ElveMex
                     var newCommentStr = String.Empty;
                     if (info is ProDefine)
                     {
-                        ProDefineSimplify pref = Simlify((info as ProDefine));
-                        newCommentStr = GetEncodeProfile<ProDefineSimplify>(pref, GetProDefineCommentPrefix(pref.IndicatorType, lang));
+                        ProDefineSimplify simplified = Simplify((info as ProDefine));
+                        newCommentStr = GetEncodeProfile<ProDefineSimplify>(simplified, GetProDefineCommentPrefix(simplified.IndicatorType, lang));
                     }
                     else
                     {
@@ -715,15 +715,15 @@ namespace ElveMex
                     if (!String.IsNullOrEmpty(newCommentStr))
                     {
                         // Check to see if cell already has a comment, if so then edit it. If not add a comment to the cell
-                        if (c.Comment == null)
+                        if (cell.Comment == null)
                         {
                             // Cell comments have a length limit, so a large definition with many
                             // indicators may not fit.
-                            c.AddComment(newCommentStr);   // 注释有1000个字符的限制   1k最多存放179个指标   
+                            cell.AddComment(newCommentStr);   // 注释有1000个字符的限制   1k最多存放179个指标   
                         }
                         else
                         {
-                            c.Comment.Text(newCommentStr);
+                            cell.Comment.Text(newCommentStr);
                         }
                     }
                 }
@@ -747,8 +747,8 @@ namespace ElveMex
                 }                               
                 if (info is ProDefine)
                 {
-                    ProDefineSimplify pref = Simlify(info as ProDefine);
-                    commInfo = GetEncodeProfile<ProDefineSimplify>(pref, GetProDefineCommentPrefix(pref.IndicatorType, lang));
+                    ProDefineSimplify simplified = Simplify(info as ProDefine);
+                    commInfo = GetEncodeProfile<ProDefineSimplify>(simplified, GetProDefineCommentPrefix(simplified.IndicatorType, lang));
                 }
                 else
                 {
@@ -767,7 +767,7 @@ namespace ElveMex
         /// </summary>
         /// <param name="def">server db define</param>
         /// <returns></returns>
-        private static ProDefineSimplify Simlify(ProDefine def)
+        private static ProDefineSimplify Simplify(ProDefine def)
         {
             return new ProDefineSimplify()
             {
@@ -779,11 +779,11 @@ namespace ElveMex
                 TimeFormat = def.DateFormatType,
                 TimeType = def.DateRangeType,
                 Lang = def.lang,
-                LastUpdate = Simlify(def.LastUpdate),
+                LastUpdate = ToUnixSeconds(def.LastUpdate),
                 UniqueName = def.uniqueName,
                 IndicatorType = def.IndicatorType,
-                QuotaInfo = Simlify(def.quotaInfo),
-                Titles = Simlify(def.titles),
+                QuotaInfo = Simplify(def.quotaInfo),
+                Titles = Simplify(def.titles),
                 FinalRowAndCol= def.FinalRowAndCol,
                 NullValueShowType = def.NullValueShowType,
                 FillType=def.FillType,
@@ -798,24 +798,24 @@ namespace ElveMex
         /// </summary>
         /// <param name="details">server db define</param>
         /// <returns></returns>
-        private static List<ProDefineDetailSimplify> Simlify(List<ProDefineDetail> details)
+        private static List<ProDefineDetailSimplify> Simplify(List<ProDefineDetail> details)
         {
-            var ls = new List<ProDefineDetailSimplify>();
-            foreach (var pf in details)
+            var list = new List<ProDefineDetailSimplify>();
+            foreach (var detail in details)
             {
-                ls.Add(new ProDefineDetailSimplify
+                list.Add(new ProDefineDetailSimplify
                 {
-                    QuotaId = pf.quotaId,
-                    RealId = pf.RealId,
-                    QuotaName = pf.quotaName,
-                    TypeCode = string.IsNullOrEmpty(pf.TypeCode) ? String.Empty : pf.TypeCode,
-                    DataType = pf.ReferType,
-                    MyIndex = pf.myIndex,
-                    ReferInfo = pf.referInfo,
-                    Precision = pf.precision
+                    QuotaId = detail.quotaId,
+                    RealId = detail.RealId,
+                    QuotaName = detail.quotaName,
+                    TypeCode = string.IsNullOrEmpty(detail.TypeCode) ? String.Empty : detail.TypeCode,
+                    DataType = detail.ReferType,
+                    MyIndex = detail.myIndex,
+                    ReferInfo = detail.referInfo,
+                    Precision = detail.precision
                 });
             }
-            return ls;
+            return list;
         }
 
         /// <summary>
@@ -824,20 +824,20 @@ namespace ElveMex
         /// </summary>
         /// <param name="details">server db define</param>
         /// <returns></returns>
-        private static List<TitleInfoBa> Simlify(List<TitleInfo> details)
+        private static List<TitleInfoBa> Simplify(List<TitleInfo> details)
         {
-            var ls = new List<TitleInfoBa>();
-            foreach (var pf in details)
+            var list = new List<TitleInfoBa>();
+            foreach (var title in details)
             {
-                ls.Add(new TitleInfoBa
+                list.Add(new TitleInfoBa
                 {
-                    titleId = pf.titleId,
-                    titleName = (pf.titleName),
-                    showOrder = (pf.showOrder),
-                    checkState = (pf.checkState == true ? 1 : 0)                    
+                    titleId = title.titleId,
+                    titleName = (title.titleName),
+                    showOrder = (title.showOrder),
+                    checkState = (title.checkState == true ? 1 : 0)                    
                 });
             }
-            return ls;
+            return list;
         }
 
         /// <summary>
@@ -846,27 +846,27 @@ namespace ElveMex
         /// </summary>
         /// <param name="b">server define</param>
         /// <returns></returns>
-        private static ProDefine Simlify(ProDefineSimplify b)
+        private static ProDefine Restore(ProDefineSimplify simplified)
         {
             var retVal = new ProDefine();
-            retVal.dataSort = b.DataSort;
-            retVal.Direction = b.Direction;
-            retVal.dataVersion = b.DataVersion;  // 快照版本  在东亚司是必须的
-            retVal.endDate = string.IsNullOrEmpty(b.EndDate) ? String.Empty : b.EndDate;  
-            retVal.startDate = string.IsNullOrEmpty(b.StartDate) ? String.Empty : b.StartDate;  
-            retVal.DateFormatType = b.TimeFormat;
-            retVal.DateRangeType = b.TimeType;
-            retVal.lang = b.Lang;
-            retVal.LastUpdate = Simlify(b.LastUpdate);
-            retVal.uniqueName = b.UniqueName;
-            retVal.IndicatorType = b.IndicatorType;
-            retVal.quotaInfo = Simlify(b.QuotaInfo, b.Lang);
-            retVal.titles = Simlify(b.Titles, retVal.lang);
-            retVal.FillType = b.FillType;
-            retVal.NullValueShowType = b.NullValueShowType;
-            retVal.custContent = b.CustContent;
-            retVal.FinalRowAndCol = b.FinalRowAndCol; 
-            retVal.FillByCalendarDay = b.FillByCalendarDay;
+            retVal.dataSort = simplified.DataSort;
+            retVal.Direction = simplified.Direction;
+            retVal.dataVersion = simplified.DataVersion;  // 快照版本  在东亚司是必须的
+            retVal.endDate = string.IsNullOrEmpty(simplified.EndDate) ? String.Empty : simplified.EndDate;  
+            retVal.startDate = string.IsNullOrEmpty(simplified.StartDate) ? String.Empty : simplified.StartDate;  
+            retVal.DateFormatType = simplified.TimeFormat;
+            retVal.DateRangeType = simplified.TimeType;
+            retVal.lang = simplified.Lang;
+            retVal.LastUpdate = ToUnixSeconds(simplified.LastUpdate);
+            retVal.uniqueName = simplified.UniqueName;
+            retVal.IndicatorType = simplified.IndicatorType;
+            retVal.quotaInfo = Restore(simplified.QuotaInfo, simplified.Lang);
+            retVal.titles = Restore(simplified.Titles, retVal.lang);
+            retVal.FillType = simplified.FillType;
+            retVal.NullValueShowType = simplified.NullValueShowType;
+            retVal.custContent = simplified.CustContent;
+            retVal.FinalRowAndCol = simplified.FinalRowAndCol; 
+            retVal.FillByCalendarDay = simplified.FillByCalendarDay;
 
             return retVal;
         }
@@ -876,17 +876,17 @@ namespace ElveMex
         /// date-time number in the DATE_FORMAT_STYLE_WITH_TM format and treated as UTC. If parsing
         /// fails, the current time is used, so the stored value becomes "now".
         /// </summary>
-        private static long Simlify(long newlast)
+        private static long ToUnixSeconds(long lastUpdate)
         {
-            string strval = newlast.ToString();// 兼容处理
-            if (strval.Length == 10)
+            string text = lastUpdate.ToString();// 兼容处理
+            if (text.Length == 10)
             {
-                return newlast;
+                return lastUpdate;
             }
             try
             {
-                // No(0016)  这里用到时区信息  
-                DateTime utcTime = DateTime.SpecifyKind(DateTime.ParseExact(strval.ToString(), ProConstants.DATE_FORMAT_STYLE_WITH_TM, System.Globalization.CultureInfo.CurrentCulture), DateTimeKind.Utc); // 这里直接是UTC
+                // 这里用到时区信息  
+                DateTime utcTime = DateTime.SpecifyKind(DateTime.ParseExact(text, ProConstants.DATE_FORMAT_STYLE_WITH_TM, System.Globalization.CultureInfo.CurrentCulture), DateTimeKind.Utc); // 这里直接是UTC
                 DateTimeOffset dto = utcTime;
                 return dto.ToUnixTimeSeconds();
             }
@@ -897,147 +897,147 @@ namespace ElveMex
         }
 
 
-        private static List<ProDefineDetail> Simlify(List<ProDefineDetailSimplify> details, LANG_TYPE lang)
+        private static List<ProDefineDetail> Restore(List<ProDefineDetailSimplify> details, LANG_TYPE lang)
         {
-            var ls = new List<ProDefineDetail>();
-            ProDataOperation proo = new ProDataOperation();  //  再次读取 Query 中的指标相关信息 
+            var list = new List<ProDefineDetail>();
+            ProDataOperation dataOperation = new ProDataOperation();  //  再次读取 Query 中的指标相关信息 
 
-            foreach (var pf in details)
+            foreach (var simplified in details)
             {
-                var newpf = new ProDefineDetail();
-                newpf.quotaId = pf.QuotaId;
+                var detail = new ProDefineDetail();
+                detail.quotaId = simplified.QuotaId;
                 // Older compact records may lack RealId, so the quotaId stands in for it.
-                newpf.RealId = pf.RealId == null ? pf.QuotaId : pf.RealId;
+                detail.RealId = simplified.RealId == null ? simplified.QuotaId : simplified.RealId;
 
-                newpf.TypeCode = string.IsNullOrEmpty(pf.TypeCode) ? String.Empty: pf.TypeCode;
+                detail.TypeCode = string.IsNullOrEmpty(simplified.TypeCode) ? String.Empty: simplified.TypeCode;
 
-                newpf.ReferType = pf.DataType;
-                newpf.myIndex = pf.MyIndex;                
-                newpf.referInfo = pf.ReferInfo;
-                newpf.precision = pf.Precision;
+                detail.ReferType = simplified.DataType;
+                detail.myIndex = simplified.MyIndex;                
+                detail.referInfo = simplified.ReferInfo;
+                detail.precision = simplified.Precision;
 
                 // The shared placeholder id gets a translated "missing data" name instead of a
                 // stored name, so renaming columns does not carry a stale name.
-                if (pf.QuotaId == ProConstants.SERVER_BLANK_QUOTA_ID)  //同一个名称的空指标  修改列时避免引起差错
+                if (simplified.QuotaId == ProConstants.SERVER_BLANK_QUOTA_ID)  //同一个名称的空指标  修改列时避免引起差错
                 {//如果是空指标
-                    var langsub = new LangMan(lang);
-                    newpf.quotaName = langsub.TransText("<缺数据>"); // 如果是空的 不显示名字
+                    var langMan = new LangMan(lang);
+                    detail.quotaName = langMan.TransText("<缺数据>"); // 如果是空的 不显示名字
                 }
-                else if(pf.QuotaId.StartsWith(ProConstants.SERVER_FIXED_QUOTA_ID))
+                else if(simplified.QuotaId.StartsWith(ProConstants.SERVER_FIXED_QUOTA_ID))
                 { //如果是字符常量
-                    newpf.quotaName = pf.QuotaName;
+                    detail.quotaName = simplified.QuotaName;
                 }
                 else
                 {
                     // A fresh lookup overrides the stored name, RealId and reference info only
                     // when it returns something non-empty. Otherwise the stored values are kept.
-                    var tpf = proo.GetQuotaInfo(pf.QuotaId, pf.DataType, true, pf);
-                    if (tpf.Item1 != null && tpf.Item1.Count > 0)
+                    var quotaInfo = dataOperation.GetQuotaInfo(simplified.QuotaId, simplified.DataType, true, simplified);
+                    if (quotaInfo.Item1 != null && quotaInfo.Item1.Count > 0)
                     {
-                        newpf.quotaName = String.IsNullOrEmpty(tpf.Item1[0].QuotaName) ? pf.QuotaName: tpf.Item1[0].QuotaName;
-                        newpf.RealId = tpf.Item1[0].RealId;
-                        newpf.dataStart = tpf.Item1[0].DataStart;
-                        newpf.dataLatest = tpf.Item1[0].DataEnd;
-                        newpf.frequency = tpf.Item1[0].Frequency;
-                        newpf.referInfo = string.IsNullOrEmpty(tpf.Item1[0].ReferInfo)? pf.ReferInfo : tpf.Item1[0].ReferInfo;
-                        newpf.source = tpf.Item1[0].Source;
-                        newpf.unit = tpf.Item1[0].Unit;
-                        newpf.valueType = tpf.Item1[0].ValueType;
+                        detail.quotaName = String.IsNullOrEmpty(quotaInfo.Item1[0].QuotaName) ? simplified.QuotaName: quotaInfo.Item1[0].QuotaName;
+                        detail.RealId = quotaInfo.Item1[0].RealId;
+                        detail.dataStart = quotaInfo.Item1[0].DataStart;
+                        detail.dataLatest = quotaInfo.Item1[0].DataEnd;
+                        detail.frequency = quotaInfo.Item1[0].Frequency;
+                        detail.referInfo = string.IsNullOrEmpty(quotaInfo.Item1[0].ReferInfo)? simplified.ReferInfo : quotaInfo.Item1[0].ReferInfo;
+                        detail.source = quotaInfo.Item1[0].Source;
+                        detail.unit = quotaInfo.Item1[0].Unit;
+                        detail.valueType = quotaInfo.Item1[0].ValueType;
                     }
 
                 }
-                ls.Add(newpf);
+                list.Add(detail);
             }
-            return ls;
+            return list;
         }
 
-        private static List<TitleInfo> Simlify(List<TitleInfoBa> titles, LANG_TYPE lang)
+        private static List<TitleInfo> Restore(List<TitleInfoBa> titles, LANG_TYPE lang)
         {
-            LangMan lg = new LangMan(lang);
+            LangMan langMan = new LangMan(lang);
 
-            var ls = new List<TitleInfo>();
-            foreach (var pf in titles)
+            var list = new List<TitleInfo>();
+            foreach (var title in titles)
             {
                 // Built-in title ids get their display names from fixed text translated into the
                 // current language, so a change of language renames them. Custom titles translate
                 // their stored name.
-                switch (pf.titleId)
+                switch (title.titleId)
                 {
                     case "sourceLi":
-                        ls.Add(new TitleInfo
+                        list.Add(new TitleInfo
                         {
-                            titleId = pf.titleId,
-                            titleName = lg.TransText("来源"),
-                            checkState = pf.checkState == 1,
-                            showOrder = pf.showOrder
+                            titleId = title.titleId,
+                            titleName = langMan.TransText("来源"),
+                            checkState = title.checkState == 1,
+                            showOrder = title.showOrder
                         });
                         break;
                     case "typeCodeLi":
-                        ls.Add(new TitleInfo
+                        list.Add(new TitleInfo
                         {
-                            titleId = pf.titleId,
-                            titleName = lg.TransText("类型编码"),
-                            checkState = pf.checkState == 1,
-                            showOrder = pf.showOrder
+                            titleId = title.titleId,
+                            titleName = langMan.TransText("类型编码"),
+                            checkState = title.checkState == 1,
+                            showOrder = title.showOrder
                         });
                         break;
                     case "freqLi":
-                        ls.Add(new TitleInfo
+                        list.Add(new TitleInfo
                         {
-                            titleId = pf.titleId,
-                            titleName = lg.TransText("频度"),
-                            checkState = pf.checkState == 1,
-                            showOrder = pf.showOrder
+                            titleId = title.titleId,
+                            titleName = langMan.TransText("频度"),
+                            checkState = title.checkState == 1,
+                            showOrder = title.showOrder
                         });
                         break;
                     case "unitLi":
-                        ls.Add(new TitleInfo
+                        list.Add(new TitleInfo
                         {
-                            titleId = pf.titleId,
-                            titleName = lg.TransText("单位"),
-                            checkState = pf.checkState == 1,
-                            showOrder = pf.showOrder
+                            titleId = title.titleId,
+                            titleName = langMan.TransText("单位"),
+                            checkState = title.checkState == 1,
+                            showOrder = title.showOrder
                         });
                         break;
                     case "updateLi":
-                        ls.Add(new TitleInfo
+                        list.Add(new TitleInfo
                         {
-                            titleId = pf.titleId,
-                            titleName = lg.TransText("更新时间"),
-                            checkState = pf.checkState == 1,
-                            showOrder = pf.showOrder
+                            titleId = title.titleId,
+                            titleName = langMan.TransText("更新时间"),
+                            checkState = title.checkState == 1,
+                            showOrder = title.showOrder
                         });
                         break;
                     case "lastRowLi":
-                        ls.Add(new TitleInfo
+                        list.Add(new TitleInfo
                         {
-                            titleId = pf.titleId,
-                            titleName = lg.TransText("最新日期"),
-                            checkState = pf.checkState == 1,
-                            showOrder = pf.showOrder
+                            titleId = title.titleId,
+                            titleName = langMan.TransText("最新日期"),
+                            checkState = title.checkState == 1,
+                            showOrder = title.showOrder
                         });
                         break;
                     case "startRowLi":
-                        ls.Add(new TitleInfo
+                        list.Add(new TitleInfo
                         {
-                            titleId = pf.titleId,
-                            titleName = lg.TransText("起始日期"),
-                            checkState = pf.checkState == 1,
-                            showOrder = pf.showOrder
+                            titleId = title.titleId,
+                            titleName = langMan.TransText("起始日期"),
+                            checkState = title.checkState == 1,
+                            showOrder = title.showOrder
                         });
                         break;
                     default:
-                        ls.Add(new TitleInfo
+                        list.Add(new TitleInfo
                         {
-                            titleId = pf.titleId,
-                            titleName = lg.TransText(pf.titleName),
-                            checkState = pf.checkState == 1,
-                            showOrder = pf.showOrder
+                            titleId = title.titleId,
+                            titleName = langMan.TransText(title.titleName),
+                            checkState = title.checkState == 1,
+                            showOrder = title.showOrder
                         });
                         break;
                 }
             }
-            return ls;
+            return list;
         }
         /// <summary>
         /// defding program info
@@ -1051,66 +1051,66 @@ namespace ElveMex
             if (sh.Comments.Count > 0)
             {
                 try {                     
-                    foreach (Range c in sh.Cells.SpecialCells(XlCellType.xlCellTypeComments))
+                    foreach (Range cell in sh.Cells.SpecialCells(XlCellType.xlCellTypeComments))
                     {
-                        if (c.Comment != null)
+                        if (cell.Comment != null)
                         {
-                            string commtext = c.Comment.Text();
+                            string commentText = cell.Comment.Text();
                             var headprefix = String.Empty;
                             bool isNewDef = false;
-                            if (!String.IsNullOrEmpty(commtext))
+                            if (!String.IsNullOrEmpty(commentText))
                             {
                                 // Removes the literal "&#10;" text that separates parts of the
                                 // stored comment, so the Base64 payload is contiguous again.
-                                commtext = commtext.Replace(_seperateStr, String.Empty);   // get & line feed text
+                                commentText = commentText.Replace(_seperateStr, String.Empty);   // get & line feed text
                             }
                             // get comment head 
-                            if (commtext.StartsWith(_headPrefix))
+                            if (commentText.StartsWith(_headPrefix))
                             {
                                 headprefix = _headPrefix;
                             }
-                            else if (commtext.StartsWith(ProDefineCommentPrefixCN))
+                            else if (commentText.StartsWith(ProDefineCommentPrefixCN))
                             {
                                 headprefix = ProDefineCommentPrefixCN;
                             }
-                            else if (commtext.StartsWith(ProDefineCommentPrefixINDCN))
+                            else if (commentText.StartsWith(ProDefineCommentPrefixINDCN))
                             {
                                 isNewDef = true;
                                 // The header is taken as the first 13 characters of the comment.
                                 // This assumes every indicator-style prefix is exactly 13
                                 // characters long.
-                                headprefix = commtext.Substring(0,13);
+                                headprefix = commentText.Substring(0,13);
                             }
                             else
                             {
                                 continue;
                             }
                
-                            ProDefine decpf = null;
+                            ProDefine define = null;
                             if (isNewDef)
                             {
-                                decpf = Simlify(GetDecodeProfile<ProDefineSimplify>(commtext, headprefix));
+                                define = Restore(GetDecodeProfile<ProDefineSimplify>(commentText, headprefix));
                             }
                             else
                             {
-                                decpf = GetDecodeProfile<ProDefine>(commtext, headprefix);
+                                define = GetDecodeProfile<ProDefine>(commentText, headprefix);
                             }
-                            if (decpf == null)
+                            if (define == null)
                             {
-                                LogUtil.Warn("ReadProBaseInfo", string.Format("comment :{0} get null define",commtext));
+                                LogUtil.Warn("ReadProBaseInfo", string.Format("comment :{0} get null define",commentText));
                             }
                             else
                             {
-                                if (decpf.startPos == null)
+                                if (define.startPos == null)
                                 {
-                                    decpf.startPos = new DataRange();
+                                    define.startPos = new DataRange();
                                 }
                                 // The definition's anchor is the cell that carries the comment,
                                 // and this overrides any position stored in the payload.
-                                decpf.startPos.startRow = c.Row;
-                                decpf.startPos.startCol = c.Column;
+                                define.startPos.startRow = cell.Row;
+                                define.startPos.startCol = cell.Column;
 
-                                proinfos.Add(decpf);
+                                proinfos.Add(define);
                             }
 
                         }
@@ -1136,63 +1136,63 @@ namespace ElveMex
         /// <returns></returns>
         public static (ProDefine, string) ReadProBaseInfo(Range rng)
         {
-            ProDefine decpf = new ProDefine();
+            ProDefine define = new ProDefine();
             if (rng.Comment == null)
             {
                 // Always returns a non-null definition. The status string tells the caller whether
                 // anything was found: RET_OK_EMPTY, RET_OK, or RET_ERR_EXCEP.
-                return (decpf, "RET_OK_EMPTY");
+                return (define, "RET_OK_EMPTY");
             }
             try
             {
                 
-                string commtext = rng.Comment.Text();
+                string commentText = rng.Comment.Text();
                 var headprefix = String.Empty;
-                if (String.IsNullOrEmpty(commtext))
+                if (String.IsNullOrEmpty(commentText))
                 {
-                    return (decpf,"RET_OK_EMPTY");
+                    return (define,"RET_OK_EMPTY");
                 }
-                commtext = commtext.Replace(_seperateStr, String.Empty);// get & line feed text
+                commentText = commentText.Replace(_seperateStr, String.Empty);// get & line feed text
                 // Throws if the comment is shorter than 13 characters. That is caught below and
                 // reported as RET_ERR_EXCEP.
-                headprefix = commtext.Substring(0, 13);
+                headprefix = commentText.Substring(0, 13);
                 
                 // Accepts only the Chinese-style prefixes. Any other comment counts as empty, not
                 // as an error.
                 if (!headprefix.StartsWith(ProDefineCommentPrefixCN) && !headprefix.StartsWith(ProDefineCommentPrefixINDCN) && !headprefix.StartsWith(ProDefineTableCommentPrefixINDCN))
                 {
-                    return (decpf, "RET_OK_EMPTY");
+                    return (define, "RET_OK_EMPTY");
                 }
 
-                ProDefine decpf1 = null;
+                ProDefine decoded = null;
                 if (headprefix.StartsWith(ProDefineCommentPrefixINDCN))
                 {
-                    decpf1 = Simlify(GetDecodeProfile<ProDefineSimplify>(commtext, headprefix));
+                    decoded = Restore(GetDecodeProfile<ProDefineSimplify>(commentText, headprefix));
                 }
                 else
                 {
-                    decpf1 = GetDecodeProfile<ProDefine>(commtext, headprefix);
+                    decoded = GetDecodeProfile<ProDefine>(commentText, headprefix);
                 }
-                if (decpf1 == null)
+                if (decoded == null)
                 {
-                    LogUtil.Warn("ReadProBaseInfo", string.Format("comment :{0} get null define", commtext));
-                    return (decpf, "RET_OK_EMPTY");
+                    LogUtil.Warn("ReadProBaseInfo", string.Format("comment :{0} get null define", commentText));
+                    return (define, "RET_OK_EMPTY");
                 }
-                if (decpf1.startPos == null)
+                if (decoded.startPos == null)
                 {
-                    decpf1.startPos = new DataRange();
+                    decoded.startPos = new DataRange();
                 }
-                decpf1.startPos.startRow = rng.Row;
-                decpf1.startPos.startCol = rng.Column;
+                decoded.startPos.startRow = rng.Row;
+                decoded.startPos.startCol = rng.Column;
                 
-                decpf = decpf1;
+                define = decoded;
                 
-                return (decpf, "RET_OK");
+                return (define, "RET_OK");
             }
             catch (Exception ex)
             {
                 LogUtil.Error("ReadProBaseInfo", "acquire prodefine comment error!", ex);
-                return (decpf, "RET_ERR_EXCEP");
+                return (define, "RET_ERR_EXCEP");
             }
         }
         /// <summary>
@@ -1201,60 +1201,60 @@ namespace ElveMex
         /// <param name="commt"></param>
         /// <param name="rng"></param>
         /// <returns></returns>
-        public static ProDefine ReadProBaseInfoFromFormula(string commt, Range rng)
+        public static ProDefine ReadProBaseInfoFromFormula(string comment, Range rng)
         {
-            ProDefine decpf = new ProDefine();
+            ProDefine define = new ProDefine();
             try
             {
                 var headprefix = String.Empty;
                 bool isNewDef = false;
-                if (!String.IsNullOrEmpty(commt))
+                if (!String.IsNullOrEmpty(comment))
                 {
-                    commt = commt.Replace(_seperateStr, String.Empty);   // get & line feed text
+                    comment = comment.Replace(_seperateStr, String.Empty);   // get & line feed text
                 }
                 // get comment head 
-                if (commt.StartsWith(_headPrefix))
+                if (comment.StartsWith(_headPrefix))
                 {
                     headprefix = _headPrefix;
                 }
-                else if (commt.StartsWith(ProDefineCommentPrefixCN))
+                else if (comment.StartsWith(ProDefineCommentPrefixCN))
                 {
                     headprefix = ProDefineCommentPrefixCN;
                 }                    
-                else if (commt.StartsWith(ProDefineCommentPrefixINDCN))
+                else if (comment.StartsWith(ProDefineCommentPrefixINDCN))
                 {
                     isNewDef = true;
-                    headprefix = commt.Substring(0, 13);
+                    headprefix = comment.Substring(0, 13);
                 }
                 else
                 {
-                    return decpf;
+                    return define;
                 }
 
-                ProDefine decpf1 = null;
+                ProDefine decoded = null;
                 if (isNewDef)
                 {
-                    decpf1 = Simlify(GetDecodeProfile<ProDefineSimplify>(commt, headprefix));
+                    decoded = Restore(GetDecodeProfile<ProDefineSimplify>(comment, headprefix));
                 }
                 else
                 {
-                    decpf1 = GetDecodeProfile<ProDefine>(commt, headprefix);
+                    decoded = GetDecodeProfile<ProDefine>(comment, headprefix);
                 }
-                if (decpf1 == null)
+                if (decoded == null)
                 {
-                    LogUtil.Warn("ReadProBaseInfo", string.Format("comment :{0} get null define", commt));
-                    return decpf;
+                    LogUtil.Warn("ReadProBaseInfo", string.Format("comment :{0} get null define", comment));
+                    return define;
                 }
-                if (decpf1.startPos == null)
+                if (decoded.startPos == null)
                 {
-                    decpf1.startPos = new DataRange();
+                    decoded.startPos = new DataRange();
                 }
-                decpf1.startPos.startRow = rng.Row;
-                decpf1.startPos.startCol = rng.Column;
+                decoded.startPos.startRow = rng.Row;
+                decoded.startPos.startCol = rng.Column;
 
-                decpf = decpf1;
+                define = decoded;
 
-                return decpf;
+                return define;
                 
             }
             catch (Exception ex)
@@ -1266,64 +1266,64 @@ namespace ElveMex
         /// <summary>
         /// 从数据单元格读取程序定义信息
         /// </summary>
-        /// <param name="commt"></param>
+        /// <param name="comment"></param>
         /// <returns></returns>
-        public static ProDefine ReadProBaseInfo(string commt)
+        public static ProDefine ReadProBaseInfo(string comment)
         {
-            ProDefine decpf = new ProDefine();
+            ProDefine define = new ProDefine();
             try
             {
                 var headprefix = String.Empty;
                 bool isNewDef = false;
 
-                if (!String.IsNullOrEmpty(commt))
+                if (!String.IsNullOrEmpty(comment))
                 {
-                    commt = commt.Replace(_seperateStr, String.Empty);   // get & line feed text
+                    comment = comment.Replace(_seperateStr, String.Empty);   // get & line feed text
                 }
                 // get comment head 
-                if (commt.StartsWith(_headPrefix))
+                if (comment.StartsWith(_headPrefix))
                 {
                     headprefix = _headPrefix;
                 }
-                else if (commt.StartsWith(ProDefineCommentPrefixCN))
+                else if (comment.StartsWith(ProDefineCommentPrefixCN))
                 {
                     headprefix = ProDefineCommentPrefixCN;
                 }
-                else if (commt.StartsWith(ProDefineCommentPrefixINDCN))
+                else if (comment.StartsWith(ProDefineCommentPrefixINDCN))
                 {
                     isNewDef = true;
-                    headprefix = commt.Substring(0, 13);
+                    headprefix = comment.Substring(0, 13);
                 }
                 else
                 {
-                    return decpf;
+                    return define;
                 }
 
-                ProDefine decpf1 = null;
+                ProDefine decoded = null;
                 if (isNewDef)
                 {
-                    decpf1 = Simlify(GetDecodeProfile<ProDefineSimplify>(commt, headprefix));
+                    decoded = Restore(GetDecodeProfile<ProDefineSimplify>(comment, headprefix));
                 }
                 else
                 {
-                    decpf1 = GetDecodeProfile<ProDefine>(commt, headprefix);
+                    decoded = GetDecodeProfile<ProDefine>(comment, headprefix);
                 }
-                if (decpf1 == null)
+                if (decoded == null)
                 {
-                    LogUtil.Warn("ReadProBaseInfo", string.Format("comment :{0} get null define", commt));
-                    return decpf;
+                    LogUtil.Warn("ReadProBaseInfo", string.Format("comment :{0} get null define", comment));
+                    return define;
                 }
 
-                if (decpf1.startPos == null)
+                if (decoded.startPos == null)
                 {
-                    decpf1.startPos = new DataRange();
+                    decoded.startPos = new DataRange();
                 }
 
                 // Unlike the Range overload, no cell is known here, so startPos is left as a new
                 // DataRange with default values.
-                decpf = decpf1;
+                define = decoded;
 
-                return decpf;
+                return define;
 
             }
             catch (Exception ex)
@@ -1333,13 +1333,13 @@ namespace ElveMex
             return null;
         }
 
-        public static string ReadLangFromFormula(string commt)
+        public static string ReadLangFromFormula(string comment)
         {
             try
             {
                 var headprefix = String.Empty;
-                commt = commt.Replace(_seperateStr, String.Empty);   // get & line feed text
-                headprefix = commt.Substring(0, 13);
+                comment = comment.Replace(_seperateStr, String.Empty);   // get & line feed text
+                headprefix = comment.Substring(0, 13);
                 // EndsWith on the 13-character head means the language prefixes are expected to be
                 // the last part of the header.
                 if (headprefix.EndsWith(ProDefineCommentPrefixCN))
@@ -1359,13 +1359,13 @@ namespace ElveMex
             }
         }
 
-        public static LANG_TYPE ReadLangStringFromFormula(string commt)
+        public static LANG_TYPE ReadLangStringFromFormula(string comment)
         {
             try
             {
                 var headprefix = String.Empty;
-                commt = commt.Replace(_seperateStr, String.Empty);   // get & line feed text
-                headprefix = commt.Substring(0, 13);
+                comment = comment.Replace(_seperateStr, String.Empty);   // get & line feed text
+                headprefix = comment.Substring(0, 13);
                 if (headprefix.EndsWith(ProDefineCommentPrefixCN))
                 {
                     return LANG_TYPE.cn;
@@ -1450,7 +1450,7 @@ namespace ElveMex
 
 
         /// <summary>
-        /// 从批注中读取行号  0002 
+        /// 从批注中读取行号
         /// </summary>
         /// <param name="sh"></param>
         /// <returns></returns>
@@ -1459,13 +1459,13 @@ namespace ElveMex
             List<int> ret = new List<int>();
             if (sh.Comments.Count > 0)
             {
-                foreach (Range c in sh.Cells.SpecialCells(XlCellType.xlCellTypeComments))
+                foreach (Range commentCell in sh.Cells.SpecialCells(XlCellType.xlCellTypeComments))
                 {
                     // Only comments in the oldest head format mark a title row. Comments without
                     // text would throw here, and this method has no catch.
-                    if (c.Comment.Text().StartsWith(_headPrefix))
+                    if (commentCell.Comment.Text().StartsWith(_headPrefix))
                     {
-                        var cell = ProXlUtils.ByCellAddress(c.Address.ToString());
+                        var cell = ProXlUtils.ByCellAddress(commentCell.Address.ToString());
                         if (!ret.Contains(cell.iRow))
                         {
                             ret.Add(cell.iRow); 
@@ -1494,11 +1494,11 @@ namespace ElveMex
             {
                 if (!string.IsNullOrEmpty(str))
                 {
-                    proReqQuotaCalc quots = new proReqQuotaCalc();
-                    quots.quotaId = str;
-                    quots.realId = str;
-                    quots.referType = EnumHelper.GetEnumCalcType(DATA_CALC_TYPE.direct);
-                    retVal.Add(quots);
+                    proReqQuotaCalc calc = new proReqQuotaCalc();
+                    calc.quotaId = str;
+                    calc.realId = str;
+                    calc.referType = EnumHelper.GetEnumCalcType(DATA_CALC_TYPE.direct);
+                    retVal.Add(calc);
                 }
             }
             return retVal;
@@ -1513,31 +1513,31 @@ namespace ElveMex
         {
             List<proReqQuotaCalc> retVal = new List<proReqQuotaCalc>();
 
-            foreach (var str in quotaIds)
+            foreach (var quota in quotaIds)
             {
-                if (!string.IsNullOrEmpty(str.IndicatorId))
+                if (!string.IsNullOrEmpty(quota.IndicatorId))
                 {
-                    proReqQuotaCalc quots = new proReqQuotaCalc();
-                    quots.quotaId = str.IndicatorId;
-                    quots.realId = str.RealId;
+                    proReqQuotaCalc calc = new proReqQuotaCalc();
+                    calc.quotaId = quota.IndicatorId;
+                    calc.realId = quota.RealId;
 
-                    quots.referType = EnumHelper.GetEnumCalcType(str.ReferType);
+                    calc.referType = EnumHelper.GetEnumCalcType(quota.ReferType);
                     // Unit is always sent empty on this path. Name and reference info are sent
                     // only for computed, non-direct indicators.
-                    quots.unit = String.Empty; //readOnly
-                    if (str.ReferType != DATA_CALC_TYPE.direct)
+                    calc.unit = String.Empty; //readOnly
+                    if (quota.ReferType != DATA_CALC_TYPE.direct)
                     {
-                        quots.quotaName = str.quotaName;
-                        quots.referInfo = str.ReferInfo;
-                        quots.precision = str.precision;
+                        calc.quotaName = quota.quotaName;
+                        calc.referInfo = quota.ReferInfo;
+                        calc.precision = quota.precision;
 
                     }
                     else
                     {
-                        quots.quotaName = String.Empty;
-                        quots.referInfo = String.Empty;
+                        calc.quotaName = String.Empty;
+                        calc.referInfo = String.Empty;
                     }
-                    retVal.Add(quots);
+                    retVal.Add(calc);
                 }
             }
 
@@ -1545,26 +1545,26 @@ namespace ElveMex
             return retVal;
         }
 
-        public static List<proReqQuotaCalc> DealQuotaIdToCalc(ProDefine quotaIds)
+        public static List<proReqQuotaCalc> DealQuotaIdToCalc(ProDefine define)
         {
             List<proReqQuotaCalc> retVal = new List<proReqQuotaCalc>();
 
-            foreach (var str in quotaIds.quotaInfo)
+            foreach (var detail in define.quotaInfo)
             {
-                if (!string.IsNullOrEmpty(str.quotaId))
+                if (!string.IsNullOrEmpty(detail.quotaId))
                 {
-                    proReqQuotaCalc quots = new proReqQuotaCalc();
-                    quots.quotaId = str.quotaId;
-                    quots.realId = str.RealId;
+                    proReqQuotaCalc calc = new proReqQuotaCalc();
+                    calc.quotaId = detail.quotaId;
+                    calc.realId = detail.RealId;
 
-                    quots.referType = EnumHelper.GetEnumCalcType(str.ReferType);
-                    quots.unit = String.Empty; //readOnly
-                    quots.precision = str.precision;
+                    calc.referType = EnumHelper.GetEnumCalcType(detail.ReferType);
+                    calc.unit = String.Empty; //readOnly
+                    calc.precision = detail.precision;
 
-                    quots.quotaName = str.quotaName;
-                    quots.referInfo = str.referInfo;
+                    calc.quotaName = detail.quotaName;
+                    calc.referInfo = detail.referInfo;
 
-                    retVal.Add(quots);
+                    retVal.Add(calc);
                 }
             }
             return retVal;
@@ -1580,28 +1580,28 @@ namespace ElveMex
         {
             List<proReqQuotaCalc> retVal = new List<proReqQuotaCalc>();
 
-            foreach (var str in quotaIds)
+            foreach (var quota in quotaIds)
             {
-                if (!string.IsNullOrEmpty(str.QuotaId))
+                if (!string.IsNullOrEmpty(quota.QuotaId))
                 {
-                    DATA_CALC_TYPE datatype = str.ReferType;
-                    proReqQuotaCalc quots = new proReqQuotaCalc();
-                    quots.quotaId = str.QuotaId;
-                    quots.realId = str.RealId;
-                    quots.referType = EnumHelper.GetEnumCalcType(datatype);
-                    quots.unit = String.Empty; //readOnly
+                    DATA_CALC_TYPE datatype = quota.ReferType;
+                    proReqQuotaCalc calc = new proReqQuotaCalc();
+                    calc.quotaId = quota.QuotaId;
+                    calc.realId = quota.RealId;
+                    calc.referType = EnumHelper.GetEnumCalcType(datatype);
+                    calc.unit = String.Empty; //readOnly
                     if (datatype != DATA_CALC_TYPE.direct)
                     {
-                        quots.quotaName = str.QuotaName;
-                        quots.referInfo = str.ReferInfo;
+                        calc.quotaName = quota.QuotaName;
+                        calc.referInfo = quota.ReferInfo;
 
                     }
                     else
                     {
-                        quots.quotaName = String.Empty; //readOnly
-                        quots.referInfo = String.Empty;
+                        calc.quotaName = String.Empty; //readOnly
+                        calc.referInfo = String.Empty;
                     }
-                    retVal.Add(quots);
+                    retVal.Add(calc);
                 }
             }
             return retVal;
@@ -1610,29 +1610,29 @@ namespace ElveMex
         {
             proReqQuotaWithIds retVal = new proReqQuotaWithIds();
             List<proReqQuotaCalc> quotaCalc = new List<proReqQuotaCalc>();
-            string curids = String.Empty;
-            foreach (var str in details)
+            string joinedIds = String.Empty;
+            foreach (var detail in details)
             {
-                if (!string.IsNullOrEmpty(str.quotaId))
+                if (!string.IsNullOrEmpty(detail.quotaId))
                 {
                     // Builds ",id1,id2", and Substring(1) below removes the leading comma. When no
                     // id is present, qutoaIds is left unset.
-                    curids = curids + "," + str.quotaId;
-                    proReqQuotaCalc quots = new proReqQuotaCalc();
-                    quots.quotaId = str.quotaId;
-                    quots.realId = str.RealId;
-                    quots.quotaName = str.quotaName;
-                    quots.unit = str.unit; //readOnly
-                    quots.precision = str.precision;
-                    quots.referInfo = str.referInfo;
-                    quots.referType = (int) str.ReferType;
-                    quotaCalc.Add(quots);
+                    joinedIds = joinedIds + "," + detail.quotaId;
+                    proReqQuotaCalc calc = new proReqQuotaCalc();
+                    calc.quotaId = detail.quotaId;
+                    calc.realId = detail.RealId;
+                    calc.quotaName = detail.quotaName;
+                    calc.unit = detail.unit; //readOnly
+                    calc.precision = detail.precision;
+                    calc.referInfo = detail.referInfo;
+                    calc.referType = (int) detail.ReferType;
+                    quotaCalc.Add(calc);
                 }
             }
             retVal.quotaInfo = quotaCalc;
-            if (curids.Length > 1)
+            if (joinedIds.Length > 1)
             {
-                retVal.qutoaIds = curids.Substring(1);
+                retVal.qutoaIds = joinedIds.Substring(1);
             }
             return retVal;
         }
