@@ -38,17 +38,17 @@ namespace ElveMex
         /// <summary>
         /// Merges the rows already on the sheet with new rows into one block that runs from the
         /// largest first-column key down to the smallest. This path is used for SORT_TYPE.REVERSE.
-        /// The sheet block is read from startCell down to the last used row of col, across to
+        /// The sheet block is read from startRow down to the last used row of col, across to
         /// lastCol. handleData must already be in descending key order, or the merge interleaves it
         /// wrongly.
         /// </summary>
-        private object[,] combinedSortByFirstFields(int startCell, int col, int lastCol, List<object[]> handleData)
+        private object[,] combinedSortByFirstFields(int startRow, int col, int lastCol, List<object[]> handleData)
         {
             int lastRow = mySheet.Cells[mySheet.Rows.Count, col].End(XlDirection.xlUp).Row;
 
-            Range StartCell = mySheet.Cells[startCell, col];
-            Range lRCell = mySheet.Cells[lastRow, lastCol];
-            Range fields = mySheet.Range(StartCell, lRCell);
+            Range StartCell = mySheet.Cells[startRow, col];
+            Range endCell = mySheet.Cells[lastRow, lastCol];
+            Range fields = mySheet.Range(StartCell, endCell);
 
             List<object[]> fromSheetdata = new List<object[]>();
 
@@ -85,10 +85,10 @@ namespace ElveMex
                     object[] curArrayTmp = new object[arrayColLength];
                     for (int jj = lowerBound; jj <= upperBound; jj++)
                     {
-                        object jieguo = value2[ii, jj];
-                        if (jieguo is int)
+                        object cellValue = value2[ii, jj];
+                        if (cellValue is int)
                         {
-                            int tmpVal = (int)jieguo;
+                            int tmpVal = (int)cellValue;
                             // A cell holding this integer value is written back as the ProSetting
                             // marker instead of the raw number. Every other cell value is copied
                             // through unchanged.
@@ -130,13 +130,13 @@ namespace ElveMex
         /// SORT_TYPE.POSITIVE. It keeps the sorted sheet rows ascending and merges them with
         /// handleData, which must also be ascending.
         /// </summary>
-        private object[,] combinedSortByFirstFieldsReverse(int startCell, int col, int lastCol, List<object[]> handleData)
+        private object[,] combinedSortByFirstFieldsReverse(int startRow, int col, int lastCol, List<object[]> handleData)
         {
             int lastRow = mySheet.Cells[mySheet.Rows.Count, col].End(XlDirection.xlUp).Row;
 
-            Range StartCell = mySheet.Cells[startCell, col];
-            Range lRCell = mySheet.Cells[lastRow, lastCol];
-            Range fields = mySheet.Range(StartCell, lRCell);
+            Range StartCell = mySheet.Cells[startRow, col];
+            Range endCell = mySheet.Cells[lastRow, lastCol];
+            Range fields = mySheet.Range(StartCell, endCell);
 
             List<object[]> fromSheetdata = new List<object[]>();
 
@@ -169,10 +169,10 @@ namespace ElveMex
                     object[] curArrayTmp = new object[arrayColLength];
                     for (int jj = lowerBound; jj <= upperBound; jj++)
                     {
-                        object jieguo = value2[ii, jj];
-                        if (jieguo is int)
+                        object cellValue = value2[ii, jj];
+                        if (cellValue is int)
                         {
-                            int tmpVal = (int)jieguo;
+                            int tmpVal = (int)cellValue;
                             if (tmpVal == -2146826246)
                             {
                                 curArrayTmp[jj - lowerBound] = ProSetting.解除合并降序;
@@ -362,7 +362,7 @@ namespace ElveMex
         /// <summary>
         /// EMM数据需要转换
         /// </summary>
-        private ProDefineDetail converToProDefineDetail(ProQuotaDataHead baDefine, int argquotaData)
+        private ProDefineDetail converToProDefineDetail(ProQuotaDataHead baDefine, int index)
         {
             string refer_type = baDefine.ReferType == null ? ProSetting.直接取数 : baDefine.ReferType.Value.ToString();
 
@@ -382,7 +382,7 @@ namespace ElveMex
                 latestData = baDefine.DataLatest,
                 ReferType = (DATA_CALC_TYPE)System.Enum.Parse(typeof(DATA_CALC_TYPE), refer_type),
                 referInfo = baDefine.ReferInfo,
-                myIndex = argquotaData,
+                myIndex = index,
                 checkState = true,
             };
 
@@ -392,7 +392,7 @@ namespace ElveMex
         /// <summary>
         /// 跨境电商数据需要转换
         /// </summary>
-        private ProDefineDetail converToProDefineDetail(ProRespEntQuotaData baDefine, int argquotaData)
+        private ProDefineDetail converToProDefineDetail(ProRespEntQuotaData baDefine, int index)
         {
             ProDefineDetail curDefine_tmp = new ProDefineDetail
             {
@@ -403,7 +403,7 @@ namespace ElveMex
                 dataLatest = baDefine.BaseInfo.enddate,
                 latestData = baDefine.BaseInfo.quotaId,
                 ReferType = DATA_CALC_TYPE.NO_CALC,
-                myIndex = argquotaData,
+                myIndex = index,
                 checkState = true,
             };
 
@@ -618,7 +618,7 @@ namespace ElveMex
         /// </summary>
         private void _WriteStandardDataToXl(ProDefine baDefine, ProRespIndicatorData qData, int iStartRow, int iStartCol, bool isOnlyData, bool isUpdateMode = false)
         {
-            ProExcelDataArray curAds = new ProExcelDataArray();
+            ProExcelDataArray excelData = new ProExcelDataArray();
 
             try
             {
@@ -688,25 +688,25 @@ namespace ElveMex
                     // next, so it wins when both match.
                     if (baDefine.requestParam != null)
                     {
-                        proReqQuotaIdMore mmmmp1q = baDefine.requestParam.FirstOrDefault(u => u.IndicatorId == quotaData.QuotaId);
-                        if (mmmmp1q != null && !string.IsNullOrEmpty(mmmmp1q.ReferInfo))
+                        proReqQuotaIdMore requested = baDefine.requestParam.FirstOrDefault(u => u.IndicatorId == quotaData.QuotaId);
+                        if (requested != null && !string.IsNullOrEmpty(requested.ReferInfo))
                         {
-                            curDefine_tmp.quotaName = mmmmp1q.quotaName;
-                            curDefine_tmp.ReferType = mmmmp1q.ReferType;
-                            curDefine_tmp.referInfo = mmmmp1q.ReferInfo;
-                            curDefine_tmp.RealId = mmmmp1q.RealId;
+                            curDefine_tmp.quotaName = requested.quotaName;
+                            curDefine_tmp.ReferType = requested.ReferType;
+                            curDefine_tmp.referInfo = requested.ReferInfo;
+                            curDefine_tmp.RealId = requested.RealId;
                         }
                     }
 
                     if (baDefine.quotaInfo != null)
                     {
-                        ProDefineDetail mmmmp2q = baDefine.quotaInfo.FirstOrDefault(u => u.quotaId == quotaData.QuotaId);
-                        if (mmmmp2q != null && !string.IsNullOrEmpty(mmmmp2q.referInfo))
+                        ProDefineDetail stored = baDefine.quotaInfo.FirstOrDefault(u => u.quotaId == quotaData.QuotaId);
+                        if (stored != null && !string.IsNullOrEmpty(stored.referInfo))
                         {
-                            curDefine_tmp.quotaName = mmmmp2q.quotaName;
-                            curDefine_tmp.ReferType = mmmmp2q.ReferType;
-                            curDefine_tmp.referInfo = mmmmp2q.referInfo;
-                            curDefine_tmp.RealId = mmmmp2q.RealId;
+                            curDefine_tmp.quotaName = stored.quotaName;
+                            curDefine_tmp.ReferType = stored.ReferType;
+                            curDefine_tmp.referInfo = stored.referInfo;
+                            curDefine_tmp.RealId = stored.RealId;
                         }
                     }
 
@@ -722,17 +722,17 @@ namespace ElveMex
                     // written as 4 by 3.
                     if (baDefine.Direction == ORIENTATION_TYPE.CROSS)
                     {
-                        int cacheHang = titleWrite.GetLength(0);
-                        int cacheLie = titleWrite.GetLength(1);
-                        object[,] cacheSpace = new object[cacheLie, cacheHang];
-                        for (int iii = 0; iii < cacheHang; iii++)
+                        int rowCount = titleWrite.GetLength(0);
+                        int colCount = titleWrite.GetLength(1);
+                        object[,] transposed = new object[colCount, rowCount];
+                        for (int titleIndex = 0; titleIndex < rowCount; titleIndex++)
                         {
-                            for (int jjj = 0; jjj < cacheLie; jjj++)
+                            for (int quotaIndex = 0; quotaIndex < colCount; quotaIndex++)
                             {
-                                cacheSpace[jjj, iii] = titleWrite[iii, jjj];
+                                transposed[quotaIndex, titleIndex] = titleWrite[titleIndex, quotaIndex];
                             }
                         }
-                        titleWrite = cacheSpace;
+                        titleWrite = transposed;
 
                         var cellEnd = mySheet.Cells[iStartRow + titleWrite.GetLength(0) - 1, iStartCol + titleWrite.GetLength(1) - 1];
                         mySheet.Range(cellStart, cellEnd).Value2 = titleWrite;
@@ -764,10 +764,10 @@ namespace ElveMex
                 // This timestamp is not used further in this method.
                 double d_unixTimestamp = (DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
 
-                curAds.Content = ProList2Array2D(qData.Content);
+                excelData.Content = ProList2Array2D(qData.Content);
 
-                int lastRow = titleCols + curAds.Content.GetLength(0);
-                int newLastRow = iStartRow_tmp + curAds.Content.GetLength(0) - 1;
+                int lastRow = titleCols + excelData.Content.GetLength(0);
+                int newLastRow = iStartRow_tmp + excelData.Content.GetLength(0) - 1;
                 var start = mySheet.Cells[iStartRow_tmp, iStartCol_tmp];
                 var end = mySheet.Cells[newLastRow, iLastCol_tmp];
                 // This records the indicator count, a separator, and the height of the block
@@ -775,7 +775,7 @@ namespace ElveMex
                 // "3", the separator, then "12".
                 baDefine.FinalRowAndCol = quotaCounts.ToString() + ProSetting.符号分隔 + lastRow.ToString();
 
-                mySheet.Range(start, end).Value2 = curAds.Content;
+                mySheet.Range(start, end).Value2 = excelData.Content;
 
                 // isOnlyData writes cells only and leaves the stored comment untouched.
                 if (isOnlyData)
@@ -803,7 +803,7 @@ namespace ElveMex
         /// </summary>
         private void _WriteStandardOLEDataToXl(ProDefine baDefine, ProRespIndicatorDataOLE qData, int iStartRow, int iStartCol, bool isOnlyData, bool isUpdateMode = false)
         {
-            ProExcelDataArray curAds = new ProExcelDataArray();
+            ProExcelDataArray excelData = new ProExcelDataArray();
 
             fixBaseInfo(baDefine, out string Empty_text, out NULL_VALUE_FILL_TYPE fillType, out bool isFillCalendarDay);
 
@@ -853,25 +853,25 @@ namespace ElveMex
 
                     if (baDefine.requestParam != null)
                     {
-                        proReqQuotaIdMore mmmmp1q = baDefine.requestParam.FirstOrDefault(u => u.IndicatorId == quotaData.QuotaId);
-                        if (mmmmp1q != null && !string.IsNullOrEmpty(mmmmp1q.ReferInfo))
+                        proReqQuotaIdMore requested = baDefine.requestParam.FirstOrDefault(u => u.IndicatorId == quotaData.QuotaId);
+                        if (requested != null && !string.IsNullOrEmpty(requested.ReferInfo))
                         {
-                            curDefine_tmp.quotaName = mmmmp1q.quotaName;
-                            curDefine_tmp.ReferType = mmmmp1q.ReferType;
-                            curDefine_tmp.referInfo = mmmmp1q.ReferInfo;
-                            curDefine_tmp.RealId = mmmmp1q.RealId;
+                            curDefine_tmp.quotaName = requested.quotaName;
+                            curDefine_tmp.ReferType = requested.ReferType;
+                            curDefine_tmp.referInfo = requested.ReferInfo;
+                            curDefine_tmp.RealId = requested.RealId;
                         }
                     }
 
                     if (baDefine.quotaInfo != null)
                     {
-                        ProDefineDetail mmmmp2q = baDefine.quotaInfo.FirstOrDefault(u => u.quotaId == quotaData.QuotaId);
-                        if (mmmmp2q != null && !string.IsNullOrEmpty(mmmmp2q.referInfo))
+                        ProDefineDetail stored = baDefine.quotaInfo.FirstOrDefault(u => u.quotaId == quotaData.QuotaId);
+                        if (stored != null && !string.IsNullOrEmpty(stored.referInfo))
                         {
-                            curDefine_tmp.quotaName = mmmmp2q.quotaName;
-                            curDefine_tmp.ReferType = mmmmp2q.ReferType;
-                            curDefine_tmp.referInfo = mmmmp2q.referInfo;
-                            curDefine_tmp.RealId = mmmmp2q.RealId;
+                            curDefine_tmp.quotaName = stored.quotaName;
+                            curDefine_tmp.ReferType = stored.ReferType;
+                            curDefine_tmp.referInfo = stored.referInfo;
+                            curDefine_tmp.RealId = stored.RealId;
                         }
                     }
 
@@ -884,17 +884,17 @@ namespace ElveMex
                 {
                     if (baDefine.Direction == ORIENTATION_TYPE.CROSS)
                     {
-                        int cacheHang = titleWrite.GetLength(0);
-                        int cacheLie = titleWrite.GetLength(1);
-                        object[,] cacheSpace = new object[cacheLie, cacheHang];
-                        for (int iii = 0; iii < cacheHang; iii++)
+                        int rowCount = titleWrite.GetLength(0);
+                        int colCount = titleWrite.GetLength(1);
+                        object[,] transposed = new object[colCount, rowCount];
+                        for (int titleIndex = 0; titleIndex < rowCount; titleIndex++)
                         {
-                            for (int jjj = 0; jjj < cacheLie; jjj++)
+                            for (int quotaIndex = 0; quotaIndex < colCount; quotaIndex++)
                             {
-                                cacheSpace[jjj, iii] = titleWrite[iii, jjj];
+                                transposed[quotaIndex, titleIndex] = titleWrite[titleIndex, quotaIndex];
                             }
                         }
-                        titleWrite = cacheSpace;
+                        titleWrite = transposed;
 
                         var cellEnd = mySheet.Cells[iStartRow + titleWrite.GetLength(0) - 1, iStartCol + titleWrite.GetLength(1) - 1];
                         mySheet.Range(cellStart, cellEnd).Value2 = titleWrite;
@@ -927,24 +927,24 @@ namespace ElveMex
                 switch (baDefine.dataSort)
                 {
                     case SORT_TYPE.POSITIVE:
-                        curAds.Content = combinedSortByFirstFieldsReverse(iStartRow_tmp, iStartCol_tmp, iLastCol_tmp, qData.Content);
+                        excelData.Content = combinedSortByFirstFieldsReverse(iStartRow_tmp, iStartCol_tmp, iLastCol_tmp, qData.Content);
                         break;
 
                     case SORT_TYPE.REVERSE:
-                        curAds.Content = combinedSortByFirstFields(iStartRow_tmp, iStartCol_tmp, iLastCol_tmp, qData.Content);
+                        excelData.Content = combinedSortByFirstFields(iStartRow_tmp, iStartCol_tmp, iLastCol_tmp, qData.Content);
                         break;
 
                     default:
                         break;
                 }
 
-                int lastRow = titleCols + curAds.Content.GetLength(0);
-                int newLastRow = iStartRow_tmp + curAds.Content.GetLength(0) - 1;
+                int lastRow = titleCols + excelData.Content.GetLength(0);
+                int newLastRow = iStartRow_tmp + excelData.Content.GetLength(0) - 1;
                 var start = mySheet.Cells[iStartRow_tmp, iStartCol_tmp];
                 var end = mySheet.Cells[newLastRow, iLastCol_tmp];
                 baDefine.FinalRowAndCol = quotaCounts.ToString() + ProSetting.符号分隔 + lastRow.ToString();
 
-                mySheet.Range(start, end).Value2 = curAds.Content;
+                mySheet.Range(start, end).Value2 = excelData.Content;
 
                 // Clears the leftover rows below the new block across the indicator columns.
                 // Example: the old last row was 50 and the new last row is 45, so rows 46 to 50
@@ -982,7 +982,7 @@ namespace ElveMex
         /// </summary>
         private void _WriteStandardOLEDataToXl_clear(ProDefine baDefine, ProRespIndicatorDataOLE qData, int iStartRow, int iStartCol, bool isOnlyData, bool isUpdateMode = false)
         {
-            ProExcelDataArray curAds = new ProExcelDataArray();
+            ProExcelDataArray excelData = new ProExcelDataArray();
 
             fixBaseInfo(baDefine, out string Empty_text, out NULL_VALUE_FILL_TYPE fillType, out bool isFillCalendarDay);
 
@@ -1029,25 +1029,25 @@ namespace ElveMex
 
                     if (baDefine.requestParam != null)
                     {
-                        proReqQuotaIdMore mmmmp1q = baDefine.requestParam.FirstOrDefault(u => u.IndicatorId == quotaData.QuotaId);
-                        if (mmmmp1q != null && !string.IsNullOrEmpty(mmmmp1q.ReferInfo))
+                        proReqQuotaIdMore requested = baDefine.requestParam.FirstOrDefault(u => u.IndicatorId == quotaData.QuotaId);
+                        if (requested != null && !string.IsNullOrEmpty(requested.ReferInfo))
                         {
-                            curDefine_tmp.quotaName = mmmmp1q.quotaName;
-                            curDefine_tmp.ReferType = mmmmp1q.ReferType;
-                            curDefine_tmp.referInfo = mmmmp1q.ReferInfo;
-                            curDefine_tmp.RealId = mmmmp1q.RealId;
+                            curDefine_tmp.quotaName = requested.quotaName;
+                            curDefine_tmp.ReferType = requested.ReferType;
+                            curDefine_tmp.referInfo = requested.ReferInfo;
+                            curDefine_tmp.RealId = requested.RealId;
                         }
                     }
 
                     if (baDefine.quotaInfo != null)
                     {
-                        ProDefineDetail mmmmp2q = baDefine.quotaInfo.FirstOrDefault(u => u.quotaId == quotaData.QuotaId);
-                        if (mmmmp2q != null && !string.IsNullOrEmpty(mmmmp2q.referInfo))
+                        ProDefineDetail stored = baDefine.quotaInfo.FirstOrDefault(u => u.quotaId == quotaData.QuotaId);
+                        if (stored != null && !string.IsNullOrEmpty(stored.referInfo))
                         {
-                            curDefine_tmp.quotaName = mmmmp2q.quotaName;
-                            curDefine_tmp.ReferType = mmmmp2q.ReferType;
-                            curDefine_tmp.referInfo = mmmmp2q.referInfo;
-                            curDefine_tmp.RealId = mmmmp2q.RealId;
+                            curDefine_tmp.quotaName = stored.quotaName;
+                            curDefine_tmp.ReferType = stored.ReferType;
+                            curDefine_tmp.referInfo = stored.referInfo;
+                            curDefine_tmp.RealId = stored.RealId;
                         }
                     }
 
@@ -1060,17 +1060,17 @@ namespace ElveMex
                 {
                     if (baDefine.Direction == ORIENTATION_TYPE.CROSS)
                     {
-                        int cacheHang = titleWrite.GetLength(0);
-                        int cacheLie = titleWrite.GetLength(1);
-                        object[,] cacheSpace = new object[cacheLie, cacheHang];
-                        for (int iii = 0; iii < cacheHang; iii++)
+                        int rowCount = titleWrite.GetLength(0);
+                        int colCount = titleWrite.GetLength(1);
+                        object[,] transposed = new object[colCount, rowCount];
+                        for (int titleIndex = 0; titleIndex < rowCount; titleIndex++)
                         {
-                            for (int jjj = 0; jjj < cacheLie; jjj++)
+                            for (int quotaIndex = 0; quotaIndex < colCount; quotaIndex++)
                             {
-                                cacheSpace[jjj, iii] = titleWrite[iii, jjj];
+                                transposed[quotaIndex, titleIndex] = titleWrite[titleIndex, quotaIndex];
                             }
                         }
-                        titleWrite = cacheSpace;
+                        titleWrite = transposed;
 
                         var cellEnd = mySheet.Cells[iStartRow + titleWrite.GetLength(0) - 1, iStartCol + titleWrite.GetLength(1) - 1];
                         mySheet.Range(cellStart, cellEnd).Value2 = titleWrite;
@@ -1099,15 +1099,15 @@ namespace ElveMex
                     int finalRowCount = Convert.ToInt32(finalRowIndexs[1]);
                 }
 
-                curAds.Content = ProList2Array2D(qData.Content);
+                excelData.Content = ProList2Array2D(qData.Content);
 
-                int lastRow = titleCols + curAds.Content.GetLength(0);
-                int newLastRow = iStartRow_tmp + curAds.Content.GetLength(0) - 1;
+                int lastRow = titleCols + excelData.Content.GetLength(0);
+                int newLastRow = iStartRow_tmp + excelData.Content.GetLength(0) - 1;
                 var start = mySheet.Cells[iStartRow_tmp, iStartCol_tmp];
                 var end = mySheet.Cells[newLastRow, iLastCol_tmp];
                 baDefine.FinalRowAndCol = quotaCounts.ToString() + ProSetting.符号分隔 + lastRow.ToString();
 
-                mySheet.Range(start, end).Value2 = curAds.Content;
+                mySheet.Range(start, end).Value2 = excelData.Content;
 
                 if (newLastRow < iLastRow)
                 {
@@ -1247,12 +1247,12 @@ namespace ElveMex
 
                 if (baDefine.quotaInfo != null)
                 {
-                    ProDefineDetail mmmmp2q = baDefine.quotaInfo.FirstOrDefault(u => u.quotaId == qData.BaseInfo.quotaId);
-                    if (mmmmp2q != null && !string.IsNullOrEmpty(mmmmp2q.referInfo))
+                    ProDefineDetail stored = baDefine.quotaInfo.FirstOrDefault(u => u.quotaId == qData.BaseInfo.quotaId);
+                    if (stored != null && !string.IsNullOrEmpty(stored.referInfo))
                     {
-                        curDefine_tmp.quotaName = mmmmp2q.quotaName;
-                        curDefine_tmp.ReferType = mmmmp2q.ReferType;
-                        curDefine_tmp.referInfo = mmmmp2q.referInfo;
+                        curDefine_tmp.quotaName = stored.quotaName;
+                        curDefine_tmp.ReferType = stored.ReferType;
+                        curDefine_tmp.referInfo = stored.referInfo;
                     }
                 }
 
@@ -1277,10 +1277,10 @@ namespace ElveMex
 
                 if (qData.Content != null && qData.Content.Count > 0)
                 {
-                    int logRow = qData.Content.Count();
+                    int rowCount = qData.Content.Count();
 
-                    int newLastRow = iStartRow_tmp + logRow - 1;
-                    object[,] value2 = new object[logRow, titleCols];
+                    int newLastRow = iStartRow_tmp + rowCount - 1;
+                    object[,] value2 = new object[rowCount, titleCols];
                     int rowIndex = 0;
 
                     // POSITIVE fills the array from the bottom up, so the order the service sent
@@ -1288,13 +1288,13 @@ namespace ElveMex
                     // order.
                     if (baDefine.dataSort == SORT_TYPE.POSITIVE)
                     {
-                        rowIndex = logRow - 1;
-                        foreach (List<string> dt in qData.Content)
+                        rowIndex = rowCount - 1;
+                        foreach (List<string> contentRow in qData.Content)
                         {
                             int colIndex = 0;
-                            foreach (int i_tmp in columnMapping)
+                            foreach (int sourceCol in columnMapping)
                             {
-                                value2[rowIndex, colIndex] = dt[i_tmp];
+                                value2[rowIndex, colIndex] = contentRow[sourceCol];
                                 colIndex++;
                             }
 
@@ -1303,12 +1303,12 @@ namespace ElveMex
                     }
                     else
                     {
-                        foreach (List<string> dt in qData.Content)
+                        foreach (List<string> contentRow in qData.Content)
                         {
                             int colIndex = 0;
-                            foreach (int i_tmp in columnMapping)
+                            foreach (int sourceCol in columnMapping)
                             {
-                                value2[rowIndex, colIndex] = dt[i_tmp];
+                                value2[rowIndex, colIndex] = contentRow[sourceCol];
                                 colIndex++;
                             }
 
