@@ -782,30 +782,30 @@ namespace ElveMex
             var errTitle = $"GetProBackReSdata 获取标准数据OLE表格方式失败！";
             var mess = string.Empty;
             var code = -1;
-            var respOjb = new ProRespIndicatorDataOLE();
+            var response = new ProRespIndicatorDataOLE();
             if (string.IsNullOrEmpty(Basis.EVRIVOBaseToken))
-                return (respOjb, $"凭证失败，请指标库收集器重新登录！", code);
+                return (response, $"凭证失败，请指标库收集器重新登录！", code);
 
             // The calc list is built before the try, so a failure there reaches the caller instead
             // of being turned into a message.
-            var coinLstNew = ProXlUtils.DealQuotaIdToCalc(proDefines);
+            var quotaCalcs = ProXlUtils.DealQuotaIdToCalc(proDefines);
             try
             {
-                ExtNullValue(proDefines, out string strNull, out NULL_VALUE_FILL_TYPE coinFillType, out var coinShowType);
+                ExtNullValue(proDefines, out string nullText, out NULL_VALUE_FILL_TYPE fillType, out var showType);
 
                 var reqParams = new Dictionary<string, object>();
 
-                var strCoinCalc = this.GetRequestJs(coinLstNew);
-                if (string.IsNullOrEmpty(strCoinCalc))
+                var calcExpression = this.GetRequestJs(quotaCalcs);
+                if (string.IsNullOrEmpty(calcExpression))
                 {
                     LogUtil.Warn(EVRIVOAssembly, string.Format("GetStdDataWithReqMoreReq 请求body请求为空 : {0}", errTitle));
-                    return (respOjb, $"RespQuotaCalc为空，定义错误！", code);
+                    return (response, $"RespQuotaCalc为空，定义错误！", code);
                 }
 
                 // The token travels inside the encrypted data; GetRequiredParam adds only the api
                 // code and encryption markers outside it.
                 reqParams.Add("EVRIVOToken", Basis.EVRIVOBaseToken);
-                reqParams.Add(ProUtils.PRO_PARAM_COIN_CALC, strCoinCalc);
+                reqParams.Add(ProUtils.PRO_PARAM_COIN_CALC, calcExpression);
                 reqParams.Add(ProUtils.PRO_PARAM_START, proDefines.startDate);
                 reqParams.Add(ProUtils.PRO_PARAM_END, proDefines.endDate);
                 reqParams.Add("ApiMark", ProUtils.IDENTITY_VAL);
@@ -816,28 +816,28 @@ namespace ElveMex
                 // Mapping of null options: fill with a value gives 2, plus custom text for text or
                 // custom display. Otherwise text gives 1, custom gives 3 with the text, and
                 // anything else gives 0.
-                if (coinFillType == NULL_VALUE_FILL_TYPE.NullValueAs)
+                if (fillType == NULL_VALUE_FILL_TYPE.NullValueAs)
                 {
                     reqParams[ProUtils.PRO_PARAM_OPTION_NULL] = 2;
-                    if (coinShowType == NULL_VALUE_SHOW_TYPE.AsText)
+                    if (showType == NULL_VALUE_SHOW_TYPE.AsText)
                     {
                         reqParams[ProUtils.PRO_PARAM_OPTION_CUSTOM] = ProUtils.NullValueString;
                     }
-                    else if (coinShowType == NULL_VALUE_SHOW_TYPE.AsCustom)
+                    else if (showType == NULL_VALUE_SHOW_TYPE.AsCustom)
                     {
-                        reqParams[ProUtils.PRO_PARAM_OPTION_CUSTOM] = strNull;
+                        reqParams[ProUtils.PRO_PARAM_OPTION_CUSTOM] = nullText;
                     }
                 }
                 else
                 {
-                    if (coinShowType == NULL_VALUE_SHOW_TYPE.AsText)
+                    if (showType == NULL_VALUE_SHOW_TYPE.AsText)
                     {
                         reqParams[ProUtils.PRO_PARAM_OPTION_NULL] = 1;
                     }
-                    else if (coinShowType == NULL_VALUE_SHOW_TYPE.AsCustom)
+                    else if (showType == NULL_VALUE_SHOW_TYPE.AsCustom)
                     {
                         reqParams[ProUtils.PRO_PARAM_OPTION_NULL] = 3;
-                        reqParams[ProUtils.PRO_PARAM_OPTION_CUSTOM] = strNull;
+                        reqParams[ProUtils.PRO_PARAM_OPTION_CUSTOM] = nullText;
                     }
                     else
                     {
@@ -849,7 +849,7 @@ namespace ElveMex
                 if (bodyParams == null)
                 {
                     mess = TransMsg("Login info invalid");
-                    return (respOjb, mess, code);
+                    return (response, mess, code);
                 }
                 EVRIVOHttpClient.PostJsonRequest<TResponse<string>>(urlInfo.GetStdOLEDataWithCalcUrl(), bodyParams, (result) =>
                 {
@@ -864,7 +864,7 @@ namespace ElveMex
                                 var resultOlePro = JsonConvert.DeserializeObject<ProRespIndicatorDataOLE>(jsonResult);
                                 if (resultOlePro != null)
                                 {
-                                    respOjb = resultOlePro;
+                                    response = resultOlePro;
                                 }
                             }
                             break;
@@ -932,44 +932,44 @@ namespace ElveMex
                 }
             }
 
-            return (respOjb, mess, code);
+            return (response, mess, code);
         }
 
         /// <summary>
         /// 提取空值处理方式
         /// </summary>
         /// <param name="proDefines"></param>
-        /// <param name="strNull"></param>
-        /// <param name="coinFillType"></param>
-        /// <param name="coinShowType"></param>
-        private void ExtNullValue(ProDefine proDefines, out string strNull, out NULL_VALUE_FILL_TYPE coinFillType, out NULL_VALUE_SHOW_TYPE coinShowType)
+        /// <param name="nullText"></param>
+        /// <param name="fillType"></param>
+        /// <param name="showType"></param>
+        private void ExtNullValue(ProDefine proDefines, out string nullText, out NULL_VALUE_FILL_TYPE fillType, out NULL_VALUE_SHOW_TYPE showType)
         {
-            strNull = $"";
-            coinShowType = Basis.LocalConf.OptionNullType;
-            coinFillType = Basis.LocalConf.OptionNullAs;
-            var custContTemp = Basis.LocalConf.OptionNullText;
+            nullText = $"";
+            showType = Basis.LocalConf.OptionNullType;
+            fillType = Basis.LocalConf.OptionNullAs;
+            var customText = Basis.LocalConf.OptionNullText;
 
             // Per-definition null settings replace the local config only when both
             // NullValueShowType and FillType are set (not -1); one alone is ignored.
             if (proDefines.NullValueShowType != -1 && proDefines.FillType != -1)
             {
-                coinShowType = (NULL_VALUE_SHOW_TYPE)proDefines.NullValueShowType;
-                coinFillType = (NULL_VALUE_FILL_TYPE)proDefines.FillType;
-                custContTemp = proDefines.custContent;
+                showType = (NULL_VALUE_SHOW_TYPE)proDefines.NullValueShowType;
+                fillType = (NULL_VALUE_FILL_TYPE)proDefines.FillType;
+                customText = proDefines.custContent;
             }
 
             // AsText uses the shared null string, AsCustom the custom text; any other show type
             // sends no text.
-            switch (coinShowType)
+            switch (showType)
             {
                 case NULL_VALUE_SHOW_TYPE.AsText:
-                    strNull = ProUtils.NullValueString;
+                    nullText = ProUtils.NullValueString;
                     break;
                 case NULL_VALUE_SHOW_TYPE.AsCustom:
-                    strNull = custContTemp;
+                    nullText = customText;
                     break;
                 default:
-                    strNull = $"";
+                    nullText = $"";
                     break;
             }
         }
@@ -982,13 +982,13 @@ namespace ElveMex
         private (ProRespIndicatorDataOLE, string, int) GetStdOLEIncDataBackReSdata(ProDefine proDefines)
         {
             var errTitle = $"GetStdIncrementDataByIds 获取增量标准数据OLE表格方式失败！";
-            var respOjb = new ProRespIndicatorDataOLE();
+            var response = new ProRespIndicatorDataOLE();
             var mess = string.Empty;
             var code = -1;
             if (string.IsNullOrEmpty(Basis.EVRIVOBaseToken))
-                return (respOjb, $"凭证失败，请指标库收集器重新登录！", code);
+                return (response, $"凭证失败，请指标库收集器重新登录！", code);
 
-            var coinLstNew = ProXlUtils.DealQuotaIdToCalc(proDefines);
+            var quotaCalcs = ProXlUtils.DealQuotaIdToCalc(proDefines);
             try
             {
                 LogUtil.Info(EVRIVOAssembly, string.Format("GetProExpIncSdataBackReSdata 请求增量标准数据: {0}", errTitle));
@@ -997,50 +997,50 @@ namespace ElveMex
 
                 // The incremental request sends only the ids, not the calc formula, plus the last
                 // update time and the increment mode.
-                string strCoinCalc = this.GetRequestQidsJs(coinLstNew);
-                if (string.IsNullOrEmpty(strCoinCalc))
+                string calcExpression = this.GetRequestQidsJs(quotaCalcs);
+                if (string.IsNullOrEmpty(calcExpression))
                 {
                     LogUtil.Warn(EVRIVOAssembly, string.Format("GetStdIncrementDataByIds 请求body请求为空 : {0}", errTitle));
-                    return (respOjb, $"RespQuotaCalc为空，定义错误！", code);
+                    return (response, $"RespQuotaCalc为空，定义错误！", code);
                 }
 
                 // LastUpdate is sent in its default ToString form, so its text follows the current
                 // culture.
-                string strLat = proDefines.LastUpdate.ToString();
+                string lastUpdate = proDefines.LastUpdate.ToString();
 
-                this.ExtNullValue(proDefines, out string strNull, out NULL_VALUE_FILL_TYPE coinFillType, out var coinShowType);
+                this.ExtNullValue(proDefines, out string nullText, out NULL_VALUE_FILL_TYPE fillType, out var showType);
 
                 reqParams["EVRIVOToken"] = Basis.EVRIVOBaseToken;
-                reqParams[ProUtils.PRO_PARAM_COIN_CALC] = strCoinCalc;
+                reqParams[ProUtils.PRO_PARAM_COIN_CALC] = calcExpression;
                 reqParams[ProUtils.PRO_PARAM_START] = proDefines.startDate;
                 reqParams[ProUtils.PRO_PARAM_END] = proDefines.endDate;
                 reqParams[ProUtils.PRO_PARAM_INC_MODE] = ProUtils.PRO_PARAM_INC_MODE_VAL;
-                reqParams[ProUtils.PRO_PARAM_LAST] = strLat;
+                reqParams[ProUtils.PRO_PARAM_LAST] = lastUpdate;
                 reqParams[ProUtils.PRO_PARAM_UUID] = DeviceHelper.Instance.GetMyUUID();
                 reqParams[ProUtils.PRO_PARAM_SORTTYPE] = proDefines.dataSort.ToServerSortType();
 
-                if (coinFillType == NULL_VALUE_FILL_TYPE.NullValueAs)
+                if (fillType == NULL_VALUE_FILL_TYPE.NullValueAs)
                 {
                     reqParams[ProUtils.PRO_PARAM_OPTION_NULL] = 2;
-                    if (coinShowType == NULL_VALUE_SHOW_TYPE.AsText)
+                    if (showType == NULL_VALUE_SHOW_TYPE.AsText)
                     {
                         reqParams[ProUtils.PRO_PARAM_OPTION_CUSTOM] = ProUtils.NullValueString;
                     }
-                    else if (coinShowType == NULL_VALUE_SHOW_TYPE.AsCustom)
+                    else if (showType == NULL_VALUE_SHOW_TYPE.AsCustom)
                     {
-                        reqParams[ProUtils.PRO_PARAM_OPTION_CUSTOM] = strNull;
+                        reqParams[ProUtils.PRO_PARAM_OPTION_CUSTOM] = nullText;
                     }
                 }
                 else
                 {
-                    if (coinShowType == NULL_VALUE_SHOW_TYPE.AsText)
+                    if (showType == NULL_VALUE_SHOW_TYPE.AsText)
                     {
                         reqParams[ProUtils.PRO_PARAM_OPTION_NULL] = 1;
                     }
-                    else if (coinShowType == NULL_VALUE_SHOW_TYPE.AsCustom)
+                    else if (showType == NULL_VALUE_SHOW_TYPE.AsCustom)
                     {
                         reqParams[ProUtils.PRO_PARAM_OPTION_NULL] = 3;
-                        reqParams[ProUtils.PRO_PARAM_OPTION_CUSTOM] = strNull;
+                        reqParams[ProUtils.PRO_PARAM_OPTION_CUSTOM] = nullText;
                     }
                     else
                     {
@@ -1055,7 +1055,7 @@ namespace ElveMex
                     // Unlike the other requests, an encryption failure here is reported as a
                     // login-credential failure.
                     mess = TransMsg("凭证失败，请指标库收集器重新登录！");
-                    return (respOjb, mess, code);
+                    return (response, mess, code);
                 }
                 EVRIVOHttpClient.PostJsonRequest<TResponse<string>>(urlInfo.GetStdIncrementDataOLE(), bodyParams, (result) =>
                 {
@@ -1070,7 +1070,7 @@ namespace ElveMex
                                 var resultOlePro = JsonConvert.DeserializeObject<ProRespIndicatorDataOLE>(jsonResult);
                                 if (resultOlePro != null)
                                 {
-                                    respOjb = resultOlePro;
+                                    response = resultOlePro;
                                 }
                             }
                             break;
@@ -1122,7 +1122,7 @@ namespace ElveMex
                 }
             }
 
-            return (respOjb, mess, code);
+            return (response, mess, code);
         }
         #region 请求部分
         /// <summary>
@@ -1193,77 +1193,77 @@ namespace ElveMex
             var errTitle = $"GetStdSdataData 获取标准数据失败！";
             var mess = string.Empty;
             var code = -1;
-            var respOjb = new ProRespIndicatorData();
+            var response = new ProRespIndicatorData();
             try
             {
-                var coinLstNew = ProXlUtils.quotaIdToCalc(quotaIds.quotaMores);
+                var quotaCalcs = ProXlUtils.quotaIdToCalc(quotaIds.quotaMores);
 
                 LogUtil.Info(EVRIVOAssembly, string.Format("GetStdSdataData 请求标准数据: {0}", errTitle));
 
                 Dictionary<string, object> reqParams = new Dictionary<string, object>();
 
-                string strCoinCalc = this.GetRequestJs(coinLstNew);
-                if (string.IsNullOrEmpty(strCoinCalc))
+                string calcExpression = this.GetRequestJs(quotaCalcs);
+                if (string.IsNullOrEmpty(calcExpression))
                 {
                     LogUtil.Warn(EVRIVOAssembly, string.Format("GetStdSdataData请求body请求为空 : {0}", errTitle));
-                    return (respOjb, $"RespQuotaCalc为空，定义错误！", code);
+                    return (response, $"RespQuotaCalc为空，定义错误！", code);
                 }
 
-                string strNull = $"";
-                var coinShowType = Basis.LocalConf.OptionNullType;
-                var coinFillType = Basis.LocalConf.OptionNullAs;
-                var custContTemp = Basis.LocalConf.OptionNullText;
+                string nullText = $"";
+                var showType = Basis.LocalConf.OptionNullType;
+                var fillType = Basis.LocalConf.OptionNullAs;
+                var customText = Basis.LocalConf.OptionNullText;
                 // Same override rule as ExtNullValue: both request values must be set (not -1) for
                 // them to replace the local config.
                 if (quotaIds.NullShowType != -1 && quotaIds.FillType != -1)
                 {
-                    coinShowType = (NULL_VALUE_SHOW_TYPE)quotaIds.NullShowType;
-                    coinFillType = (NULL_VALUE_FILL_TYPE)quotaIds.FillType;
-                    custContTemp = quotaIds.custContent;
+                    showType = (NULL_VALUE_SHOW_TYPE)quotaIds.NullShowType;
+                    fillType = (NULL_VALUE_FILL_TYPE)quotaIds.FillType;
+                    customText = quotaIds.custContent;
                 }
 
-                switch (coinShowType)
+                switch (showType)
                 {
                     case NULL_VALUE_SHOW_TYPE.AsText:
-                        strNull = ProUtils.NullValueString;
+                        nullText = ProUtils.NullValueString;
                         break;
                     case NULL_VALUE_SHOW_TYPE.AsCustom:
-                        strNull = custContTemp;
+                        nullText = customText;
                         break;
                     default:
-                        strNull = $"";
+                        nullText = $"";
                         break;
                 }
 
-                reqParams.Add(ProUtils.PRO_PARAM_COIN_CALC, strCoinCalc);
+                reqParams.Add(ProUtils.PRO_PARAM_COIN_CALC, calcExpression);
                 reqParams.Add(ProUtils.PRO_PARAM_START, quotaIds.startDt);
                 reqParams.Add(ProUtils.PRO_PARAM_END, quotaIds.endDt);
                 reqParams.Add("ApiMark", ProUtils.IDENTITY_VAL);
                 reqParams.Add(ProUtils.PRO_PARAM_UUID, DeviceHelper.Instance.GetMyUUID());
                 reqParams[ProUtils.PRO_PARAM_SORTTYPE] = quotaIds.dataSort.ToServerSortType();
 
-                if (coinFillType == NULL_VALUE_FILL_TYPE.NullValueAs)
+                if (fillType == NULL_VALUE_FILL_TYPE.NullValueAs)
                 {
                     reqParams[ProUtils.PRO_PARAM_OPTION_NULL] = 2;
-                    if (coinShowType == NULL_VALUE_SHOW_TYPE.AsText)
+                    if (showType == NULL_VALUE_SHOW_TYPE.AsText)
                     {
                         reqParams[ProUtils.PRO_PARAM_OPTION_CUSTOM] = ProUtils.NullValueString;
                     }
-                    else if (coinShowType == NULL_VALUE_SHOW_TYPE.AsCustom)
+                    else if (showType == NULL_VALUE_SHOW_TYPE.AsCustom)
                     {
-                        reqParams[ProUtils.PRO_PARAM_OPTION_CUSTOM] = strNull;
+                        reqParams[ProUtils.PRO_PARAM_OPTION_CUSTOM] = nullText;
                     }
                 }
                 else
                 {
-                    if (coinShowType == NULL_VALUE_SHOW_TYPE.AsText)
+                    if (showType == NULL_VALUE_SHOW_TYPE.AsText)
                     {
                         reqParams[ProUtils.PRO_PARAM_OPTION_NULL] = 1;
                     }
-                    else if (coinShowType == NULL_VALUE_SHOW_TYPE.AsCustom)
+                    else if (showType == NULL_VALUE_SHOW_TYPE.AsCustom)
                     {
                         reqParams[ProUtils.PRO_PARAM_OPTION_NULL] = 3;
-                        reqParams[ProUtils.PRO_PARAM_OPTION_CUSTOM] = strNull;
+                        reqParams[ProUtils.PRO_PARAM_OPTION_CUSTOM] = nullText;
                     }
                     else
                     {
@@ -1276,7 +1276,7 @@ namespace ElveMex
                 if (bodyParams == null)
                 {
                     mess = TransMsg("Login info invalid");
-                    return (respOjb, mess, code);
+                    return (response, mess, code);
                 }
                 EVRIVOHttpClient.PostJsonRequest<TResponse<string>>(urlInfo.GetStdDataWithCalcUrl(), bodyParams, (result) =>
                 {
@@ -1291,7 +1291,7 @@ namespace ElveMex
                                 var resultStdData = JsonConvert.DeserializeObject<ProRespIndicatorData>(jsonResult);
                                 if (resultStdData != null)
                                 {
-                                    respOjb = resultStdData;
+                                    response = resultStdData;
                                 }
                             }
                             break;
@@ -1356,7 +1356,7 @@ namespace ElveMex
                 }
             }
 
-            return (respOjb, mess, code);
+            return (response, mess, code);
         }
         #endregion
 
@@ -1459,7 +1459,7 @@ namespace ElveMex
         public List<ProMyGroupInfo> GetMyGroupinfo(string GroupID)
         {
             var errTitle = $"GetMyGroupList 获取我收藏的集团列表";
-            List<ProMyGroupInfo> MygroupInfo = new List<ProMyGroupInfo>();
+            List<ProMyGroupInfo> groupInfo = new List<ProMyGroupInfo>();
             try
             {
                 LogUtil.Info(EVRIVOAssembly, string.Format("GetMyGroupList 获取我收藏的集团列表{0}", errTitle));
@@ -1474,7 +1474,7 @@ namespace ElveMex
                     {
                         if (result.Data is not null)
                         {
-                            MygroupInfo = result.Data;
+                            groupInfo = result.Data;
                         }
                         else
                         {
@@ -1492,7 +1492,7 @@ namespace ElveMex
                 LogUtil.Error(EVRIVOAssembly, string.Format("GetMyGroupinfo 数据获取失败  ： {0}", errTitle), ex);
             }
 
-            return MygroupInfo;
+            return groupInfo;
         }
 
         /// <summary>
@@ -1658,10 +1658,10 @@ namespace ElveMex
 
                 Dictionary<string, object> reqParams = new Dictionary<string, object>();
 
-                string strCoinCalc = this.GetRequestJs(quotaIdInfo);
+                string calcExpression = this.GetRequestJs(quotaIdInfo);
                 // An empty formula is only logged; the request is still sent with an empty
                 // QuotaIdInfo.
-                if (string.IsNullOrEmpty(strCoinCalc))
+                if (string.IsNullOrEmpty(calcExpression))
                 {
                     LogUtil.Warn(EVRIVOAssembly, string.Format("UpdateMyGroup 检索式为空 : {0}", errTitle));
                 }
@@ -1669,7 +1669,7 @@ namespace ElveMex
                 reqParams.Add("prosmmtoken", Basis.EVRIVOBaseToken);
                 reqParams.Add("TypeCode", groupId);
                 reqParams.Add("GroupName", groupName);
-                reqParams.Add("QuotaIdInfo", strCoinCalc);
+                reqParams.Add("QuotaIdInfo", calcExpression);
                 
                 EVRIVOHttpClient.SendPostRequest<ActionResultEVRIVOPro<object>>(urlInfo.UpdateMyCustomGroupUrl2(), reqParams, (result) =>
                 {
@@ -1696,16 +1696,16 @@ namespace ElveMex
         /// <summary>
         /// 翻译文本
         /// </summary>
-        /// <param name="souMess"></param>
+        /// <param name="sourceText"></param>
         /// <returns></returns>
-        public string TransMsg(string souMess)
+        public string TransMsg(string sourceText)
         {
             // Without a language manager the source text is returned untranslated.
             if (_langMan != null)
             {
-                return _langMan.TransText(souMess);
+                return _langMan.TransText(sourceText);
             }
-            return souMess;
+            return sourceText;
         } 
 
         /// <summary>
@@ -1743,9 +1743,9 @@ namespace ElveMex
 
             // The first head is taken as the date column and typed DateTime; every later head
             // becomes a plain text column.
-            var quotaId = rawData.Heads[0];
-            var dateHeader = data.Columns.Add(this.AsDataTableColumnName(quotaId.QuotaId), typeof(DateTime));
-            dateHeader.Caption = quotaId.QuotaName;
+            var dateHead = rawData.Heads[0];
+            var dateHeader = data.Columns.Add(this.AsDataTableColumnName(dateHead.QuotaId), typeof(DateTime));
+            dateHeader.Caption = dateHead.QuotaName;
 
             for (int i = 1; i < rawData.Heads.Count; i++)
             {
@@ -1774,13 +1774,13 @@ namespace ElveMex
                     {
                         if (column == 0)
                         {
-                            DateTime dTemp;
-                            var dateval = rawData.Content[row][column].ToString();
+                            DateTime parsedDate;
+                            var dateText = rawData.Content[row][column].ToString();
                             // A cell that does not parse as a date is stored as it is, so it must
                             // still be convertible to the DateTime column.
-                            if (DateTime.TryParse(dateval, out dTemp))
+                            if (DateTime.TryParse(dateText, out parsedDate))
                             {
-                                dataRow[column] = dTemp;
+                                dataRow[column] = parsedDate;
                             }
                             else
                             {
@@ -2320,7 +2320,7 @@ namespace ElveMex
         private (ProRespEntQuotaData, string, int) GetMtdData(string quotaIds, string start, string end)
         {
             var errTitle = $"GetMtdData 获取自测数据";
-            ProRespEntQuotaData respOjb = new ProRespEntQuotaData();
+            ProRespEntQuotaData response = new ProRespEntQuotaData();
             string message = string.Empty;
             int code = -1;
             try
@@ -2345,7 +2345,7 @@ namespace ElveMex
                             code = 200;
                             if(result.Data != null)
                             {
-                                respOjb = result.Data;
+                                response = result.Data;
                             }
                             break;
                         case 10066:
@@ -2387,7 +2387,7 @@ namespace ElveMex
                 LogUtil.Error(EVRIVOAssembly, string.Format("GetMtdData 数据获取失败  ： {0}", errTitle), ex);
             }
 
-            return (respOjb, message, code);
+            return (response, message, code);
         }
 
         /// <summary>
