@@ -26,15 +26,15 @@ namespace ElveMex
         /// <summary>
         /// 翻译语言
         /// </summary>
-        /// <param name="souMess">翻译语言</param>
-        public string TransMsg(string souMess)
+        /// <param name="sourceText">翻译语言</param>
+        public string TransMsg(string sourceText)
         {
             // When no language manager is set, the source text is returned untranslated.
             if (this._langman != null)
             {
-                return this._langman.TransText(souMess);
+                return this._langman.TransText(sourceText);
             }
-            return souMess;
+            return sourceText;
         }
 
         /// <summary>
@@ -140,10 +140,10 @@ namespace ElveMex
             {
                 // The HTTP helper may wrap the real failure, so the inner exception is tested
                 // first; the outer one is used only when there is no inner one.
-                var exm = ex.InnerException ?? ex;
+                var innerEx = ex.InnerException ?? ex;
                 // A timeout gets only the translated timeout text, with no raw exception message,
                 // unlike the other two branches.
-                if (exm is EVRIVOHttpTimeoutException)
+                if (innerEx is EVRIVOHttpTimeoutException)
                 {
                     msg = Basis.TransMsg(EVRIVOBaseHttpTimeOut);
                     LogUtil.Error(nameof(ProNoticeOperation), $"获取数据变动通知发生错误,参数{description}：{msg}");
@@ -151,9 +151,9 @@ namespace ElveMex
                     // user-facing msg when there is none.
                     LogUtil.WriteLog($"{Environment.NewLine}用户{Basis.EVRIVOBaseUsername}{description}获取数据变动通知发现服务器故障-{ex.InnerException?.Message ?? msg}", SharpRaven.Data.ErrorLevel.Error);
                 }
-                else if (exm is TaskCanceledException || exm is EVRIVOHttpException)
+                else if (innerEx is TaskCanceledException || innerEx is EVRIVOHttpException)
                 {
-                    string message = exm.Message;
+                    string message = innerEx.Message;
                     msg = TransMsg(EVRIVOBaseNetException) + Environment.NewLine + message + EVRIVOBaseInfo;
                     LogUtil.Error(nameof(ProNoticeOperation), $"获取数据变动通知发生错误,参数{description}：{message}");
                     LogUtil.WriteLog($"{Environment.NewLine}用户{Basis.EVRIVOBaseUsername}{description}获取数据变动通知发现服务器故障-{ex.InnerException?.Message ?? msg}", SharpRaven.Data.ErrorLevel.Error);
@@ -244,8 +244,8 @@ namespace ElveMex
             }
             catch (Exception ex)
             {
-                var exm = ex.InnerException ?? ex;
-                if (exm is EVRIVOHttpTimeoutException)
+                var innerEx = ex.InnerException ?? ex;
+                if (innerEx is EVRIVOHttpTimeoutException)
                 {
                     // This method uses the instance TransMsg here, while the data-change method
                     // calls Basis.TransMsg; both go through the language manager.
@@ -253,9 +253,9 @@ namespace ElveMex
                     LogUtil.Error(nameof(ProNoticeOperation), $"获取数据变动通知发生错误,参数{description}：{msg}");
                     LogUtil.WriteLog($"{Environment.NewLine}用户{Basis.EVRIVOBaseUsername}{description}获取数据变动通知发现服务器故障-{ex.InnerException?.Message ?? msg}", SharpRaven.Data.ErrorLevel.Error);
                 }
-                else if (exm is TaskCanceledException || exm is EVRIVOHttpException)
+                else if (innerEx is TaskCanceledException || innerEx is EVRIVOHttpException)
                 {
-                    string message = exm.Message;
+                    string message = innerEx.Message;
                     // The indicator method uses EVRIVOBaseERRNET as the message prefix, while
                     // the other methods use EVRIVOBaseNetException.
                     msg = TransMsg(EVRIVOBaseERRNET) + Environment.NewLine + message + EVRIVOBaseInfo;
@@ -332,16 +332,16 @@ namespace ElveMex
             }
             catch (Exception ex)
             {
-                var exm = ex.InnerException ?? ex;
-                if (exm is EVRIVOHttpTimeoutException)
+                var innerEx = ex.InnerException ?? ex;
+                if (innerEx is EVRIVOHttpTimeoutException)
                 {
                     msg = TransMsg(EVRIVOBaseHttpTimeOut);
                     LogUtil.Error(nameof(ProNoticeOperation), $"获取数据变动通知发生错误,参数{description}：{msg}");
                     LogUtil.WriteLog($"{Environment.NewLine}用户{Basis.EVRIVOBaseUsername}{description}获取数据变动通知发现服务器故障-{ex.InnerException?.Message ?? msg}", SharpRaven.Data.ErrorLevel.Error);
                 }
-                else if (exm is TaskCanceledException || exm is EVRIVOHttpException)
+                else if (innerEx is TaskCanceledException || innerEx is EVRIVOHttpException)
                 {
-                    string message = exm.Message;
+                    string message = innerEx.Message;
                     msg = TransMsg(EVRIVOBaseNetException) + Environment.NewLine + message + EVRIVOBaseInfo;
                     LogUtil.Error(nameof(ProNoticeOperation), $"获取数据变动通知发生错误,参数{description}：{message}");
                     LogUtil.WriteLog($"{Environment.NewLine}用户{Basis.EVRIVOBaseUsername}{description}获取数据变动通知发现服务器故障-{ex.InnerException?.Message ?? msg}", SharpRaven.Data.ErrorLevel.Error);
@@ -402,16 +402,16 @@ namespace ElveMex
             }
             catch (Exception ex)
             {
-                var exm = ex.InnerException ?? ex;
-                if (exm is EVRIVOHttpTimeoutException)
+                var innerEx = ex.InnerException ?? ex;
+                if (innerEx is EVRIVOHttpTimeoutException)
                 {
                     msg = TransMsg(EVRIVOBaseHttpTimeOut);
                     LogUtil.Error(nameof(ProNoticeOperation), $"获取数据变动通知发生错误,参数{description}：{msg}");
                     LogUtil.WriteLog($"{Environment.NewLine}用户{Basis.EVRIVOBaseUsername}{description}获取数据变动通知发现服务器故障-{ex.InnerException?.Message ?? msg}", SharpRaven.Data.ErrorLevel.Error);
                 }
-                else if (exm is TaskCanceledException || exm is EVRIVOHttpException)
+                else if (innerEx is TaskCanceledException || innerEx is EVRIVOHttpException)
                 {
-                    string message = exm.Message;
+                    string message = innerEx.Message;
                     // Here the newline comes before the translated text and EVRIVOBaseInfo is
                     // not appended, so this message differs in layout from the fetch methods.
                     msg = $"{Environment.NewLine}{TransMsg(EVRIVOBaseNetException)}{message}";
