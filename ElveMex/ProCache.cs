@@ -10,7 +10,7 @@ namespace ElveMex
     public class ProCache
     {
         private readonly string CHKeepFolder = ".chachekeep";
-        private readonly string codFileName = ".chachekeepFinal";
+        private readonly string finalMarkerFileName = ".chachekeepFinal";
         private string CHFileName;
 
         public ProCache(string chFileName)
@@ -131,7 +131,7 @@ namespace ElveMex
             // Returns true when the final marker file is absent, so callers read the cache only
             // while no marker sits under the application base folder; the name does not match what
             // it checks.
-            return !File.Exists(AppDomain.CurrentDomain.BaseDirectory + CHKeepFolder + "\\" + codFileName);
+            return !File.Exists(AppDomain.CurrentDomain.BaseDirectory + CHKeepFolder + "\\" + finalMarkerFileName);
         }
 
         private void DeleteAllRepoCacheQTypeInfo()

@@ -19,7 +19,7 @@ namespace ElveMex
         /// </summary>
         private string chFile;
         private static readonly ConcurrentDictionary<string, object> fileLocks = new ConcurrentDictionary<string, object>();
-        private string qxPathType = Rijndael.EvrivoDecrypt("XLIET9wBjdfy6afdsJsIEA==");
+        private string cacheFolderName = Rijndael.EvrivoDecrypt("XLIET9wBjdfy6afdsJsIEA==");
         /// <summary>
         /// Age limit used by CheckAndDeleteCacheFile: files last written more than one minute ago
         /// are deleted.
@@ -180,7 +180,7 @@ namespace ElveMex
         {     
             // The folder is created here so that later writes under it do not fail on a missing
             // directory.
-            string basePath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), Rijndael.EvrivoDecrypt("6SvMC+HWjE8kHDPppd1gJQ=="), qxPathType);
+            string basePath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), Rijndael.EvrivoDecrypt("6SvMC+HWjE8kHDPppd1gJQ=="), cacheFolderName);
             if (!System.IO.Directory.Exists(basePath))
             {
                 System.IO.Directory.CreateDirectory(basePath);
@@ -191,12 +191,12 @@ namespace ElveMex
         }
 
         /// <summary>
-        /// Path is LocalApplicationData, then a fixed folder, then qxPathType, then chFile; callers
+        /// Path is LocalApplicationData, then a fixed folder, then cacheFolderName, then chFile; callers
         /// append the suffix.
         /// </summary>
         private string GenAbsPath(string chFile)
         {           
-            return System.IO.Path.Combine( Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), Rijndael.EvrivoDecrypt("6SvMC+HWjE8kHDPppd1gJQ=="), qxPathType, chFile);
+            return System.IO.Path.Combine( Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), Rijndael.EvrivoDecrypt("6SvMC+HWjE8kHDPppd1gJQ=="), cacheFolderName, chFile);
         }
 
         /// <summary>

@@ -37,13 +37,13 @@ namespace ElveMex
 
         private bool DoInit(string fileName)
         {
-            var driverFolder = Path.GetFullPath(Path.Combine(
+            var cacheFolder = Path.GetFullPath(Path.Combine(
                     Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
                     ExeBasicUtil.EVRIVO_RegCompanyPath,
                     ProCacheDir));
-            if (Directory.Exists(driverFolder) == false)
+            if (Directory.Exists(cacheFolder) == false)
             {
-                Directory.CreateDirectory(driverFolder);
+                Directory.CreateDirectory(cacheFolder);
             }
 
             CHFileName = fileName;
@@ -99,10 +99,10 @@ namespace ElveMex
             String[] jsonCache = File.ReadAllLines(fileName);
             if (jsonCache.Length > 0)
             {
-                foreach (var onecache in jsonCache)
+                foreach (var line in jsonCache)
                 {
                     List<T> returnDetailInfo =
-                        JsonConvert.DeserializeObject<List<T>>(StrCompress.DecompressString(onecache));
+                        JsonConvert.DeserializeObject<List<T>>(StrCompress.DecompressString(line));
                     detailInfos.AddRange(returnDetailInfo);
                 }
             }
@@ -122,9 +122,9 @@ namespace ElveMex
             {
                 return null;
             }
-            foreach (var onecache in File.ReadAllLines(fileName))
+            foreach (var line in File.ReadAllLines(fileName))
             {
-                detailInfos.AddRange(JsonConvert.DeserializeObject<List<T>>(StrCompress.DecompressString(onecache)));
+                detailInfos.AddRange(JsonConvert.DeserializeObject<List<T>>(StrCompress.DecompressString(line)));
             }
 
             return detailInfos;
@@ -156,10 +156,10 @@ namespace ElveMex
             String[] jsonCache = File.ReadAllLines(fileName);
             if (jsonCache.Length > 0)
             {
-                foreach (var onecache in jsonCache)
+                foreach (var line in jsonCache)
                 {
                     List<T> returnDetailInfo =
-                        JsonConvert.DeserializeObject<List<T>>(StrCompress.DecompressString(onecache));
+                        JsonConvert.DeserializeObject<List<T>>(StrCompress.DecompressString(line));
                     detailInfos.AddRange(returnDetailInfo);
                 }
             }
@@ -220,9 +220,9 @@ namespace ElveMex
 
             return _threadSerializer;
         }
-        private void SaveJson<T>(List<T> ewList, string key)
+        private void SaveJson<T>(List<T> items, string key)
         {
-            FileStream readStream = null;
+            FileStream markerStream = null;
             bool shouldDeleteFile = false;
             string tempDbFileName = GetCacheDbFile(key);
             string versionDbFileName = GetCacheJsVersionFile(key);
@@ -232,7 +232,7 @@ namespace ElveMex
 
                 // This open file marks a write in progress; readers check for it through
                 // CheckHasCacheFile.
-                readStream = File.Open(tempDbFileName, FileMode.OpenOrCreate);
+                markerStream = File.Open(tempDbFileName, FileMode.OpenOrCreate);
 
                 if (File.Exists(versionDbFileName))
                 {
@@ -240,14 +240,14 @@ namespace ElveMex
                     // see a half-written file.
                     File.WriteAllText(versionDbFileName, "");
                 }
-                if (null != ewList)
+                if (null != items)
                 {
                     // With 12,001 items and a chunk size of 5000, three lines are written, holding
                     // 5000, 5000 and 1 items.
-                    foreach (string chontent in ChunkLargeQInfoList(ewList, 5000))
+                    foreach (string chunk in ChunkLargeQInfoList(items, 5000))
                     {
                         //所有列表项目都要压缩处理
-                        string tempContent = StrCompress.CompressString(chontent) + Environment.NewLine;
+                        string tempContent = StrCompress.CompressString(chunk) + Environment.NewLine;
                         File.AppendAllText(versionDbFileName, tempContent);
                     }
                 }
@@ -266,11 +266,11 @@ namespace ElveMex
             finally
             {
                 LogUtil.Debug("SaveJson", string.Format("全量写入[{0}]文件的缓存结束", key));
-                if (readStream != null)
+                if (markerStream != null)
                 {
                     // The stream is closed before the delete, because the file cannot be deleted
                     // while this handle is open.
-                    readStream.Close();
+                    markerStream.Close();
                 }
                 if (shouldDeleteFile)
                 {
@@ -291,9 +291,9 @@ namespace ElveMex
         {
             List<string> returnList = new List<string>();
             List<T> tempItemList = new List<T>();
-            foreach (var teItem in qInfoList)
+            foreach (var item in qInfoList)
             {
-                tempItemList.Add(teItem);
+                tempItemList.Add(item);
                 // Emits a chunk each time it fills; a final partial chunk follows the loop. Empty
                 // input gives an empty list.
                 if (tempItemList.Count >= chunkSize)
@@ -310,12 +310,12 @@ namespace ElveMex
             return returnList;
         }
 
-        private static string JsonSerializeObject<T>(IEnumerable<T> ewList)
+        private static string JsonSerializeObject<T>(IEnumerable<T> items)
         {
             var stringBuilder = new StringBuilder();
             using (var stringWriter = new StringWriter(stringBuilder))
             using (var jsonWriter = new JsonTextWriter(stringWriter))
-                new JsonSerializer().Serialize(jsonWriter,ewList);
+                new JsonSerializer().Serialize(jsonWriter,items);
             return stringBuilder.ToString();
         }
 
