@@ -20,30 +20,30 @@ namespace ElveMex
         /// </summary>
         static Lazy<IFreeSql> EvrivoData = new Lazy<IFreeSql>(() =>
         {
-            string ssComPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "EasyDataAdmin");
-            string datePath = Path.Combine(ssComPath, "EvrivoData");
-            string evrivoDataFile = Path.Combine(datePath, "EvrivoData.db");
+            string companyFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "EasyDataAdmin");
+            string dataFolder = Path.Combine(companyFolder, "EvrivoData");
+            string evrivoDataFile = Path.Combine(dataFolder, "EvrivoData.db");
             try
             {
-                if (!Directory.Exists(ssComPath))
+                if (!Directory.Exists(companyFolder))
                 {
-                        Directory.CreateDirectory(ssComPath);
+                        Directory.CreateDirectory(companyFolder);
 
                 }
                 if (!File.Exists(evrivoDataFile))
                 {
                     LogUtil.WriteLog("复制SmmDataOld", "");
                     //释放数据文件
-                    if (!Directory.Exists(datePath))
+                    if (!Directory.Exists(dataFolder))
                     {
-                            Directory.CreateDirectory(datePath);
+                            Directory.CreateDirectory(dataFolder);
 
                     }
                     // Creating the directory after the existence check comes first because
                     // FileStream cannot make missing folders.
-                    FileStream bs = new FileStream(evrivoDataFile, FileMode.Create, FileAccess.Write);
-                    bs.Write(Properties.Resources.EvrivoData, 0, Properties.Resources.EvrivoData.Length);
-                    bs.Close();//关闭输出文件流
+                    FileStream stream = new FileStream(evrivoDataFile, FileMode.Create, FileAccess.Write);
+                    stream.Write(Properties.Resources.EvrivoData, 0, Properties.Resources.EvrivoData.Length);
+                    stream.Close();//关闭输出文件流
                 }
             }
             catch (Exception ex)
@@ -65,28 +65,28 @@ namespace ElveMex
         /// </summary>
         static Lazy<IFreeSql> EvrivoCstmLazy = new Lazy<IFreeSql>(() =>
         {
-            string ssComPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "EasyDataAdmin");
-            string datePath = Path.Combine(ssComPath, "EvrivoData");
-            string evrivoAppData = Path.Combine(datePath, "EVRIVODataConfig.db");
+            string companyFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "EasyDataAdmin");
+            string dataFolder = Path.Combine(companyFolder, "EvrivoData");
+            string evrivoAppData = Path.Combine(dataFolder, "EVRIVODataConfig.db");
             try
             {
-                if (!Directory.Exists(ssComPath))
+                if (!Directory.Exists(companyFolder))
                 {
-                        Directory.CreateDirectory(ssComPath);
+                        Directory.CreateDirectory(companyFolder);
 
                 }
                 if (!File.Exists(evrivoAppData))
                 {
                     LogUtil.WriteLog("复制SmmDataOld", "");
                     //释放数据文件
-                    if (!Directory.Exists(datePath))
+                    if (!Directory.Exists(dataFolder))
                     {
-                            Directory.CreateDirectory(datePath);
+                            Directory.CreateDirectory(dataFolder);
 
                     }
-                    FileStream bs = new FileStream(evrivoAppData, FileMode.Create, FileAccess.Write);
-                    bs.Write(Properties.Resources.EVRIVOConfig, 0, Properties.Resources.EVRIVOConfig.Length);
-                    bs.Close();//关闭输出文件流
+                    FileStream stream = new FileStream(evrivoAppData, FileMode.Create, FileAccess.Write);
+                    stream.Write(Properties.Resources.EVRIVOConfig, 0, Properties.Resources.EVRIVOConfig.Length);
+                    stream.Close();//关闭输出文件流
                 }
             }
             catch (Exception ex)
