@@ -56,51 +56,51 @@ namespace ElveMex
                 // and returns 0 without parsing.
                 if (sourceVer.ToLower().Trim() != targetVer.ToLower().Trim())
                 {
-                    int returnFlg = 0;
+                    int comparison = 0;
                     string[] sourceArr = sourceVer.ToLower().Trim().Split('.');
                     string[] targetArr = targetVer.ToLower().Trim().Split('.');
                     // Any version that does not have exactly three dot-separated parts compares as
                     // equal (0).
                     if (sourceArr.Length == 3 && targetArr.Length == 3)
                     {
-                        int sourceArr1 = int.Parse(sourceArr[0]);
-                        int taggetArr1 = int.Parse(targetArr[0]);
-                        if (sourceArr1 > taggetArr1)
+                        int sourceMajor = int.Parse(sourceArr[0]);
+                        int targetMajor = int.Parse(targetArr[0]);
+                        if (sourceMajor > targetMajor)
                         {
-                            returnFlg = 1;
+                            comparison = 1;
                         }
-                        else if (sourceArr1 < taggetArr1)
+                        else if (sourceMajor < targetMajor)
                         {
-                            returnFlg = -1;
+                            comparison = -1;
                         }
                         else
                         {
-                            int sourceArr2 = int.Parse(sourceArr[1]);
-                            int taggetArr2 = int.Parse(targetArr[1]);
-                            if (sourceArr2 > taggetArr2)
+                            int sourceMinor = int.Parse(sourceArr[1]);
+                            int targetMinor = int.Parse(targetArr[1]);
+                            if (sourceMinor > targetMinor)
                             {
-                                returnFlg = 1;
+                                comparison = 1;
                             }
-                            else if (sourceArr2 < taggetArr2)
+                            else if (sourceMinor < targetMinor)
                             {
-                                returnFlg = -1;
+                                comparison = -1;
                             }
                             else
                             {
-                               int sourceArr3 = int.Parse(sourceArr[2]);
-                                int taggetArr3 = int.Parse(targetArr[2]);
-                                if (sourceArr3 > taggetArr3)
+                               int sourcePatch = int.Parse(sourceArr[2]);
+                                int targetPatch = int.Parse(targetArr[2]);
+                                if (sourcePatch > targetPatch)
                                 {
-                                    returnFlg = 1;
+                                    comparison = 1;
                                 }
-                                else if (sourceArr3 < taggetArr3)
+                                else if (sourcePatch < targetPatch)
                                 {
-                                    returnFlg = -1;
+                                    comparison = -1;
                                 }
                             }
                         }
                     }
-                    return returnFlg;
+                    return comparison;
                 }
                 return 0;
             }
