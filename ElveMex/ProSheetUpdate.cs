@@ -18,7 +18,7 @@ namespace ElveMex
         /// <summary>
         /// Set only in run; before that, progress reports are dropped.
         /// </summary>
-        private BackgroundWorker bw = null;
+        private BackgroundWorker worker = null;
         private ProDataOperation proDataOperation;
         private ProDefUpgrade proDefUpgrade;
         private Worksheet[] _updateSheets;
@@ -46,20 +46,20 @@ namespace ElveMex
             if (proDefine == null || proDefine.quotaInfo == null || proDefine.quotaInfo.Count <= 0)
             {
                 LogUtil.Warn(Rijndael.EvrivoDecrypt("yGhb+XgKvU8MGdrpyyJpqmIJFSYsn+bHPXvyQmlfcJA="), Rijndael.EvrivoDecrypt("gaCq2C7dVGXHZAQEqIeLAA=="));
-                return RefreshEndAndRound(Rijndael.EvrivoDecrypt("SCqggzujtqmyml/xAfHc4A=="));
+                return Translate(Rijndael.EvrivoDecrypt("SCqggzujtqmyml/xAfHc4A=="));
             }
 
             if (proDataOperation == null)
             {
                 LogUtil.Warn(Rijndael.EvrivoDecrypt("yGhb+XgKvU8MGdrpyyJpqmIJFSYsn+bHPXvyQmlfcJA="), Rijndael.EvrivoDecrypt("zpZ7ExlCzTo4UPKzrQP91g=="));
-                return RefreshEndAndRound(Rijndael.EvrivoDecrypt("SCqggzujtqmyml/xAfHc4A=="));
+                return Translate(Rijndael.EvrivoDecrypt("SCqggzujtqmyml/xAfHc4A=="));
             }
 
 
             try
             {
                 LogUtil.Debug(Rijndael.EvrivoDecrypt("yGhb+XgKvU8MGdrpyyJpqmIJFSYsn+bHPXvyQmlfcJA="), string.Format(Rijndael.EvrivoDecrypt("QtzAoyRfJLlspwoo4BGbM70YW33JTi328GU3bz/bw5k="), DateTime.Now.ToLongTimeString()));
-                ProXlOperation pxl = new ProXlOperation(xlsheet, true);
+                ProXlOperation xlOperation = new ProXlOperation(xlsheet, true);
                 // Must run before the request, because it clears the dates that the request then
                 // uses.
                 requestTimePoolByDateRangeType(proDefine);
@@ -79,7 +79,7 @@ namespace ElveMex
                     return returnMsg;
                 }
                 LogUtil.Debug(Rijndael.EvrivoDecrypt("yGhb+XgKvU8MGdrpyyJpqmIJFSYsn+bHPXvyQmlfcJA="), string.Format(Rijndael.EvrivoDecrypt("p86LDuVJVbaOwAkJ8KwCIC+ZBe/lU9A4Vbakm38LbY3aGSAgwZ9Q7hLGOe9XLUIX"), DateTime.Now.ToLongTimeString()));
-                DisplayRespIndicatorData(pxl, proDefine, proRespIndicatorDataOLE);
+                DisplayRespIndicatorData(xlOperation, proDefine, proRespIndicatorDataOLE);
                 return Rijndael.EvrivoDecrypt("pNlRSvrWvfo5u7+pwTEaoA==");
             }
             catch (System.Net.WebException)
@@ -97,18 +97,18 @@ namespace ElveMex
             catch (Exception ex)
             {
                 LogUtil.Error(Rijndael.EvrivoDecrypt("yGhb+XgKvU8MGdrpyyJpqmIJFSYsn+bHPXvyQmlfcJA="), ex);
-                return RefreshEndAndRound(Rijndael.EvrivoDecrypt("SCqggzujtqmyml/xAfHc4A=="));
+                return Translate(Rijndael.EvrivoDecrypt("SCqggzujtqmyml/xAfHc4A=="));
             }
         }
 
-        private void DisplayRespIndicatorData(ProXlOperation pxl, ProDefine proDefine, ProRespIndicatorDataOLE proRespIndicatorData)
+        private void DisplayRespIndicatorData(ProXlOperation xlOperation, ProDefine proDefine, ProRespIndicatorDataOLE proRespIndicatorData)
         {
-            if (pxl == null || proRespIndicatorData == null)
+            if (xlOperation == null || proRespIndicatorData == null)
             {
                 return;
             }
             LogUtil.Info(Rijndael.EvrivoDecrypt("yGhb+XgKvU8MGdrpyyJpqmIJFSYsn+bHPXvyQmlfcJA="), string.Format(Rijndael.EvrivoDecrypt("dzsgA10BhzhDUUERePev4DAg/Zz7XHLLYgmF9/oQckgWdMWKwi1hW3GHI8JM5Sl7"), proDefine.uniqueName));
-            pxl.UpdateDataToXlStd(proDefine, proRespIndicatorData, proDefine.startPos.startRow, proDefine.startPos.startCol);
+            xlOperation.UpdateDataToXlStd(proDefine, proRespIndicatorData, proDefine.startPos.startRow, proDefine.startPos.startCol);
             LogUtil.Info(Rijndael.EvrivoDecrypt("yGhb+XgKvU8MGdrpyyJpqmIJFSYsn+bHPXvyQmlfcJA="), string.Format(Rijndael.EvrivoDecrypt("ofHjNOp4BI18CZadyz6JFhBo1N1FOkpnZ3TWKLenWXo="), proDefine.uniqueName));
         }
 
@@ -176,16 +176,16 @@ namespace ElveMex
                     .Select(u => u.QuotaId)
             );
 
-            foreach (var qi in proDefine.quotaInfo)
+            foreach (var detail in proDefine.quotaInfo)
             {
-                if (!string.IsNullOrEmpty(qi.quotaId) && !existingIds.Contains(qi.quotaId))
+                if (!string.IsNullOrEmpty(detail.quotaId) && !existingIds.Contains(detail.quotaId))
                 {
                     unauthList.Add(new ProUnAuthMessage
                     {
-                        QuotaId = qi.quotaId,
-                        QuotaName = qi.quotaName ?? string.Empty
+                        QuotaId = detail.quotaId,
+                        QuotaName = detail.quotaName ?? string.Empty
                     });
-                    existingIds.Add(qi.quotaId);
+                    existingIds.Add(detail.quotaId);
                 }
             }
         }
@@ -198,22 +198,22 @@ namespace ElveMex
             if (proDefine == null || proDefine.quotaInfo == null || proDefine.quotaInfo.Count <= 0)
             {
                 LogUtil.Warn(Rijndael.EvrivoDecrypt("yGhb+XgKvU8MGdrpyyJpqmIJFSYsn+bHPXvyQmlfcJA="), Rijndael.EvrivoDecrypt("gaCq2C7dVGXHZAQEqIeLAA=="));
-                return RefreshEndAndRound(Rijndael.EvrivoDecrypt("SCqggzujtqmyml/xAfHc4A=="));
+                return Translate(Rijndael.EvrivoDecrypt("SCqggzujtqmyml/xAfHc4A=="));
             }
 
             if (proDataOperation == null)
             {
                 LogUtil.Warn(Rijndael.EvrivoDecrypt("yGhb+XgKvU8MGdrpyyJpqmIJFSYsn+bHPXvyQmlfcJA="), Rijndael.EvrivoDecrypt("zpZ7ExlCzTo4UPKzrQP91g=="));
-                return RefreshEndAndRound(Rijndael.EvrivoDecrypt("SCqggzujtqmyml/xAfHc4A=="));
+                return Translate(Rijndael.EvrivoDecrypt("SCqggzujtqmyml/xAfHc4A=="));
             }
 
-            ProXlOperation pxl = new ProXlOperation(xlsheet, true);
+            ProXlOperation xlOperation = new ProXlOperation(xlsheet, true);
             // Only the first quota that has an id is requested for a statistics definition.
             ProDefineDetail proDefineDetail = proDefine.quotaInfo.Where(detail => !string.IsNullOrEmpty(detail.quotaId)).FirstOrDefault();
             if (proDefineDetail == null)
             {
                 LogUtil.Warn(Rijndael.EvrivoDecrypt("yGhb+XgKvU8MGdrpyyJpqmIJFSYsn+bHPXvyQmlfcJA="), Rijndael.EvrivoDecrypt("nXyaLwi7opUnA61+P8/ykn7r5+xVrc3wxshVs4jS15o="));
-                return RefreshEndAndRound(Rijndael.EvrivoDecrypt("E7z2GdB5k2FKmCSSDTfexHOVYyAQKkMr8H/6ryZgS5qo1GiM/0F/WfC7NW7q1m0Q"));
+                return Translate(Rijndael.EvrivoDecrypt("E7z2GdB5k2FKmCSSDTfexHOVYyAQKkMr8H/6ryZgS5qo1GiM/0F/WfC7NW7q1m0Q"));
             }
 
             ProRespEntQuotaData entQuotaData = new ProRespEntQuotaData();
@@ -236,9 +236,9 @@ namespace ElveMex
                 default:
                     LogUtil.Info(Rijndael.EvrivoDecrypt("yGhb+XgKvU8MGdrpyyJpqmIJFSYsn+bHPXvyQmlfcJA="), string.Format(Rijndael.EvrivoDecrypt("BkdhrB4bgZa6E+Ypf+of/gG/e1sdC+rR3/LpOt5cQwilxsXh7qBHxFWIp4VNX79j"), proDefine.uniqueName));
                     // A null response is skipped, yet the method still returns the success string.
-                    if (pxl != null && entQuotaData != null)
+                    if (xlOperation != null && entQuotaData != null)
                     {
-                        pxl.UpdateDataToXlMmd(proDefine, entQuotaData, proDefine.startPos.startRow, proDefine.startPos.startCol);
+                        xlOperation.UpdateDataToXlMmd(proDefine, entQuotaData, proDefine.startPos.startRow, proDefine.startPos.startCol);
                     }
                     LogUtil.Info(Rijndael.EvrivoDecrypt("yGhb+XgKvU8MGdrpyyJpqmIJFSYsn+bHPXvyQmlfcJA="), string.Format(Rijndael.EvrivoDecrypt("GEAtu5+jllaHLPr+ryVYLcd0GXZlUC4F/MR66gK1HtM="), proDefine.uniqueName));
                     return Rijndael.EvrivoDecrypt("pNlRSvrWvfo5u7+pwTEaoA==");
@@ -255,13 +255,13 @@ namespace ElveMex
             // wait.
             if (_updateSheets == null || !_updateSheets.Any())
             {
-                string noSheetMsg = RefreshEndAndRound(Rijndael.EvrivoDecrypt("X05NyqdLyrFYh6KmfcUXW0fhogw+NzpmT7aoj3zrOcc="));
+                string noSheetMsg = Translate(Rijndael.EvrivoDecrypt("X05NyqdLyrFYh6KmfcUXW0fhogw+NzpmT7aoj3zrOcc="));
                 LogUtil.Warn(Rijndael.EvrivoDecrypt("yGhb+XgKvU8MGdrpyyJpqmIJFSYsn+bHPXvyQmlfcJA="), Rijndael.EvrivoDecrypt("hnV99+mLeXr3n4FMf6pLe4uOYOnOXU9ZJYV0/UgeNfPf8eHTmUv6ZYnJbgQbff2H"));
                 ReportProgressAndStateMessage(100, noSheetMsg);
                 return noSheetMsg;
             }
 
-            StringBuilder str = new StringBuilder();
+            StringBuilder messages = new StringBuilder();
             foreach (var sheetItem in _updateSheets)
             {
                 // A cleared token ends the batch; sheets already refreshed keep their data.
@@ -280,12 +280,12 @@ namespace ElveMex
 
                 if (!string.IsNullOrEmpty(strWorkSheet))
                 {
-                    str.AppendLine(strWorkSheet);
+                    messages.AppendLine(strWorkSheet);
                 }
 
 
             }
-            return str.ToString().TrimEnd();
+            return messages.ToString().TrimEnd();
         }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace ElveMex
         /// </summary>
         private string ProcessSingleWorksheet(Worksheet xlSheet, List<ProUnAuthMessage> unauthList)
         {
-            ReportProgressAndStateMessage(10, RefreshEndAndRound(Rijndael.EvrivoDecrypt("UL62Zqc5gBM5cAcFV2A5Oog0l7hWdx7OheaDyRgViuQ=")) + Rijndael.EvrivoDecrypt("G6LyjYH3y+nJGrTlo+nU7Q==") + xlSheet.Name);
+            ReportProgressAndStateMessage(10, Translate(Rijndael.EvrivoDecrypt("UL62Zqc5gBM5cAcFV2A5Oog0l7hWdx7OheaDyRgViuQ=")) + Rijndael.EvrivoDecrypt("G6LyjYH3y+nJGrTlo+nU7Q==") + xlSheet.Name);
             // The sheet is activated before its definitions are read and written.
             xlSheet.Activate();
             List<ProDefine> proInfoLst = ProXlUtils.ReadProBaseInfo(xlSheet);
@@ -314,9 +314,9 @@ namespace ElveMex
                 i++;
                 if (proDefineItem.quotaInfo != null && proDefineItem.quotaInfo.Count != 0)
                 {
-                    string lastProName = GetProProgress(proDefineItem.quotaInfo);
+                    string progressNames = GetProProgress(proDefineItem.quotaInfo);
                     int progressvalue = 10 + (int)(scale * i);
-                    ReportProgressAndStateMessage(progressvalue, RefreshEndAndRound(Rijndael.EvrivoDecrypt("2wwEbVeWKSTcbUFdWgNyxw==")) + Rijndael.EvrivoDecrypt("ItDvsTOrihsyyeuLirTkhw==") + lastProName);
+                    ReportProgressAndStateMessage(progressvalue, Translate(Rijndael.EvrivoDecrypt("2wwEbVeWKSTcbUFdWgNyxw==")) + Rijndael.EvrivoDecrypt("ItDvsTOrihsyyeuLirTkhw==") + progressNames);
                     // The stored definition is upgraded before it is refreshed, so the refresh
                     // sees the updated flags.
                     proDefUpgrade?.upgrade(proDefineItem);
@@ -332,7 +332,7 @@ namespace ElveMex
                 }
             }
 
-            ReportProgressAndStateMessage(100, RefreshEndAndRound(Rijndael.EvrivoDecrypt("skVMHTHb88Ey8BZdXHJ5Dw82oTbk8ezLtPQvCjIBmzE=")) + Rijndael.EvrivoDecrypt("G6LyjYH3y+nJGrTlo+nU7Q==") + xlSheet.Name);
+            ReportProgressAndStateMessage(100, Translate(Rijndael.EvrivoDecrypt("skVMHTHb88Ey8BZdXHJ5Dw82oTbk8ezLtPQvCjIBmzE=")) + Rijndael.EvrivoDecrypt("G6LyjYH3y+nJGrTlo+nU7Q==") + xlSheet.Name);
             return strWorkSheet.ToString().TrimEnd();
         }
 
@@ -367,43 +367,43 @@ namespace ElveMex
             }
         }
 
-        private string RefreshEndAndRound(string localStr)
+        private string Translate(string text)
         {
-            return Basis.EVRIVOBaseLang.TransText(localStr);
+            return Basis.EVRIVOBaseLang.TransText(text);
         }
 
         private void ReportProgressAndStateMessage(int progressvalue, string str)
         {
-            if (bw != null)
+            if (worker != null)
             {
-                bw.ReportProgress(progressvalue, str);
+                worker.ReportProgress(progressvalue, str);
                 LogUtil.Debug(Rijndael.EvrivoDecrypt("yGhb+XgKvU8MGdrpyyJpqmIJFSYsn+bHPXvyQmlfcJA="), string.Format(Rijndael.EvrivoDecrypt("XyR+JYB6Y0jFVIBgznDw+o969Z9qDojOiMDoGkKoHnY="), str));
             }
         }
 
         /// <summary>
-        /// Progress can only be reported once bw is set, so it must be assigned before any refresh
+        /// Progress can only be reported once worker is set, so it must be assigned before any refresh
         /// work.
         /// </summary>
         public void run(BackgroundWorker bgworker, List<ProUnAuthMessage> unauthList)
         {
             try
             {
-                bw = bgworker;
-                string strWorkBook = DataUpdateBackgroundWorker(unauthList);
-                ReportProgressAndStateMessage(100, strWorkBook);
+                worker = bgworker;
+                string resultText = DataUpdateBackgroundWorker(unauthList);
+                ReportProgressAndStateMessage(100, resultText);
             }
             catch (System.Net.WebException)
             {                
                 // A WebException, including one raised for code 100404, is shown as a timeout and
                 // is not thrown further.
-                ReportProgressAndStateMessage(100, RefreshEndAndRound(MessageCode.API_RETURN_CODE.ApiRepCode.ApiReqCode.ApiReqErrTimeoutCode));
+                ReportProgressAndStateMessage(100, Translate(MessageCode.API_RETURN_CODE.ApiRepCode.ApiReqCode.ApiReqErrTimeoutCode));
             }
             catch (OverLimitException ex)
             {
                 // The over-limit message is shown first and then thrown, so the caller can handle
                 // the limit as well.
-                ReportProgressAndStateMessage(100, RefreshEndAndRound(ex.Message));
+                ReportProgressAndStateMessage(100, Translate(ex.Message));
                 throw new OverLimitException(ex.Message);
             }
             catch (UnAuthException ex)
@@ -413,7 +413,7 @@ namespace ElveMex
             }
             catch (Exception)
             {
-                ReportProgressAndStateMessage(100, RefreshEndAndRound(Rijndael.EvrivoDecrypt("7+hYGboXk3dg/31clZTk6bh+kv1i0ZGbNK9Cs33q2/s=")));
+                ReportProgressAndStateMessage(100, Translate(Rijndael.EvrivoDecrypt("7+hYGboXk3dg/31clZTk6bh+kv1i0ZGbNK9Cs33q2/s=")));
             }
             finally
             {
