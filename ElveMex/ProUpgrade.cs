@@ -35,49 +35,49 @@ namespace ElveMex
                 UpgradeCheckParams.Add(Rijndael.EvrivoDecrypt("LAt4iPt/YJskGrKaN7QBwA=="), version);
                 // needUpgrade is read after this call returns, so the result depends on the
                 // callback having run by then.
-                EVRIVOHttpClient.GetHttpsReq<ActionResultEVRIVOPro<UpgradeInfo>>(urlInfo.GetUpgradeCheckUrl(), UpgradeCheckParams, (verifyResult2) =>
+                EVRIVOHttpClient.GetHttpsReq<ActionResultEVRIVOPro<UpgradeInfo>>(urlInfo.GetUpgradeCheckUrl(), UpgradeCheckParams, (reply) =>
                 {
                     // Both 0 and 200 count as success; a null Data keeps the result false.
-                    if (verifyResult2.Code == 0 || verifyResult2.Code == 200)
+                    if (reply.Code == 0 || reply.Code == 200)
                     {
-                        if (verifyResult2.Data != null)
+                        if (reply.Data != null)
                         {
-                            needUpgrade = verifyResult2.Data.need_update;
+                            needUpgrade = reply.Data.need_update;
                         }
                     }
                 }, false);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
                 // The inner exception decides which branch runs, because the HTTP helper may wrap
                 // the real cause.
-                Exception ex = ex2.InnerException??ex2;
+                Exception innerEx = ex.InnerException??ex;
                 // A timeout gets its own translated message. The logged text prefers the inner
                 // message and falls back to returnMsg.
-                if (ex is EVRIVOHttpTimeoutException)
+                if (innerEx is EVRIVOHttpTimeoutException)
                 {
                     returnMsg = Basis.TransMsg(MessageCode.API_RETURN_CODE.ApiRepCode.ApiRepVerifyFailTimeoutCode);
 
                     LogUtil.Error("MainFunDispatcher", string.Format(Rijndael.EvrivoDecrypt("f+cCDx2EAy02KALSzI9lWUorikZvXy5VRYCgWhm0ctuX/T7ItXyX0BsMVTUicemb"), MethodName, returnMsg));
-                    LogUtil.WriteLog(string.Format(Rijndael.EvrivoDecrypt("sOTcLhqGz7qVik1wRvcU0staR6dHCQmcJsK79lkLA/1ObYCKzO3upNUIkjIwNEOTDcqT7Q2ey5VuDpCXhFkc7K7HIG/lwqVQsK9Bz3vItWyRwgwykAsgRLICQ0x5pM4p"), Environment.NewLine, Basis.EVRIVOBaseUsername, ex2.InnerException?.Message ?? returnMsg), SharpRaven.Data.ErrorLevel.Error);
+                    LogUtil.WriteLog(string.Format(Rijndael.EvrivoDecrypt("sOTcLhqGz7qVik1wRvcU0staR6dHCQmcJsK79lkLA/1ObYCKzO3upNUIkjIwNEOTDcqT7Q2ey5VuDpCXhFkc7K7HIG/lwqVQsK9Bz3vItWyRwgwykAsgRLICQ0x5pM4p"), Environment.NewLine, Basis.EVRIVOBaseUsername, ex.InnerException?.Message ?? returnMsg), SharpRaven.Data.ErrorLevel.Error);
 
                 }
-                else if (ex is System.Threading.Tasks.TaskCanceledException || ex is EVRIVOHttpException)
+                else if (innerEx is System.Threading.Tasks.TaskCanceledException || innerEx is EVRIVOHttpException)
                 {
-                    string thstr = ex.Message;
-                    returnMsg = Basis.TransMsg(MessageCode.API_RETURN_CODE.ApiRepCode.ApiRepVerifyFailCode) + Rijndael.EvrivoDecrypt("m8Av0jWbMyP8k/XaA3Oybw==") + thstr + Rijndael.EvrivoDecrypt("64/O+XaH+jaQWz8x9zdUqw==");
+                    string errorMessage = innerEx.Message;
+                    returnMsg = Basis.TransMsg(MessageCode.API_RETURN_CODE.ApiRepCode.ApiRepVerifyFailCode) + Rijndael.EvrivoDecrypt("m8Av0jWbMyP8k/XaA3Oybw==") + errorMessage + Rijndael.EvrivoDecrypt("64/O+XaH+jaQWz8x9zdUqw==");
 
-                    LogUtil.Error(Rijndael.EvrivoDecrypt("QaA2YfIK7wsZEqQhz95k+Q=="), string.Format(Rijndael.EvrivoDecrypt("4t5jMvjhOukpk3GfsClhdMRj0i/A8vRwzbRMpzWsPGg="), thstr));
-                    LogUtil.WriteLog(string.Format(Rijndael.EvrivoDecrypt("sOTcLhqGz7qVik1wRvcU0staR6dHCQmcJsK79lkLA/1ObYCKzO3upNUIkjIwNEOTDcqT7Q2ey5VuDpCXhFkc7K7HIG/lwqVQsK9Bz3vItWyRwgwykAsgRLICQ0x5pM4p"), Environment.NewLine, Basis.EVRIVOBaseUsername, ex2.InnerException?.Message ?? returnMsg), SharpRaven.Data.ErrorLevel.Error);
+                    LogUtil.Error(Rijndael.EvrivoDecrypt("QaA2YfIK7wsZEqQhz95k+Q=="), string.Format(Rijndael.EvrivoDecrypt("4t5jMvjhOukpk3GfsClhdMRj0i/A8vRwzbRMpzWsPGg="), errorMessage));
+                    LogUtil.WriteLog(string.Format(Rijndael.EvrivoDecrypt("sOTcLhqGz7qVik1wRvcU0staR6dHCQmcJsK79lkLA/1ObYCKzO3upNUIkjIwNEOTDcqT7Q2ey5VuDpCXhFkc7K7HIG/lwqVQsK9Bz3vItWyRwgwykAsgRLICQ0x5pM4p"), Environment.NewLine, Basis.EVRIVOBaseUsername, ex.InnerException?.Message ?? returnMsg), SharpRaven.Data.ErrorLevel.Error);
                 }
                 else
                 {
                     // In the generic branch the outer message is embedded between the same two
                     // fixed fragments as in the HTTP branch.
-                    returnMsg = Basis.TransMsg(MessageCode.API_RETURN_CODE.ApiRepCode.ApiRepVerifyFailCode) + Rijndael.EvrivoDecrypt("m8Av0jWbMyP8k/XaA3Oybw==") + ex2.Message + Rijndael.EvrivoDecrypt("64/O+XaH+jaQWz8x9zdUqw==");
+                    returnMsg = Basis.TransMsg(MessageCode.API_RETURN_CODE.ApiRepCode.ApiRepVerifyFailCode) + Rijndael.EvrivoDecrypt("m8Av0jWbMyP8k/XaA3Oybw==") + ex.Message + Rijndael.EvrivoDecrypt("64/O+XaH+jaQWz8x9zdUqw==");
 
-                    LogUtil.Error(Rijndael.EvrivoDecrypt("QaA2YfIK7wsZEqQhz95k+Q=="), string.Format(Rijndael.EvrivoDecrypt("4t5jMvjhOukpk3GfsClhdMRj0i/A8vRwzbRMpzWsPGg="), ex2.Message));
-                    LogUtil.WriteLog(string.Format(Rijndael.EvrivoDecrypt("sOTcLhqGz7qVik1wRvcU0staR6dHCQmcJsK79lkLA/1ObYCKzO3upNUIkjIwNEOTDcqT7Q2ey5VuDpCXhFkc7K7HIG/lwqVQsK9Bz3vItWyRwgwykAsgRLICQ0x5pM4p"), Environment.NewLine, Basis.EVRIVOBaseUsername, ex2.Message), SharpRaven.Data.ErrorLevel.Error);
+                    LogUtil.Error(Rijndael.EvrivoDecrypt("QaA2YfIK7wsZEqQhz95k+Q=="), string.Format(Rijndael.EvrivoDecrypt("4t5jMvjhOukpk3GfsClhdMRj0i/A8vRwzbRMpzWsPGg="), ex.Message));
+                    LogUtil.WriteLog(string.Format(Rijndael.EvrivoDecrypt("sOTcLhqGz7qVik1wRvcU0staR6dHCQmcJsK79lkLA/1ObYCKzO3upNUIkjIwNEOTDcqT7Q2ey5VuDpCXhFkc7K7HIG/lwqVQsK9Bz3vItWyRwgwykAsgRLICQ0x5pM4p"), Environment.NewLine, Basis.EVRIVOBaseUsername, ex.Message), SharpRaven.Data.ErrorLevel.Error);
                 }
             }
             return needUpgrade;
