@@ -34,10 +34,10 @@ namespace ElveMex
         private string Comment_Start = OldConstVar.PluginData;
         private int iLastCol;
         ProDataOperation _proData;
-        private LangMan _lm;
+        private LangMan _langMan;
         public PluginData(LangMan lang)
         {
-            _lm = lang;
+            _langMan = lang;
             _proData = new ProDataOperation();
         }
 
@@ -70,67 +70,67 @@ namespace ElveMex
                 {
                     if (item.Comment != null)
                     {
-                        string comText = item.Comment.Text();
-                        if (comText.StartsWith(Comment_Start))
+                        string commentText = item.Comment.Text();
+                        if (commentText.StartsWith(Comment_Start))
                         {
                             // The row and column come from the cell address, so the header row of
                             // each group is the row where its comments sit.
                             CellAddress addrCell = XlUtilsOld.ByCellAddress(item.Address.ToString());
                             string groupName;
                             
-                            HeaderDetail hdCur = new HeaderDetail();
-                                hdCur.iCol = addrCell.iCol;
-                                hdCur.AlikeCol = XlUtilsOld.colToAlike(hdCur.iCol);
+                            HeaderDetail headerColumn = new HeaderDetail();
+                                headerColumn.iCol = addrCell.iCol;
+                                headerColumn.AlikeCol = XlUtilsOld.colToAlike(headerColumn.iCol);
 
                                 // Only the first marker text is expected, but Replace removes
                                 // every occurrence of it in the comment, including any inside the
                                 // JSON.
-                                hdCur.def = DeserializeOrDefault<HeaderDefObjMore>(comText.Replace(Comment_Start, ""));
-                            if (hdCur.def == null)
+                                headerColumn.def = DeserializeOrDefault<HeaderDefObjMore>(commentText.Replace(Comment_Start, ""));
+                            if (headerColumn.def == null)
                             {
-                                LogUtil.WriteLog(";定义生成错误;", ";不识别的批注格式" + comText);
+                                LogUtil.WriteLog(";定义生成错误;", ";不识别的批注格式" + commentText);
                                 continue;
                             }
-                                groupName = string.IsNullOrEmpty(hdCur.def.groupName) ? "" : hdCur.def.groupName;
+                                groupName = string.IsNullOrEmpty(headerColumn.def.groupName) ? "" : headerColumn.def.groupName;
                                 // def is never null at this point because the null case was
                                 // skipped above, so IsDate always comes from the definition.
-                                hdCur.IsDate = hdCur.def != null ? hdCur.def.IsDate : "0";
+                                headerColumn.IsDate = headerColumn.def != null ? headerColumn.def.IsDate : "0";
 
                             // Definitions are grouped by the pair (row, groupName), so two
                             // comments on the same row with different group names give two
                             // separate HeaderInfo entries.
-                            HeaderInfo hdIhave = headersAll.Where(b => b.iRow == addrCell.iRow && b.groupName == groupName).FirstOrDefault();
-                            if (hdIhave != null)
+                            HeaderInfo existingHeader = headersAll.Where(b => b.iRow == addrCell.iRow && b.groupName == groupName).FirstOrDefault();
+                            if (existingHeader != null)
                             {
-                                if (hdIhave.cols == null)
+                                if (existingHeader.cols == null)
                                 {
-                                    hdIhave.cols = new List<HeaderDetail>();
+                                    existingHeader.cols = new List<HeaderDetail>();
                                 }
-                                hdIhave.cols.Add(hdCur);
+                                existingHeader.cols.Add(headerColumn);
                                 // groupApiName is built as a comma-led list, e.g. ",A,B", so a
                                 // name is matched with its leading and a trailing comma, so a
                                 // typeName that is a prefix of one already added, like "A" after
                                 // "AB", is not counted as present.
-                                if (!(hdIhave.groupApiName + ",").Contains("," + hdCur.def.typeName + ","))
+                                if (!(existingHeader.groupApiName + ",").Contains("," + headerColumn.def.typeName + ","))
                                 {
-                                    hdIhave.groupApiName += "," + hdCur.def.typeName;
+                                    existingHeader.groupApiName += "," + headerColumn.def.typeName;
                                 }
                             }
                             else
                             {
-                                HeaderInfo hdinfo = new HeaderInfo();
-                                hdinfo.iRow = addrCell.iRow;
-                                hdinfo.baseDef = hdCur.def;
+                                HeaderInfo newHeader = new HeaderInfo();
+                                newHeader.iRow = addrCell.iRow;
+                                newHeader.baseDef = headerColumn.def;
                                 // Row-level settings such as dataSort and mergeByDate come from
                                 // whichever column on the row is read first; later columns in the
                                 // same group do not change them.
-                                hdinfo.dataSort = hdCur.def.dataSort;
-                                hdinfo.groupName = groupName;
-                                hdinfo.groupApiName = "," + hdCur.def.typeName;
-                                hdinfo.mergeByDate = hdCur.def.mergeByDate;
-                                hdinfo.cols = new List<HeaderDetail>();
-                                hdinfo.cols.Add(hdCur);
-                                headersAll.Add(hdinfo);
+                                newHeader.dataSort = headerColumn.def.dataSort;
+                                newHeader.groupName = groupName;
+                                newHeader.groupApiName = "," + headerColumn.def.typeName;
+                                newHeader.mergeByDate = headerColumn.def.mergeByDate;
+                                newHeader.cols = new List<HeaderDetail>();
+                                newHeader.cols.Add(headerColumn);
+                                headersAll.Add(newHeader);
                             }
                         }
                     }
@@ -160,49 +160,49 @@ namespace ElveMex
             {
                 foreach (Name item in sh.Names)
                 {
-                    string comText = item.Comment;
+                    string commentText = item.Comment;
                     // item.Comment can be null for a name that has no comment, so it is checked
                     // before StartsWith.
-                    if (comText != null && comText.StartsWith(Comment_Start))
+                    if (commentText != null && commentText.StartsWith(Comment_Start))
                     {
                         // The column and row come from the name's RefersTo value, which has to
                         // parse as a single cell address.
                         CellAddress addrCell = XlUtilsOld.ByCellAddress(item.Value.ToString());
                         string groupName;
 
-                        HeaderDetail hdCur = new HeaderDetail();
-                        hdCur.iCol = addrCell.iCol;
+                        HeaderDetail headerColumn = new HeaderDetail();
+                        headerColumn.iCol = addrCell.iCol;
 
-                        hdCur.def = DeserializeOrDefault<HeaderDefObjMore>(comText.Replace(Comment_Start, ""));
-                        if (hdCur.def == null)
+                        headerColumn.def = DeserializeOrDefault<HeaderDefObjMore>(commentText.Replace(Comment_Start, ""));
+                        if (headerColumn.def == null)
                         {
-                            LogUtil.WriteLog(";定义生成错误;", ";不识别的批注格式" + comText);
+                            LogUtil.WriteLog(";定义生成错误;", ";不识别的批注格式" + commentText);
                             continue;
                         }
-                        groupName = string.IsNullOrEmpty(hdCur.def.groupName) ? "" : hdCur.def.groupName;
-                        hdCur.IsDate = hdCur.def != null ? hdCur.def.IsDate : "0";
+                        groupName = string.IsNullOrEmpty(headerColumn.def.groupName) ? "" : headerColumn.def.groupName;
+                        headerColumn.IsDate = headerColumn.def != null ? headerColumn.def.IsDate : "0";
 
                         // Unlike the comment reader, this path leaves groupApiName, dataSort and
                         // AlikeCol unset.
-                        HeaderInfo hdIhave = headersAll.Where(b => b.iRow == addrCell.iRow && b.groupName == groupName).FirstOrDefault();
-                        if (hdIhave != null)
+                        HeaderInfo existingHeader = headersAll.Where(b => b.iRow == addrCell.iRow && b.groupName == groupName).FirstOrDefault();
+                        if (existingHeader != null)
                         {
-                            if (hdIhave.cols == null)
+                            if (existingHeader.cols == null)
                             {
-                                hdIhave.cols = new List<HeaderDetail>();
+                                existingHeader.cols = new List<HeaderDetail>();
                             }
-                            hdIhave.cols.Add(hdCur);
+                            existingHeader.cols.Add(headerColumn);
                         }
                         else
                         {
-                            HeaderInfo hdinfo = new HeaderInfo();
-                            hdinfo.iRow = addrCell.iRow;
-                            hdinfo.baseDef = hdCur.def;
-                            hdinfo.groupName = groupName;
-                            hdinfo.mergeByDate = hdCur.def.mergeByDate;
-                            hdinfo.cols = new List<HeaderDetail>();
-                            hdinfo.cols.Add(hdCur);
-                            headersAll.Add(hdinfo);
+                            HeaderInfo newHeader = new HeaderInfo();
+                            newHeader.iRow = addrCell.iRow;
+                            newHeader.baseDef = headerColumn.def;
+                            newHeader.groupName = groupName;
+                            newHeader.mergeByDate = headerColumn.def.mergeByDate;
+                            newHeader.cols = new List<HeaderDetail>();
+                            newHeader.cols.Add(headerColumn);
+                            headersAll.Add(newHeader);
                         }
 
                     }
@@ -245,13 +245,13 @@ namespace ElveMex
                 LogUtil.WriteLog(";执行保存;", "将执行保存:" + sheet.Name);
                 // An empty return string means nothing was saved and no error occurred; a caught
                 // exception returns its message.
-                HeaderDefObj hd = readSheetDefAll(sheet);
-                if (hd == null || hd.typeAccStr == null || hd.typeAccStr.Length <= 0)
+                HeaderDefObj definition = readSheetDefAll(sheet);
+                if (definition == null || definition.typeAccStr == null || definition.typeAccStr.Length <= 0)
                 {
                     return exeMsg;
                 }
                 TypeByAccOld typeByAcc = new TypeByAccOld();
-                typeByAcc.PTA_Ext_EnName = hd.typeAccStr;
+                typeByAcc.PTA_Ext_EnName = definition.typeAccStr;
                 if (typeByAcc == null)
                 {
                     return exeMsg;
@@ -285,24 +285,24 @@ namespace ElveMex
         {
             try
             {
-                HeaderDefObj hd = new HeaderDefObj();
-                hd.def_id = XlUtilsOld.readSingleSysInfoByName(sh, "def_ID");
+                HeaderDefObj definition = new HeaderDefObj();
+                definition.def_id = XlUtilsOld.readSingleSysInfoByName(sh, "def_ID");
                 // Only the exact def_ID "XYB1.0" is read from system info; anything else,
                 // including a missing id, falls back to the JSON in the cell comments.
-                if (string.IsNullOrEmpty(hd.def_id) || hd.def_id != "XYB1.0")
+                if (string.IsNullOrEmpty(definition.def_id) || definition.def_id != "XYB1.0")
                 {
                     // The fallback result can be an empty HeaderDefObj with null typeAccStr, and
                     // execUpdateBySheet then returns without doing anything.
-                    hd = readCommentHeaderDefAll(sh);
+                    definition = readCommentHeaderDefAll(sh);
                     LogUtil.WriteLog(";执行保存;", "不支持的定义格式");
-                    return hd;
+                    return definition;
                 }
-                hd.def_update_time = XlUtilsOld.readSingleSysInfoByName(sh, "def_update_time");
-                hd.typeAccStr = XlUtilsOld.readSingleSysInfoByName(sh, "DataTypeAcc");
-                hd.sdatetime = XlUtilsOld.readSingleSysInfoByName(sh, "sdatetime");
-                hd.edatetime= XlUtilsOld.readSingleSysInfoByName(sh, "edatetime");
+                definition.def_update_time = XlUtilsOld.readSingleSysInfoByName(sh, "def_update_time");
+                definition.typeAccStr = XlUtilsOld.readSingleSysInfoByName(sh, "DataTypeAcc");
+                definition.sdatetime = XlUtilsOld.readSingleSysInfoByName(sh, "sdatetime");
+                definition.edatetime= XlUtilsOld.readSingleSysInfoByName(sh, "edatetime");
 
-                return hd;
+                return definition;
             }
             catch (Exception ex)
             {
@@ -319,48 +319,48 @@ namespace ElveMex
         HeaderDefObj readCommentHeaderDefAll(Worksheet sh)
         {
             List<int> existPaRows = new List<int>();
-            HeaderDefObj hd = new HeaderDefObj();
+            HeaderDefObj definition = new HeaderDefObj();
             if (sh.Comments.Count > 0)
             {
                 // A definition in A1 takes priority; the scan below runs only when A1 has no
                 // marker comment or its JSON does not parse.
                 Comment firstComment = sh.Cells[1, 1].Comment;
-                string comText = firstComment != null ? firstComment.Text() : "";
-                if (comText.StartsWith(Comment_Start))
+                string commentText = firstComment != null ? firstComment.Text() : "";
+                if (commentText.StartsWith(Comment_Start))
                 {
-                    hd = DeserializeOrDefault<HeaderDefObj>(comText.Replace(Comment_Start, ""));
-                    if (hd == null)
+                    definition = DeserializeOrDefault<HeaderDefObj>(commentText.Replace(Comment_Start, ""));
+                    if (definition == null)
                     {
-                        LogUtil.WriteLog(";定义生成错误;", ";不识别的批注格式" + comText);
+                        LogUtil.WriteLog(";定义生成错误;", ";不识别的批注格式" + commentText);
                     }
                     else
                     {
-                        return hd;
+                        return definition;
                     }
                 }
                 // The first comment anywhere on the sheet that parses is used; because A1 is
                 // visited again, a failed parse there is logged a second time.
                 foreach (Range item in sh.Cells.SpecialCells(XlCellType.xlCellTypeComments))
                 {
-                    comText = item.Comment.Text();
-                    if (comText.StartsWith(Comment_Start))
+                    commentText = item.Comment.Text();
+                    if (commentText.StartsWith(Comment_Start))
                     {
-                        // If no comment parses, hd keeps the null from the last failed attempt
+                        // If no comment parses, definition keeps the null from the last failed attempt
                         // instead of the empty object created at the start.
-                        hd = DeserializeOrDefault<HeaderDefObj>(comText.Replace(Comment_Start, ""));
-                        if (hd != null)
+                        definition = DeserializeOrDefault<HeaderDefObj>(commentText.Replace(Comment_Start, ""));
+                        if (definition != null)
                         {
                             break;
                         }
                         else
                         {
-                            LogUtil.WriteLog(";定义生成错误;", ";不识别的批注格式" + comText);
+                            LogUtil.WriteLog(";定义生成错误;", ";不识别的批注格式" + commentText);
                         }
                     }
                 }
 
             }
-            return hd;
+            return definition;
         }
     }
 }
