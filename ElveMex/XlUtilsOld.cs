@@ -255,12 +255,12 @@ namespace ElveMex
             {
                 // For "$A$1", splitting on '$' gives "", "A" and "1". Any other number of parts
                 // leaves the address at its defaults.
-                var colName = addr.Split('$');
-                if (colName.Length == 3)
+                var parts = addr.Split('$');
+                if (parts.Length == 3)
                 {
-                    cellAddress.AlikeCol = colName[1];
+                    cellAddress.AlikeCol = parts[1];
                     cellAddress.iCol = AlikeTCol(cellAddress.AlikeCol);
-                    if (int.TryParse(colName[2], out iRow))
+                    if (int.TryParse(parts[2], out iRow))
                     {
                         cellAddress.iRow = iRow;
                     }
