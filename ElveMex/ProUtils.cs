@@ -166,14 +166,14 @@ namespace ElveMex
         {
             // The caption has the form "<label> >> <name> ", with a trailing space so the next
             // caption part can be appended directly.
-            var cation = Community用語.Data_方向;
+            var caption = Community用語.Data_方向;
             var _lang = getLangOrDefault(lang);
             if (LANG_TYPE.en == _lang)
             {
-                cation = Community用語.DataEn_方向;
+                caption = Community用語.DataEn_方向;
             }
 
-            return cation + " >> " + GetOrientationName(_OrientationType, _lang) + " ";
+            return caption + " >> " + GetOrientationName(_OrientationType, _lang) + " ";
         }
 
 
@@ -217,14 +217,14 @@ namespace ElveMex
         {
             // isMmdData only changes the Japanese label; the English label is the coordinate-order
             // text either way.
-            string sortCarion = isMmdData ? Community用語.Data_時系列 : Community用語.Data_座標位置順;
+            string caption = isMmdData ? Community用語.Data_時系列 : Community用語.Data_座標位置順;
             var _lang = getLangOrDefault(lang);
             if (LANG_TYPE.en == _lang)
             {
-                sortCarion = Community用語.DataEn_座標位置順;
+                caption = Community用語.DataEn_座標位置順;
             }
 
-            return sortCarion + " >> " + GetSortName(_sortType, _lang) + " ";
+            return caption + " >> " + GetSortName(_sortType, _lang) + " ";
         }
 
 
@@ -263,16 +263,16 @@ namespace ElveMex
         /// <returns></returns>
         public static string GetTargetCation(EXPORT_POSITION _pos, LANG_TYPE? lang)
         {
-            var cation = Community用語.Data_カラーグループ名;
+            var caption = Community用語.Data_カラーグループ名;
             var _lang = getLangOrDefault(lang);
             if (LANG_TYPE.en == _lang)
             {
-                cation = Community用語.DataEn_カラーグループ名;
+                caption = Community用語.DataEn_カラーグループ名;
             }
 
             // The result reads like "<group label> >> <before/after name> ", in the same layout as
             // the other captions.
-            return cation + " >> " + GetTargetName(_pos, _lang) + " ";
+            return caption + " >> " + GetTargetName(_pos, _lang) + " ";
         }
 
 
