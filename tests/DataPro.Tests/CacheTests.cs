@@ -11,7 +11,7 @@ using Xunit;
 
 namespace DataPro.Tests
 {
-    /// <summary>007 local caches: ProCacheJs (lines of GZip+Base64 JSON), ProCacheCommJs, ProQuotaFullInfoService (CSV).</summary>
+    /// <summary>Local caches: ProCacheJs (lines of GZip+Base64 JSON), ProCacheCommJs, ProQuotaFullInfoService (CSV).</summary>
     public class CacheTests
     {
         [Fact]

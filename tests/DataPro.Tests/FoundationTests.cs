@@ -5,7 +5,7 @@ using Xunit;
 
 namespace DataPro.Tests
 {
-    /// <summary>Rules of 002/005 that every job rests on.</summary>
+    /// <summary>Basic rules the other tests rest on.</summary>
     public class FoundationTests
     {
         [Fact]

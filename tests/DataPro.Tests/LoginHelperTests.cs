@@ -5,7 +5,7 @@ using Xunit;
 
 namespace DataPro.Tests
 {
-    /// <summary>002 LoginHelper (the ribbon's auto-login) against the server stand-in.</summary>
+    /// <summary>LoginHelper (the ribbon's auto-login) against the server stand-in.</summary>
     [Collection(ServerCollection.Name)]
     public class LoginHelperTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace DataPro.Tests
 {
-    /// <summary>007 ProDataOperation against the server stand-in (encrypted and plain endpoints).</summary>
+    /// <summary>ProDataOperation against the server stand-in (encrypted and plain endpoints).</summary>
     [Collection(ServerCollection.Name)]
     public class ProDataOperationTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace DataPro.Tests
 {
-    /// <summary>007 ProNoticeOperation (notice centre) against the server stand-in.</summary>
+    /// <summary>ProNoticeOperation (notice centre) against the server stand-in.</summary>
     [Collection(ServerCollection.Name)]
     public class ProNoticeOperationTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DataPro.Tests
 {
-    /// <summary>007 ProUpgrade: the ribbon's upgrade check against the server stand-in (its package is 1910).</summary>
+    /// <summary>ProUpgrade: the ribbon's upgrade check against the server stand-in (its package is 1910).</summary>
     [Collection(ServerCollection.Name)]
     public class ProUpgradeTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DataPro.Tests
 {
-    /// <summary>Indicator blocks in a sheet (007 ProXlOperation / ProXlUtils): write, find again, merge on refresh.</summary>
+    /// <summary>Indicator blocks in a sheet (ProXlOperation / ProXlUtils): write, find again, merge on refresh.</summary>
     public class XlOperationTests
     {
         private const double Jan = 45292, Feb = 45323, Mar = 45352; // 2024-01-01, 2024-02-01, 2024-03-01 as OLE dates
