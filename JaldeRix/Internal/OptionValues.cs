@@ -18,19 +18,19 @@ namespace JaldeRix.Internal
     /// </summary>
     internal class OptionInfo
     {
-        private string _value;
-        private List<OptionItem> _name;
-        public virtual string KeyValue { get { return _value; } set { _value = value; } }
-        public virtual List<OptionItem> OptionItems { get { return _name; } set { _name = value; } }
+        private string _key;
+        private List<OptionItem> _items;
+        public virtual string KeyValue { get { return _key; } set { _key = value; } }
+        public virtual List<OptionItem> OptionItems { get { return _items; } set { _items = value; } }
     }
     /// <summary>
     /// An item key and its value as read from the INI file.
     /// </summary>
     internal class OptionItem
     {
-        private string _value;
-        private string _name;
-        public virtual string KeyValue { get { return _value; } set { _value = value; } }
-        public virtual string ItemOptionValue { get { return _name; } set { _name = value; } }
+        private string _key;
+        private string _optionValue;
+        public virtual string KeyValue { get { return _key; } set { _key = value; } }
+        public virtual string ItemOptionValue { get { return _optionValue; } set { _optionValue = value; } }
     }
 }
