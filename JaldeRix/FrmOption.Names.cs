@@ -8,13 +8,13 @@ namespace JaldeRix
         private const string IntroducesIni = "Introduces";
         private const string GroupINfo = "Groups";
         private const string ItemValues = "Items";
-        private const string VerifyDataPlugin = "item:";
+        private const string ItemTagPrefix = "item:";
         private const string DisplayMemberTxt = nameof(Internal.Values.DisplayMember);
         private const string keyMemberTxt = nameof(Internal.Values.KeyValue);
     }
 
     internal static class SMMAddin
     {
-        public const string SMMDataPath = "group:";
+        public const string GroupTagPrefix = "group:";
     }
 }

@@ -23,11 +23,11 @@ namespace JaldeRix {
         }
 
         /// <summary>
-        /// Group node tags start with this prefix and item node tags start with _prefixTree, so a
+        /// Group node tags start with this prefix and item node tags start with _itemTagPrefix, so a
         /// node's kind and key can be recovered from its tag.
         /// </summary>
-        private string _prefixValue = SMMAddin.SMMDataPath;
-        private string _prefixTree = VerifyDataPlugin;
+        private string _groupTagPrefix = SMMAddin.GroupTagPrefix;
+        private string _itemTagPrefix = ItemTagPrefix;
         List<OptionInfo> _optionInfos = new List<OptionInfo>();
 
         #endregion
@@ -46,22 +46,22 @@ namespace JaldeRix {
         private void InitOption() {
             var hGroup = IniHelper.ReadIniData(IntroducesIni, GroupINfo);
             if (!string.IsNullOrEmpty(hGroup)) {
-                foreach (var tempGrop in hGroup.Split(',')) {
+                foreach (var groupKey in hGroup.Split(',')) {
                     OptionInfo TempOptionInfo = new OptionInfo();
-                    TempOptionInfo.KeyValue = tempGrop;
+                    TempOptionInfo.KeyValue = groupKey;
 
                     TreeNode groupNode = new TreeNode();
-                    groupNode.Text = LangText(tempGrop);
-                    groupNode.Tag = _prefixValue + tempGrop;
+                    groupNode.Text = LangText(groupKey);
+                    groupNode.Tag = _groupTagPrefix + groupKey;
                     treeView_Setting.Nodes.Add(groupNode);
 
-                    var value = IniHelper.ReadIniData(tempGrop, ItemValues); // 获取组内数据内容
+                    var value = IniHelper.ReadIniData(groupKey, ItemValues); // 获取组内数据内容
                     if (!string.IsNullOrEmpty(value)) {
                         var values = value.Split(',');
                         List<OptionItem> _optionItems = new List<OptionItem>();
 
                         foreach (var inVal in values) {
-                            var kv = IniHelper.ReadIniData(tempGrop, inVal);
+                            var kv = IniHelper.ReadIniData(groupKey, inVal);
                             OptionItem TempOptionItem = new OptionItem();
                             TempOptionItem.KeyValue = inVal;
                             TempOptionItem.ItemOptionValue = kv;
@@ -69,7 +69,7 @@ namespace JaldeRix {
 
                             TreeNode itemNode = new TreeNode();
                             itemNode.Text = LangText(inVal);
-                            itemNode.Tag = _prefixTree + inVal;
+                            itemNode.Tag = _itemTagPrefix + inVal;
                             groupNode.Nodes.Add(itemNode);
                         }
 
@@ -112,15 +112,15 @@ namespace JaldeRix {
             if (string.IsNullOrEmpty(tags)) return;
             panel1.Controls.Clear();
 
-            if (!tags.StartsWith(_prefixTree)) {
+            if (!tags.StartsWith(_itemTagPrefix)) {
                 return;
             }
 
             var parentNode = thisNode.Parent;
             var parentTag = parentNode.Tag.ToString();
             // Replace strips every occurrence of the prefix, not just the leading one.
-            var ItemKey = tags.Replace(_prefixTree, "");
-            var ItemGroup = parentTag.Replace(_prefixValue, "");
+            var ItemKey = tags.Replace(_itemTagPrefix, "");
+            var ItemGroup = parentTag.Replace(_groupTagPrefix, "");
 
             // An item whose own section holds a value list gets a drop-down; otherwise it gets a
             // text box showing the stored value.
