@@ -78,9 +78,9 @@ namespace JaldeRix
         private TextEdit txtAddress;
         private BehaviorManager behaviorManager1;
 
-        public EVRIVOProxy(PanelControl p, LangMan lang)
+        public EVRIVOProxy(PanelControl parent, LangMan lang)
         {
-            this.parentPanel = p;
+            this.parentPanel = parent;
             this.langMan = lang;
             this.InitializeComponent();
         }
@@ -700,7 +700,7 @@ namespace JaldeRix
             base.ResumeLayout(false);
         }
 
-        private void btnOk_Click(object p, EventArgs t)
+        private void btnOk_Click(object sender, EventArgs e)
         {
             if (this.cmbMode.SelectedIndex > 0)
             {
@@ -731,7 +731,7 @@ namespace JaldeRix
             this.parentPanel.Controls.Remove(this);
         }
 
-        private void cmbMode_SelectedIndexChanged(object p, EventArgs t)
+        private void cmbMode_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (this.cmbMode.SelectedIndex == 0)
             {
@@ -759,7 +759,7 @@ namespace JaldeRix
             }
         }
 
-        private void SMMProxy_Load(object p, EventArgs t)
+        private void SMMProxy_Load(object sender, EventArgs e)
         {
             this.Localize();
             bool useProxy = Basis.UseProxy;
@@ -796,16 +796,16 @@ namespace JaldeRix
             this.cmbMode.Properties.Items.AddRange(new object[] { this.Translate("do not use proxy"), this.Translate("manually set up proxy") });
         }
 
-        private string Translate(string p)
+        private string Translate(string text)
         {
             if (this.langMan != null)
             {
-                p = this.langMan.TransText(p);
+                text = this.langMan.TransText(text);
             }
-            return p;
+            return text;
         }
 
-        private void btnNoProxy_Click(object p, EventArgs t)
+        private void btnNoProxy_Click(object sender, EventArgs e)
         {
             Basis.UseProxy = false;
             this.parentPanel.Controls.Remove(this);
