@@ -77,7 +77,7 @@ namespace JaldeRix.Views
             this.lbl_userName.Text = trans(this.lbl_userName.Text);
             this.lbl_password.Text = trans(this.lbl_password.Text);
             this.chk_autologin.Text = trans(this.chk_autologin.Text);
-            this.hyperlabel_findPWD.Text = trans(this.hyperlabel_findPWD.Text);
+            this.hyperlabel_proxy.Text = trans(this.hyperlabel_proxy.Text);
         }
         private string trans(string text)
         {
@@ -86,9 +86,9 @@ namespace JaldeRix.Views
             return new GalmeDor.LangMan().TransText(text);
         }
 
-        (string Captcha, bool suss, int sec) getCaptcha(string Phone)
+        (string Captcha, bool needImageCode, int sec) getCaptcha(string Phone)
         {
-            var suss = false;
+            var needImageCode = false;
             var Captcha = Constant.EMPTYSTRING;
             var CountDown = 60;
             try
@@ -103,7 +103,7 @@ namespace JaldeRix.Views
                      if (result.Code == 0 && result.Data != null)
                      {
                          Captcha = result.Data.Captcha;
-                         suss = result.Data.NeedImageCode;
+                         needImageCode = result.Data.NeedImageCode;
                          CountDown = result.Data.CountDown;
                          return;
                      }
@@ -111,10 +111,10 @@ namespace JaldeRix.Views
                  }, true);
             }
             catch (Exception ex) { LogUtil.Error(LOGMODE.UILog, "Request failed", ex); }
-            return (Captcha, suss, CountDown);
+            return (Captcha, needImageCode, CountDown);
         }
 
-        int SendMsg(string pwd, string Captcha, string VerificationCode)
+        int SendMsg(string phone, string Captcha, string VerificationCode)
         {
             var CountDown = 0;
             try
@@ -122,7 +122,7 @@ namespace JaldeRix.Views
                 LogUtil.Info(LOGMODE.UILog, "Request start");
                 var URLPath = new UrlInfo(this.langMan.Lang).GetLoginSMSUrl();
                 Dictionary<string, object> dict = new Dictionary<string, object>();
-                dict.Add(Parm.PHONE, pwd);
+                dict.Add(Parm.PHONE, phone);
                 dict.Add(Parm.ProduceType, Parm.ProduceTypePSC);
                 dict.Add(Parm.ProduceValue, Parm.SMSTypePSC);
                 dict.Add(Parm.SMSType, Constant.EMPTYSTRING);
@@ -144,16 +144,16 @@ namespace JaldeRix.Views
         }
         bool doLogin()
         {
-            bool suss = false;
+            bool success = false;
             if (this.info == null)
             {
                 XtraMessageBox.Show(this, trans(Config.LoginErrText), trans(Constant.NOTICE), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                return suss;
+                return success;
             }
             var strDeviceId = DeviceHelper.Instance.GetMyUUID();
             var strOsver = DeviceHelper.Instance.GetOSVersion();
             var strCpuId = DeviceHelper.Instance.GetCPUID();
-            var strMac = DeviceHelper.Instance.GetUA();
+            var strUA = DeviceHelper.Instance.GetUA();
             Dictionary<string, object> dict = new Dictionary<string, object>();
             dict.Add(Parm.Parm1, info.account);
             dict.Add(Parm.Parm2, this.info.password);
@@ -162,7 +162,7 @@ namespace JaldeRix.Views
             dict.Add(Parm.PSCDeviceId, strDeviceId);
             dict.Add(Parm.PSCOsver, strOsver);
             dict.Add(Parm.PSCServiceMgr, strCpuId);
-            dict.Add(Parm.PSCMac0, strMac);
+            dict.Add(Parm.PSCMac0, strUA);
             if (Basis.EVRIVOBaseLang.Lang.IsChinese()) dict.Add(Parm.WeChatWork, Parm.WeChatWorkVal);
 
             LogUtil.Info(LOGMODE.UILog, string.Format("WechatMessageID:{0}-{1}", info.account, Basis.IsET));
@@ -186,7 +186,7 @@ namespace JaldeRix.Views
                                 IniHelper.WriteIniData(Config.NAMESPACE, "password", this.info.password);
                                 IniHelper.WriteIniData(Config.NAMESPACE, "autoLogin", "True");
                             }
-                            suss = true;
+                            success = true;
                             return;
                         case EVRIVO.UserLogin10066:
                             LogUtil.Warn(LOGMODE.UILog, string.Format("用户登陆失败：账号【{0}】：{1}【{2}】", info.account, result.Code, result.Msg));
@@ -213,7 +213,7 @@ namespace JaldeRix.Views
                 var display = string.Format("{1}{0}{2}{0}{3}", Environment.NewLine, this.trans(Config.LoginErrText), this.trans("Please check your network connection and try again"), errMsg);
                 XtraMessageBox.Show(this, display, this.trans(Constant.NOTICE), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            return suss;
+            return success;
         }
         private void btn_sendMsg_Click(object sender, EventArgs e)
         {
@@ -221,35 +221,35 @@ namespace JaldeRix.Views
         }
         private void txt_verifyCode_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            var suss = false;
+            var phoneValid = false;
             var PhoneFormer = Constant.EMPTYSTRING;
             switch (this.cbbox_area.SelectedIndex)
             {
                 case 0:
-                    suss = regPhone.IsMatch(this.txt_phone.EditValue.ToString());
+                    phoneValid = regPhone.IsMatch(this.txt_phone.EditValue.ToString());
                     PhoneFormer = Config.CHINA + this.txt_phone.EditValue.ToString().Replace(Constant.RepalcePhoneSpelcisal, string.Empty);
                     break;
                 case 1:
-                    suss = regHKPhone.IsMatch(this.txt_phone.EditValue.ToString());
+                    phoneValid = regHKPhone.IsMatch(this.txt_phone.EditValue.ToString());
                     PhoneFormer = Config.CHINA_HK + this.txt_phone.EditValue.ToString();
                     break;
                 case 2:
-                    suss = regTWPhone.IsMatch(this.txt_phone.EditValue.ToString());
+                    phoneValid = regTWPhone.IsMatch(this.txt_phone.EditValue.ToString());
                     PhoneFormer = Config.CHINA_TW + this.txt_phone.EditValue.ToString();
                     break;
                 case 3:
-                    suss = regMOPhone.IsMatch(this.txt_phone.EditValue.ToString());
+                    phoneValid = regMOPhone.IsMatch(this.txt_phone.EditValue.ToString());
                     PhoneFormer = Config.CHINA_MO + this.txt_phone.EditValue.ToString();
                     break;
             }
 
-            if (suss)
+            if (phoneValid)
             {
                 var Captcha = this.getCaptcha(PhoneFormer);
                 var VerificationCode = string.Empty;
                 var countdown = 0;
 
-                if (Captcha.suss)
+                if (Captcha.needImageCode)
                 {
                     Image img;
                     using (Stream stream = WebRequest.Create(Constant.RCAAppCaptchaUrl + Captcha.Captcha).GetResponse().GetResponseStream())
@@ -367,7 +367,7 @@ namespace JaldeRix.Views
             this.chk_autologin = new DevExpress.XtraEditors.CheckEdit();
             this.lbl_password = new DevExpress.XtraEditors.LabelControl();
             this.txt_userName = new DevExpress.XtraEditors.TextEdit();
-            this.hyperlabel_findPWD = new DevExpress.XtraEditors.HyperlinkLabelControl();
+            this.hyperlabel_proxy = new DevExpress.XtraEditors.HyperlinkLabelControl();
             this.layoutGroup_account = new DevExpress.XtraLayout.LayoutControlGroup();
             this.lci_userName = new DevExpress.XtraLayout.LayoutControlItem();
             this.emptySpaceItem_account = new DevExpress.XtraLayout.EmptySpaceItem();
@@ -472,7 +472,7 @@ namespace JaldeRix.Views
             this.layoutControl_account.Controls.Add(this.chk_autologin);
             this.layoutControl_account.Controls.Add(this.lbl_password);
             this.layoutControl_account.Controls.Add(this.txt_userName);
-            this.layoutControl_account.Controls.Add(this.hyperlabel_findPWD);
+            this.layoutControl_account.Controls.Add(this.hyperlabel_proxy);
             this.layoutControl_account.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl_account.Location = new System.Drawing.Point(0, 0);
             this.layoutControl_account.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
@@ -570,24 +570,24 @@ namespace JaldeRix.Views
             this.txt_userName.StyleController = this.layoutControl_account;
             this.txt_userName.TabIndex = 2;
             // 
-            // hyperlabel_findPWD
+            // hyperlabel_proxy
             // 
-            this.hyperlabel_findPWD.Appearance.LinkColor = System.Drawing.Color.Blue;
-            this.hyperlabel_findPWD.Appearance.Options.UseLinkColor = true;
-            this.hyperlabel_findPWD.Appearance.Options.UsePressedColor = true;
-            this.hyperlabel_findPWD.Appearance.Options.UseVisitedColor = true;
-            this.hyperlabel_findPWD.Appearance.PressedColor = System.Drawing.Color.Violet;
-            this.hyperlabel_findPWD.Appearance.VisitedColor = System.Drawing.Color.Navy;
-            this.hyperlabel_findPWD.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.hyperlabel_findPWD.Location = new System.Drawing.Point(256, 108);
-            this.hyperlabel_findPWD.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
-            this.hyperlabel_findPWD.Name = "hyperlabel_findPWD";
-            this.hyperlabel_findPWD.Padding = new System.Windows.Forms.Padding(2, 3, 2, 3);
-            this.hyperlabel_findPWD.Size = new System.Drawing.Size(52, 20);
-            this.hyperlabel_findPWD.StyleController = this.layoutControl_account;
-            this.hyperlabel_findPWD.TabIndex = 7;
-            this.hyperlabel_findPWD.Text = "<href>代理设置</href>";
-            this.hyperlabel_findPWD.HyperlinkClick += new DevExpress.Utils.HyperlinkClickEventHandler(this.btn_proxy_HyperlinkClick);
+            this.hyperlabel_proxy.Appearance.LinkColor = System.Drawing.Color.Blue;
+            this.hyperlabel_proxy.Appearance.Options.UseLinkColor = true;
+            this.hyperlabel_proxy.Appearance.Options.UsePressedColor = true;
+            this.hyperlabel_proxy.Appearance.Options.UseVisitedColor = true;
+            this.hyperlabel_proxy.Appearance.PressedColor = System.Drawing.Color.Violet;
+            this.hyperlabel_proxy.Appearance.VisitedColor = System.Drawing.Color.Navy;
+            this.hyperlabel_proxy.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.hyperlabel_proxy.Location = new System.Drawing.Point(256, 108);
+            this.hyperlabel_proxy.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+            this.hyperlabel_proxy.Name = "hyperlabel_findPWD";
+            this.hyperlabel_proxy.Padding = new System.Windows.Forms.Padding(2, 3, 2, 3);
+            this.hyperlabel_proxy.Size = new System.Drawing.Size(52, 20);
+            this.hyperlabel_proxy.StyleController = this.layoutControl_account;
+            this.hyperlabel_proxy.TabIndex = 7;
+            this.hyperlabel_proxy.Text = "<href>代理设置</href>";
+            this.hyperlabel_proxy.HyperlinkClick += new DevExpress.Utils.HyperlinkClickEventHandler(this.btn_proxy_HyperlinkClick);
             // 
             // layoutGroup_account
             // 
@@ -689,7 +689,7 @@ namespace JaldeRix.Views
             // 
             // lci_proxy
             // 
-            this.lci_proxy.Control = this.hyperlabel_findPWD;
+            this.lci_proxy.Control = this.hyperlabel_proxy;
             this.lci_proxy.ControlAlignment = System.Drawing.ContentAlignment.MiddleRight;
             this.lci_proxy.CustomizationFormText = "lci_account";
             this.lci_proxy.Location = new System.Drawing.Point(56, 96);
@@ -1101,7 +1101,7 @@ namespace JaldeRix.Views
         private DevExpress.XtraEditors.CheckEdit chk_autologinPhone;
         private DevExpress.XtraEditors.ComboBoxEdit cbbox_area;
         private DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider dxValidationProvider1;
-        private DevExpress.XtraEditors.HyperlinkLabelControl hyperlabel_findPWD;
+        private DevExpress.XtraEditors.HyperlinkLabelControl hyperlabel_proxy;
         private DevExpress.XtraEditors.HyperlinkLabelControl hyperLinkEdit_Account;
         private DevExpress.XtraEditors.LabelControl lbl_userName;
         private DevExpress.XtraEditors.LabelControl lbl_password;
