@@ -190,13 +190,13 @@ public class EVRIVOCommitLog : XtraForm
     {
         // Entering the field or typing clears its error styling at once. The next OK click
         // re-validates.
-        void OnOk(object p, EventArgs t)
+        void OnEdited(object sender, EventArgs e)
         {
             ResetBorder(edit);
         }
 
-        edit.Enter += OnOk;
-        edit.TextChanged += OnOk;
+        edit.Enter += OnEdited;
+        edit.TextChanged += OnEdited;
     }
 
     #endregion
@@ -266,21 +266,21 @@ public class EVRIVOCommitLog : XtraForm
         // border; only the currently failing ones are re-marked.
         ResetAllBorder();
 
-        var pass = false;
+        var failed = false;
 
         if (string.IsNullOrWhiteSpace(txtTitle.Text))
         {
             SetError(txtTitle);
-            pass = true;
+            failed = true;
         }
 
         if (string.IsNullOrWhiteSpace(txtContent.Text) || GetTextLength() > MemoEditMaxLength)
         {
             SetError(txtContent);
-            pass = true;
+            failed = true;
         }
 
-        return !pass;
+        return !failed;
     }
 
     private void OnOkClick(object sender, EventArgs e)
@@ -651,7 +651,7 @@ public class EVRIVOCommitLog : XtraForm
         txtContent.Location = new Point(64, 36);
         txtContent.Margin = new System.Windows.Forms.Padding(4);
         txtContent.Name = "txtContent";
-        txtContent.Properties.MaxLength = 300;
+        txtContent.Properties.MaxLength = MemoEditMaxLength;
         txtContent.Properties.NullValuePrompt = "Please describe the problem";
         txtContent.Properties.BeforeShowMenu += OnContentBeforeShowMenu;
         txtContent.Size = new Size(293, 154);
