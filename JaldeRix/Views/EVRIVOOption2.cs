@@ -79,9 +79,9 @@ namespace JaldeRix.Views
             
         }
 
-        private string TransText(string p)
+        private string TransText(string text)
         {
-            return _lang.TransText(p);
+            return _lang.TransText(text);
         }
 
         private void EVRIVOOption2_Load(object sender, EventArgs e)
