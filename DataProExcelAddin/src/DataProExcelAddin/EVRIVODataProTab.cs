@@ -38,17 +38,17 @@ namespace DataProExcelAddin
 
         private static IRibbonUI _ribbon;
 
-        private int _UpgradeState = 0;
+        private int _authLoadState = 0;
 
         #region 语言相关
-        private LangMan _zxLang;
+        private LangMan _lang;
 
         /// <summary>
         /// 界面程序集NetSkin初始化状态
         /// </summary>
-        private bool _IsInitNetSkinDll = false;
+        private bool _isSkinApplied = false;
 
-        private int _converDataFromFileState = 0;
+        private int _warmupState = 0;
 
         #endregion
 
@@ -158,8 +158,8 @@ namespace DataProExcelAddin
             LoadLanguage();
 
             // The language buttons can only be updated after LoadLanguage. If LoadLanguage threw,
-            // _zxLang is null and this line throws.
-            this.UpdateLangBtn(_zxLang.Lang);
+            // _lang is null and this line throws.
+            this.UpdateLangBtn(_lang.Lang);
 
             ResetControlLabels();
 
@@ -180,7 +180,7 @@ namespace DataProExcelAddin
 
         public void OnBeginShutdown(ref Array custom)
         {
-            RestoreUnusualVars();
+            ReleaseAtShutdown();
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace DataProExcelAddin
             }
         }
 
-        private void RestoreUnusualVars()
+        private void ReleaseAtShutdown()
         {
             try
             {
@@ -284,7 +284,7 @@ namespace DataProExcelAddin
         {
             // CompareExchange lets the warmup be scheduled only once per instance, even if startup
             // runs again. The same state field is never reset, so it is a one-way latch.
-            if (Interlocked.CompareExchange(ref _converDataFromFileState, 1, 0) != 0)
+            if (Interlocked.CompareExchange(ref _warmupState, 1, 0) != 0)
             {
                 return;
             }
@@ -316,19 +316,19 @@ namespace DataProExcelAddin
 
         private void LoadAuthInBackground()
         {
-            // This guards against queuing the background login more than once. _UpgradeState is
+            // This guards against queuing the background login more than once. _authLoadState is
             // used only as this latch.
-            if (Interlocked.CompareExchange(ref _UpgradeState, 1, 0) != 0)
+            if (Interlocked.CompareExchange(ref _authLoadState, 1, 0) != 0)
             {
                 return;
             }
-            ThreadPool.QueueUserWorkItem(InitLocalConf3);
+            ThreadPool.QueueUserWorkItem(LoadAuthAndRefreshLoginView);
         }
 
         /// <summary>
         /// 后台线程处理
         /// </summary>
-        private void InitLocalConf3(object state)
+        private void LoadAuthAndRefreshLoginView(object state)
         {
             try
             {
@@ -353,17 +353,17 @@ namespace DataProExcelAddin
         public void RefreshAuth(string strErr)
         {
             ClearAuthState();
-            XtraMessageBox.Show(XlSharpLook(), strErr, T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            XtraMessageBox.Show(SkinnedLook(), strErr, T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
-        private UserLookAndFeel XlSharpLook()
+        private UserLookAndFeel SkinnedLook()
         {
             // The skin is applied once, on the first message box, not at load time.
-            if (!this._IsInitNetSkinDll)
+            if (!this._isSkinApplied)
             {
                 this._UserLF.UseDefaultLookAndFeel = false;
                 this._UserLF.SetSkinStyle(StringTable.SkinName());
-                this._IsInitNetSkinDll = true;
+                this._isSkinApplied = true;
             }
 
             return this._UserLF;
@@ -411,7 +411,7 @@ namespace DataProExcelAddin
 
         public void EVRIVOBtnAboutClick(IRibbonControl ribbonControl)
         {
-            var about = new EVRIVOAbout(this._zxLang);
+            var about = new EVRIVOAbout(this._lang);
             about.ShowDialog();
             if (about.OpenCommitLogAfterClose)
             {
@@ -468,7 +468,7 @@ namespace DataProExcelAddin
             }
             else
             {
-                LoginClickFirstEvent(ribbonControl.Id);
+                RunLoggedInAction(ribbonControl.Id);
             }
         }
 
@@ -570,8 +570,8 @@ namespace DataProExcelAddin
             if (!Basis.IsET) return;
             try
             {
-                VBE _VBE = ((Excel._Application)Basis.ExcelApp)?.VBE;
-                _controlsDic[StringTable.IdFunction()].Visible = _VBE != null;
+                VBE vbe = ((Excel._Application)Basis.ExcelApp)?.VBE;
+                _controlsDic[StringTable.IdFunction()].Visible = vbe != null;
             }
             catch (Exception)
             {
@@ -585,7 +585,7 @@ namespace DataProExcelAddin
         /// 处理按钮单击阶段公共代码
         /// </summary>
         /// <param name="ctrlId"></param>
-        private void LoginClickFirstEvent(string ctrlId)
+        private void RunLoggedInAction(string ctrlId)
         {
             // Every data action needs a token. An empty or null token blocks the action before
             // Excel's state is checked.
@@ -597,17 +597,17 @@ namespace DataProExcelAddin
 
             if (DataUnAvailableInXl())
             {
-                XtraMessageBox.Show(XlSharpLook(), T(StringTable.TextExcelBusy()), T(StringTable.TextError()), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(SkinnedLook(), T(StringTable.TextExcelBusy()), T(StringTable.TextError()), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
             if (ctrlId == StringTable.IdIndicator())
             {
-                this.UpdateCustomByEditBottom();
+                this.ShowNewIndicator();
             }
             else if (ctrlId == StringTable.IdIndicatorEdit())
             {
-                this.CloudConfigWorkFilter();
+                this.ShowIndicatorEdit();
             }
             else if (ctrlId == StringTable.IdEditSelected())
             {
@@ -647,31 +647,31 @@ namespace DataProExcelAddin
             }
             else if (ctrlId == StringTable.IdClearFormula())
             {
-                this.ProcData();
+                this.ClearFormulas();
             }
             else if (ctrlId == StringTable.IdClearCache())
             {
-                this.DataAllUpdate();
+                this.ClearCachedValues();
             }
             else if (ctrlId == StringTable.IdRestoreData())
             {
-                this.ClearDataFromSheetOrSelection();
+                this.RestoreSelectedData();
             }
             else if (ctrlId == StringTable.IdUpdateComment())
             {
-                this.ProcDataWithInst();
+                this.UpdateComments();
             }
             else if (ctrlId == StringTable.IdSaveTransfer())
             {
-                this.HistoryDataEvent();
+                this.SaveTransferredFile();
             }
             else if (ctrlId == StringTable.IdVersion() || ctrlId == StringTable.IdUserName() || ctrlId == StringTable.IdCopyInfo())
             {
-                this.ClearCommentByBtn(ctrlId);
+                this.CopyLabelValue(ctrlId);
             }
             else if (ctrlId == StringTable.IdAnnouncement())
             {
-                this.CreateDocumentGeneric();
+                this.ShowAnnouncement();
             }
         }
 
@@ -781,7 +781,7 @@ namespace DataProExcelAddin
                     {
                         return;
                     }
-                    var loginRetInfo = BrabeLia.LoginHelper.Login(logininfo.account, logininfo.password, this._zxLang.Lang, true);
+                    var loginRetInfo = BrabeLia.LoginHelper.Login(logininfo.account, logininfo.password, this._lang.Lang, true);
                     // Only loginState 1 counts as success. Any other state, or a null reply,
                     // leaves the token empty and logs the server message.
                     if (loginRetInfo != null && loginRetInfo.loginState == 1)
@@ -811,7 +811,7 @@ namespace DataProExcelAddin
         private bool CheckManual(bool isGoDirectly = false)
         {
             var addinDir = Basis.AddInDir;
-            var localApiName = this._zxLang?.ApiCode ?? StringTable.DefaultApiCode();
+            var localApiName = this._lang?.ApiCode ?? StringTable.DefaultApiCode();
             // The manual path is the add-in folder plus the manual folder plus a file name built
             // from the current ApiCode. It falls back to the default code when no language is
             // loaded.
@@ -849,9 +849,9 @@ namespace DataProExcelAddin
         {
             try
             {
-                _zxLang = new LangMan(ProUtils.GetNowIniLang());
-                Basis.EVRIVOBaseLang = _zxLang;
-                ThreadPool.QueueUserWorkItem(OnLangChanged);
+                _lang = new LangMan(ProUtils.GetNowIniLang());
+                Basis.EVRIVOBaseLang = _lang;
+                ThreadPool.QueueUserWorkItem(LogLanguageLoaded);
             }
             catch (Exception ex)
             {
@@ -882,7 +882,7 @@ namespace DataProExcelAddin
             this.UpdateLangBtn(language);
             if (showPrompt)
             {
-                XtraMessageBox.Show(XlSharpLook(), T(StringTable.TextLangChanged()), T(StringTable.TextTip()), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(SkinnedLook(), T(StringTable.TextLangChanged()), T(StringTable.TextTip()), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             // The reload reads the language back from the ini file that was just saved.
             ReloadLanguageUi();
@@ -912,7 +912,7 @@ namespace DataProExcelAddin
             }
         }
 
-        private void UpdateUi()
+        private void ShowUpgradeButton()
         {
             _controlsDic[StringTable.IdUpgrade()].Visible = true;
             _ribbon.InvalidateControl(StringTable.IdUpgrade());
@@ -975,7 +975,7 @@ namespace DataProExcelAddin
             _controlsDic[StringTable.IdLoginGroup()].Label = T(StringTable.TextAccount());
             _controlsDic[StringTable.IdTab()].Label = T(StringTable.TextTab());
             _controlsDic[StringTable.IdVersion()].Label = string.Format(StringTable.VersionLabelFormat(), T(StringTable.TextVersion()), StringTable.AddinVersion());
-            _controlsDic[StringTable.IdCopyInfo()].Label = string.Format(StringTable.VersionLabelFormat(), T(StringTable.TextInfoGroup()), this._zxLang?.VersionString);
+            _controlsDic[StringTable.IdCopyInfo()].Label = string.Format(StringTable.VersionLabelFormat(), T(StringTable.TextInfoGroup()), this._lang?.VersionString);
 
             // The manual buttons are shown only when the file exists for the current language, and
             // this is checked again on every relabel.
@@ -989,9 +989,9 @@ namespace DataProExcelAddin
         private string T(string textSource)
         {
             // With no language loaded, the source text is shown as is.
-            if (this._zxLang == null) return textSource;
+            if (this._lang == null) return textSource;
 
-            return this._zxLang.TransText(textSource);
+            return this._lang.TransText(textSource);
         }
 
 
@@ -999,7 +999,7 @@ namespace DataProExcelAddin
         {
             // The check waits two seconds after the ribbon loads, so startup is not slowed by it.
             Thread.Sleep(2000);
-            bool IsHasUpgrade = false;
+            bool hasUpgrade = false;
 
             if (!File.Exists(ProUtils.UpgradeFileFullName))
             {
@@ -1009,23 +1009,23 @@ namespace DataProExcelAddin
 
             try
             {
-                // This dereferences _zxLang without a null check. If LoadLanguage failed, the
+                // This dereferences _lang without a null check. If LoadLanguage failed, the
                 // exception is caught below and the check reports no upgrade.
-                IsHasUpgrade = new ProUpgrade(this._zxLang.Lang).CheckUpgradeAndResponse(1900);
+                hasUpgrade = new ProUpgrade(this._lang.Lang).CheckUpgradeAndResponse(1900);
             }
             catch (Exception ex)
             {
                 LogUtil.Error(StringTable.UpgradeLogTag(), ex);
-                IsHasUpgrade = false;
+                hasUpgrade = false;
             }
 
-            // UpdateUi is called on this worker thread and calls InvalidateControl on _ribbon from
+            // ShowUpgradeButton is called on this worker thread and calls InvalidateControl on _ribbon from
             // there; a failure there is logged, not left to end the host.
-            if (IsHasUpgrade)
+            if (hasUpgrade)
             {
                 try
                 {
-                    UpdateUi();
+                    ShowUpgradeButton();
                 }
                 catch (Exception ex)
                 {
@@ -1041,7 +1041,7 @@ namespace DataProExcelAddin
             return DataProExcelAddin.Properties.Resources.RibbonXml;
         }
 
-        private void ProcData()
+        private void ClearFormulas()
         {
             var sheets = ((Excel._Workbook)Basis.ExcelApp.ActiveWorkbook).Worksheets;
 
@@ -1052,7 +1052,7 @@ namespace DataProExcelAddin
             }
             foreach (Excel.Worksheet sh in sheets)
             {
-                this.ClearRemoteComment(sh);
+                this.ClearFormulasInSheet(sh);
             }
             foreach (Excel.Worksheet sh in sheets)
             {
@@ -1062,9 +1062,9 @@ namespace DataProExcelAddin
             ((Excel._Application)Basis.ExcelApp).ScreenUpdating = true;
         }
 
-        private void ProcDataWithInst()
+        private void UpdateComments()
         {
-            if (XtraMessageBox.Show(XlSharpLook(), T(StringTable.TextConfirmUpdateComment()), T(StringTable.PromptTitle()), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != System.Windows.Forms.DialogResult.Yes)
+            if (XtraMessageBox.Show(SkinnedLook(), T(StringTable.TextConfirmUpdateComment()), T(StringTable.PromptTitle()), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != System.Windows.Forms.DialogResult.Yes)
             {
                 return;
             }
@@ -1072,13 +1072,13 @@ namespace DataProExcelAddin
             var sheets = ((Excel._Workbook)Basis.ExcelApp.ActiveWorkbook).Worksheets;
             foreach (Excel.Worksheet Sheet in sheets)
             {
-                this.ImportData(Sheet);
+                this.UpdateCommentsInSheet(Sheet);
             }
         }
 
-        private void DataAllUpdate()
+        private void ClearCachedValues()
         {
-            if (XtraMessageBox.Show(XlSharpLook(), T(StringTable.TextConfirmClearCache()), T(StringTable.PromptTitle()), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != System.Windows.Forms.DialogResult.Yes)
+            if (XtraMessageBox.Show(SkinnedLook(), T(StringTable.TextConfirmClearCache()), T(StringTable.PromptTitle()), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != System.Windows.Forms.DialogResult.Yes)
             {
                 return;
             }
@@ -1090,7 +1090,7 @@ namespace DataProExcelAddin
             }
             foreach (Excel.Worksheet sh in sheets)
             {
-                ClearCell(sh);
+                ClearCachedValuesInSheet(sh);
             }
             foreach (Excel.Worksheet sh in sheets)
             {
@@ -1099,7 +1099,7 @@ namespace DataProExcelAddin
 
         }
 
-        private void ClearDataFromSheetOrSelection()
+        private void RestoreSelectedData()
         {
             var selection = ((Excel._Application)Basis.ExcelApp).Selection as Excel.Range;
             // The ActiveSheet value is read and thrown away; only the COM property access takes
@@ -1120,26 +1120,26 @@ namespace DataProExcelAddin
                     if (msg == "RET_OK" && info.IndicatorType == INDICATOR_TYPE.BASE)
                     {
 
-                        var ww = new EVRIVODataRestoration(info);
-                        ww.DataTransferEvent += AuthChangedEvent;
-                        ww.ShowDialog();
+                        var restoreForm = new EVRIVODataRestoration(info);
+                        restoreForm.DataTransferEvent += AuthChangedEvent;
+                        restoreForm.ShowDialog();
                         // The original selection is selected again after the dialog closes.
                         selection.Select();
                     }
                     else
                     {
-                        XtraMessageBox.Show(XlSharpLook(), T(StringTable.TextNotBaseIndicator()), T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        XtraMessageBox.Show(SkinnedLook(), T(StringTable.TextNotBaseIndicator()), T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
                 else
                 {
-                    XtraMessageBox.Show(XlSharpLook(), T(StringTable.TextSelectSingleCell()), T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    XtraMessageBox.Show(SkinnedLook(), T(StringTable.TextSelectSingleCell()), T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
             catch (Exception ex)
             {
                 LogUtil.Error(StringTable.RestoreLogTag(), ex);
-                XtraMessageBox.Show(XlSharpLook(), ex.Message, T(StringTable.TextRestoreData()), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(SkinnedLook(), ex.Message, T(StringTable.TextRestoreData()), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -1177,31 +1177,31 @@ namespace DataProExcelAddin
                             editRange = selection;
                         }
 
-                        var waform = new EVRIVOIndicator(this._zxLang, info, editRange, true);
-                        waform.DataTransferEvent += AuthChangedEvent;
-                        waform.ShowDialog();
+                        var form = new EVRIVOIndicator(this._lang, info, editRange, true);
+                        form.DataTransferEvent += AuthChangedEvent;
+                        form.ShowDialog();
                         // The original selection is restored after the dialog, because
                         // editRange.Select() above moved it.
                         selection.Select();
                     }
                     else
                     {
-                        XtraMessageBox.Show(XlSharpLook(), T(StringTable.TextNotEditableIndicator()), T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        XtraMessageBox.Show(SkinnedLook(), T(StringTable.TextNotEditableIndicator()), T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
                 else
                 {
-                    XtraMessageBox.Show(XlSharpLook(), T(StringTable.TextSelectSingleCell()), T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    XtraMessageBox.Show(SkinnedLook(), T(StringTable.TextSelectSingleCell()), T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
             catch (Exception ex)
             {
                 LogUtil.Error(StringTable.IndicatorLogTag(), ex);
-                XtraMessageBox.Show(XlSharpLook(), ex.Message);
+                XtraMessageBox.Show(SkinnedLook(), ex.Message);
             }
         }
 
-        private void CloudConfigWorkFilter()
+        private void ShowIndicatorEdit()
         {
             var sheets = ((Excel._Application)Basis.ExcelApp).Worksheets;
             var 指标集合 = new List<ProDefine>();
@@ -1218,20 +1218,20 @@ namespace DataProExcelAddin
                     }
                     if (指标集合.Count > 0)
                     {
-                        var waform = new EVRIVOIndicatorEdit(this._zxLang);
-                        waform.DataTransferEvent += AuthChangedEvent;
-                        waform.ShowDialog();
+                        var form = new EVRIVOIndicatorEdit(this._lang);
+                        form.DataTransferEvent += AuthChangedEvent;
+                        form.ShowDialog();
                     }
                     else
                     {
-                        XtraMessageBox.Show(XlSharpLook(), T(StringTable.TextNoIndicator()), T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        XtraMessageBox.Show(SkinnedLook(), T(StringTable.TextNoIndicator()), T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
             }
             catch (Exception e)
             {
                 LogUtil.Error(StringTable.IndicatorEditLogTag(), e);
-                XtraMessageBox.Show(XlSharpLook(), e.Message);
+                XtraMessageBox.Show(SkinnedLook(), e.Message);
             }
         }
 
@@ -1243,13 +1243,13 @@ namespace DataProExcelAddin
                 {
                     if (((Excel._Application)Basis.ExcelApp)?.VBE == null)
                     {
-                        XtraMessageBox.Show(XlSharpLook(), T(StringTable.TextVbeUnavailable()), T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        XtraMessageBox.Show(SkinnedLook(), T(StringTable.TextVbeUnavailable()), T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                 }
                 catch (COMException)
                 {
-                    XtraMessageBox.Show(XlSharpLook(), T(StringTable.TextVbeUnavailable()), T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    XtraMessageBox.Show(SkinnedLook(), T(StringTable.TextVbeUnavailable()), T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
             }
@@ -1267,13 +1267,13 @@ namespace DataProExcelAddin
             _ = ((Excel._Application)Basis.ExcelApp).Selection;
             _ = ((Excel._Application)Basis.ExcelApp).ActiveSheet;
 
-            var waform = new EVRIVOIndicatorFunction(this._zxLang);
-            waform.DataTransferEvent += AuthChangedEvent;
+            var form = new EVRIVOIndicatorFunction(this._lang);
+            form.DataTransferEvent += AuthChangedEvent;
             // The window is owned by Excel's main window handle, so it stays above Excel while
             // remaining modeless.
             var owner = new NativeWindow();
             owner.AssignHandle(new IntPtr(((Excel._Application)Basis.ExcelApp).Hwnd));
-            waform.Show(owner);
+            form.Show(owner);
         }
 
         private void ProcXlAllSheet()
@@ -1327,7 +1327,7 @@ namespace DataProExcelAddin
                 {
                     sheetSet.Add(new SheetInfo() { sheetName = sh.Name, sh = sh, checkState = true });
                 }
-                var selSheets = new EVRIVOSheets(sheetSet, this._zxLang);
+                var selSheets = new EVRIVOSheets(sheetSet, this._lang);
                 if (selSheets.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     var sel = selSheets.GetSelectSheets();
@@ -1347,7 +1347,7 @@ namespace DataProExcelAddin
         /// 按批注前缀修正指标批注。
         /// </summary>
         /// <param name="sh"></param>
-        private void ImportData(Excel.Worksheet sh)
+        private void UpdateCommentsInSheet(Excel.Worksheet sh)
         {
             int comCount = ((Excel._Worksheet)sh).Comments.Count;
             string totalPattern = StringTable.CommentValuePrefix();
@@ -1360,7 +1360,7 @@ namespace DataProExcelAddin
 
             // SpecialCells is tried up to twice. It throws when no cell matches or when Excel is
             // busy, and after two failures spCells stays null and the method returns. The same
-            // pattern is repeated in ClearCell and ClearRemoteComment.
+            // pattern is repeated in ClearCachedValuesInSheet and ClearFormulasInSheet.
             int tryNum = 2;
             Excel.Range spCells = null;
             do
@@ -1384,7 +1384,7 @@ namespace DataProExcelAddin
                 {
                     if (string.IsNullOrEmpty(cell.Comment?.Text())) continue;
                     // The text is stripped of the line-break marker before the prefix check, so a
-                    // prefix split across lines still matches. Unlike ClearRemoteComment, there is
+                    // prefix split across lines still matches. Unlike ClearFormulasInSheet, there is
                     // no length check before Substring(0, 13), so a comment that starts with the
                     // prefix but is shorter than 13 characters throws here, and the catch below
                     // then stops the rest of the sheet.
@@ -1392,7 +1392,7 @@ namespace DataProExcelAddin
                     if (comment.StartsWith(totalPattern) || comment.StartsWith(totalPattern2))
                     {
                         // The first 13 characters are taken as the title passed to
-                        // GetFixedComment. ClearCell and ClearRemoteComment use the same
+                        // GetFixedComment. ClearCachedValuesInSheet and ClearFormulasInSheet use the same
                         // 13-character width, so changing it in one place alone makes the methods
                         // read different titles.
                         var fixTitle = comment.Substring(0, 13);
@@ -1411,7 +1411,7 @@ namespace DataProExcelAddin
         /// 清除批注中的缓存值。
         /// </summary>
         /// <param name="sh"></param>
-        private void ClearCell(Excel.Worksheet sh)
+        private void ClearCachedValuesInSheet(Excel.Worksheet sh)
         {
             int comCount = ((Excel._Worksheet)sh).Comments.Count;
             string totalPattern = StringTable.CommentValuePrefix();
@@ -1461,7 +1461,7 @@ namespace DataProExcelAddin
         /// 清除指标单元格中的公式，并写入占位值。
         /// </summary>
         /// <param name="sh"></param>
-        private void ClearRemoteComment(Excel.Worksheet sh)
+        private void ClearFormulasInSheet(Excel.Worksheet sh)
         {
             int comCount = ((Excel._Worksheet)sh).Comments.Count;
             string totalPattern = StringTable.CommentValuePrefix();
@@ -1536,12 +1536,12 @@ namespace DataProExcelAddin
 
         private void LoginClickEvent()
         {
-            var waform = new EVRIVOLogin(this._zxLang);
+            var form = new EVRIVOLogin(this._lang);
             //接收窗口关闭返回值
-            waform.ShowDialog();
-            if (waform.DialogResult == System.Windows.Forms.DialogResult.OK)
+            form.ShowDialog();
+            if (form.DialogResult == System.Windows.Forms.DialogResult.OK)
             {
-                var res = waform.GetLogininfo();
+                var res = form.GetLogininfo();
                 if (!string.IsNullOrEmpty(res?.token))
                 {
                     LogUtil.Info(StringTable.LoginClickLogTag(), StringTable.LoginSuccessMessage());
@@ -1557,17 +1557,17 @@ namespace DataProExcelAddin
 
 
 
-        private void HistoryDataEvent()
+        private void SaveTransferredFile()
         {
             if (PluginAttrObj == null)
             {
-                PluginAttrObj = new PluginData(this._zxLang);
+                PluginAttrObj = new PluginData(this._lang);
             }
 
             // An unsaved workbook has an empty Path, so there is no folder to write the copy into.
             if (string.IsNullOrEmpty(((Excel._Workbook)Basis.ExcelApp.ActiveWorkbook).Path))
             {
-                XtraMessageBox.Show(XlSharpLook(), T(StringTable.TextSaveWorkbookFirst()), T(StringTable.TextSaveTransferTitle()), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(SkinnedLook(), T(StringTable.TextSaveWorkbookFirst()), T(StringTable.TextSaveTransferTitle()), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -1593,31 +1593,31 @@ namespace DataProExcelAddin
 
             ((Excel._Worksheet)curSheet).Activate();
 
-            var formData = new EVRIVOSaveTransferredFile(this._zxLang, writePath, headMsgWithDef321);
+            var formData = new EVRIVOSaveTransferredFile(this._lang, writePath, headMsgWithDef321);
             formData.ShowDialog();
         }
 
         /// <summary>
         /// 新建指标
         /// </summary>
-        private void UpdateCustomByEditBottom()
+        private void ShowNewIndicator()
         {
             try
             {
-                var waform = new EVRIVOIndicator(this._zxLang, null, null, false);
-                waform.DataTransferEvent += AuthChangedEvent;
-                waform.ShowDialog();
+                var form = new EVRIVOIndicator(this._lang, null, null, false);
+                form.DataTransferEvent += AuthChangedEvent;
+                form.ShowDialog();
             }
             catch (Exception e)
             {
                 LogUtil.Error(StringTable.NewIndicatorLogTag(), e);
-                XtraMessageBox.Show(XlSharpLook(), e.Message);
+                XtraMessageBox.Show(SkinnedLook(), e.Message);
             }
         }
 
         private void UpdateLoginState()
         {
-            cleanCacheTest();
+            ClearCachesAndSettings();
             LogUtil.Info(StringTable.LogoutLogTag(), StringTable.AuthExpiredMessage());
             DeleteLoginInfo();
 
@@ -1628,17 +1628,17 @@ namespace DataProExcelAddin
 
         private void ClearAuthState()
         {
-            cleanCacheTest();
+            ClearCachesAndSettings();
             LogUtil.Info(StringTable.LogoutLogTag(), StringTable.AuthResetMessage());
             DeleteLoginInfo();
             UpdateEvrivoBaseUserLogin();
             _ribbon.Invalidate();
         }
 
-        private void CreateDocumentGeneric()
+        private void ShowAnnouncement()
         {
-            EVRIVOAnnouncement tstform = new EVRIVOAnnouncement();
-            tstform.ShowDialog();
+            EVRIVOAnnouncement announcement = new EVRIVOAnnouncement();
+            announcement.ShowDialog();
         }
 
         private void RunUpgrade()
@@ -1653,7 +1653,7 @@ namespace DataProExcelAddin
                 Process process = new Process();
                 process.StartInfo.FileName = ProUtils.UpgradeFileFullName;
                 process.StartInfo.Arguments = string.Format(StringTable.UpgradeArgsFormat(), mainVersion);
-                if (this._zxLang != null && this._zxLang.Lang.IsEnglish())
+                if (this._lang != null && this._lang.Lang.IsEnglish())
                     process.StartInfo.Arguments = string.Format(StringTable.UpgradeArgsFormatEnglish(), mainVersion);
                 process.Start();
             }
@@ -1669,7 +1669,7 @@ namespace DataProExcelAddin
         /// </summary>
         private void OnLogoutEvent()
         {
-            cleanCacheTest();
+            ClearCachesAndSettings();
             LogUtil.Info(StringTable.LogoutLogTag(), StringTable.LogoutMessage());
             DeleteLoginInfo();
 
@@ -1692,7 +1692,7 @@ namespace DataProExcelAddin
             Basis.EVRIVOBaseUsername = StringTable.EmptyText();
         }
 
-        private void cleanCacheTest()
+        private void ClearCachesAndSettings()
         {
             new ProCacheJs(StringTable.CacheSubJson()).ClearCache();
             new ProCacheJs(StringTable.CacheAppFileJson()).ClearCache();
@@ -1726,7 +1726,7 @@ namespace DataProExcelAddin
             catch (Exception) { }
         }
 
-        private void ClearCommentByBtn(string ctrlId)
+        private void CopyLabelValue(string ctrlId)
         {
             var infoContent = _controlsDic[ctrlId].Label;
             // The value starts two characters after the separator. If the separator is missing,
@@ -1772,7 +1772,7 @@ namespace DataProExcelAddin
         private bool IsLangChanged(LANG_TYPE language)
         {
             // The comparison is made against the value saved in the ini file, not against the
-            // loaded _zxLang.
+            // loaded _lang.
             return language.ToIniValue() != ProUtils.ReadIniLangValue();
         }
 
@@ -1785,14 +1785,14 @@ namespace DataProExcelAddin
                 return;
             }
 
-            var form = new SMMDateOption(this._zxLang);
+            var form = new SMMDateOption(this._lang);
             form.ShowDialog();
         }
         #endregion
 
-        private void OnLangChanged(object state)
+        private void LogLanguageLoaded(object state)
         {
-            LogUtil.Info(StringTable.LanguageLogTag(), string.Format(StringTable.LanguageLoadedFormat(), this._zxLang.ApiCode));
+            LogUtil.Info(StringTable.LanguageLogTag(), string.Format(StringTable.LanguageLoadedFormat(), this._lang.ApiCode));
 
         }
     }
