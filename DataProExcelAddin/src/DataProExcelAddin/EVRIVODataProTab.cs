@@ -97,7 +97,7 @@ namespace DataProExcelAddin
                 //在注册表中登记加载项信息，Office打开即运行本插件
                 var regKey = Registry.CurrentUser.CreateSubKey(AddInKeyPath + ExcelToolProgId);
                 // LoadBehavior 3 tells Office to load the add-in at startup and keep it loaded.
-                regKey.SetValue(StringTable.LoadBehaviorValueName(), Convert.ToInt32(3));
+                regKey.SetValue(StringTable.LoadBehaviorValueName(), 3);
                 regKey.SetValue(StringTable.DescriptionValueName(), ExcelToolDescription);
                 regKey.SetValue(StringTable.FriendlyNameValueName(), ExcelToolFriendName);
                 regKey.Close();
@@ -246,7 +246,7 @@ namespace DataProExcelAddin
                 LogUtil.Info(StringTable.StartupLogTag(), string.Format(StringTable.StartupInfoFormat(), StringTable.AddinVersion(), Basis.IsET, Environment.Is64BitProcess, Environment.Is64BitOperatingSystem));
 
                 // The braces are trimmed from the GUID-style product code for the log.
-                var msg = string.Format(StringTable.HostInfoFormat(), ((Excel._Application)Basis.ExcelApp).Version, Basis.IsET, ((Excel._Application)Basis.ExcelApp).ProductCode.TrimStart('{').TrimEnd('}'), System.Environment.Is64BitProcess, Environment.Is64BitOperatingSystem);
+                var msg = string.Format(StringTable.HostInfoFormat(), Basis.ExcelApp.Version, Basis.IsET, Basis.ExcelApp.ProductCode.TrimStart('{').TrimEnd('}'), System.Environment.Is64BitProcess, Environment.Is64BitOperatingSystem);
                 LogUtil.Info(StringTable.HostLogTag(), msg);
 
             }
@@ -453,9 +453,9 @@ namespace DataProExcelAddin
         {
             // An empty workbook is added when none is open, because every action reads
             // ActiveWorkbook or ActiveSheet, which are null with no workbook.
-            if (((Excel._Application)Basis.ExcelApp).Workbooks.Count == 0)
+            if (Basis.ExcelApp.Workbooks.Count == 0)
             {
-                ((Excel._Application)Basis.ExcelApp).Workbooks.Add();
+                Basis.ExcelApp.Workbooks.Add();
             }
 
             if (ribbonControl.Id == StringTable.IdLogin())
@@ -570,7 +570,7 @@ namespace DataProExcelAddin
             if (!Basis.IsET) return;
             try
             {
-                VBE vbe = ((Excel._Application)Basis.ExcelApp)?.VBE;
+                VBE vbe = Basis.ExcelApp?.VBE;
                 _controlsDic[StringTable.IdFunction()].Visible = vbe != null;
             }
             catch (Exception)
@@ -591,7 +591,7 @@ namespace DataProExcelAddin
             // Excel's state is checked.
             if (string.IsNullOrEmpty(Basis.EVRIVOBaseToken))
             {
-                new EVRIVOWinWrap(((Excel._Application)Basis.ExcelApp).Hwnd).ShowOKDialog(T(StringTable.TextLoginFirst()), T(StringTable.TextError()), MessageBoxIcon.Error);
+                new EVRIVOWinWrap(Basis.ExcelApp.Hwnd).ShowOKDialog(T(StringTable.TextLoginFirst()), T(StringTable.TextError()), MessageBoxIcon.Error);
                 return;
             }
 
@@ -874,7 +874,7 @@ namespace DataProExcelAddin
             {
                 if (showPrompt)
                 {
-                    MsgBox.Show(((Excel._Application)Basis.ExcelApp).Hwnd, T(StringTable.TextSaveLangFailed()), T(StringTable.TextError()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    MsgBox.Show(Basis.ExcelApp.Hwnd, T(StringTable.TextSaveLangFailed()), T(StringTable.TextError()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
                 return;
             }
@@ -1011,7 +1011,7 @@ namespace DataProExcelAddin
             {
                 // This dereferences _lang without a null check. If LoadLanguage failed, the
                 // exception is caught below and the check reports no upgrade.
-                hasUpgrade = new ProUpgrade(this._lang.Lang).CheckUpgradeAndResponse(1900);
+                hasUpgrade = new ProUpgrade(this._lang.Lang).CheckUpgradeAndResponse(CONST.ADDIN_VERSION_NUM);
             }
             catch (Exception ex)
             {
@@ -1043,12 +1043,12 @@ namespace DataProExcelAddin
 
         private void ClearFormulas()
         {
-            var sheets = ((Excel._Workbook)Basis.ExcelApp.ActiveWorkbook).Worksheets;
+            var sheets = Basis.ExcelApp.ActiveWorkbook.Worksheets;
 
-            ((Excel._Application)Basis.ExcelApp).ScreenUpdating = false;
+            Basis.ExcelApp.ScreenUpdating = false;
             foreach (Excel.Worksheet sh in sheets)
             {
-                ((Excel._Worksheet)sh).EnableCalculation = false;
+                sh.EnableCalculation = false;
             }
             foreach (Excel.Worksheet sh in sheets)
             {
@@ -1056,10 +1056,10 @@ namespace DataProExcelAddin
             }
             foreach (Excel.Worksheet sh in sheets)
             {
-                ((Excel._Worksheet)sh).EnableCalculation = true;
+                sh.EnableCalculation = true;
             }
 
-            ((Excel._Application)Basis.ExcelApp).ScreenUpdating = true;
+            Basis.ExcelApp.ScreenUpdating = true;
         }
 
         private void UpdateComments()
@@ -1069,7 +1069,7 @@ namespace DataProExcelAddin
                 return;
             }
 
-            var sheets = ((Excel._Workbook)Basis.ExcelApp.ActiveWorkbook).Worksheets;
+            var sheets = Basis.ExcelApp.ActiveWorkbook.Worksheets;
             foreach (Excel.Worksheet Sheet in sheets)
             {
                 this.UpdateCommentsInSheet(Sheet);
@@ -1083,10 +1083,10 @@ namespace DataProExcelAddin
                 return;
             }
 
-            var sheets = ((Excel._Workbook)Basis.ExcelApp.ActiveWorkbook).Worksheets;
+            var sheets = Basis.ExcelApp.ActiveWorkbook.Worksheets;
             foreach (Excel.Worksheet sh in sheets)
             {
-                ((Excel._Worksheet)sh).EnableCalculation = false;
+                sh.EnableCalculation = false;
             }
             foreach (Excel.Worksheet sh in sheets)
             {
@@ -1094,17 +1094,17 @@ namespace DataProExcelAddin
             }
             foreach (Excel.Worksheet sh in sheets)
             {
-                ((Excel._Worksheet)sh).EnableCalculation = true;
+                sh.EnableCalculation = true;
             }
 
         }
 
         private void RestoreSelectedData()
         {
-            var selection = ((Excel._Application)Basis.ExcelApp).Selection as Excel.Range;
+            var selection = Basis.ExcelApp.Selection as Excel.Range;
             // The ActiveSheet value is read and thrown away; only the COM property access takes
             // place.
-            _ = ((Excel._Application)Basis.ExcelApp).ActiveSheet;
+            _ = Basis.ExcelApp.ActiveSheet;
 
             try
             {
@@ -1145,8 +1145,8 @@ namespace DataProExcelAddin
 
         private void EditSelectedIndicator()
         {
-            var selection = ((Excel._Application)Basis.ExcelApp).Selection as Excel.Range;
-            var curSheet = ((Excel._Application)Basis.ExcelApp).ActiveSheet as Excel.Worksheet;
+            var selection = Basis.ExcelApp.Selection as Excel.Range;
+            var curSheet = Basis.ExcelApp.ActiveSheet as Excel.Worksheet;
 
             try
             {
@@ -1165,11 +1165,11 @@ namespace DataProExcelAddin
                             var parts = info.FinalRowAndCol.Split('-');
                             int colCount = Convert.ToInt32(parts[0]);
                             int rowCount = Convert.ToInt32(parts[1]);
-                            var activeCell = ((Excel._Application)Basis.ExcelApp).ActiveCell;
+                            var activeCell = Basis.ExcelApp.ActiveCell;
                             // The far corner is the active cell plus (count - 1) in each
                             // direction. With an active cell at row 10, column 2 and "3-5", the
                             // range runs to row 14, column 4.
-                            editRange = ((Excel._Worksheet)curSheet).Range(activeCell, ((Excel._Worksheet)curSheet).Cells[activeCell.Row + rowCount - 1, activeCell.Column + colCount - 1]);
+                            editRange = curSheet.Range(activeCell, curSheet.Cells[activeCell.Row + rowCount - 1, activeCell.Column + colCount - 1]);
                             editRange.Select();
                         }
                         else
@@ -1203,7 +1203,7 @@ namespace DataProExcelAddin
 
         private void ShowIndicatorEdit()
         {
-            var sheets = ((Excel._Application)Basis.ExcelApp).Worksheets;
+            var sheets = Basis.ExcelApp.Worksheets;
             var 指标集合 = new List<ProDefine>();
             try
             {
@@ -1241,7 +1241,7 @@ namespace DataProExcelAddin
             {
                 try
                 {
-                    if (((Excel._Application)Basis.ExcelApp)?.VBE == null)
+                    if (Basis.ExcelApp?.VBE == null)
                     {
                         XtraMessageBox.Show(SkinnedLook(), T(StringTable.TextVbeUnavailable()), T(StringTable.PromptTitle()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
@@ -1264,23 +1264,23 @@ namespace DataProExcelAddin
                 return;
             }
 
-            _ = ((Excel._Application)Basis.ExcelApp).Selection;
-            _ = ((Excel._Application)Basis.ExcelApp).ActiveSheet;
+            _ = Basis.ExcelApp.Selection;
+            _ = Basis.ExcelApp.ActiveSheet;
 
             var form = new EVRIVOIndicatorFunction(this._lang);
             form.DataTransferEvent += AuthChangedEvent;
             // The window is owned by Excel's main window handle, so it stays above Excel while
             // remaining modeless.
             var owner = new NativeWindow();
-            owner.AssignHandle(new IntPtr(((Excel._Application)Basis.ExcelApp).Hwnd));
+            owner.AssignHandle(new IntPtr(Basis.ExcelApp.Hwnd));
             form.Show(owner);
         }
 
         private void ProcXlAllSheet()
         {
-            ((Excel._Application)Basis.ExcelApp).ScreenUpdating = false;
+            Basis.ExcelApp.ScreenUpdating = false;
 
-            var sheets = ((Excel._Workbook)Basis.ExcelApp.ActiveWorkbook).Worksheets;
+            var sheets = Basis.ExcelApp.ActiveWorkbook.Worksheets;
             var curSheet = Basis.ExcelApp.ActiveSheet as Excel.Worksheet;
             _ = Basis.ExcelApp.ActiveCell;
             // This null return leaves ScreenUpdating off. Otherwise ScreenUpdating and calculation
@@ -1290,7 +1290,7 @@ namespace DataProExcelAddin
             var listSheet = new List<Excel.Worksheet>();
             foreach (Excel.Worksheet sh in sheets)
             {
-                ((Excel._Worksheet)sh).EnableCalculation = false;
+                sh.EnableCalculation = false;
                 listSheet.Add(sh);
             }
 
@@ -1300,7 +1300,7 @@ namespace DataProExcelAddin
 
         private void ProcXlCurSheet()
         {
-            ((Excel._Application)Basis.ExcelApp).ScreenUpdating = false;
+            Basis.ExcelApp.ScreenUpdating = false;
 
             var curSheet = Basis.ExcelApp.ActiveSheet as Excel.Worksheet;
             _ = Basis.ExcelApp.ActiveCell;
@@ -1308,16 +1308,16 @@ namespace DataProExcelAddin
             if (curSheet == null)
                 return;
 
-            ((Excel._Worksheet)curSheet).EnableCalculation = false;
+            curSheet.EnableCalculation = false;
 
             ProcessTaskHelper.RunMyWork(new ProSheetUpdate(new List<Excel.Worksheet>() { curSheet }.ToArray()));
         }
 
         private void ProcXlSelectSheet()
         {
-            ((Excel._Application)Basis.ExcelApp).ScreenUpdating = false;
+            Basis.ExcelApp.ScreenUpdating = false;
 
-            var sheets = ((Excel._Workbook)Basis.ExcelApp.ActiveWorkbook).Worksheets;
+            var sheets = Basis.ExcelApp.ActiveWorkbook.Worksheets;
             var curSheet = Basis.ExcelApp.ActiveSheet as Excel.Worksheet;
 
             if (sheets != null)
@@ -1333,12 +1333,12 @@ namespace DataProExcelAddin
                     var sel = selSheets.GetSelectSheets();
                     foreach (var oneSel in sel)
                     {
-                        ((Excel._Worksheet)oneSel).EnableCalculation = false;
+                        oneSel.EnableCalculation = false;
                     }
                     ProcessTaskHelper.RunMyWork(new ProSheetUpdate(sel), curSheet);
                 }
             }
-            ((Excel._Application)Basis.ExcelApp).ScreenUpdating = true;
+            Basis.ExcelApp.ScreenUpdating = true;
         }
 
         #region 更新数据公共过程
@@ -1349,7 +1349,7 @@ namespace DataProExcelAddin
         /// <param name="sh"></param>
         private void UpdateCommentsInSheet(Excel.Worksheet sh)
         {
-            int comCount = ((Excel._Worksheet)sh).Comments.Count;
+            int comCount = sh.Comments.Count;
             string totalPattern = StringTable.CommentValuePrefix();
             string totalPattern2 = StringTable.CommentValuePrefix2();
             string repString = StringTable.CommentLineBreak();
@@ -1367,7 +1367,7 @@ namespace DataProExcelAddin
             {
                 try
                 {
-                    spCells = ((Excel._Worksheet)sh).Cells.SpecialCells(Excel.Enums.XlCellType.xlCellTypeComments);
+                    spCells = sh.Cells.SpecialCells(Excel.Enums.XlCellType.xlCellTypeComments);
                     tryNum = 0;
                 }
                 catch (Exception)
@@ -1413,7 +1413,7 @@ namespace DataProExcelAddin
         /// <param name="sh"></param>
         private void ClearCachedValuesInSheet(Excel.Worksheet sh)
         {
-            int comCount = ((Excel._Worksheet)sh).Comments.Count;
+            int comCount = sh.Comments.Count;
             string totalPattern = StringTable.CommentValuePrefix();
             string totalPattern2 = StringTable.CommentValuePrefix2();
             string repString = StringTable.CommentLineBreak();
@@ -1425,7 +1425,7 @@ namespace DataProExcelAddin
             {
                 try
                 {
-                    spCells = ((Excel._Worksheet)sh).Cells.SpecialCells(Excel.Enums.XlCellType.xlCellTypeComments);
+                    spCells = sh.Cells.SpecialCells(Excel.Enums.XlCellType.xlCellTypeComments);
                     tryNum = 0;
                 }
                 catch (Exception)
@@ -1463,7 +1463,7 @@ namespace DataProExcelAddin
         /// <param name="sh"></param>
         private void ClearFormulasInSheet(Excel.Worksheet sh)
         {
-            int comCount = ((Excel._Worksheet)sh).Comments.Count;
+            int comCount = sh.Comments.Count;
             string totalPattern = StringTable.CommentValuePrefix();
             string totalPattern2 = StringTable.CommentValuePrefix2();
             string repString = StringTable.CommentLineBreak();
@@ -1475,7 +1475,7 @@ namespace DataProExcelAddin
                 {
                     try
                     {
-                        spCells = ((Excel._Worksheet)sh).Cells.SpecialCells(Excel.Enums.XlCellType.xlCellTypeComments);
+                        spCells = sh.Cells.SpecialCells(Excel.Enums.XlCellType.xlCellTypeComments);
                         tryNum = 0;
                     }
                     catch (Exception)
@@ -1565,13 +1565,13 @@ namespace DataProExcelAddin
             }
 
             // An unsaved workbook has an empty Path, so there is no folder to write the copy into.
-            if (string.IsNullOrEmpty(((Excel._Workbook)Basis.ExcelApp.ActiveWorkbook).Path))
+            if (string.IsNullOrEmpty(Basis.ExcelApp.ActiveWorkbook.Path))
             {
                 XtraMessageBox.Show(SkinnedLook(), T(StringTable.TextSaveWorkbookFirst()), T(StringTable.TextSaveTransferTitle()), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
-            var curFullName = ((Excel._Workbook)Basis.ExcelApp.ActiveWorkbook).FullName;
+            var curFullName = Basis.ExcelApp.ActiveWorkbook.FullName;
             var savePath = Path.GetDirectoryName(curFullName);
             var fileName = Path.GetFileNameWithoutExtension(curFullName);
             var fileSuffix = StringTable.TransferFileSuffix();
@@ -1579,19 +1579,19 @@ namespace DataProExcelAddin
             // extension, so each save gets a new file.
             string writePath = Path.Combine(savePath, fileName + fileSuffix + DateTime.Now.ToString(StringTable.TransferTimeFormat()) + Path.GetExtension(curFullName));
 
-            var sheets = ((Excel._Workbook)Basis.ExcelApp.ActiveWorkbook).Worksheets;
+            var sheets = Basis.ExcelApp.ActiveWorkbook.Worksheets;
             var curSheet = Basis.ExcelApp.ActiveSheet as Excel.Worksheet;
             var headMsgWithDef321 = new Dictionary<string, List<HeaderInfo>>();
 
             foreach (Excel.Worksheet sh in sheets)
             {
-                ((Excel._Worksheet)sh).Activate();
+                sh.Activate();
 
-                headMsgWithDef321[((Excel._Worksheet)sh).Name] = PluginAttrObj.ReadHeaderWithDef321(sh);
+                headMsgWithDef321[sh.Name] = PluginAttrObj.ReadHeaderWithDef321(sh);
                 PluginAttrObj.execUpdateBySheet(sh);
             }
 
-            ((Excel._Worksheet)curSheet).Activate();
+            curSheet.Activate();
 
             var formData = new EVRIVOSaveTransferredFile(this._lang, writePath, headMsgWithDef321);
             formData.ShowDialog();
@@ -1738,27 +1738,27 @@ namespace DataProExcelAddin
             // string.
             if (string.IsNullOrEmpty(info)) return;
             System.Windows.Forms.Clipboard.SetText(info);
-            MsgHelper.ShowMessageWith3s(((Excel._Application)Basis.ExcelApp).Hwnd, ((Excel._Application)Basis.ExcelApp).Left, ((Excel._Application)Basis.ExcelApp).Top, ((Excel._Application)Basis.ExcelApp).Width, T(StringTable.TextCopied()));
+            MsgHelper.ShowMessageWith3s(Basis.ExcelApp.Hwnd, Basis.ExcelApp.Left, Basis.ExcelApp.Top, Basis.ExcelApp.Width, T(StringTable.TextCopied()));
         }
 
         private bool DataUnAvailableInXl()
         {
             // Ready false means Excel is busy, for example while a cell is being edited, so the
             // data actions must not run.
-            if (!((Excel._Application)Basis.ExcelApp).Ready)
+            if (!Basis.ExcelApp.Ready)
                 return true;
 
             // When Interactive is already false, the method reports available and does not toggle
             // it.
-            if (!((Excel._Application)Basis.ExcelApp).Interactive)
+            if (!Basis.ExcelApp.Interactive)
                 return false;
 
             // Setting Interactive off and back on throws while Excel is in edit mode or showing a
             // modal state. The exception itself is the signal that Excel is busy.
             try
             {
-                ((Excel._Application)Basis.ExcelApp).Interactive = false;
-                ((Excel._Application)Basis.ExcelApp).Interactive = true;
+                Basis.ExcelApp.Interactive = false;
+                Basis.ExcelApp.Interactive = true;
 
             }
             catch

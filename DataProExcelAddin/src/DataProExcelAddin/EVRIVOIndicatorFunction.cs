@@ -58,7 +58,7 @@ namespace DataProExcelAddin
         /// </summary>
         private void ReadActiveCell()
         {
-            var cell = ((Excel._Application)Basis.ExcelApp).ActiveCell;
+            var cell = Basis.ExcelApp.ActiveCell;
             var func = cell != null && (bool)cell.HasFormula ? ProXlUtils.getDecodeProfileFunc(cell.FormulaR1C1 as string) : null;
             if (func == null) return;
             txtId.Text = func.quotaId;
@@ -70,7 +70,7 @@ namespace DataProExcelAddin
         private void btnInsert_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(txtId.Text)) return;
-            var cell = ((Excel._Application)Basis.ExcelApp).ActiveCell;
+            var cell = Basis.ExcelApp.ActiveCell;
             var func = new FuncParam
             {
                 quotaId = txtId.Text,
