@@ -45,7 +45,7 @@ namespace IxmeBex
             {
                 if (!this.TotalBytes.HasValue || this.TotalBytes.Value <= 0L)
                     return -1;
-                return (int)((long)this.BytesReceived * 100L / this.TotalBytes.Value);
+                return (int)(this.BytesReceived * 100L / this.TotalBytes.Value);
             }
         }
     }
@@ -65,11 +65,11 @@ namespace IxmeBex
         {
             try
             {
-                string text = ApiUrlsEVRIVO.GetDownloadBaseUrl().TrimEnd('/');
-                string text2 = string.Format("{0}/{1}/{2}", text, file.SubUrl.Trim('/'), file.FileName);
+                string baseUrl = ApiUrlsEVRIVO.GetDownloadBaseUrl().TrimEnd('/');
+                string fileUrl = string.Format("{0}/{1}/{2}", baseUrl, file.SubUrl.Trim('/'), file.FileName);
                 string savePath = DownLoad.CombineInFolder(localSaveFolder, file.FileName);
                 Directory.CreateDirectory(localSaveFolder);
-                using (HttpResponseMessage response = await DownLoad.httpClient.GetAsync(text2, HttpCompletionOption.ResponseHeadersRead, cancellationToken))
+                using (HttpResponseMessage response = await DownLoad.httpClient.GetAsync(fileUrl, HttpCompletionOption.ResponseHeadersRead, cancellationToken))
                 {
                     response.EnsureSuccessStatusCode();
                     long? totalBytes = response.Content.Headers.ContentLength;
@@ -79,27 +79,25 @@ namespace IxmeBex
                         {
                             byte[] buffer = new byte[81920];
                             long bytesReceived = 0L;
-                            int num;
-                            while ((num = await stream.ReadAsync(buffer, 0, buffer.Length, cancellationToken)) > 0)
+                            int bytesRead;
+                            while ((bytesRead = await stream.ReadAsync(buffer, 0, buffer.Length, cancellationToken)) > 0)
                             {
-                                await fs.WriteAsync(buffer, 0, num, cancellationToken);
-                                bytesReceived += num;
-                                IProgress<DownloadProgress> progress2 = progress;
-                                if (progress2 != null)
+                                await fs.WriteAsync(buffer, 0, bytesRead, cancellationToken);
+                                bytesReceived += bytesRead;
+                                if (progress != null)
                                 {
-                                    DownloadProgress value = new DownloadProgress
+                                    progress.Report(new DownloadProgress
                                     {
                                         BytesReceived = bytesReceived,
                                         TotalBytes = totalBytes
-                                    };
-                                    progress2.Report(value);
+                                    });
                                 }
                             }
                         }
                     }
                 }
-                string mD5HashFromFile = MD5Util.GetMD5HashFromFile(savePath);
-                if (!string.Equals(file.FileHash, mD5HashFromFile, StringComparison.OrdinalIgnoreCase))
+                string downloadedHash = MD5Util.GetMD5HashFromFile(savePath);
+                if (!string.Equals(file.FileHash, downloadedHash, StringComparison.OrdinalIgnoreCase))
                 {
                     LogUtil.Warn("뱌", string.Format("文件 {0} MD5 校验失败", file.FileName));
                     return false;
@@ -117,23 +115,23 @@ namespace IxmeBex
         {
             try
             {
-                string overFileName = upfile.FileName.Replace(".exe", ".dll"); ;
+                string dllFileName = upfile.FileName.Replace(".exe", ".dll"); ;
 
-                string maxVersionFilePath = DownLoad.CombineInFolder(finalFolder, overFileName);
-                string maxVersionFilePath_New = DownLoad.CombineInFolder(tempFolder, upfile.FileName);
-                string unZipFilePath = DownLoad.CombineInFolder(Path.Combine(tempFolder, "构建文件"), overFileName);
-                string tempFolder_unzipdir = Path.Combine(tempFolder, "构建文件");
-                ZipFile.ExtractToDirectory(maxVersionFilePath_New, tempFolder_unzipdir);
-                int num = 1;
-                bool flag = false;
+                string installedDllPath = DownLoad.CombineInFolder(finalFolder, dllFileName);
+                string packagePath = DownLoad.CombineInFolder(tempFolder, upfile.FileName);
+                string unZipFilePath = DownLoad.CombineInFolder(Path.Combine(tempFolder, "构建文件"), dllFileName);
+                string unzipFolder = Path.Combine(tempFolder, "构建文件");
+                ZipFile.ExtractToDirectory(packagePath, unzipFolder);
+                int attempt = 1;
+                bool unzipped = false;
                 do
                 {
-                    flag = File.Exists(unZipFilePath);
-                    num++;
+                    unzipped = File.Exists(unZipFilePath);
+                    attempt++;
                 }
-                while (num <= 3 && !flag);
+                while (attempt <= 3 && !unzipped);
                 LogUtil.Info("뱌", "解压升级文件并且移动文件完成");
-                File.Move(unZipFilePath, maxVersionFilePath);
+                File.Move(unZipFilePath, installedDllPath);
             }
             catch (Exception ex)
             {
