@@ -5,7 +5,7 @@ namespace IxmeBex
 {
     public class IniHelper
     {
-        // The add-in reads AddInVer.ini from its own per-user folder (002 IniHelper.ReadAddInVer, IniConfig).
+        // The add-in reads AddInVer.ini from its own per-user folder (BrabeLia IniHelper.ReadAddInVer, IniConfig).
         private static string configFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Addin.EVRIVO.DataPro", "Config");
 
         public static string ReadAddInVer(string Key)

@@ -9,13 +9,13 @@ namespace IxmeBex
     {
         public static string CreateMD5Hash(string input)
         {
-            MD5 mD = MD5.Create();
+            MD5 md5 = MD5.Create();
             byte[] bytes = Encoding.ASCII.GetBytes(input);
-            byte[] array = mD.ComputeHash(bytes);
+            byte[] hash = md5.ComputeHash(bytes);
             StringBuilder stringBuilder = new StringBuilder();
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < hash.Length; i++)
             {
-                stringBuilder.Append(array[i].ToString("x2"));
+                stringBuilder.Append(hash[i].ToString("x2"));
             }
             return stringBuilder.ToString();
         }
@@ -25,13 +25,13 @@ namespace IxmeBex
             try
             {
                 FileStream inputStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                MD5CryptoServiceProvider mD5CryptoServiceProvider = new MD5CryptoServiceProvider();
-                byte[] array = mD5CryptoServiceProvider.ComputeHash(inputStream);
+                MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
+                byte[] hash = md5.ComputeHash(inputStream);
                 inputStream.Close();
                 StringBuilder stringBuilder = new StringBuilder();
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < hash.Length; i++)
                 {
-                    stringBuilder.Append(array[i].ToString("x2"));
+                    stringBuilder.Append(hash[i].ToString("x2"));
                 }
                 return stringBuilder.ToString();
             }
