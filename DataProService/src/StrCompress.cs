@@ -37,10 +37,10 @@ namespace DataProService
                 var resultStream = new MemoryStream();
                 var buffer = new byte[4096];
 
-                int offset;
-                while ((offset = zipStream.Read(buffer, 0, buffer.Length)) > 0)
+                int bytesRead;
+                while ((bytesRead = zipStream.Read(buffer, 0, buffer.Length)) > 0)
                 {
-                    resultStream.Write(buffer, 0, offset);
+                    resultStream.Write(buffer, 0, bytesRead);
                 }
 
                 zipStream.Close();
