@@ -59,20 +59,16 @@ namespace DataProService
 
         public static string CompressString(string str)
         {
-            var output = "";
             var input = Encoding.GetEncoding("UTF-8").GetBytes(str);
             var compressedBytes = Compress(input);
-            output = Convert.ToBase64String(compressedBytes);
-            return output;
+            return Convert.ToBase64String(compressedBytes);
         }
 
         public static string DecompressString(string str)
         {
-            var output = "";
             var input = Convert.FromBase64String(str);
             var decompressedBytes = Decompress(input);
-            output = Encoding.GetEncoding("UTF-8").GetString(decompressedBytes);
-            return output;
+            return Encoding.GetEncoding("UTF-8").GetString(decompressedBytes);
         }
     }
 }
