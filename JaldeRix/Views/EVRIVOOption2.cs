@@ -254,8 +254,7 @@ namespace JaldeRix.Views
             // Otherwise the value must be a JSON array of EvrivoValue.
             if (!string.IsNullOrEmpty(jsonStr))
             {
-                List<EvrivoValue> dataList = JsonConvert.DeserializeObject<List<EvrivoValue>>(jsonStr);
-                return dataList;
+                return JsonConvert.DeserializeObject<List<EvrivoValue>>(jsonStr);
             }
             return null;
         }
