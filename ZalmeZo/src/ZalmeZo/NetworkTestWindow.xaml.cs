@@ -54,10 +54,10 @@ namespace ZalmeZo
         /// This is static, so constructing any new window replaces the language for every open
         /// instance.
         /// </summary>
-        static ToggleState MName;
+        static ToggleState currentLanguage;
         internal NetworkTestWindow(ToggleState language)
         {
-            MName = language;
+            currentLanguage = language;
             InitializeComponent();
         }
 
@@ -68,31 +68,31 @@ namespace ZalmeZo
             startButton.IsEnabled = false;
             closeButton.IsEnabled = false;
             // The two branches differ only in which test hosts are pinged.
-            if (MName == ToggleState.English)
+            if (currentLanguage == ToggleState.English)
             {
-                outputTextBox.Text = ResultName(StringTable.GetString16());
-                await GKeepDone(StringTable.GetString115());
+                outputTextBox.Text = TranslateStatus(StringTable.GetString16());
+                await PingHost(StringTable.GetString115());
                 // Each one-second pause only spaces out the output. The steps never overlap
                 // because each one is awaited.
                 await Task.Delay(1000);
-                outputTextBox.Text += Environment.NewLine + ResultName(StringTable.GetString17());
-                await GKeepDone(StringTable.GetString116());
+                outputTextBox.Text += Environment.NewLine + TranslateStatus(StringTable.GetString17());
+                await PingHost(StringTable.GetString116());
                 await Task.Delay(1000);
                 await DonnRequest();
 
             }
             else
             {
-                outputTextBox.Text = ResultName(StringTable.GetString16());
-                await GKeepDone(StringTable.GetString117());
+                outputTextBox.Text = TranslateStatus(StringTable.GetString16());
+                await PingHost(StringTable.GetString117());
                 await Task.Delay(1000);
-                outputTextBox.Text += Environment.NewLine + ResultName(StringTable.GetString17());
-                await GKeepDone(StringTable.GetString118());
+                outputTextBox.Text += Environment.NewLine + TranslateStatus(StringTable.GetString17());
+                await PingHost(StringTable.GetString118());
                 await Task.Delay(1000);
                 await DonnRequest();
             }
-            // Always runs, because GKeepDone and DonnRequest catch their own exceptions.
-            outputTextBox.Text += Environment.NewLine + ResultName(StringTable.GetString12());
+            // Always runs, because PingHost and DonnRequest catch their own exceptions.
+            outputTextBox.Text += Environment.NewLine + TranslateStatus(StringTable.GetString12());
             startButton.IsEnabled = true;
             closeButton.IsEnabled = true;
 
@@ -104,7 +104,7 @@ namespace ZalmeZo
         private async Task DonnRequest()
         {
             string apiUrl = "";
-            if (MName == ToggleState.English)
+            if (currentLanguage == ToggleState.English)
                 apiUrl = StringTable.GetString247();
             else
                 apiUrl = StringTable.GetString246();
@@ -118,7 +118,7 @@ namespace ZalmeZo
 
             try
             {
-                outputTextBox.Text += Environment.NewLine + ResultName(StringTable.GetString18());
+                outputTextBox.Text += Environment.NewLine + TranslateStatus(StringTable.GetString18());
                 using (var httpClient = new HttpClient())
                 {
                     // When the 5-second timeout is hit, HttpClient throws a cancellation
@@ -141,7 +141,7 @@ namespace ZalmeZo
                     // body is the JSON literal null, obj is null and the next line throws, which
                     // is also caught.
                     var obj = JsonSerializer.Deserialize<TResponse<string>>(responseBody, options);
-                    outputTextBox.Text += Environment.NewLine + FormatIp(obj.data) + ResultName(StringTable.GetString13()) + Environment.NewLine;
+                    outputTextBox.Text += Environment.NewLine + FormatIp(obj.data) + TranslateStatus(StringTable.GetString13()) + Environment.NewLine;
                 };
             }
             catch (Exception ex)
@@ -149,65 +149,65 @@ namespace ZalmeZo
                 // Keeps only the text before the first colon. A message with no colon is kept
                 // whole.
                 string messsage = ex.Message.Split(':')[0];
-                outputTextBox.Text += ResultName(StringTable.GetString10()) + StringTable.GetString251() + Environment.NewLine + messsage + Environment.NewLine + ResultName(StringTable.GetString11()) + Environment.NewLine;
+                outputTextBox.Text += TranslateStatus(StringTable.GetString10()) + StringTable.GetString251() + Environment.NewLine + messsage + Environment.NewLine + TranslateStatus(StringTable.GetString11()) + Environment.NewLine;
             }
 
 
             try
             {
-                outputTextBox.Text += Environment.NewLine + ResultName(StringTable.GetString19());
+                outputTextBox.Text += Environment.NewLine + TranslateStatus(StringTable.GetString19());
                 using (var httpClient = new HttpClient())
                 {
                     httpClient.Timeout = TimeSpan.FromSeconds(5);
                     // 添加URL参数
-                    string key = DateTime.Now.ToString(StringTable.GetString250());
+                    string timestamp = DateTime.Now.ToString(StringTable.GetString250());
                     // The timestamp is escaped because its format may produce characters that are
                     // not valid in a query string.
-                    string encodedParameter1Value = Uri.EscapeDataString(key);
-                    string ip = apiUrl + StringTable.GetString252() + encodedParameter1Value;
+                    string encodedTimestamp = Uri.EscapeDataString(timestamp);
+                    string getUrl = apiUrl + StringTable.GetString252() + encodedTimestamp;
 
                     // 发送GET请求
-                    var response = await httpClient.GetAsync(ip);
+                    var response = await httpClient.GetAsync(getUrl);
                     // 确保请求成功
                     response.EnsureSuccessStatusCode();
 
                     // 读取响应内容
                     string responseBody = await response.Content.ReadAsStringAsync();
                     var obj = JsonSerializer.Deserialize<TResponse<string>>(responseBody, options);
-                    outputTextBox.Text += Environment.NewLine + FormatIp(obj.data) + ResultName(StringTable.GetString13()) + Environment.NewLine;
+                    outputTextBox.Text += Environment.NewLine + FormatIp(obj.data) + TranslateStatus(StringTable.GetString13()) + Environment.NewLine;
                 };
             }
             catch (Exception ex)
             {
                 string messsage = ex.Message.Split(':')[0];
-                outputTextBox.Text += ResultName(StringTable.GetString10()) + StringTable.GetString251() + Environment.NewLine + messsage + Environment.NewLine + ResultName(StringTable.GetString11()) + Environment.NewLine;
+                outputTextBox.Text += TranslateStatus(StringTable.GetString10()) + StringTable.GetString251() + Environment.NewLine + messsage + Environment.NewLine + TranslateStatus(StringTable.GetString11()) + Environment.NewLine;
             }
         }
 
         /// <summary>
         /// Never throws. Name-resolution and other ping errors are written to the output instead.
         /// </summary>
-        private async Task GKeepDone(string content)
+        private async Task PingHost(string host)
         {
             try
             {
                 Ping ping = new Ping();
-                PingReply pingReply = await ping.SendPingAsync(content);
+                PingReply pingReply = await ping.SendPingAsync(host);
                 // A status other than Success is a completed ping that got no reply. It is
                 // reported differently from an exception.
                 if (pingReply.Status == IPStatus.Success)
                 {
-                    outputTextBox.Text += Environment.NewLine + ResultName(StringTable.GetString7()) + string.Format(StringTable.GetString244(), pingReply.Address);
-                    outputTextBox.Text += Environment.NewLine + ResultName(StringTable.GetString13()) + Environment.NewLine;
+                    outputTextBox.Text += Environment.NewLine + TranslateStatus(StringTable.GetString7()) + string.Format(StringTable.GetString244(), pingReply.Address);
+                    outputTextBox.Text += Environment.NewLine + TranslateStatus(StringTable.GetString13()) + Environment.NewLine;
                 }
                 else
                 {
-                    outputTextBox.Text += Environment.NewLine + ResultName(StringTable.GetString14()) + string.Format(StringTable.GetString244(), pingReply.Status) + Environment.NewLine;
+                    outputTextBox.Text += Environment.NewLine + TranslateStatus(StringTable.GetString14()) + string.Format(StringTable.GetString244(), pingReply.Status) + Environment.NewLine;
                 }
             }
             catch (Exception ex)
             {
-                outputTextBox.Text += Environment.NewLine + ResultName(StringTable.GetString15()) + StringTable.GetString245() + ex.Message + Environment.NewLine;
+                outputTextBox.Text += Environment.NewLine + TranslateStatus(StringTable.GetString15()) + StringTable.GetString245() + ex.Message + Environment.NewLine;
             }
         }
 
@@ -227,9 +227,9 @@ namespace ZalmeZo
         /// Translates known status strings only in English mode, by matching them exactly against
         /// the Chinese originals. Any other text passes through unchanged.
         /// </summary>
-        private string ResultName(string value)
+        private string TranslateStatus(string value)
         {
-            if (MName != ToggleState.English)
+            if (currentLanguage != ToggleState.English)
                 return value;
             if (value == StringTable.GetString6())
                 return StringTable.GetString20();
@@ -266,7 +266,7 @@ namespace ZalmeZo
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             // Runs on Loaded, after InitializeComponent has created the named controls.
-            SetLanguage(MName);
+            SetLanguage(currentLanguage);
         }
 
         private void Close_Click(object sender, RoutedEventArgs e)
