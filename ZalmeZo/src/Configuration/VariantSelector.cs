@@ -7,7 +7,7 @@ namespace Configuration
         /// <summary>
         /// The signed-in Windows account as DOMAIN\user.
         /// </summary>
-        public static string SelectVariant(ToggleState lang)
+        public static string GetWindowsAccount(ToggleState lang)
         {
             return Environment.UserDomainName + "\\" + Environment.UserName;
         }

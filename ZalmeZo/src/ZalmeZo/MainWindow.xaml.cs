@@ -303,11 +303,8 @@ namespace ZalmeZo
 
             installedExcelVersions = new List<string>();
             osSummary = OsInfo.BuildOsSummary(lang);
-            (bool guideEdition, string guideEditionPath, string guideEditionVersion) = InstallProbe.Probe(is64Bit);
-            isActivated = guideEdition;
-            excelAddinPath = guideEditionPath;
-            addinVersion = guideEditionVersion;
-            userInfo = VariantSelector.SelectVariant(lang);
+            (isActivated, excelAddinPath, addinVersion) = InstallProbe.Probe(is64Bit);
+            userInfo = VariantSelector.GetWindowsAccount(lang);
             officeInstalled = ProductDetector.CollectInstalls(is64Bit, lang, ref installedExcelVersions);
             // Both detectors fill the same list through ref, so the displayed versions come from
             // the two of them in order.
