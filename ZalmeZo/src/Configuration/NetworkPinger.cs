@@ -7,18 +7,18 @@ namespace Configuration
         /// <summary>
         /// 当前运行的设备是否能ping通地址
         /// </summary>
-        /// <param name="sldt">第一个测试地址</param>
-        /// <param name="mcm">第二个测试地址</param>
+        /// <param name="firstHost">第一个测试地址</param>
+        /// <param name="secondHost">第二个测试地址</param>
         /// <returns>两个地址各自是否ping通，ping通返回true</returns>
-        public static (bool, bool) CheckHostReachability(string sldt, string mcm)
+        public static (bool, bool) CheckHostReachability(string firstHost, string secondHost)
         {
-            return PingHosts(sldt, mcm);
+            return PingHosts(firstHost, secondHost);
         }
 
         /// <summary>
         /// Each host is pinged once with the default timeout; the two results are independent.
         /// </summary>
-        private static (bool, bool) PingHosts(string sldt, string mcm)
+        private static (bool, bool) PingHosts(string firstHost, string secondHost)
         {
             bool isOnline = false;
             bool officeOnline = false;
@@ -26,7 +26,7 @@ namespace Configuration
             try
             {
                 // 先判断第一个地址是否连通
-                System.Net.NetworkInformation.PingReply pingReply = ping.Send(sldt);
+                System.Net.NetworkInformation.PingReply pingReply = ping.Send(firstHost);
                 // Only a Success reply counts; a timeout, an unreachable host or an exception all
                 // leave the flag false.
                 if (pingReply.Status == System.Net.NetworkInformation.IPStatus.Success)
@@ -42,7 +42,7 @@ namespace Configuration
             try
             {
                 // 再判断第二个测试地址是否连通
-                System.Net.NetworkInformation.PingReply pingReply = ping.Send(mcm);
+                System.Net.NetworkInformation.PingReply pingReply = ping.Send(secondHost);
                 if (pingReply.Status == System.Net.NetworkInformation.IPStatus.Success)
                 {
                     officeOnline = true;
