@@ -14,11 +14,11 @@ namespace ZalmeZo
         protected override void OnStartup(StartupEventArgs e)
         {
             // 防重复启动
-            _ = new System.Threading.Mutex(true, GetString50(), out bool flag);
+            _ = new System.Threading.Mutex(true, GetString50(), out bool createdNew);
             var runingProList = Process.GetProcessesByName(GetString50());
             // A second check counts processes by name, to catch a copy that does not hold the
             // mutex.
-            if (!flag || runingProList.Length > 1)
+            if (!createdNew || runingProList.Length > 1)
             {
                 Environment.Exit(0);
                 return;

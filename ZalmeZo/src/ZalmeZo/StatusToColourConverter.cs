@@ -16,8 +16,8 @@ namespace ZalmeZo
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            string retVal = value as string;
-            switch (retVal)
+            string status = value as string;
+            switch (status)
             {
                 case var check when check == GetString35():
                     return (Brush)Application.Current.FindResource(GetString40());
