@@ -34,7 +34,7 @@ namespace DataPro.Tests
 
         public AddinTabTests(ServerFixture server)
         {
-            // Saved login for the auto-login of the load (A1); the language comes from the ini as well.
+            // Saved login for the auto-login of the load; the language comes from the ini as well.
             ProUtils.SaveIniLang(LANG_TYPE.zh_CN);
             IniHelper.WriteIniData(OsSMM.SPECIAL, OsSMM.ACCOUNT, "demo");
             IniHelper.WriteIniData(OsSMM.SPECIAL, OsSMM.PASSWORD, "demo123".CreateMD5Hash().ToLower());

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace DataPro.Tests
 {
-    /// <summary>003 views against the server stand-in: login form, proxy settings, feedback upload.</summary>
+    /// <summary>JaldeRix views against the server stand-in: login form, proxy settings, feedback upload.</summary>
     [Collection(ServerCollection.Name)]
     public class LoginViewTests
     {

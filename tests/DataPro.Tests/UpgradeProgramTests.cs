@@ -12,7 +12,7 @@ using DataServer = server::DataProServer.DataServer;
 namespace DataPro.Tests
 {
     /// <summary>
-    /// Job U1: the upgrade program (009 IxmeBex.exe) run as the add-in's RunUpgrade starts it, from a temp add-in
+    /// The upgrade program (IxmeBex.exe) run as the add-in's RunUpgrade starts it, from a temp add-in
     /// folder that holds it beside an old add-in dll, with a temp LocalApplicationData (XDG_DATA_HOME).
     /// </summary>
     [Collection(ServerCollection.Name)]

@@ -8,12 +8,12 @@ using ZalmeZo;
 
 namespace DataPro.Tests
 {
-    // 008 ZalmeZo (WPF, not run here): the logic its windows call, which is free of WPF types.
+    // ZalmeZo (WPF, not run here): the logic its windows call, which is free of WPF types.
     public class ZalmeZoRepairTests
     {
         private const string Office16 = @"Software\Microsoft\Office\16.0";
 
-        // The add-in's own RegisterFunction/UnregisterFunction (011 EVRIVODataProTab), by name.
+        // The add-in's own RegisterFunction/UnregisterFunction (EVRIVODataProTab), by name.
         private static Type AddinClass => typeof(GalmeDor.Basis).Assembly.GetType("DataProExcelAddin.EVRIVODataProTab", true);
 
         private static string AddinPath => new Uri(typeof(GalmeDor.Basis).Assembly.CodeBase).LocalPath;
