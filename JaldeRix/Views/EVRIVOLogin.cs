@@ -161,8 +161,8 @@ namespace JaldeRix.Views
             dict.Add(Parm.ProduceValue, Parm.DefaultProduceValue);
             dict.Add(Parm.PSCDeviceId, strDeviceId);
             dict.Add(Parm.PSCOsver, strOsver);
-            dict.Add(Parm.PSCServiceMgr, strCpuId);
-            dict.Add(Parm.PSCMac0, strUA);
+            dict.Add(Parm.PSCCpuId, strCpuId);
+            dict.Add(Parm.PSCUserAgent, strUA);
             if (Basis.EVRIVOBaseLang.Lang.IsChinese()) dict.Add(Parm.WeChatWork, Parm.WeChatWorkVal);
 
             LogUtil.Info(LOGMODE.UILog, string.Format("WechatMessageID:{0}-{1}", info.account, Basis.IsET));

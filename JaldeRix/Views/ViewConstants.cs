@@ -51,8 +51,8 @@ namespace JaldeRix.Views
         public const string DefaultProduceValue = HttpApi.Login.SMCID;
         public const string PSCDeviceId = HttpApi.Login.UUID;
         public const string PSCOsver = HttpApi.Login.OSV;
-        public const string PSCServiceMgr = HttpApi.Login.CPU;
-        public const string PSCMac0 = HttpApi.Login.UA;
+        public const string PSCCpuId = HttpApi.Login.CPU;
+        public const string PSCUserAgent = HttpApi.Login.UA;
         public const string WeChatWork = HttpApi.Login.DL;
         public const string WeChatWorkVal = HttpApi.Login.CN;
         public const string PHONE = "phone";
