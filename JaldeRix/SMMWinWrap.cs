@@ -12,14 +12,14 @@ namespace JaldeRix
     public class EVRIVOWinWrap : IWin32Window
     {
         private IntPtr _handle;
-        private UserLookAndFeel LookPanel = new UserLookAndFeel(null);
+        private UserLookAndFeel _lookAndFeel = new UserLookAndFeel(null);
 
         public EVRIVOWinWrap()
         {
             // The skin set on the next line takes effect only because default look and feel is
             // turned off for this instance.
-            LookPanel.UseDefaultLookAndFeel = false;
-            this.LookPanel.SetSkinStyle(GalmeDor.SMMSkinDll.SkinMaker.Skin());
+            _lookAndFeel.UseDefaultLookAndFeel = false;
+            this._lookAndFeel.SetSkinStyle(GalmeDor.SMMSkinDll.SkinMaker.Skin());
         }
 
         public EVRIVOWinWrap(IntPtr handle)
@@ -67,7 +67,7 @@ namespace JaldeRix
             args.Caption = caption;
             args.Text = text;
             args.Buttons = new DialogResult[] { DialogResult.OK };
-            args.LookAndFeel = LookPanel;
+            args.LookAndFeel = _lookAndFeel;
             args.Owner = this;
             args.ImageOptions.MessageBoxIcon = icon;
 
