@@ -84,8 +84,8 @@ namespace JaldeRix.Commons
             // If the update file is missing, it is first copied from the init file; a missing init
             // file makes File.Copy throw out of this method, since it lies outside any try.
             var path = Basis.AddInDir + AppPathInfo.ApiFileNamePath;
-            var load = Basis.AddInDir + AppPathInfo.ApiFileNameInit;
-            if (!File.Exists(path)) File.Copy(load, path);
+            var initPath = Basis.AddInDir + AppPathInfo.ApiFileNameInit;
+            if (!File.Exists(path)) File.Copy(initPath, path);
             return LoadJsonObject<T>(AppPathInfo.PathJson, AppPathInfo.ApiFileName);
         }
 
