@@ -240,10 +240,10 @@ namespace LanvoVia
                     gridData = proUtils1.TransStdRawDataTable(_response);
 
                     gridTable = proUtils1.TransStdDataTable(_response, _config._sort, _config._dir, _config._SyncByDay);
-                    InitGridDataSource();
-                    SetSortDirection(_config._sort == GalmeDor.SORT_TYPE.DESCENDING);
                     Invoke(new System.Action(() =>
                     {
+                        InitGridDataSource();
+                        SetSortDirection(_config._sort == GalmeDor.SORT_TYPE.DESCENDING);
                         FrameOperationHintManage.ShowOperationHint(this.Text, EVRIVOStandardIndicatorsResource.COL0153, IndicatorsGroupManage.GetIndicatorsGroup(), 3000);
                     }));
                 }
@@ -262,8 +262,7 @@ namespace LanvoVia
                     }
 
                     // Company data is shaped against headTable, so that table must already be
-                    // loaded. Unlike the standard branch, the grid binding here happens inside
-                    // Invoke.
+                    // loaded. As in the standard branch, the grid binding happens inside Invoke.
                     ProUIGridTable _mtdTable = proUtils1.TransMtdDataTable(_response, headTable);
                     this.mtdGridTable = _mtdTable;
                     CheckDataCount(_mtdTable);
