@@ -686,10 +686,10 @@ namespace LanvoVia
                 // Only the opposite menu item is unchecked here; the chosen item's own checked
                 // state is left to the menu.
                 case SORT_TYPE.Default:
-                    barBefore.Checked = false;
+                    barNumber.Checked = false;
                     break;
                 case SORT_TYPE.SerialNumber:
-                    barNumber.Checked = false;
+                    barBefore.Checked = false;
                     break;
             }
             // The enum's integer value is what is stored in the local settings table.
