@@ -148,10 +148,10 @@ namespace JaldeRix {
                 _comboBox.Name = "combobox1";
                 _comboBox.SelectedValueChanged += new EventHandler(combobox1_ValueChanged);
                 _comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-                // Set after DataSource so the stored value selects the matching entry.
-                _comboBox.SelectedValue = selItem.ItemOptionValue;
-
+                // Set after DataSource, and after the box joins the panel and so has a binding
+                // context, so the stored value selects the matching entry.
                 panel1.Controls.Add(_comboBox);
+                _comboBox.SelectedValue = selItem.ItemOptionValue;
             }
             else {
                 TextBox _textBox1 = new TextBox();
