@@ -135,7 +135,7 @@ namespace JaldeRix.Views
         {
             try
             {
-                var list = new List<ExcelOption>();
+                var list = Utils.LoadOptions<List<ExcelOption>>(_lang.ApiCode);
                 if (list != null && list.Count > 0)
                 {
                     TreeListColumn col1 = this.gridControl1.Columns.AddVisible(Constants.COLUMN_FIELD_OPTION_NAME);
