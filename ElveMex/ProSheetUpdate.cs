@@ -31,8 +31,8 @@ namespace ElveMex
         {
             this._updateSheets = updateSheets;
             proDataOperation = new ProDataOperation();
-            // The token is passed as the current version, and ProDefUpgrade compares it against
-            // each definition's dataVersion.
+            // The data version is passed as the current version, and ProDefUpgrade compares it
+            // against each definition's dataVersion.
             proDefUpgrade = new ProDefUpgrade(ProUtils.dataVersion);
         }
 
