@@ -354,8 +354,9 @@ namespace LanvoVia
                 int errCode = Convert.ToInt16(strErr.Substring(0, strErr.IndexOf(Basis.SPLIT_SYMBOL2)));
                 string appendInfo = strErr.Substring(strErr.IndexOf(Basis.SPLIT_SYMBOL2) + 1);
 
-                // Only these two codes raise DataTransferEvent, warn and close; for any other
-                // UnAuthException code the window stays open.
+                // Only these two codes raise DataTransferEvent, warn and close; any other
+                // UnAuthException code is shown and the window stays open, as on the generic
+                // error path.
                 if (errCode == 10003 ||
                     errCode == 10066)
                 {
@@ -368,6 +369,12 @@ namespace LanvoVia
                     XtraMessageBox.Show(this, appendInfo, TransLang(Basis.WARNING_TITLE), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                     this.Close();
+                }
+                else
+                {
+                    XtraMessageBox.Show(this, appendInfo, TransLang(Basis.WARNING_TITLE), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+                    ChangeLoadState(false);
                 }
             }
             catch (ApplicationException ex)
@@ -393,8 +400,8 @@ namespace LanvoVia
 
         private void btnZo_Click(object sender, EventArgs e)
         {
-            // The panel is hidden again only on the generic error path; the other paths close the
-            // window.
+            // The panel is hidden again on the error paths that keep the window open; the other
+            // paths close the window.
             ChangeLoadState(true);
 
             RestoreBlock();
