@@ -1228,7 +1228,7 @@ namespace LanvoVia
             this.searchPrevious.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             resources.ApplyResources(this.searchPrevious, "searchPrevious");
             this.searchPrevious.Name = "searchPrevious";
-            this.searchPrevious.Click += new System.EventHandler(this.searchForward_Click);
+            this.searchPrevious.Click += new System.EventHandler(this.searchPrevious_Click);
             // 
             // toolStripSeparator3
             // 
