@@ -36,10 +36,9 @@ namespace LanvoVia
             // items are ignored.
             if (!(item.Tag is MenuColumnInfo)) return;
 
-            // The grid sort is cleared first so the rows read back come in their unsorted view
-            // order; OrderValue is then renumbered from 1 and saved as the new selection order.
-            aoa.ClearSorting();
-
+            // The rows are read in their sorted view order and OrderValue is renumbered from 1,
+            // so the chosen sort is saved as the new selection order; the grid sort is cleared
+            // afterwards.
             List<ProQuotaInfoShow> lst = GetDataRows(this.aoa.Columns.View);
             int nIndex = 1;
             foreach (ProQuotaInfoShow show in lst)
@@ -47,6 +46,7 @@ namespace LanvoVia
                 show.OrderValue = nIndex;
                 nIndex++;
             }
+            aoa.ClearSorting();
 
             ajz = lst;
 
