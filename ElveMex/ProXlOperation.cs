@@ -1237,10 +1237,11 @@ namespace ElveMex
                         {
                             titleWrite[0, index] = quotaData.columnShow;
                             columnMapping.Add(tmpHeads.IndexOf(quotaData));
+                            // The header advances only with a mapped column, so each data column
+                            // stays under its own header.
+                            index++;
                         }
                     }
-
-                    index++;
                 }
 
                 ProDefineDetail curDefine_tmp = converToProDefineDetail(qData, 0);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using ElveMex;
 using GalmeDor;
 using NetOffice.ExcelApi;
@@ -97,6 +98,34 @@ namespace DataPro.Tests
             {
                 TestConfig.SetAppSettings(saved);
             }
+        }
+
+        [Fact]
+        public void AMultiDimensionalTitleWithoutDataShiftsNoColumnUnderAnotherHeader()
+        {
+            var sh = NewSheet();
+            var def = Define(SORT_TYPE.REVERT);
+            def.titles = new List<TitleInfo>
+            {
+                new TitleInfo { titleId = "date", titleName = "日期", checkState = true },
+                new TitleInfo { titleId = "gone", titleName = "无数据", checkState = true },
+                new TitleInfo { titleId = "qty", titleName = "数量", checkState = true },
+            };
+            var data = new ProRespEntQuotaData
+            {
+                Heads = new List<ProEntQuotaDataHead>
+                {
+                    new ProEntQuotaDataHead { columnName = "date", columnShow = "日期" },
+                    new ProEntQuotaDataHead { columnName = "qty", columnShow = "数量" },
+                },
+                Content = new List<List<string>> { new List<string> { "2024-01", "7" } },
+                BaseInfo = new proEntQuotaDataBaseInfo { quotaId = "M1" },
+            };
+
+            new ProXlOperation(sh).VWriteToXlMmd(def, data, 2, 2, true);
+
+            int qtyCol = new[] { 2, 3, 4 }.Single(c => (string)sh.Cells[2, c].Value2 == "数量");
+            Assert.Equal(7d, sh.Cells[3, qtyCol].Value2);
         }
 
         [Theory]
