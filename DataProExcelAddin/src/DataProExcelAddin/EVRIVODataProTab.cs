@@ -157,8 +157,8 @@ namespace DataProExcelAddin
 
             LoadLanguage();
 
-            // The language buttons can only be updated after LoadLanguage. If LoadLanguage threw,
-            // _lang is null and this line throws.
+            // The language buttons can only be updated after LoadLanguage. If reading the language
+            // failed, _lang is the shared language Basis already holds.
             this.UpdateLangBtn(_lang.Lang);
 
             ResetControlLabels();
@@ -855,6 +855,7 @@ namespace DataProExcelAddin
             }
             catch (Exception ex)
             {
+                _lang = Basis.EVRIVOBaseLang;
                 ThreadPool.QueueUserWorkItem(state => LogUtil.Warn(StringTable.LanguageLogTag(), string.Format(StringTable.LanguageLoadFailedFormat(), ex.Message)));
             }
         }
