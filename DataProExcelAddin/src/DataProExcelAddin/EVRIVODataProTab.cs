@@ -1305,9 +1305,13 @@ namespace DataProExcelAddin
 
             var curSheet = Basis.ExcelApp.ActiveSheet as Excel.Worksheet;
             _ = Basis.ExcelApp.ActiveCell;
-            // Returning here leaves ScreenUpdating off.
+            // A chart sheet is no worksheet: screen updating is switched back on and nothing is
+            // refreshed.
             if (curSheet == null)
+            {
+                Basis.ExcelApp.ScreenUpdating = true;
                 return;
+            }
 
             curSheet.EnableCalculation = false;
 
