@@ -70,6 +70,24 @@ namespace DataPro.Tests
         }
 
         [Fact]
+        public void AnUnreadableSettingsFolderStillLetsTheHostCreateTheTab()
+        {
+            string config = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), IniConfig.EVRIVOFolderName, IniConfig.IniConfigFolder);
+            Directory.Move(config, config + ".aside");
+            File.WriteAllText(config, ""); // a file where the settings folder should be: every ini read throws
+            try
+            {
+                var second = new EVRIVODataProTab();
+                Basis.AuthChanged -= second.RefreshAuth;
+            }
+            finally
+            {
+                File.Delete(config);
+                Directory.Move(config + ".aside", config);
+            }
+        }
+
+        [Fact]
         public void DataButtonWhileLoggedOutOnlyAsksToLogIn()
         {
             Basis.EVRIVOBaseToken = "";
