@@ -282,8 +282,8 @@ namespace LanvoVia {
             token.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             token.Size = new Size(Convert.ToInt32(43 * dpiScale), 20);
 
-            // The square token uses Texts.Null as its Tag.
-            token.Tag = Texts.Null;
+            // The square token squares the operand before it.
+            token.Tag = Texts.Square;
             token.ButtonClick += token_ButtonClick;
             this.flowLayoutPanel1.Controls.Add(token);
         }

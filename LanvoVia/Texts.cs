@@ -12,6 +12,7 @@ namespace LanvoVia
         public const string X1 = ")";
         public const string X3 = "/";
         public const string CalcSymbol = "*";
+        public const string Square = "^2";
         public const string Null = "";
         public const string ConstantEditorMask = @"-?\d+(\.\d+)?";
         public const string QuotaIdFormat = "{0}";

@@ -141,7 +141,7 @@ namespace DataProServer
             return result;
         }
 
-        /// <summary>A computed formula "#t##t#…": numbers, + - * / ( ), abs, and indicator tokens (a token naming a known id).</summary>
+        /// <summary>A computed formula "#t##t#…": numbers, + - * / ( ), abs, a postfix ^2, and indicator tokens (a token naming a known id).</summary>
         private SortedDictionary<DateTime, double?> Formula(string refer)
         {
             var tokens = Regex.Matches(refer, "#([^#]*)#").Cast<Match>().Select(m => m.Groups[1].Value.Trim()).ToList();
@@ -179,6 +179,13 @@ namespace DataProServer
             }
 
             Func<DateTime, double?> Unary()
+            {
+                var u = Primary();
+                while (pos < tokens.Count && tokens[pos] == "^2") { pos++; var b = u; u = d => b(d) * b(d); }
+                return u;
+            }
+
+            Func<DateTime, double?> Primary()
             {
                 if (pos >= tokens.Count) throw Unknown(refer);
                 string t = tokens[pos++];

@@ -63,7 +63,7 @@ namespace DataPro.Tests
             Assert.Equal(title, shownTitle);
 
             var made = Get<List<ProQuotaInfoShow>>(picker, "selectedIndicators").Last();
-            Call(picker, "InsertDataButton_ItemClick", null, null);
+            WithAnsweredBoxes(() => Call(picker, "InsertDataButton_ItemClick", null, null));
             int column = Enumerable.Range(3, ids.Length + 1).Single(c => (string)sheet.Cells[2, c].Value2 == made.QuotaName);
             var values = Enumerable.Range(6, 6).Select(r => sheet.Cells[r, column].Value2).Where(v => v != null).Select(v => Math.Round(Convert.ToDouble(v), 4)).ToArray();
             return (made, values);
@@ -102,6 +102,24 @@ namespace DataPro.Tests
 
             Assert.Equal("#1000101##/##1000102#", made.ReferInfo);
             Assert.Equal(new[] { 0.42, 0.93, 1.07, 0.68, 1.22, 1.0 }, values); // CPI / PPI, January to June 2023
+        }
+
+        [Fact]
+        public void TheSquareButtonSquaresTheIndicatorBeforeIt()
+        {
+            var (made, values) = Derive<SMMQuotaComputation>(new[] { "1000101" }, "IndicatorComputationButton_ItemClick", "指标计算", d =>
+            {
+                var tree = Get<TreeList>(d, "TreeListQuotaSlt");
+                tree.FocusedNode = tree.Nodes[0];
+                Call(d, "TreeListQuotaSlt_DoubleClick", null, EventArgs.Empty);
+                Call(d, "Square_Click", null, EventArgs.Empty);
+                Get<SpinEdit>(d, "SpinEditDecPrecision").EditValue = 2m;
+                Get<TextEdit>(d, "TextEditIndName").EditValue = "CPI²";
+                Get<SimpleButton>(d, "simpleButtonOK").PerformClick();
+            });
+
+            Assert.Equal("#1000101##^2#", made.ReferInfo);
+            Assert.Equal(new[] { 1.21, 1.69, 2.25, 2.89, 1.21, 0.36 }, values); // CPI squared, January to June 2023
         }
 
         [Fact]
